@@ -1,0 +1,237 @@
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
+using CrystalDecisions.ReportSource;
+using CrystalDecisions.CrystalReports;
+using CrystalDecisions.CrystalReports.ViewerObjectModel;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
+using CrystalDecisions.Shared;
+using System.ComponentModel;
+
+namespace launder.取衣管理
+{
+	/// <summary>
+	/// Summary description for CrystalReport1A4.
+	/// </summary>
+	public class CrystalReport1A4 : CrystalDecisions.CrystalReports.Engine.ReportClass
+	{
+		public CrystalReport1A4()
+		{
+		}
+	
+		/// <summary>
+		/// The setter is empty, so this name always points at the A4 layout embedded next to this
+		/// class.
+		/// </summary>
+		public override string ResourceName 
+		{
+			get
+			{
+				return "CrystalReport1A4.rpt";
+			}
+			set 
+			{
+				// do nothing
+			}
+		}
+
+		public bool NewGenerator 
+		{
+			get
+			{
+				return true;
+			}
+			set 
+			{
+				// do nothing
+			}
+		}
+    
+		public string FullResourceName
+		{
+			get
+			{
+				// The namespace-qualified name has to match the embedded resource path. Moving or
+				// renaming the .rpt file or the namespace breaks loading.
+				return "launder.取衣管理.CrystalReport1A4.rpt";
+			}
+			set
+			{
+				// do nothing
+			}
+		}
+
+		/// <summary>
+		/// Each SectionN property reads a fixed position in ReportDefinition.Sections, and the N
+		/// does not match the index. For example, Section11 is index 1 and Section5 is index 17.
+		/// The positions follow the section order saved in the .rpt file, so adding, removing or
+		/// reordering sections in the layout shifts every property after the change.
+		/// </summary>
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section1
+		{
+			get
+			{
+				// Each property call reads ReportDefinition, which needs the report definition to
+				// be loadable from the embedded resource.
+				return this.ReportDefinition.Sections[0];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section11
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[1];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section10
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[2];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section2
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[3];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section3
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[4];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section7
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[5];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section4
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[6];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section12
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[7];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section9
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[8];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section14
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[9];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section15
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[10];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section17
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[11];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section16
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[12];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section13
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[13];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section8
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[14];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section18
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[15];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section6
+		{
+			get
+			{
+				return this.ReportDefinition.Sections[16];
+			}
+		}
+		[ Browsable(false)]
+		[ DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden) ]
+		public CrystalDecisions.CrystalReports.Engine.Section Section5
+		{
+			get
+			{
+				// This is the last index, 17, for 18 sections. If the layout has fewer sections,
+				// this property throws out of range.
+				return this.ReportDefinition.Sections[17];
+			}
+		}
+	}
+}

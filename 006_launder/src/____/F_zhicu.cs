@@ -1,0 +1,54 @@
+using System.Data;
+using System.Windows.Forms;
+using System.Data.OleDb;
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace launder.财务管理
+{
+    public partial class F_zhicu : Form
+    {
+        private launder.launder_class.Finance finance = new launder.launder_class.Finance();
+        private launder.launder_class.local_class local_class = new launder.launder_class.local_class();
+        private launder.launder_class.Caiwu caiwu = new launder.launder_class.Caiwu();
+
+        string dianming = "";
+        string roadname = "";
+
+        DataSet dataSet1 = new DataSet();
+        DataSet dataSet2 = new DataSet();
+        DataSet dataSet2GH = new DataSet();
+        DataSet dataSet1GH = new DataSet();
+        DataSet dataSet1SBBS = new DataSet();
+        DataSet dataSet2SBBS = new DataSet();
+        DataSet dataSet1SBMC = new DataSet();
+        DataSet dataSet2SBMC = new DataSet();
+        DataSet dataSet1HCLQ = new DataSet();
+        DataSet dataSet2HCLQ = new DataSet();
+        DataSet dataSet2GZMC = new DataSet();
+        DataSet dataSet1GZMC = new DataSet();
+        public F_zhicu()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Disposing is true only when called through Dispose(), not from the finalizer; only then
+        /// is it proper to touch other managed objects like the component container.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                // The components container may be null when the designer added no components, so
+                // it is checked before disposal.
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            // Called last and always, so the base Form releases its window handle and controls
+            // even when disposing is false.
+            base.Dispose(disposing);
+        }
+    }
+}

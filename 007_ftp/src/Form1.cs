@@ -238,7 +238,7 @@ namespace ftp
 			{
 				string temp_local_file=filelist[i].ToString();//本地文件列表
 				string filelasttime=File.GetLastWriteTime(temp_local_file).ToString();//本地文件时间
-				string shortfilename="xiyi/"+temp_local_file.Substring(temp_local_file.LastIndexOf("\\")+1);
+				string shortfilename="xiyi/"+temp_local_file.Substring(temp_local_file.LastIndexOf(Path.DirectorySeparatorChar)+1);
 				if(Is_updatefile(temp_local_file,filelasttime)&&temp_local_file.IndexOf("升级内容.txt")==-1
 					&&temp_local_file.IndexOf("Update_File")==-1&&temp_local_file.IndexOf("洗衣系统")==-1
 					&&temp_local_file.IndexOf("Update_File")==-1&&temp_local_file.IndexOf("软件帮助")==-1
@@ -259,8 +259,8 @@ namespace ftp
 		}
 		private bool Is_updatefile(string filename,string EditTime)
 		{
-			string shortfilename=filename.Substring(filename.LastIndexOf("\\")+1);//取出本地文件文件名以比对
-			string tempserver_xml=("xiyi/"+filename.Substring(filename.LastIndexOf("\\")+1));
+			string shortfilename=filename.Substring(filename.LastIndexOf(Path.DirectorySeparatorChar)+1);//取出本地文件文件名以比对
+			string tempserver_xml=("xiyi/"+filename.Substring(filename.LastIndexOf(Path.DirectorySeparatorChar)+1));
 			DataRow[] dr=AllFile_xml_ds.Tables[0].Select("ShortFilename='"+tempserver_xml.Replace("'","''")+"'");
 			int dr_length=dr.Length;
 			if(dr_length>0)

@@ -1,0 +1,25 @@
+using System;
+using System.IO;
+
+// Lays out the three setup steps where Installer.Start() looks for them (the program's folder
+// name with MSDE\ and TelReport\ appended), as small stand-in scripts that record that they ran
+// in steps.txt, runs the installer, and prints the steps that ran and the installer's log.
+class Program
+{
+    static void Main()
+    {
+        string dir = AppDomain.CurrentDomain.BaseDirectory;
+        string stem = dir.Substring(0, dir.Length - 1);
+        string steps = Path.Combine(dir, "steps.txt");
+        foreach (string step in new[] { "MSDE/st.bat", "TelReport/RegTel.bat", "MSDE/setup.exe" })
+        {
+            string file = stem + step;
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "#!/bin/sh\necho \"" + step + " ran\" >> '" + steps + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x '" + file + "'").WaitForExit();
+        }
+        EvreVel.Installer.Start();
+        Console.WriteLine(File.ReadAllText(steps));
+        Console.WriteLine(File.ReadAllText(Path.Combine(dir, "Log.txt")));
+    }
+}

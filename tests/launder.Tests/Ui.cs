@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace launder.Tests
+{
+    /// <summary>
+    /// Drives forms under Xvfb as a person would: shows a form, lets its handlers run, and answers
+    /// the message boxes and dialogs it opens (recording their text) so that a test never blocks.
+    /// </summary>
+    public static class Ui
+    {
+        /// <summary>Texts of the message boxes closed since the last call of Run.</summary>
+        public static readonly List<string> Messages = new List<string>();
+        static Timer closer;
+
+        /// <summary>Runs the action on the test thread with a closer for any dialog it opens.</summary>
+        public static void Run(Action action)
+        {
+            Messages.Clear();
+            if (closer == null)
+            {
+                closer = new Timer { Interval = 100 };
+                closer.Tick += (s, e) => CloseDialogs();
+            }
+            closer.Start();
+            try { action(); }
+            finally { closer.Stop(); }
+        }
+
+        /// <summary>Lets the form's pending messages (Load, Shown, timers) run.</summary>
+        public static void Pump(int times = 20)
+        {
+            for (int i = 0; i < times; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
+        static void CloseDialogs()
+        {
+            foreach (Form f in new List<Form>(EnumerateForms()))
+            {
+                if (!f.Modal) continue;
+                if (f.GetType().FullName.Contains("MessageBox"))
+                {
+                    var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                    f.DialogResult = DialogResult.OK;
+                    f.Close();
+                }
+            }
+        }
+
+        static IEnumerable<Form> EnumerateForms()
+        {
+            foreach (Form f in Application.OpenForms) yield return f;
+        }
+    }
+}

@@ -1,0 +1,44 @@
+#!/usr/bin/env bash
+# Builds every part and the stand-ins, starts Xvfb and the SQL Server stand-in (a fresh database
+# on a free port), runs each test assembly under tests/ with xunit's console runner under Mono,
+# and prints "N passed, N failed". Exits non-zero on any failure.
+set -euo pipefail
+root=$(cd "$(dirname "$0")/.." && pwd)
+cd "$root"
+run="$root/run/tests"; rm -rf "$run"; mkdir -p "$run"
+
+dotnet build launder.slnx -nologo -v q -clp:ErrorsOnly
+if [ -f stubs/native/build.sh ]; then bash stubs/native/build.sh "$root/stubs/native/lib"; fi
+export LD_LIBRARY_PATH="$root/stubs/native/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
+export MONO_IOMAP=all LAUNDER_SPOOL="$run/spool" LAUNDER_CARD="$run/card.bin"
+
+free_port() { python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1",0)); print(s.getsockname()[1])'; }
+pids=()
+cleanup() { for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done; }
+trap cleanup EXIT
+
+display=99; while [ -e "/tmp/.X11-unix/X$display" ] || [ -e "/tmp/.X$display-lock" ]; do display=$((display+1)); done
+Xvfb ":$display" -screen 0 1280x1024x24 -nolisten tcp >"$run/xvfb.log" 2>&1 & pids+=($!)
+export DISPLAY=":$display"
+
+if [ -d stubs/SqlServer ]; then
+  port=$(free_port)
+  dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll --port "$port" --data "$run/db" >"$run/sqlserver.log" 2>&1 & pids+=($!)
+  for _ in $(seq 1 100); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
+  find tests 006_launder/bin -name '*.config' -path '*/bin/*' -exec sed -i "s/127\.0\.0\.1,[0-9]*/127.0.0.1,$port/g" {} +
+fi
+sleep 1
+
+runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+passed=0; failed=0; status=0
+for dll in tests/*/bin/Debug/*.Tests.dll; do
+  name=$(basename "$dll" .dll)
+  (cd "$(dirname "$dll")" && mono "$runner" "$name.dll" -parallel none -noshadow -xml "$run/$name.xml") || status=1
+  [ -f "$run/$name.xml" ] || { status=1; continue; }
+  p=$(grep -o 'passed="[0-9]*"' "$run/$name.xml" | head -1 | tr -dc 0-9)
+  f=$(grep -o 'failed="[0-9]*"' "$run/$name.xml" | head -1 | tr -dc 0-9)
+  e=$(grep -o 'errors="[0-9]*"' "$run/$name.xml" | head -1 | tr -dc 0-9)
+  passed=$((passed + ${p:-0})); failed=$((failed + ${f:-0} + ${e:-0}))
+done
+echo "$passed passed, $failed failed"
+[ "$failed" -eq 0 ] && [ "$passed" -gt 0 ] && [ "$status" -eq 0 ]

@@ -21,7 +21,8 @@ display=99; while [ -e "/tmp/.X11-unix/X$display" ] || [ -e "/tmp/.X$display-loc
 Xvfb ":$display" -screen 0 1280x1024x24 -nolisten tcp >"$run/xvfb.log" 2>&1 & pids+=($!)
 export DISPLAY=":$display"
 
-if [ -d stubs/SqlServer ]; then
+if [ -f stubs/SqlServer/SqlServer.csproj ]; then
+  dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q -clp:ErrorsOnly
   port=$(free_port)
   dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll --port "$port" --data "$run/db" >"$run/sqlserver.log" 2>&1 & pids+=($!)
   for _ in $(seq 1 100); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done

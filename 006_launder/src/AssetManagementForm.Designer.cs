@@ -4,18 +4,19 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Runtime.Serialization.Json;
-using AopSdk.util;
 using LitJson;
 using ThoughtWorks.QRCode.Codec;
 using ThoughtWorks.QRCode.Codec.Data;
 using System.Management;
 using Maticsoft.DBUtility;//Please add references
 
-	public partial class AssetManagementForm : System.Windows.Forms.Form
+namespace launder.财务管理
+{
+	public partial class F_zhicu : System.Windows.Forms.Form
 	{
 		private void InitializeComponentPart5()
 		{
-     System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AssetManagementForm));
+     System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_zhicu));
      this.dataGridTextBoxColumn77.Alignment = System.Windows.Forms.HorizontalAlignment.Center;
      this.dataGridTextBoxColumn77.Format = "";
      this.dataGridTextBoxColumn77.FormatInfo = null;
@@ -1577,4 +1578,5 @@ using Maticsoft.DBUtility;//Please add references
             this.dataGridTextBoxColumn31.HeaderText = "现有数量";
             this.dataGridTextBoxColumn31.MappingName = "nownummber";
         }
+}
 }

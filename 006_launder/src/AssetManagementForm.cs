@@ -4,14 +4,16 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-public partial class AssetManagementForm : Form
+namespace launder.财务管理
+{
+public partial class F_zhicu : Form
 {
     /// <summary>
     /// Column styles apply only while MappingName matches the grid's bound table name.
     /// </summary>
     private void InitializeComponentPart3()
     {
-        ComponentResourceManager resources = new ComponentResourceManager(typeof(AssetManagementForm));
+        ComponentResourceManager resources = new ComponentResourceManager(typeof(F_zhicu));
         button6.Size = new Size(75, 40);
         button6.TabIndex = 13;
         button6.Text = "添加";
@@ -993,4 +995,5 @@ public partial class AssetManagementForm : Form
         dataGridTextBoxColumn127.HeaderText = "损失日期";
         dataGridTextBoxColumn127.MappingName = "sundate";
     }
+}
 }

@@ -1,39 +1,15 @@
-using AliPay;
-using ClassManger;
-using ClassMemory;
 using Com.Alipay;
 using launder.BackUpServers;
 using launder.Properties;
-using launder.U盘检测;
 using launder.yuyue;
 using launder.会员卡管理;
-using launder.会员系统;
 using launder.收衣管理;
 using launder.业务管理;
-using launder.库存管理;
-using launder.十里ApI;
 using launder.取衣管理;
-using launder.客户回访;
 using launder.字典数据;
-using launder.实体;
-using launder.挂衣管理;
-using launder.数据统计;
-using launder.消费充值;
 using launder.短信发送模块;
 using launder.登陆;
-using launder.系统设置;
-using launder.线号管理;
-using launder.账户认证;
-using launder.过渡;
-using launder.速洗系统;
-using launder.销售;
-using launder.部门管理;
-using launder.转账管理;
-using Maticsoft.BLL;
 using Maticsoft.DBUtility;
-using Maticsoft.Model;
-using Model;
-using ReflectionIT.Windows.Forms;
 using System;
 using System.ComponentModel;
 using System.Configuration;
@@ -47,10 +23,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Management;
 using WxPayAPI;
-using ClassBasic;
-using ClassService;
-using launder.项目特例;
-using launder.特定小件收费;
 
 
 namespace launder {
@@ -152,7 +124,7 @@ namespace launder {
             
                 // Runs before the default row is inserted below. On an empty table, the PH, 常规洗
                 // and 染色 defaults are therefore not applied during this load.
-                if (launder.launder_class.local_class.p_dataIsNull("select id from t_dianmian_sz where dianming='" + EscapeSqlText(fendian_name) + "'") != 0)
+                if (local_class.p_dataIsNull("select id from t_dianmian_sz where dianming='" + EscapeSqlText(fendian_name) + "'") != 0)
                 {
                     GetPer = local_class.p_fieldvalue("select CodePer from t_dianmian_sz where dianming='" + EscapeSqlText(fendian_name) + "'", "t_dianmian_sz", "CodePer");
                     GetReplace = local_class.p_fieldvalue("select ReplaceInfo from t_dianmian_sz where dianming='" + EscapeSqlText(fendian_name) + "'", "ReplaceInfo", "ReplaceInfo");
@@ -705,7 +677,7 @@ select* from  t_shouyi_kaidan where   left(shouyi_date, charindex(' ', shouyi_da
                 using (BackUpClient client = new BackUpClient())
                 {
                     string hdid = GetHDid();
-                    DataSet dsDP = launder.launder_class.local_class.p_dataset("select * from t_dianmian_sz order by id desc", "t_dianmian_sz");
+                    DataSet dsDP = local_class.p_dataset("select * from t_dianmian_sz order by id desc", "t_dianmian_sz");
                     if (dsDP.Tables[0].Rows.Count > 0)
                     {
                         try
@@ -718,7 +690,7 @@ select* from  t_shouyi_kaidan where   left(shouyi_date, charindex(' ', shouyi_da
                             {
                                 SignID = Guid.NewGuid().ToString();
                                 string sqlup = " update [xiyi].[dbo].[t_dianmian_sz] set SignID='" + SignID + "' where id=" + dsDP.Tables[0].Rows[0]["id"].ToString();
-                                launder.launder_class.local_class.p_exen(sqlup);
+                                local_class.p_exen(sqlup);
                             }
                             LogReturn lr = client.GetStoreInfo(SignID);
                             // The store record is read or written only when the service returns
@@ -956,7 +928,7 @@ select* from  t_shouyi_kaidan where   left(shouyi_date, charindex(' ', shouyi_da
             }
             catch
             {
-                launder.launder_class.local_class.message_erro("请查看网络连接是否正常！");
+                local_class.message_erro("请查看网络连接是否正常！");
             }
             
         }

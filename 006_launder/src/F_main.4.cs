@@ -1,7 +1,5 @@
 using LitJson;
-using launder.disanfang;
 using launder.launder_class;
-using launder.launder_class.JsonHelp;
 using launder.登陆;
 
 using System;
@@ -17,7 +15,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 
-using xiyi.chufang_handle;
 
 namespace launder
 {
@@ -120,7 +117,7 @@ namespace launder
             {
                 // A result of 0 is taken as "no card types defined". Issuing is refused before any
                 // form is created.
-                if (launder.launder_class.local_class.p_dataIsNull("select * from t_kazhong_leixing ") == 0)
+                if (local_class.p_dataIsNull("select * from t_kazhong_leixing ") == 0)
                 {
                     MessageBox.Show("没有可发行的优惠卡，请先设置卡种名称！\n设置方法：基础设置-》卡种类设置", "发卡提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -403,10 +400,10 @@ namespace launder
             {
                 #region 会员卡
                 //查询会员卡是否存在
-                if (launder.launder_class.local_class.p_dataIsNull(
+                if (local_class.p_dataIsNull(
                     "select   id from t_huiyuan_faka where  kahao='" + tb_sousuoyiwu.Text.Trim().Replace("'", "''") + "'") != 0)
                 {
-                    string jine = launder.launder_class.local_class.p_fieldvalue(
+                    string jine = local_class.p_fieldvalue(
                         "select   kaneiyue  from t_huiyuan_faka where  kahao='" + tb_sousuoyiwu.Text.Trim().Replace("'", "''") + "'", "t_huiyuan_faka",
                         "kaneiyue").ToString();
                     // 会员卡余额少于10元，直接跳转到会员充值

@@ -8,7 +8,6 @@ using System.IO.Ports;
 using System.Net;
 using System.Management;
 using System.Net.NetworkInformation;
-using Control;
 using ThoughtWorks.QRCode.Codec;
 using FastReport;
 using System.Runtime.InteropServices;

@@ -1547,5 +1547,15 @@ namespace launder.Properties
                 return (System.Drawing.Bitmap) objectValue;
             }
         }
+    
+
+        internal static System.Drawing.Bitmap dorrazo
+        {
+            get
+            {
+                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("dorrazo", resourceCulture));
+                return (System.Drawing.Bitmap) objectValue;
+            }
+        }
     }
 }

@@ -415,7 +415,7 @@ namespace launder.登陆
                     DataSet ds = local_class.p_dataset(sql, "t_remark");
                     if (ds.Tables[0].Rows.Count > 0)
                     {
-                        F_liuyan frm = new F_liuyan();
+                        业务管理.F_liuyan frm = new 业务管理.F_liuyan();
                         frm.Show();
                     }
                     launder.launder_class.local_class.zhuxiao = true;

@@ -3,10 +3,7 @@ using FastReport.Data;
 using FastReport.Export.Pdf;
 using FastReport.Export.RichText;
 using FastReport.Utils;
-using launder.bl;
-using launder.dal;
 using launder.launder_class;
-using launder.model;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -20,7 +17,7 @@ namespace launder.打印
     public class PrintComment
     {
         private Report rpt = new Report();
-        public void FastPrint(List<int> list, string mobanName58, string mobanName76, int fenshu, bool isXianJin)
+        public void FastPrint<T>(List<T> list, string mobanName58, string mobanName76 = null, int fenshu = 1, bool isXianJin = false)
         {
             bool isdakaiqianxiang = false;
             // The template must sit in the MiPrint folder under the executable's directory.
@@ -54,6 +51,32 @@ namespace launder.打印
                         return;
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Prints one copy of a MiPrint template with one list (as BanCard) or a head list and a
+        /// detail list (as BanCard and BanCard2); opens the drawer for cash.
+        /// </summary>
+        public void FastPrint4Fanxing<T>(List<T> list, string moban, bool isXianJin)
+        {
+            FastPrint4Fanxing<T>(list, null, moban, isXianJin);
+        }
+
+        public void FastPrint4Fanxing<T>(List<T> list1, List<T> list2, string moban, bool isXianJin)
+        {
+            string FilePath = Path.Combine(Application.StartupPath.ToString(), @"MiPrint\" + moban);
+            rpt.Load(FilePath);
+            rpt.RegisterData(list1, "BanCard");
+            if (list2 != null)
+            {
+                rpt.RegisterData(list2, "BanCard2");
+            }
+            rpt.PrintSettings.ShowDialog = false;
+            rpt.Print();
+            if (isXianJin)
+            {
+                Comment.OpenQianXiang();
             }
         }
     }

@@ -8,7 +8,7 @@ using System.Data.Sql;
 
 namespace launder.财务管理
 {
-	public partial class AssetManagementForm : System.Windows.Forms.Form
+	public partial class F_zhicu : System.Windows.Forms.Form
 	{
 		#region 设备报损
 		/// <summary>
@@ -17,7 +17,7 @@ namespace launder.财务管理
 		/// </summary>
 		private void InitializeComponentPart4()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AssetManagementForm));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_zhicu));
 			this.dataGridTextBoxColumn127.Width = 120;
 			this.dataGridTextBoxColumn128.Format = "";
 			this.dataGridTextBoxColumn128.FormatInfo = null;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace launder.财务管理
 {
-	public partial class AssetManagementForm : System.Windows.Forms.Form
+	public partial class F_zhicu : System.Windows.Forms.Form
 	{
         /// <summary>
         /// Table and column MappingName values must match the bound table and column names, or the
@@ -13,7 +13,7 @@ namespace launder.财务管理
         /// </summary>
         private void InitializeComponentPart6()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AssetManagementForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_zhicu));
             this.dataGridTextBoxColumn31.Width = 110;
             // 
             // dataGridTextBoxColumn32

@@ -1,6 +1,6 @@
 namespace launder.财务管理
 {
-    partial class AssetManagementForm
+    partial class F_zhicu
     {
         private void InitializeComponentPart7() {
             this.groupBox10.Location = new System.Drawing.Point(6, 265);
@@ -240,7 +240,7 @@ namespace launder.财务管理
             this.dataset11.Locale = new System.Globalization.CultureInfo("en-US");
             this.dataset11.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             // 
-            // AssetManagementForm
+            // F_zhicu
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(8, 19);
             this.BackColor = System.Drawing.SystemColors.Highlight;
@@ -253,7 +253,7 @@ namespace launder.财务管理
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "AssetManagementForm";
+            this.Name = "F_zhicu";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "店内支出";
             this.Closing += new System.ComponentModel.CancelEventHandler(this.F_zhicu_Closing);

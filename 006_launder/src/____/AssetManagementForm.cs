@@ -1,6 +1,6 @@
 namespace launder.财务管理
 {
-    public partial class AssetManagementForm : System.Windows.Forms.Form
+    public partial class F_zhicu : System.Windows.Forms.Form
     {
         /// <summary>
         /// Creates every control and data object and suspends layout before the Part calls run.

@@ -1,5 +1,4 @@
 using launder.launder_class;
-using launder.cx_shouyi;
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;

@@ -1,19 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using launder.Log;
-using launder.RFID;
 using System.Data.SqlClient;
-using launder.launder_class.Interfaced_Class;
 using launder.launder_class;
-using launder.Private_SecrecyClothers;
-using Net = launder.launder_class.ComObject;
-using launder.launder_class.clothers;
-using launder.receive.ShowInform;
-using launder.server;
-using launder.defineClass.ERP_Class;
-using launder.defineClass.SXD_Class;
-using launder.defineClass.XGM_Class;
 
 namespace launder.收衣管理
 {

@@ -367,7 +367,7 @@ namespace launder.收衣管理
                                             // The reader is released before the top-up dialogs run
                                             // and started again after them, so those dialogs can
                                             // use the device in between.
-                                            launder.launder_class.DcCardfei.ExitIC();
+                                            DcCardfei.ExitIC();
                                             // Which top-up form to use depends on whether any
                                             // t_chongzhika_info rows exist.
                                             if (local_class.p_dataIsNull("select  * from  t_chongzhika_info") != 0)
@@ -380,7 +380,7 @@ namespace launder.收衣管理
                                                 launder.会员卡管理.F_member_xuka xuka = new  launder.会员卡管理.F_member_xuka();
                                                 xuka.ShowDialog();
                                             }
-                                            launder.launder_class.DcCardfei.InitIC();
+                                            DcCardfei.InitIC();
 
                                             // After topping up, the card is read again so the new
                                             // balance on the chip is the one charged.
@@ -397,9 +397,9 @@ namespace launder.收衣管理
                                                     }
                                                     else
                                                     {
-                                                        if (launder.launder_class.DcCardfei.IcDev > -1)
+                                                        if (DcCardfei.IcDev > -1)
                                                         {
-                                                            launder.launder_class.DcCardfei.readCard();
+                                                            DcCardfei.readCard();
                                                             System.Threading.Thread.Sleep(POS_FONT_STYLE_CLOCKWISE_90);
                                                             if (launder.launder_class.DcCardfei.m1kaxuliehao == "")
                                                             {
@@ -943,10 +943,10 @@ namespace launder.收衣管理
                                         //磁条卡充值
                                         launder.launder_class.local_class.kalei = "磁条卡";
                                         launder.launder_class.local_class.chuzhi_kahao = txtCard.Text.Trim();
-                                        launder.launder_class.DcCardfei.ExitIC();
+                                        DcCardfei.ExitIC();
                                         launder.会员卡管理.F_member_xuka xuka = new  launder.会员卡管理.F_member_xuka();
                                         xuka.ShowDialog();
-                                        launder.launder_class.DcCardfei.InitIC();
+                                        DcCardfei.InitIC();
 
                                         this.fukuan_type = "储值卡付款";
                                         kaneiye = double.Parse(GetCardField("kaneiyue", txtCard.Text)) - ka_zhiliujin;
@@ -1348,7 +1348,7 @@ namespace launder.收衣管理
         /// column name. The shared connection is opened here and always closed in finally, so it
         /// must be closed when this is called.
         /// </summary>
-        private static string GetCardField(string column, string kahao)
+        private string GetCardField(string column, string kahao)
         {
             SqlCommand comm = new SqlCommand("select " + column + " from t_huiyuan_faka where kahao=@kahao", local_class.p_con);
             comm.Parameters.AddWithValue("@kahao", kahao ?? "");
@@ -1369,7 +1369,7 @@ namespace launder.收衣管理
         /// passing null leaves the gift balance as it is. Like GetCardField, this opens and closes
         /// the shared connection itself.
         /// </summary>
-        private static void UpdateCardBalance(string kahao, object kaneiyue, object zengkuan)
+        private void UpdateCardBalance(string kahao, object kaneiyue, object zengkuan)
         {
             string sql = "update t_huiyuan_faka set kaneiyue=@kaneiyue" + (zengkuan != null ? ",f_zengkuan=@f_zengkuan" : "") + " where kahao=@kahao";
             SqlCommand comm = new SqlCommand(sql, local_class.p_con);

@@ -3,11 +3,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using HelpItems;
 using System.Data.SqlClient;
 using launder.launder_class;
 using System.Threading;
-using launder.关于.dayinma;
 using launder.短信发送模块;
 using launder.Properties;
 namespace launder.收衣管理

@@ -20,7 +20,7 @@ namespace launder.收衣管理
 {
     public partial class F_ShowClother : Form
     {
-        public static string fukuan_type = "现金付款";
+        public string fukuan_type = "现金付款";
         public static string quyu_mingcheng = "";
         public static string yijiahao = "";
         public static double money = 0;//实付款  
@@ -30,7 +30,7 @@ namespace launder.收衣管理
         public static double xiyiquan = 0;
         public static double quanxianjin = 0;
         public static double kayingxianjin = 0;
-        public static double kashixianjin = 0;
+        public double kashixianjin = 0;
         public static double kaxianjin = 0;
         public static double kazengkuan = 0;
         public static double kafujiaxianjin = 0;
@@ -544,7 +544,7 @@ namespace launder.收衣管理
                 kaxianjin = 0;
             // When this was not a collection, the garment print counter is stepped back by one,
             // but never below zero.
-            if (!launder.F_shouyi_yiwuxinxi.isshouyi)
+            if (!F_shouyi_yiwuxinxi.isshouyi)
             {//如果不是取衣要打印
                 string liushuihao_sql = local_class.p_fieldvalue("select  isnull(yiwu_hao,0)as yiwu_hao from  t_liushuihao ", "t_liushuihao", "yiwu_hao");
                 // An empty counter value is read as 0.

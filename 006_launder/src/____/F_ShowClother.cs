@@ -1,13 +1,10 @@
 namespace launder.收衣管理
 {
     using launder.launder_class;
-    using launder.包裝分類管理;
-    using launder.衣物管理;
     using AxPHONIC_USBLib;
     using CrystalDecisions.CrystalReports.Engine;
     using CrystalDecisions.Shared;
     using ListViewEx;
-    using Office;
     using System;
     using System.Collections;
     using System.ComponentModel;
@@ -71,7 +68,7 @@ namespace launder.收衣管理
         private Button btnXiyijuan;
         private TextBox txtfukuan;
         private Control[] Editors;
-        private ListViewEx.ListViewEx listView1;
+        private global::ListViewEx.ListViewEx listView1;
         private Label lblleijixiaofei;
         private Label label1;
         private Button btnDelete;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using launder.收衣管理;
 using launder;
 using launder.launder_class;
-using launder.品牌管理;
 
 namespace launder.收衣管理
 {

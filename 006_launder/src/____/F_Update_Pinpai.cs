@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using launder.zhuangtai;
-using launder.Yiwu;
 using launder.launder_class;
 using System.Text;
 #endregion

@@ -7,8 +7,6 @@ using System.Drawing.Imaging;
 using System.Management;
 using launder.launder_class;
 using System.Data.OleDb;
-using Control.PU;
-using Maticsoft.Common;
 using example;
 
 namespace launder.取衣管理

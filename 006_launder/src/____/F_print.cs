@@ -548,7 +548,7 @@ namespace launder.业务管理
             // outside the try, and is not reported through message_erro.
             List<launder.XSPrint.TongyongModal> _list_ModelPrint = GetInfo(_dataTable);
             List<launder.XSPrint.TongyongModal> _list_ModelPrint2 = GetInfo2(_dataTable);
-            launder.XSPrint.PrintComment _FastPrint = new launder.XSPrint.PrintComment();
+            launder.打印.PrintComment _FastPrint = new launder.打印.PrintComment();
             
             try
             {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using launder.launder_class;
-using launder.PrintMethod;
 
 namespace launder.取衣管理
 {

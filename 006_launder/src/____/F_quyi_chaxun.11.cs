@@ -10,7 +10,6 @@ using launder.Model;
 using System.Threading;
 using launder.打印;
 using launder.新功能;
-using launder.查询管理;
 using launder.提示;
 using launder.短信发送模块;
 

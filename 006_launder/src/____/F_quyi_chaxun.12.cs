@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 using JustinIO;
 using USBPRINTDLL;
-using WindowsApplication1;
 using 洗衣收银软件普及版;
 namespace launder.取衣管理
 {
@@ -20,7 +19,7 @@ namespace launder.取衣管理
 
         //================================================================================
         public static bool isload=false;
-        public  static string fukuan_type="后付现金";
+        public  string fukuan_type="后付现金";
          public static  bool zdquyi=true;//是否自动取衣
        
         public static double quan_zhaoling;//全面折扣时的找零值
@@ -34,8 +33,8 @@ namespace launder.取衣管理
         public static double zeng_limt_jine;
         public static double undazhejine;
         public static double hejijine;
-        public static double kanei_yue;
-        public static double zengkuan_yue;
+        public double kanei_yue;
+        public double zengkuan_yue;
         public static double xiaofei_qiankayue;
         public static double xiaofei_qiankazengkuan;
         static string heshi_hao = "0";

@@ -9,11 +9,6 @@ using System.Xml;
 using launder.launder_class;
 using System.Data.SqlClient;
 using launder.Model;
-using launder.BLL.流水业务;
-using launder.Model.流水业务;
-using launder.Model.基础资料.综合资料;
-using launder.BLL.基础资料.综合资料;
-using launder.BLL.流水业务.退款业务;
 
 namespace launder.取衣管理
 {

@@ -1,21 +1,9 @@
-using CCWin;
-using CCWin.SkinClass;
-using launder.Class;
-using launder.dwgcl;
 using launder.launder_class;
-using launder.zhifu;
-using launder.连接数据库;
-using launder.送洗管理;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using ThoughtWorks.QRCode.Codec;
-using launder.旺财系统;
-using launder.阿里支付;
-using launder.家惠隆集团;
-using launder.Api;
-using launder.Api.Entity;
 
 
 namespace launder.取衣管理
@@ -520,7 +508,7 @@ namespace launder.取衣管理
                         {
                             this.txttype.Text = local_class.p_fieldvalue(sql1, "t_shouyi_kaidan", "fukuan_type");
                         }
-                        this.piaodanhao = local_class.p_fieldvalue(sql1, "t_shouyi_kaidan", "piaodanhao").ToString();
+                        piaodanhao = local_class.p_fieldvalue(sql1, "t_shouyi_kaidan", "piaodanhao").ToString();
                         lab_zhibu_price.Text = local_class.p_fieldvalue("select zhibu_price from t_shouyi_kaidan where piaodanhao ='" + Sql_text(piaodanhao) + "'", "t_shouyi_kaidan", "zhibu_price").ToString();
                         lab_ranse_price.Text = local_class.p_fieldvalue("select ranse_price from t_shouyi_kaidan where piaodanhao ='" + Sql_text(piaodanhao) + "'", "t_shouyi_kaidan", "ranse_price").ToString();
                         lab_piyi_price.Text = local_class.p_fieldvalue("select piyi_price from t_shouyi_kaidan where piaodanhao ='" + Sql_text(piaodanhao) + "'", "t_shouyi_kaidan", "piyi_price").ToString();

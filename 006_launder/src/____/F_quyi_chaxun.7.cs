@@ -933,7 +933,7 @@ namespace launder.取衣管理
 							local_class.login_name,
 							"' where piaodanhao=@piaodanhao"
 						});
-						sqlCommand2.Parameters.AddWithValue("@piaodanhao", this.piaodanhao);
+						sqlCommand2.Parameters.AddWithValue("@piaodanhao", piaodanhao);
 						sqlCommand2.ExecuteNonQuery();
 						// The commit comes before the card total update. The running total below
 						// is written outside this transaction.

@@ -4,8 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using launder.launder_class;
-using launder.baobiao;
-using launder.shouyi;
 
 namespace launder.取衣管理
 {

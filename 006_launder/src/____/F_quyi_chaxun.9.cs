@@ -55,10 +55,10 @@ namespace launder.取衣管理
                         if (textBox3.Text.Trim().ToString() != "0")
                         {
                             Double zl = 0;
-                            // The change amount comes from the static F_youhui_xiaofei.zhaoling1,
+                            // The change amount comes from the static F_youhuika_fukuan.zhaoling1,
                             // which is set elsewhere. Here it is only read and written to
                             // t_shouyi_kaidan.zhaoling.
-                            zl = F_youhui_xiaofei.zhaoling1;
+                            zl = F_youhuika_fukuan.zhaoling1;
                             // All three must hold: a non-zero received amount, a swiped card
                             // number, and a swipe that was not abandoned.
                             if (textBox20.Text.Trim().ToString() != "0" && huiyuan.txtcard.Text != "" && F_huiyuanshuaka.tuichu != "退出")

@@ -7,13 +7,10 @@ using System.Windows.Forms;
 using System.Threading;
 using ThoughtWorks.QRCode.Codec;
 using launder.收衣管理;
-using launder.公用;
 using launder.Model;
 using LitJson;
 using System.Data.SqlClient;
 using USBPRINTDLL;
-using xiyi4print;
-using AopSdk.Example;
 
 
 namespace launder.取衣管理

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using launder.launder_class;
 using Excel = Microsoft.Office.Interop.Excel;//导入Excel组件
-using languageClass;
 namespace launder.取衣管理
 {
     /// <summary>
@@ -206,7 +205,7 @@ namespace launder.取衣管理
                 {
                     if (MessageBox.Show("此卡使用期限已到，是否蓄日期？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                     {
-                        F_youhuika_xuka youhui = new F_youhuika_xuka(this);
+                        会员卡管理.F_youhuika_xuka youhui = new 会员卡管理.F_youhuika_xuka(this);
                         youhui.ShowDialog();
                         // The extension form signals with closeForm that this payment should stop.
                         if (youhui.closeForm)

@@ -34,11 +34,6 @@ namespace launder.财务管理
 		#region 固定资产卖出
 		#region 资产卖出自定义方法
 
-		private static string sqlText(string value)
-		{
-			return value == null ? value : value.Replace("'", "''");
-		}
-
 		private void load_DataSet_DateGZMC()
 		{
 

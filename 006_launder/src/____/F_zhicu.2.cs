@@ -106,7 +106,7 @@ namespace launder.财务管理
                    
                     
                 }
-                mmsql = "insert into t_richangzhichu_show(code,itemname,m1,m2,m3,m4,m5,m6,m7,m8,m9,m10,m11,m12,m13,m14,m15,m16,m17,m18,m19,m20,m21,m22,m23,m24,m25,m26,m27,m28,m29,m30,m31,addyear,addmonth,dianming,roadname)values('"+bigint+"','"+sqlText(cbbItemName.Text.Trim())+"','"+num[0]+"','"+num[1]+"','"+num[2]+"','"+num[3]+"','"+num[4]+"','"+num[5]+"','"+num[6]+"','"+num[7]+"','"+num[8]+"','"+num[9]+"','"+num[10]+"','"+num[11]+"','"+num[12]+"','"+num[13]+"','"+num[14]+"','"+num[15]+"','"+num[16]+"','"+num[17]+"','"+num[18]+"','"+num[19]+"','"+num[20]+"','"+num[21]+"','"+num[22]+"','"+num[23]+"','"+num[24]+"','"+num[25]+"','"+num[26]+"','"+num[27]+"','"+num[28]+"','"+num[29]+"','"+num[30]+"','"+dateTimePicker1.Value.AddMonths(i).Year+"','"+dateTimePicker1.Value.AddMonths(i).Month+"','"+sqlText(launder.财务管理.F_main.fendian_name)+"','"+sqlText(launder.财务管理.F_main.luming)+"')";
+                mmsql = "insert into t_richangzhichu_show(code,itemname,m1,m2,m3,m4,m5,m6,m7,m8,m9,m10,m11,m12,m13,m14,m15,m16,m17,m18,m19,m20,m21,m22,m23,m24,m25,m26,m27,m28,m29,m30,m31,addyear,addmonth,dianming,roadname)values('"+bigint+"','"+sqlText(cbbItemName.Text.Trim())+"','"+num[0]+"','"+num[1]+"','"+num[2]+"','"+num[3]+"','"+num[4]+"','"+num[5]+"','"+num[6]+"','"+num[7]+"','"+num[8]+"','"+num[9]+"','"+num[10]+"','"+num[11]+"','"+num[12]+"','"+num[13]+"','"+num[14]+"','"+num[15]+"','"+num[16]+"','"+num[17]+"','"+num[18]+"','"+num[19]+"','"+num[20]+"','"+num[21]+"','"+num[22]+"','"+num[23]+"','"+num[24]+"','"+num[25]+"','"+num[26]+"','"+num[27]+"','"+num[28]+"','"+num[29]+"','"+num[30]+"','"+dateTimePicker1.Value.AddMonths(i).Year+"','"+dateTimePicker1.Value.AddMonths(i).Month+"','"+sqlText(launder.F_main.fendian_name)+"','"+sqlText(launder.F_main.luming)+"')";
                 local_class.p_exen(mmsql);
                 // Clears the day shares so a shorter next month does not carry over values from
                 // this one.
@@ -126,7 +126,7 @@ namespace launder.财务管理
             string cost2;
             string rumingxidate;
             DateTime date1 = System.DateTime.Now;
-            string date = launder.launder_class.Caiwu.GetMingxidate(date1.Date);
+            launder.launder_class.Caiwu.GetMingxidate(date1.Date);
             cost2 = "";
             rumingxidate = "";
             // The first time an entry is made on a new day, the current balance from
@@ -262,7 +262,7 @@ namespace launder.财务管理
                     string cost2;
                     string rumingxidate;
                     DateTime date1 = System.DateTime.Now;
-                    string date = launder.launder_class.Caiwu.GetMingxidate(date1.Date);
+                    launder.launder_class.Caiwu.GetMingxidate(date1.Date);
                     cost2 = "";
                     rumingxidate = "";
                     // Same closing of the previous day as in mx, done here inline before the

@@ -6,15 +6,6 @@ namespace launder.财务管理
 {
     public partial class F_zhicu : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// Doubles each single quote so the value can sit inside a quoted SQL literal. A null value
-        /// gives an empty string, so callers never build a query containing null.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
         private void button22_Click(object sender, EventArgs e)
         {
             if(launder.launder_class.local_class.IsBack())

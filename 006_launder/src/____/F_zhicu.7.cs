@@ -5,8 +5,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using launder.launder_class;
-using launder.班务系统;
-using launder.班务系统.生意管理;
 
 namespace launder.财务管理
 {

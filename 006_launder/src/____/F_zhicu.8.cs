@@ -501,10 +501,5 @@ namespace launder.财务管理
 			txtjieshouSBMC.ResetText();
 			txtyuanyinSBMC.ResetText();
 		}
-
-		private static string SqlText(string value)
-		{
-			return value == null ? "" : value.Replace("'", "''");
-		}
 	}
 }

@@ -7,13 +7,6 @@ namespace launder.财务管理
 {
     public partial class F_zhicu : Form
     {
-        private static string SqlText(string value)
-        {
-            // Doubles single quotes so free text can sit inside a quoted SQL literal. A null value
-            // is returned unchanged.
-            return value == null ? value : value.Replace("'", "''");
-        }
-
         #region 卖出
         private void sale()
         {
@@ -334,13 +327,13 @@ namespace launder.财务管理
             // gives 10.
             double money = Convert.ToDouble(permoneyHCLQ) * Convert.ToDouble(txtlingqunummberHCLQ.Text);
 
-            string sql = "insert into t_haocai_lingqu(code,lingdate,name,itemname,danwei,lingnummber,people,remark,dianming,addyear,addmonth,lingmoney,biaoji,roadname)values('" + code + "','" + DateTime.Now.Date.ToString() + "','" + SqlText(txtpeopleHCLQ.Text) + "','" + itemnameHCLQ + "','" + danwei + "','" + txtlingqunummberHCLQ.Text + "','" + launder.launder_class.local_class.login_name +
+            string sql = "insert into t_haocai_lingqu(code,lingdate,name,itemname,danwei,lingnummber,people,remark,dianming,addyear,addmonth,lingmoney,biaoji,roadname)values('" + codeHCLQ + "','" + DateTime.Now.Date.ToString() + "','" + SqlText(txtpeopleHCLQ.Text) + "','" + itemnameHCLQ + "','" + danweiHCLQ + "','" + txtlingqunummberHCLQ.Text + "','" + launder.launder_class.local_class.login_name +
                           "','" + SqlText(txtremarkHCLQ.Text) + "','" + F_main.fendian_name + "'," + year + "," + month + ",'" + money.ToString() + "','1','" + F_main.luming + "')";
 
 
             // The stock row is addressed by its id, as captured from the supply grid, while edit
             // and delete address it by code.
-            string sql1 = "update t_haocai set nownummber='" + shengyu + "' where id='" + id + "'";
+            string sql1 = "update t_haocai set nownummber='" + shengyu + "' where id='" + idHCLQ + "'";
             try
             {
                 // The withdrawal row is inserted before the stock is updated, and the two run

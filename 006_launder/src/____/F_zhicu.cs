@@ -13,6 +13,18 @@ namespace launder.财务管理
 
         string dianming = "";
         string roadname = "";
+        string bigint = "";
+        string code = "";
+        string danwei = "";
+        string id = "";
+        string itemnamegjlq = "";
+        string codeHCLQ = "";
+        string danweiHCLQ = "";
+        string permoneyHCLQ = "";
+        string itemnameHCLQ = "";
+        string idHCLQ = "";
+        string lingcodeHCLQ = "";
+        string lingnummberHCLQ = "";
 
         DataSet dataSet1 = new DataSet();
         DataSet dataSet2 = new DataSet();

@@ -1,5 +1,4 @@
 using launder.launder_class;
-using launder.vip_class;
 using System;
 using System.Data;
 using System.Data.SqlClient;

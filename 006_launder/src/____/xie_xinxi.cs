@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using launder.launder_class;
-using launder.userForm;
 using launder.Properties;
 namespace launder.收衣管理
 {
@@ -170,7 +169,7 @@ namespace launder.收衣管理
                     leixing = "特征";
                 }
                 xie_shuxingadd xi = new xie_shuxingadd();
-                xi.cb_xiezdydalei.Text = leixing;
+                xi.AttributeCategoryComboBox.Text = leixing;
                 xi.ShowDialog();
             }
             this.Close();

@@ -1,13 +1,11 @@
 namespace launder.充值卡功能
 {
     using launder.launder_class;
-    using Maticsoft.Common;
     using System;
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using xiyi4print;
 
     /// <summary>
     /// Read-only list of card top-ups. Each time the form loads, it fills dataGrid3 with every row

@@ -8,41 +8,8 @@ namespace launder.会员卡管理
 {
     public partial class F_member_add : Form
     {
-        public static string kahao;
         public static long huiyuan_id = 0;
-        public static string huiyuan_kahao;
         public static string pub_huiyuan_kahao = "";
-        private string borth2;
-        [DllImport("API_COM.DLL", EntryPoint = "com_send")]
-        public static extern bool com_send(string buf, int leng);
-        private string chuzhika_type;
-        private TextBox chuxianjinfukuan;
-        private TextBox txtchuzhibank;
-        private RadioButton radioButton2;
-        private RadioButton radioButton1;
-        private TextBox chuname;
-        private ComboBox chusex;
-        private TextBox chutel;
-        private TextBox chuadress;
-        private TextBox chushenfenzhenghao;
-        private ComboBox churi;
-        private ComboBox chuyue;
-        private TextBox chuchongzhijine;
-        private ComboBox chukaming;
-        private TextBox txtAddMoney;
-        private TextBox chukahao;
-        private TextBox chumima;
-        private ComboBox chufakalei;
-        private Label chuchengbenfei;
-        private Label chukeyongjine;
-        private Label chuyouhuibilv;
-        private Label zuishaochongzhi;
-        private Label chushoufeijine;
-        private Label dateTimeqixian;
-        private ComboBox cbb_chuzhiquyu;
-        private CheckBox ckb_yunxuchongzhi;
-        launder.launder_class.local_class local_class = new launder.launder_class.local_class();//公用方法类
-        launder.launder_class.DcCardfei DcCardfei = new launder.launder_class.DcCardfei();//发卡读卡
 
         private static string SqlLiteral(string value)
         {
@@ -583,18 +550,6 @@ namespace launder.会员卡管理
             public static extern int POS_Close();
         };
 
-        internal const int POS_BITMAP_MODE_24SINGLE_DENSITY = 0x14;
-        internal const int POS_BITMAP_MODE_24DOUBLE_DENSITY = 0x15;
-
-        internal const int POS_BARCODE_TYPE_UPC_A = 0x29;
-        internal const int POS_BARCODE_TYPE_UPC_E = 0x2A;
-        internal const int POS_BARCODE_TYPE_JAN13 = 0x2B;
-        internal const int POS_BARCODE_TYPE_JAN8 = 0x2C;
-        internal const int POS_BARCODE_TYPE_CODE39 = 0x2D;
-        internal const int POS_BARCODE_TYPE_ITF = 0x2E;
-        internal const int POS_BARCODE_TYPE_CODEBAR = 0x2F;
-        internal const int POS_BARCODE_TYPE_CODE93 = 0x30;
-        internal const int POS_BARCODE_TYPE_CODE128 = 0x31;
 
     }
 }

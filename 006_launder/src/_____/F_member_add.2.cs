@@ -10,15 +10,6 @@ namespace launder.会员卡管理
     public partial class F_member_add : Form
     {
         /// <summary>
-        /// Doubles single quotes so a card name can sit inside a quoted SQL literal; null passes
-        /// through unchanged.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Reads one byte per three characters, two hex digits and one separator, so "0A 1F " gives
         /// two bytes.
         /// </summary>

@@ -2,15 +2,12 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using launder.short_news;
 using Maticsoft.DBUtility;
 using launder.launder_class;
-using launder.launder_login;
 using System.Text;
 using System.Drawing.Printing;
 using System.Security.Cryptography;
 using launder.短信发送模块;
-using launder.launder_main;
 
 namespace launder.会员卡管理
 {

@@ -186,15 +186,15 @@ namespace launder.会员卡管理
                     } 
                 }
             }
-            DataSet dset = launder.launder_class.local_class.p_dataset("select * from v_huiyuan_faka where kahao='" + EscapeSqlText(huiyuan_kahao) + "'", "v_huiyuan_faka");
+            DataSet dset = local_class.p_dataset("select * from v_huiyuan_faka where kahao='" + EscapeSqlText(huiyuan_kahao) + "'", "v_huiyuan_faka");
             if (dset.Tables[0].Rows.Count > 0)
             {
                 string shifujine = dset.Tables[0].Rows[0]["ka_shishoufei"].ToString();
                 if (double.Parse(shifujine) > 0)//实付金额大于0应开钱箱
                 {
-                    if (launder.launder_class.local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "ifview").IndexOf("是") != -1)
+                    if (local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "ifview").IndexOf("是") != -1)
                     {
-                        launder.launder_class.Comment.OpenQianXiang();
+                        launder.Comment.OpenQianXiang();
                     } 
                 }
             }
@@ -354,19 +354,19 @@ namespace launder.会员卡管理
                 //--数据库事物---------
                 try
                 {
-                    launder.launder_class.local_class.p_con.Open();
-                    SqlTransaction trans = launder.launder_class.local_class.p_con.BeginTransaction();
+                    local_class.p_con.Open();
+                    SqlTransaction trans = local_class.p_con.BeginTransaction();
 
                     SqlCommand sqlcom1 = new SqlCommand();
                     sqlcom1.Transaction = trans;
-                    sqlcom1.Connection = launder.launder_class.local_class.p_con;
+                    sqlcom1.Connection = local_class.p_con;
                     SqlCommand sqlcom2 = new SqlCommand();
                     sqlcom2.Transaction = trans;
-                    sqlcom2.Connection = launder.launder_class.local_class.p_con;
+                    sqlcom2.Connection = local_class.p_con;
 
                     SqlCommand sqlcom3 = new SqlCommand();
                     sqlcom3.Transaction = trans;
-                    sqlcom3.Connection = launder.launder_class.local_class.p_con;
+                    sqlcom3.Connection = local_class.p_con;
 
                     sqlcom1.CommandText = strcon;
                     sqlcom1.Parameters.AddWithValue("@kahao", youkahao.Text.Trim());
@@ -408,18 +408,18 @@ namespace launder.会员卡管理
                     sqlcom2.ExecuteNonQuery();
                     sqlcom3.ExecuteNonQuery();
                     trans.Commit();
-                    launder.launder_class.local_class.p_con.Close();
+                    local_class.p_con.Close();
 
                     huiyuan_kahao = youkahao.Text.Trim().ToString();
                     print(0);
-                    if (launder.launder_class.local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "ifview").IndexOf("是") != -1)
+                    if (local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "ifview").IndexOf("是") != -1)
                     {
-                        launder.launder_class.Comment.OpenQianXiang();
+                        launder.Comment.OpenQianXiang();
                     }                
                 }
                 catch
                 {
-                    launder.launder_class.local_class.message_erro("系统出错！");
+                    local_class.message_erro("系统出错！");
                     return;
                 }
 
@@ -452,7 +452,7 @@ namespace launder.会员卡管理
                         else
                         {
                             GsmSend.telephone = youtel.Text.Trim();
-                            string HuiYuanName = launder_class.local_class.p_fieldvalue(" select  huiyuan_name from  t_huiyuan_faka where id='" + EscapeSqlText(huiyuan_id.ToString()) + "'", "t_huiyuan_faka", "huiyuan_name");
+                            string HuiYuanName = local_class.p_fieldvalue(" select  huiyuan_name from  t_huiyuan_faka where id='" + EscapeSqlText(huiyuan_id.ToString()) + "'", "t_huiyuan_faka", "huiyuan_name");
                             GsmSend.sendtype = "发卡";
                             string youname1 = Comment.GetManOrManmen(youname.Text, youtel.Text.Trim());
                             GsmSend.sendinfo = youname1 + "您好，您卡号为" + youkahao.Text.Trim() + "的" + youkaming.Text.Trim() + "已成功办理,当前打折比率为 " + lblzhelv.Text.Trim()
@@ -474,7 +474,7 @@ namespace launder.会员卡管理
                 char wtt = (char)27;
                 string wtt_string = wtt + "Q" + "A" + youshoufeijine.Text.Trim() + (char)13;
                 com_send(wtt_string, wtt_string.Length);
-                launder.launder_class.local_class.message_infor("发卡成功!");
+                local_class.message_infor("发卡成功!");
                 ClearComCopntrol();
                 youkahao.SelectAll();
                 youkahao.Focus();
@@ -522,14 +522,14 @@ namespace launder.会员卡管理
         private void youkaming_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            if (launder.launder_class.local_class.p_dataIsNull("select * from t_kazhong_leixing where ka_name='" + EscapeSqlText(youkaming.Text.Trim()) + "'") != 0)
+            if (local_class.p_dataIsNull("select * from t_kazhong_leixing where ka_name='" + EscapeSqlText(youkaming.Text.Trim()) + "'") != 0)
             {
-                this.youshoufeijine.Text = launder.launder_class.local_class.p_fieldvalue("select * from t_kazhong_leixing where ka_name='" + EscapeSqlText(youkaming.Text.Trim()) + "'", "t_kazhong_leixing", "faka_shoufei");
+                this.youshoufeijine.Text = local_class.p_fieldvalue("select * from t_kazhong_leixing where ka_name='" + EscapeSqlText(youkaming.Text.Trim()) + "'", "t_kazhong_leixing", "faka_shoufei");
                 //------会员期限
-                string nianxian = launder.launder_class.local_class.p_fieldvalue("select * from t_kazhong_leixing where ka_name='" + EscapeSqlText(youkaming.Text.Trim()) + "'", "t_kazhong_leixing", "endyear");
-                this.lblzhelv.Text = launder.launder_class.local_class.p_fieldvalue("select * from t_kazhong_leixing where ka_name='" + EscapeSqlText(youkaming.Text.Trim()) + "'", "t_kazhong_leixing", "ka_dazelv");
+                string nianxian = local_class.p_fieldvalue("select * from t_kazhong_leixing where ka_name='" + EscapeSqlText(youkaming.Text.Trim()) + "'", "t_kazhong_leixing", "endyear");
+                this.lblzhelv.Text = local_class.p_fieldvalue("select * from t_kazhong_leixing where ka_name='" + EscapeSqlText(youkaming.Text.Trim()) + "'", "t_kazhong_leixing", "ka_dazelv");
 
-                youshoufeijine.Text = launder.launder_class.local_class.p_fieldvalue("select * from t_kazhong_leixing where ka_name='" + EscapeSqlText(youkaming.Text.Trim()) + "'", "t_kazhong_leixing", "faka_shoufei");
+                youshoufeijine.Text = local_class.p_fieldvalue("select * from t_kazhong_leixing where ka_name='" + EscapeSqlText(youkaming.Text.Trim()) + "'", "t_kazhong_leixing", "faka_shoufei");
                 if (rdbmoney.Checked)
                 {
                     txtmoney.Text = youshoufeijine.Text.Trim();

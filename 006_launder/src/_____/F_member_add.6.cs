@@ -326,7 +326,7 @@ namespace launder.会员卡管理
                     }
                     else
                     {
-                        if (Card.DcCardfei.IcDev != -1)
+                        if (DcCardfei.IcDev != -1)
                         {
                             launder.launder_class.Card.vipCardName = comxincardname.Text.Trim();
                             launder.launder_class.Card.vipZhekou = txtxindazhe.Text.Trim().ToString();
@@ -380,7 +380,7 @@ namespace launder.会员卡管理
                                 txtxincardId.Text = huiyuanka; //赋值卡号
                             }
 
-                            Card.DcCardfei.writeCard();
+                            DcCardfei.writeCard();
                             chuzhika_type = "IC卡";
                             if (launder.launder_class.Card.vipShop == "")
                             {

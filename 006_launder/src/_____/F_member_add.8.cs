@@ -1,4 +1,3 @@
-using launder.Class;
 using launder.launder_class;
 using launder.短信发送模块;
 using LitJson;

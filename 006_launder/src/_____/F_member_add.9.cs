@@ -5,7 +5,6 @@ using launder.Zhifuinfo;
 using System.Data.SqlClient;
 using System.Data;
 using CrystalDecisions.CrystalReports.Engine;
-using launder.Messages;
 using launder.短信发送模块;
 
 namespace launder.会员卡管理

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using jlib.db;
 using launder.launder_class;
 using System.IO.Ports;
 using System.Drawing.Printing;
@@ -391,7 +390,7 @@ namespace launder.会员卡管理
                 DataTable dtemp = dataSet2.Tables[0];
                 List<TongyongModal> items = GetInfo(dtemp);
 
-                PrintComment Fp = new PrintComment();
+                打印.PrintComment Fp = new 打印.PrintComment();
                 Fp.FastPrint4Fanxing<TongyongModal>(items, "vipsel.frx", false);
             }
             catch 

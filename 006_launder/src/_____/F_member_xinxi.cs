@@ -9,6 +9,7 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 using System.Drawing.Printing;
 using launder.launder_class;
+using NativeWIN32 = launder.会员卡管理.F_member_add.NativeWIN32;
 namespace launder.会员卡管理
 {
     public partial class F_member_xinxi : Form

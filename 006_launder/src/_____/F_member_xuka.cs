@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Threading;
 using System.Runtime.InteropServices;
-using launder.Print;
 using System.Windows;
 
 namespace launder.会员卡管理

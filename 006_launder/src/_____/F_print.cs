@@ -275,7 +275,7 @@ namespace launder.会员卡管理
 		    // Runs before any row check and outside the try, so GetInfo needs at least one row for
 		    // the card.
 		    List<XSPrint.VipBusiness> list = GetInfo(dtemp);
-		    var printcomment = new XSPrint.PrintComment();
+		    var printcomment = new 打印.PrintComment();
             string chuansongdai_paper = local_class.p_fieldvalue("select paper from chuansongdai", "chuansongdai", "paper").ToString();
 		    try
 		    {

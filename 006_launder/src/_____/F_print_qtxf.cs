@@ -291,7 +291,7 @@ namespace launder.会员卡管理
             // Runs before the try, so an empty result makes GetInfo throw without reaching the
             // message box below.
             List<launder.XSPrint.TongyongModal> dataSource = this.GetInfo(dataTable);
-            launder.XSPrint.PrintComment printComment = new launder.XSPrint.PrintComment();
+            launder.打印.PrintComment printComment = new launder.打印.PrintComment();
             try
             {
                 // With "76" paper, mode 0 goes driverless and any other mode uses Nprint. "80" and

@@ -286,7 +286,7 @@ namespace launder.会员卡管理
 			{
 				DataTable dtemp = dataSet1.Tables["v_huiyuan_faka"];
                 List<XSPrint.VipBusiness> list = GetInfo(dtemp);
-			    XSPrint.PrintComment printcomment = new XSPrint.PrintComment();
+			    打印.PrintComment printcomment = new 打印.PrintComment();
 			    try
 			    {
 				    string print_aa = launder.launder_class.Printer.GetDeaultPrinterName();

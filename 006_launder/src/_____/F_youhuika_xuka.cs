@@ -177,6 +177,13 @@ namespace launder.会员卡管理
 		}
 
 		/// <summary>
+		/// 由付款窗体打开（卡号取自 Member.kahao）
+		/// </summary>
+		public F_youhuika_xuka(System.Windows.Forms.Form caller) : this()
+		{
+		}
+
+		/// <summary>
 		/// 清理所有正在使用的资源。
 		/// </summary>
 		protected override void Dispose( bool disposing )

@@ -10,6 +10,13 @@ namespace launder.短信发送模块
 {
     public class DuanXinHelp
     {
+        /// <summary>
+        /// 短信网关地址（主机:端口），由 appSettings 的 DuanXinWangGuan 指定，缺省为本机。
+        /// </summary>
+        public static string WangGuan
+        {
+            get { return System.Configuration.ConfigurationManager.AppSettings["DuanXinWangGuan"] ?? "127.0.0.1:9011"; }
+        }
         #region 发送短信
         /// <summary>
         /// 发送短信
@@ -31,7 +38,7 @@ namespace launder.短信发送模块
                 // The auth parameter is the lowercase hex MD5 of the account name followed by the
                 // password, hashed as UTF-8 bytes.
                 string PassWordMd5 = MD5Encrypt(pwdTmp);
-                string url = "http://sms.10690221.com:9011/hy/?uid=" + uid + "&auth=" + PassWordMd5 + "&mobile=" + mobile + "&msg={0}&expid=0";
+                string url = "http://" + WangGuan + "/hy/?uid=" + uid + "&auth=" + PassWordMd5 + "&mobile=" + mobile + "&msg={0}&expid=0";
 
                 Encoding myEncoding = Encoding.GetEncoding("GBK");
                 // The message is GBK-encoded and URL-escaped before being put into the query
@@ -73,7 +80,7 @@ namespace launder.短信发送模块
             string username = zhanghao; //用户账号
             string pwdTmp = username + pwd;
             string PassWordMd5 = MD5Encrypt(pwdTmp);
-            string url = "http://sms.10690221.com:9011/hy/m?uid=" + uid + "&auth=" + PassWordMd5;
+            string url = "http://" + WangGuan + "/hy/m?uid=" + uid + "&auth=" + PassWordMd5;
             string res = GetHtmlFromUrl(url);//得到短信的条数
             int ic =0;
             int.TryParse(res,out ic);
@@ -90,7 +97,7 @@ namespace launder.短信发送模块
             string username = zhanghao; //用户账号
             string pwdTmp = username + pwd;
             string PassWordMd5 = MD5Encrypt(pwdTmp);
-            string url = "http://sms.10690221.com:9011/hy/m?uid=" + uid + "&auth=" + PassWordMd5;
+            string url = "http://" + WangGuan + "/hy/m?uid=" + uid + "&auth=" + PassWordMd5;
             string res = GetHtmlFromUrl(url);//得到短信的条数
             int ic = 0;
             int.TryParse(res, out ic);

@@ -26,7 +26,7 @@ namespace launder.衣物价格设置
                     // its generated id, and the adapter copies that result back into the inserted
                     // DataRow.
                     sqlInsertCommand1.CommandText = "INSERT INTO t_xiyi(dalei, yw_name,puxi,dantang,jingxi,puran,jingran,order_id,changguixi,dazhe,yunxu_edit,quyu_mingcheng) VALUES (@dalei, @yw_name,@puxi,@dantang,@jingxi,@puran,@jingran,@order_id,@changguixi,@dazhe,@yunxu_edit,@quyu_mingcheng); SELECT id, dalei, yw_name,puxi,dantang,jingxi,puran,jingran,order_id,changguixi,dazhe,yunxu_edit,quyu_mingcheng FROM t_xiyi WHERE (id = @@IDENTITY)";
-                    sqlInsertCommand1.Connection = launder.local_class.p_con;
+                    sqlInsertCommand1.Connection = local_class.p_con;
                     // Parameters are cleared before they are rebuilt, because these command
                     // objects outlive one click. Without this, a second save would add every
                     // parameter twice.
@@ -52,7 +52,7 @@ namespace launder.衣物价格设置
                     // computed by the database flow back into the DataRow. @id takes the current
                     // id and @Original_id takes the id as loaded.
                     sqlUpdateCommand1.CommandText = "UPDATE t_xiyi SET dalei = @dalei, yw_name = @yw_name,puxi = @puxi,dantang=@dantang,jingxi=@jingxi,puran=@puran,jingran=@jingran,order_id=@order_id,changguixi=@changguixi,dazhe=@dazhe ,yunxu_edit=@yunxu_edit,quyu_mingcheng=@quyu_mingcheng  WHERE (id = @Original_id) ; SELECT id, dalei, yw_name, puxi,dantang,jingxi,puran,jingran,order_id,changguixi,dazhe,yunxu_edit,quyu_mingcheng FROM t_xiyi WHERE (id = @id)";
-                    sqlUpdateCommand1.Connection = launder.local_class.p_con;
+                    sqlUpdateCommand1.Connection = local_class.p_con;
                     sqlUpdateCommand1.Parameters.Clear();
                     sqlUpdateCommand1.Parameters.Add(new System.Data.SqlClient.SqlParameter("@dalei", System.Data.SqlDbType.VarChar, 50, "dalei"));
                     sqlUpdateCommand1.Parameters.Add(new System.Data.SqlClient.SqlParameter("@yw_name", System.Data.SqlDbType.VarChar, 50, "yw_name"));
@@ -88,7 +88,7 @@ namespace launder.衣物价格设置
                     // since loading, no row is deleted and the adapter throws
                     // DBConcurrencyException. The other two lists delete by id alone.
                     sqlDeleteCommand1.CommandText = "DELETE FROM t_xiyi WHERE (id = @Original_id) AND (dalei = @Original_dalei OR @Original_dalei IS NULL AND dalei IS NULL) AND (yw_name = @Original_yw_name OR @Original_yw_name IS NULL AND yw_name IS NULL) AND (puxi = @Original_puxi OR @Original_puxi IS NULL AND puxi IS NULL) AND (dantang = @Original_dantang OR @Original_dantang IS NULL AND dantang IS NULL) AND (jingxi = @Original_jingxi OR @Original_jingxi IS NULL AND jingxi IS NULL) AND (puran = @Original_puran OR @Original_puran IS NULL AND puran IS NULL) AND (jingran = @Original_jingran OR @Original_jingran IS NULL AND jingran IS NULL) AND (order_id = @Original_order_id OR @Original_order_id IS NULL AND order_id IS NULL) AND (changguixi = @Original_changguixi OR @Original_changguixi IS NULL AND changguixi IS NULL) AND (dazhe = @Original_dazhe OR @Original_dazhe IS NULL AND dazhe IS NULL) AND (yunxu_edit = @Original_yunxu_edit OR @Original_yunxu_edit IS NULL AND yunxu_edit IS NULL)";
-                    sqlDeleteCommand1.Connection = launder.local_class.p_con;
+                    sqlDeleteCommand1.Connection = local_class.p_con;
                     sqlDeleteCommand1.Parameters.Clear();
                     sqlDeleteCommand1.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Original_dalei", System.Data.SqlDbType.VarChar, 50, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "dalei", System.Data.DataRowVersion.Original, null));
                     sqlDeleteCommand1.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Original_yw_name", System.Data.SqlDbType.VarChar, 50, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "yw_name", System.Data.DataRowVersion.Original, null));
@@ -131,7 +131,7 @@ namespace launder.衣物价格设置
                         ID = int.Parse(local_class.p_fieldvalue("select id from t_xiyi where dalei='" + "普通衣物" + "' and order_id=" + Convert.ToInt32(my_dataset.Tables["t_xiyi"].Rows[i]["order_id"].ToString()).ToString(), "t_xiyi", "id").ToString());
                         // The CASE turns the picture column into "0" or "1" so the result can be
                         // compared as text. "0" means the row has no image yet.
-                        string xx = launder.local_class.p_fieldvalue("SELECT (CASE WHEN f_name_image IS NULL THEN 0 ELSE 1 END) AS mylmage from t_xiyi where id=" + ID.ToString(), "t_xiyi", "mylmage");
+                        string xx = local_class.p_fieldvalue("SELECT (CASE WHEN f_name_image IS NULL THEN 0 ELSE 1 END) AS mylmage from t_xiyi where id=" + ID.ToString(), "t_xiyi", "mylmage");
                         if (xx == "0")
                         {
                             // The default regular-item picture is read from a folder under the
@@ -170,17 +170,17 @@ namespace launder.衣物价格设置
                     // duplicates are removed. For example, stored values 2, 5, 5, 9 become 0, 1,
                     // 2, 3. Rows with equal order_id keep whatever relative order the database
                     // returns.
-                    dataSet1 = launder.local_class.p_dataset("select * from t_xiyi where dalei='" + "普通衣物" + "' order by order_id", "t_xiyi");
+                    dataSet1 = local_class.p_dataset("select * from t_xiyi where dalei='" + "普通衣物" + "' order by order_id", "t_xiyi");
 
-                    launder.local_class.p_con.Open();
+                    local_class.p_con.Open();
                     // All renumbering updates share one transaction. A failure rolls back every
                     // one of them, so the list is never left half renumbered. The connection is
                     // opened here and closed on both paths, which means p_con must be closed when
                     // this point is reached.
-                    SqlTransaction myTrans = launder.local_class.p_con.BeginTransaction();
+                    SqlTransaction myTrans = local_class.p_con.BeginTransaction();
                     SqlCommand sqlcom = new SqlCommand();
                     sqlcom.Transaction = myTrans;
-                    sqlcom.Connection = launder.local_class.p_con;
+                    sqlcom.Connection = local_class.p_con;
                     try
                     {
                         for (int i = 0; i < dataSet1.Tables["t_xiyi"].Rows.Count; i++)
@@ -191,12 +191,12 @@ namespace launder.衣物价格设置
                             sqlcom.ExecuteNonQuery();
                         }
                         myTrans.Commit();
-                        launder.local_class.p_con.Close();
+                        local_class.p_con.Close();
                     }
                     catch
                     {
                         myTrans.Rollback();
-                        launder.local_class.p_con.Close();
+                        local_class.p_con.Close();
                     }
 
                     #endregion
@@ -210,7 +210,7 @@ namespace launder.衣物价格设置
                 if (xx3_dataset != null)
                 {
                     sqlInsertCommand2.CommandText = "INSERT INTO t_xiyi(dalei, yw_name,puxi,dantang,jingxi,puran,jingran,order_id,changguixi,dazhe,yunxu_edit,quyu_mingcheng) VALUES (@dalei, @yw_name,@puxi,@dantang,@jingxi,@puran,@jingran,@order_id,@changguixi,@dazhe,@yunxu_edit,@quyu_mingcheng); SELECT id, dalei, yw_name,puxi,dantang,jingxi,puran,jingran,order_id,changguixi,dazhe,yunxu_edit,quyu_mingcheng FROM t_xiyi WHERE (id = @@IDENTITY)";
-                    sqlInsertCommand2.Connection = launder.local_class.p_con;
+                    sqlInsertCommand2.Connection = local_class.p_con;
                     sqlInsertCommand2.Parameters.Clear();
                     sqlInsertCommand2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@dalei", System.Data.SqlDbType.VarChar, 50, "dalei"));
                     sqlInsertCommand2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@yw_name", System.Data.SqlDbType.VarChar, 50, "yw_name"));
@@ -226,7 +226,7 @@ namespace launder.衣物价格设置
                     sqlInsertCommand2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@quyu_mingcheng", System.Data.SqlDbType.VarChar, 50, "quyu_mingcheng"));
 
                     sqlUpdateCommand2.CommandText = "UPDATE t_xiyi SET dalei = @dalei, yw_name = @yw_name,puxi = @puxi,dantang=@dantang,jingxi=@jingxi,puran=@puran,jingran=@jingran,order_id=@order_id,changguixi=@changguixi,dazhe=@dazhe,yunxu_edit=@yunxu_edit,quyu_mingcheng=@quyu_mingcheng WHERE (id = @Original_id); SELECT id, dalei, yw_name, puxi,dantang,jingxi,puran,jingran,order_id,changguixi,dazhe,yunxu_edit,quyu_mingcheng FROM t_xiyi WHERE (id = @id)";
-                    sqlUpdateCommand2.Connection = launder.local_class.p_con;
+                    sqlUpdateCommand2.Connection = local_class.p_con;
                     sqlUpdateCommand2.Parameters.Clear();
                     sqlUpdateCommand2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@dalei", System.Data.SqlDbType.VarChar, 50, "dalei"));
                     sqlUpdateCommand2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@yw_name", System.Data.SqlDbType.VarChar, 50, "yw_name"));
@@ -257,7 +257,7 @@ namespace launder.衣物价格设置
                     // Deleting an other-items row needs only the original id. The extra Original_*
                     // parameters are bound but not named in the SQL text.
                     sqlDeleteCommand2.CommandText = "DELETE FROM t_xiyi WHERE (id = @Original_id)";
-                    sqlDeleteCommand2.Connection = launder.local_class.p_con;
+                    sqlDeleteCommand2.Connection = local_class.p_con;
                     sqlDeleteCommand2.Parameters.Clear();
                     sqlDeleteCommand2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Original_id", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "id", System.Data.DataRowVersion.Original, null));
                     sqlDeleteCommand2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Original_dalei", System.Data.SqlDbType.VarChar, 50, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "dalei", System.Data.DataRowVersion.Original, null));
@@ -290,7 +290,7 @@ namespace launder.衣物价格设置
                         // Other items are matched by list name plus order_id, with the same rule
                         // as the regular list: the pair must identify a single row.
                         ID = int.Parse(local_class.p_fieldvalue("select id from t_xiyi where dalei='" + "其他衣物" + "' and order_id=" + Convert.ToInt32(xx3_dataset.Tables["t_xiyi"].Rows[i]["order_id"].ToString()).ToString(), "t_xiyi", "id").ToString());
-                        string xx = launder.local_class.p_fieldvalue("SELECT (CASE WHEN f_name_image IS NULL THEN 0 ELSE 1 END) AS mylmage from t_xiyi where id=" + ID.ToString(), "t_xiyi", "mylmage");
+                        string xx = local_class.p_fieldvalue("SELECT (CASE WHEN f_name_image IS NULL THEN 0 ELSE 1 END) AS mylmage from t_xiyi where id=" + ID.ToString(), "t_xiyi", "mylmage");
                         if (xx == "0")
                         {
                             // Other items without a picture get the same default file as regular
@@ -318,16 +318,16 @@ namespace launder.衣物价格设置
 
                 // This reloads the other-items list sorted by order_id, then writes each row's
                 // zero-based position back as its order_id, for example 1, 4, 7 becomes 0, 1, 2.
-                dataSet2 = launder.local_class.p_dataset("select * from t_xiyi where dalei='" + "其他衣物" + "' order by order_id", "t_xiyi");
+                dataSet2 = local_class.p_dataset("select * from t_xiyi where dalei='" + "其他衣物" + "' order by order_id", "t_xiyi");
 
-                launder.local_class.p_con.Open();
+                local_class.p_con.Open();
                 // The transaction keeps the renumbering of this list all-or-nothing. Commit or
                 // Rollback is followed by Close in both branches, so p_con is closed again
                 // afterwards.
-                SqlTransaction myTrans2 = launder.local_class.p_con.BeginTransaction();
+                SqlTransaction myTrans2 = local_class.p_con.BeginTransaction();
                 SqlCommand sqlcom2 = new SqlCommand();
                 sqlcom2.Transaction = myTrans2;
-                sqlcom2.Connection = launder.local_class.p_con;
+                sqlcom2.Connection = local_class.p_con;
                 try
                 {
                     for (int i = 0; i < dataSet2.Tables["t_xiyi"].Rows.Count; i++)
@@ -337,12 +337,12 @@ namespace launder.衣物价格设置
                         sqlcom2.ExecuteNonQuery();
                     }
                     myTrans2.Commit();
-                    launder.local_class.p_con.Close();
+                    local_class.p_con.Close();
                 }
                 catch
                 {
                     myTrans2.Rollback();
-                    launder.local_class.p_con.Close();
+                    local_class.p_con.Close();
                 }
 
                 #endregion
@@ -357,7 +357,7 @@ namespace launder.衣物价格设置
                     // lands in the DataRow.
                     sqlInsertCommand3.CommandText = "INSERT INTO t_piyi(dalei, yw_name,guochanjiang,jinkoujiang,gaobaoyang,qingxi,shangguang,order_id,dazhe,yunxu_edit,quyu_mingcheng) VALUES (@dalei, @yw_name,@guochanjiang,@jinkoujiang,@gaobaoyang,@qingxi,@shangguang,@order_id,@dazhe,@yunxu_edit,@quyu_mingcheng); SELECT id, dalei, yw_name,guochanjiang,jinkoujiang,gaobaoyang,qingxi,shangguang,order_id,dazhe,yunxu_edit,quyu_mingcheng FROM t_piyi WHERE (id = @@IDENTITY)";
 
-                    sqlInsertCommand3.Connection = launder.local_class.p_con;
+                    sqlInsertCommand3.Connection = local_class.p_con;
                     sqlInsertCommand3.Parameters.Clear();
                     sqlInsertCommand3.Parameters.Add(new System.Data.SqlClient.SqlParameter("@dalei", System.Data.SqlDbType.VarChar, 50, "dalei"));
                     sqlInsertCommand3.Parameters.Add(new System.Data.SqlClient.SqlParameter("@yw_name", System.Data.SqlDbType.VarChar, 50, "yw_name"));
@@ -375,7 +375,7 @@ namespace launder.衣物价格设置
                     // The update sets every column from current values and finds the row by its
                     // original id, then re-reads it by the current id.
                     sqlUpdateCommand3.CommandText = "UPDATE t_piyi SET dalei = @dalei, yw_name = @yw_name,guochanjiang = @guochanjiang,jinkoujiang=@jinkoujiang,gaobaoyang=@gaobaoyang,qingxi=@qingxi,shangguang=@shangguang,order_id=@order_id,dazhe=@dazhe,yunxu_edit=@yunxu_edit,quyu_mingcheng=@quyu_mingcheng WHERE (id = @Original_id); SELECT id, dalei, yw_name,guochanjiang,jinkoujiang,gaobaoyang,qingxi,shangguang,order_id,dazhe,yunxu_edit,quyu_mingcheng FROM t_piyi WHERE (id = @id)";
-                    sqlUpdateCommand3.Connection = launder.local_class.p_con;
+                    sqlUpdateCommand3.Connection = local_class.p_con;
                     sqlUpdateCommand3.Parameters.Clear();
                     sqlUpdateCommand3.Parameters.Add(new System.Data.SqlClient.SqlParameter("@dalei", System.Data.SqlDbType.VarChar, 50, "dalei"));
                     sqlUpdateCommand3.Parameters.Add(new System.Data.SqlClient.SqlParameter("@yw_name", System.Data.SqlDbType.VarChar, 50, "yw_name"));
@@ -406,7 +406,7 @@ namespace launder.衣物价格设置
                     // A leather row is deleted by its original id only, with no check of other
                     // columns.
                     sqlDeleteCommand3.CommandText = "DELETE FROM t_piyi WHERE (id = @Original_id)";
-                    sqlDeleteCommand3.Connection = launder.local_class.p_con;
+                    sqlDeleteCommand3.Connection = local_class.p_con;
                     sqlDeleteCommand3.Parameters.Clear();
                     sqlDeleteCommand3.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Original_id", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "id", System.Data.DataRowVersion.Original, null));
                     sqlDeleteCommand3.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Original_dalei", System.Data.SqlDbType.VarChar, 50, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "dalei", System.Data.DataRowVersion.Original, null));
@@ -438,7 +438,7 @@ namespace launder.衣物价格设置
                         // The t_piyi lookups filter by order_id alone. order_id must therefore be
                         // unique across the whole table, not just within a category.
                         ID = int.Parse(local_class.p_fieldvalue("select id from t_piyi where order_id=" + Convert.ToInt32(my_dataset3.Tables["t_piyi"].Rows[i]["order_id"].ToString()).ToString(), "t_piyi", "id").ToString());
-                        string xx = launder.local_class.p_fieldvalue("SELECT (CASE WHEN f_name_image IS NULL THEN 0 ELSE 1 END) AS mylmage from t_piyi where id=" + ID.ToString(),"t_piyi","mylmage");
+                        string xx = local_class.p_fieldvalue("SELECT (CASE WHEN f_name_image IS NULL THEN 0 ELSE 1 END) AS mylmage from t_piyi where id=" + ID.ToString(),"t_piyi","mylmage");
                         if (xx == "0")
                         {
                             // Leather items without a picture get the default from the leather
@@ -464,15 +464,15 @@ namespace launder.衣物价格设置
 
                     // Leather items are renumbered across the entire t_piyi table, with no dalei
                     // filter, because that table holds only this one list.
-                    dataSet3 = launder.local_class.p_dataset("select * from t_piyi order by order_id", "t_piyi");
+                    dataSet3 = local_class.p_dataset("select * from t_piyi order by order_id", "t_piyi");
 
-                    launder.local_class.p_con.Open();
+                    local_class.p_con.Open();
                     // Leather renumbering shares one transaction, so either every order_id is
                     // rewritten or none is.
-                    SqlTransaction myTrans3 = launder.local_class.p_con.BeginTransaction();
+                    SqlTransaction myTrans3 = local_class.p_con.BeginTransaction();
                     SqlCommand sqlcom3 = new SqlCommand();
                     sqlcom3.Transaction = myTrans3;
-                    sqlcom3.Connection = launder.local_class.p_con;
+                    sqlcom3.Connection = local_class.p_con;
                     try
                     {
                         for (int i = 0; i < dataSet3.Tables["t_piyi"].Rows.Count; i++)
@@ -483,12 +483,12 @@ namespace launder.衣物价格设置
                             sqlcom3.ExecuteNonQuery();
                         }
                         myTrans3.Commit();
-                        launder.local_class.p_con.Close();
+                        local_class.p_con.Close();
                     }
                     catch
                     {
                         myTrans3.Rollback();
-                        launder.local_class.p_con.Close();
+                        local_class.p_con.Close();
                     }
 
                     #endregion

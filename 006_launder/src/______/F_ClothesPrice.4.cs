@@ -5,12 +5,7 @@ using System.Globalization;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using launder.launder_class;
-using launder.SearchKeepClass;
-using UtilityClass;
 using System.Drawing.Printing;
-using xiyi.SYS_Class;
-using xiyi.card_shezhi;
-using launder.WinPort;   
 namespace launder.衣物价格设置
 {
     public partial class F_ClothesPrice : System.Windows.Forms.Form

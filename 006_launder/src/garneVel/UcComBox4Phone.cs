@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using launder.删衣页面;
 using launder.Dal;
 using launder.收衣管理;
 

@@ -16,7 +16,7 @@ namespace launder.launder_class
         /// 优惠卡消费
         /// </summary>
         /// <returns>返回卡消费总金额</returns>
-        public static double CalculateDiscountCardPrice(string kahao, string kaming, string kaneyue, double changguixi_price, double ganxi_price, double shuixi_price,
+        public static double youhuika(string kahao, string kaming, string kaneyue, double changguixi_price, double ganxi_price, double shuixi_price,
             double dantang_price, double ranse_price, double zhibu_price, double qingxi_price, double gaobaoyang_price, double shangguang_price, double guochanjiang_price, double jinkoujiang_price,
             double undazhe_jine, bool xiyi, bool changguixi, bool shuixi, bool dantang, bool ganxi, bool ranse, bool zhibu,
             bool piyi, bool qingxi, bool shangguang, bool baoyang, bool jinkoujiang, bool guochanjiang,

@@ -11,7 +11,7 @@ namespace launder.launder_class
         /// </summary>
         public SqlDataReader Revoke(string text)
         {
-            DataBase.DataBase sql = new DataBase.DataBase();
+            DataBase sql = new DataBase();
             SqlDataReader rd = null;
                 SqlParameter[] workParams = new SqlParameter[]{
                             sql.MakeInParam("@text", System.Data.SqlDbType.VarChar,50, text),
@@ -25,7 +25,7 @@ namespace launder.launder_class
         /// </summary>
         public SqlDataReader CheXiao_Piaodan(string text)
         {
-            DataBase.DataBase sql = new DataBase.DataBase();
+            DataBase sql = new DataBase();
             SqlDataReader rd = null;
             SqlParameter[] workParams = new SqlParameter[]{
                             sql.MakeInParam("@text", System.Data.SqlDbType.VarChar,50, text),
@@ -43,7 +43,7 @@ namespace launder.launder_class
         /// </summary>
         public SqlDataReader TuiKuan(string text)
         {
-            DataBase.DataBase sql = new DataBase.DataBase();
+            DataBase sql = new DataBase();
             SqlDataReader rd = null;
             SqlParameter[] workParams = new SqlParameter[]{
                             sql.MakeInParam("@text", System.Data.SqlDbType.VarChar,50, text),
@@ -61,7 +61,7 @@ namespace launder.launder_class
         /// </summary>
         public SqlDataReader TuiKuan_Tiaoma(string text)
         {
-            DataBase.DataBase sql = new DataBase.DataBase();
+            DataBase sql = new DataBase();
             SqlDataReader rd = null;
                 SqlParameter[] workParams = new SqlParameter[]{
                             sql.MakeInParam("@text", System.Data.SqlDbType.VarChar,50, text),

@@ -22,7 +22,7 @@ namespace launder.launder_class
 
         private string oldDianming;
         private string oldKahao;
-        local_class.local_class local_class = new local_class.local_class();
+        local_class local_class = new local_class();
         public DcCard()
         {
         }
@@ -96,7 +96,7 @@ namespace launder.launder_class
             Card.vipCard = "";
 
 
-            local_class.local_class local_class = new local_class.local_class();
+            local_class local_class = new local_class();
             int icdev = 0;
             Int16 status = 0;
 

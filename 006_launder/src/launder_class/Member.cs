@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using launder.launder_class;
-using U.Common;
-using xiyi4.Address;
 
 namespace launder.launder_class
 {

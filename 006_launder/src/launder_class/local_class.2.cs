@@ -5,18 +5,14 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
 using System.Configuration;
-using launder.printclass;
-using launder.licence_class;
 using System.IO;
 using ThoughtWorks.QRCode.Codec;
 using System.Drawing.Imaging;
-using executionfile;
 using launder.字典数据;
 using System.Collections;
 using System.Diagnostics;
 using launder.打印;
 using launder.Properties;
-using launder.SDK;
 using System.Drawing;
 
 
@@ -25,7 +21,7 @@ namespace launder.launder_class
     /// <summary>
     /// 本类封装了所有的公共变量和方法，以及常用的数据库操作
     /// </summary>
-    public class local_class
+    public partial class local_class
     {
         public static bool ptcolor;
         public static bool ptwangge;

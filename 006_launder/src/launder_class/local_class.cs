@@ -4,7 +4,7 @@ namespace launder.launder_class
     /// <summary>
     /// 地区处理类
     /// </summary>
-    public class local_class
+    public partial class local_class
     {
         string _localname;
         string _errmsg;

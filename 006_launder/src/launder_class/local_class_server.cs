@@ -7,7 +7,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
-using U.Common;
 
 namespace launder.launder_class
 {

@@ -1,4 +1,3 @@
-using launder.zhifu;
 using QuadaDor.zhifubaolib;
 using QuadaDor.zhifulib;
 using System;

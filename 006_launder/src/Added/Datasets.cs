@@ -1,0 +1,121 @@
+using System;
+using System.Data;
+
+namespace launder
+{
+    /// <summary>
+    /// 普通衣物价格表（t_xiyi）
+    /// </summary>
+    public class Dataset1 : DataSet
+    {
+        private DataTable tablet_xiyi;
+
+        public Dataset1()
+        {
+            DataSetName = "Dataset1";
+            tablet_xiyi = XiyiTables.NewXiyi();
+            Tables.Add(tablet_xiyi);
+        }
+
+        public DataTable t_xiyi
+        {
+            get { return tablet_xiyi; }
+        }
+    }
+
+    /// <summary>
+    /// 其他衣物价格表（t_xiyi）
+    /// </summary>
+    public class Dataset2 : DataSet
+    {
+        private DataTable tablet_xiyi;
+
+        public Dataset2()
+        {
+            DataSetName = "Dataset2";
+            tablet_xiyi = XiyiTables.NewXiyi();
+            Tables.Add(tablet_xiyi);
+        }
+
+        public DataTable t_xiyi
+        {
+            get { return tablet_xiyi; }
+        }
+    }
+
+    /// <summary>
+    /// 皮衣价格表（t_piyi）
+    /// </summary>
+    public class Dataset3 : DataSet
+    {
+        private DataTable tablet_piyi;
+
+        public Dataset3()
+        {
+            DataSetName = "Dataset3";
+            tablet_piyi = XiyiTables.NewPiyi();
+            Tables.Add(tablet_piyi);
+        }
+
+        public DataTable t_piyi
+        {
+            get { return tablet_piyi; }
+        }
+    }
+
+    internal static class XiyiTables
+    {
+        internal static DataTable NewXiyi()
+        {
+            DataTable t = new DataTable("t_xiyi");
+            DataColumn id = t.Columns.Add("id", typeof(int));
+            id.AutoIncrement = true;
+            t.Columns.Add("changguixi", typeof(decimal));
+            t.Columns.Add("dalei", typeof(string));
+            t.Columns.Add("dantang", typeof(decimal));
+            t.Columns.Add("dazhe", typeof(bool));
+            t.Columns.Add("dingjia", typeof(decimal));
+            t.Columns.Add("f_name_image", typeof(byte[]));
+            t.Columns.Add("is_youhuiyiwu", typeof(bool));
+            t.Columns.Add("jingran", typeof(decimal));
+            t.Columns.Add("jingxi", typeof(decimal));
+            t.Columns.Add("order_id", typeof(int));
+            t.Columns.Add("puran", typeof(decimal));
+            t.Columns.Add("puxi", typeof(decimal));
+            t.Columns.Add("quyu_mingcheng", typeof(string));
+            t.Columns.Add("youhui_fangshi", typeof(string));
+            t.Columns.Add("yunxu_edit", typeof(bool));
+            t.Columns.Add("yw_name", typeof(string));
+            t.Columns.Add("zhekou", typeof(decimal));
+            t.Columns.Add("zhujifu", typeof(string));
+            t.PrimaryKey = new DataColumn[] { id };
+            return t;
+        }
+
+        internal static DataTable NewPiyi()
+        {
+            DataTable t = new DataTable("t_piyi");
+            DataColumn id = t.Columns.Add("id", typeof(int));
+            id.AutoIncrement = true;
+            t.Columns.Add("dalei", typeof(string));
+            t.Columns.Add("dazhe", typeof(bool));
+            t.Columns.Add("dingjia", typeof(decimal));
+            t.Columns.Add("f_name_image", typeof(byte[]));
+            t.Columns.Add("gaobaoyang", typeof(decimal));
+            t.Columns.Add("guochanjiang", typeof(decimal));
+            t.Columns.Add("is_youhuiyiwu", typeof(bool));
+            t.Columns.Add("jinkoujiang", typeof(decimal));
+            t.Columns.Add("order_id", typeof(int));
+            t.Columns.Add("qingxi", typeof(decimal));
+            t.Columns.Add("quyu_mingcheng", typeof(string));
+            t.Columns.Add("shangguang", typeof(decimal));
+            t.Columns.Add("youhui_fangshi", typeof(string));
+            t.Columns.Add("yunxu_edit", typeof(bool));
+            t.Columns.Add("yw_name", typeof(string));
+            t.Columns.Add("zhekou", typeof(decimal));
+            t.Columns.Add("zhujifu", typeof(string));
+            t.PrimaryKey = new DataColumn[] { id };
+            return t;
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace launder.业务管理
+{
+    using CrystalDecisions.CrystalReports.Engine;
+
+    /// <summary>
+    /// Typed Crystal report (消费记录) that loads its layout from the embedded CrpXiaoFeiJiLu76.rpt resource; the
+    /// layout did not come with the source.
+    /// </summary>
+    public class CrpXiaoFeiJiLu76 : ReportClass
+    {
+        public CrpXiaoFeiJiLu76()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "CrpXiaoFeiJiLu76.rpt";
+            }
+            set
+            {
+            }
+        }
+    }
+}

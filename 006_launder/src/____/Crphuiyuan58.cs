@@ -1,0 +1,26 @@
+namespace launder.业务管理
+{
+    using CrystalDecisions.CrystalReports.Engine;
+
+    /// <summary>
+    /// Typed Crystal report (会员帐目) that loads its layout from the embedded Crphuiyuan58.rpt resource; the
+    /// layout did not come with the source.
+    /// </summary>
+    public class Crphuiyuan58 : ReportClass
+    {
+        public Crphuiyuan58()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "Crphuiyuan58.rpt";
+            }
+            set
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace launder.收衣管理
+{
+    using CrystalDecisions.CrystalReports.Engine;
+
+    /// <summary>
+    /// Typed Crystal report (票据) that loads its layout from the embedded kljdz.rpt resource; the
+    /// layout did not come with the source.
+    /// </summary>
+    public class kljdz : ReportClass
+    {
+        public kljdz()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "kljdz.rpt";
+            }
+            set
+            {
+            }
+        }
+    }
+}

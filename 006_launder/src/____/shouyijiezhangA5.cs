@@ -1,0 +1,26 @@
+namespace launder.收衣管理
+{
+    using CrystalDecisions.CrystalReports.Engine;
+
+    /// <summary>
+    /// Typed Crystal report (收衣结帐) that loads its layout from the embedded shouyijiezhangA5.rpt resource; the
+    /// layout did not come with the source.
+    /// </summary>
+    public class shouyijiezhangA5 : ReportClass
+    {
+        public shouyijiezhangA5()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "shouyijiezhangA5.rpt";
+            }
+            set
+            {
+            }
+        }
+    }
+}

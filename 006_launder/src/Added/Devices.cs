@@ -55,13 +55,13 @@ namespace launder
         }
 
         /// <summary>
-        /// 设置卡型（4442 卡为 16），并给卡上电
+        /// 设置卡型（4442 卡为 16）；卡在 IC_Status 测到时上电
         /// </summary>
         public static Int16 IC_InitType(int icdev, int cardType)
         {
             if (cardType != 16) return 1;
             MCS_SetStringMode(0);
-            return SLE4442_OpenCard("");
+            return 0;
         }
 
         public static Int16 IC_DevBeep(int icdev, int time)
@@ -70,11 +70,14 @@ namespace launder
         }
 
         /// <summary>
-        /// 读写器内有卡返回 0，无卡返回 1
+        /// 读写器内有卡返回 0（并给卡上电），无卡返回 1，读写器未打开等错误返回负数
         /// </summary>
         public static Int16 IC_Status(int icdev)
         {
-            return (Int16)(MCS_TestDoor() == 0 ? 0 : 1);
+            Int16 door = MCS_TestDoor();
+            if (door == -2) return 1;
+            if (door != 0) return door;
+            return SLE4442_OpenCard("");
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft SQL Server (stubs/SqlServer): the extended procedures xp_makecab and
-// xp_unpackcab, handed on to Debian's lcab and cabextract.
+// xp_unpackcab, handed on to Debian's gcab (or lcab where it exists) and cabextract.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -21,11 +21,22 @@ namespace SqlServerStandIn
                 foreach (var f in files)
                     if (!File.Exists(f)) throw new SqlError(50000, $"xp_makecab: cannot open file '{f}'.");
                 Directory.CreateDirectory(Path.GetDirectoryName(cab));
-                var psi = new ProcessStartInfo("lcab") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
-                psi.ArgumentList.Add("-n");
-                foreach (var f in files) psi.ArgumentList.Add(f);
-                psi.ArgumentList.Add(cab);
-                RunTool(psi, "lcab");
+                ProcessStartInfo psi;
+                if (OnPath("lcab"))
+                {
+                    psi = new ProcessStartInfo("lcab") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
+                    psi.ArgumentList.Add("-n");
+                    foreach (var f in files) psi.ArgumentList.Add(f);
+                    psi.ArgumentList.Add(cab);
+                }
+                else
+                {
+                    psi = new ProcessStartInfo("gcab") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
+                    psi.ArgumentList.Add("-c"); psi.ArgumentList.Add("-n"); psi.ArgumentList.Add("-z");
+                    psi.ArgumentList.Add(cab);
+                    foreach (var f in files) psi.ArgumentList.Add(f);
+                }
+                RunTool(psi, psi.FileName);
                 ip.InfoMessage($"xp_makecab: {files.Count} file(s) written to {Arg(0)}");
                 return 0;
             }
@@ -33,6 +44,13 @@ namespace SqlServerStandIn
             string dest = s.Engine.MapPath(Arg(1) ?? ".");
             if (!File.Exists(cab)) throw new SqlError(50000, $"xp_unpackcab: cannot open cabinet '{Arg(0)}'.");
             Directory.CreateDirectory(dest);
+            if (!OnPath("cabextract") && OnPath("gcab"))
+            {
+                var g = new ProcessStartInfo("gcab") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
+                g.ArgumentList.Add("-x"); g.ArgumentList.Add("-C"); g.ArgumentList.Add(dest); g.ArgumentList.Add(cab);
+                RunTool(g, "gcab");
+                return 0;
+            }
             var p2 = new ProcessStartInfo("cabextract") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
             p2.ArgumentList.Add("-q");
             p2.ArgumentList.Add("-d");
@@ -43,11 +61,18 @@ namespace SqlServerStandIn
             return 0;
         }
 
+        static bool OnPath(string tool)
+        {
+            foreach (var dir in (Environment.GetEnvironmentVariable("PATH") ?? "/usr/bin").Split(':'))
+                if (File.Exists(Path.Combine(dir, tool))) return true;
+            return false;
+        }
+
         static void RunTool(ProcessStartInfo psi, string name)
         {
             Process p;
             try { p = Process.Start(psi); }
-            catch (Exception e) { throw new SqlError(50000, $"{name} could not be started ({e.Message}); install Debian's {name} package."); }
+            catch (Exception e) { throw new SqlError(50000, $"{name} could not be started ({e.Message}); install Debian's {name} package (cabextract, gcab)."); }
             string err = p.StandardError.ReadToEnd();
             p.StandardOutput.ReadToEnd();
             p.WaitForExit();

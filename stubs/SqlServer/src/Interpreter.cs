@@ -80,8 +80,11 @@ namespace SqlServerStandIn
 
         // ---------------- entry points ----------------
         /// <summary>Runs a batch; returns false when it ended with an error.</summary>
+        string _batchText;
+
         public bool RunBatch(string sql)
         {
+            _batchText = sql;
             List<Stmt> stmts;
             try { stmts = Parser.ParseBatch(sql); }
             catch (SqlError e)
@@ -108,7 +111,8 @@ namespace SqlServerStandIn
         void ReportError(SqlError e)
         {
             S.ErrorNumber = e.Number;
-            if (S.Engine.Settings.LogStatements) Console.Error.WriteLine($"[{S.Spid}] error {e.Number}: {e.Message}");
+            if (e.Class > 10 || S.Engine.Settings.LogStatements)
+                Console.Error.WriteLine($"[{S.Spid}] error {e.Number} in {S.CurrentDatabase}{(_procName != null ? " proc " + _procName : "")} line {_line}: {e.Message}{(_batchText != null ? " | " + Shorten(_batchText) : "")}");
             R.Message(e, true, _procName, _line);
             R.Done((ushort)(DoneStatus.Error | DoneStatus.More | (S.TranCount > 0 ? DoneStatus.InXact : 0)), 0, 0, InProc);
         }
@@ -117,6 +121,7 @@ namespace SqlServerStandIn
         public bool RunRpc(string proc, List<RpcParam> ps)
         {
             _rpc = true;
+            _batchText = proc + (ps.Count > 0 && proc.EndsWith("executesql", StringComparison.OrdinalIgnoreCase) ? " " + Convert.ToString(ps[0].Value, CultureInfo.InvariantCulture) : "");
             if (S.Engine.Settings.LogStatements) Console.Error.WriteLine($"[{S.Spid}] rpc {proc} " + string.Join(", ", ps.Select(p => p.Name + "=" + Shorten(Convert.ToString(p.Value, CultureInfo.InvariantCulture) ?? "NULL"))));
             try
             {
@@ -376,6 +381,7 @@ namespace SqlServerStandIn
             var tr = new Translator(this);
             var plan = tr.Select(q, null, true);
             bool assign = q.Items.Any(i => i.AssignVar != null);
+            if (S.FmtOnly) { if (assign) return; plan.Sql = "SELECT * FROM (" + plan.Sql + ") LIMIT 0"; }
             using var cmd = Command(plan.Sql, tr);
             if (S.Engine.Settings.LogStatements) Console.Error.WriteLine($"[{S.Spid}]   sqlite: {Shorten(plan.Sql)}");
             using var rd = cmd.ExecuteReader();
@@ -557,7 +563,7 @@ namespace SqlServerStandIn
 
         void RunInsert(InsertStmt ins)
         {
-            if (ins.Target is OpenDataSourceTable od) { long n0 = Excel.InsertInto(this, S, od, ins); DmlDone(DoneStatus.CmdInsert, n0); return; }
+            if (ins.Target is OpenDataSourceTable od) { if (S.FmtOnly) return; long n0 = Excel.InsertInto(this, S, od, ins); DmlDone(DoneStatus.CmdInsert, n0); return; }
             var tr = new Translator(this);
             string sql;
             ObjectMeta meta;
@@ -590,11 +596,19 @@ namespace SqlServerStandIn
                 return;
             }
             sql = tr.Insert(ins, null, out meta);
+            if (S.FmtOnly) { Explain(sql, tr); return; }
             if (S.Engine.Settings.LogStatements) Console.Error.WriteLine($"[{S.Spid}]   sqlite: {Shorten(sql)}");
             long n;
             using (var cmd = Command(sql, tr)) n = cmd.ExecuteNonQuery();
             if (meta.IdentityColumn != null && n > 0) S.Identity = LastRowId();
             DmlDone(DoneStatus.CmdInsert, n);
+        }
+
+        /// <summary>Under SET FMTONLY ON a statement is compiled but not run.</summary>
+        void Explain(string sql, Translator tr)
+        {
+            using var cmd = Command("EXPLAIN " + sql, tr);
+            using var rd = cmd.ExecuteReader();
         }
 
         long LastRowId()
@@ -609,6 +623,7 @@ namespace SqlServerStandIn
             if (u.Target is OpenDataSourceTable) throw new SqlError(7390, "Updating an OPENDATASOURCE sheet is not supported by the stand-in.");
             var tr = new Translator(this);
             string sql = tr.Update(u, null, out _);
+            if (S.FmtOnly) { Explain(sql, tr); return; }
             if (S.Engine.Settings.LogStatements) Console.Error.WriteLine($"[{S.Spid}]   sqlite: {Shorten(sql)}");
             long n;
             using (var cmd = Command(sql, tr)) n = cmd.ExecuteNonQuery();
@@ -619,6 +634,7 @@ namespace SqlServerStandIn
         {
             var tr = new Translator(this);
             string sql = tr.Delete(d, null, out _);
+            if (S.FmtOnly) { Explain(sql, tr); return; }
             long n;
             using (var cmd = Command(sql, tr)) n = cmd.ExecuteNonQuery();
             DmlDone(DoneStatus.CmdDelete, n);
@@ -626,6 +642,7 @@ namespace SqlServerStandIn
 
         void RunTruncate(TruncateStmt t)
         {
+            if (S.FmtOnly) return;
             var meta = t.Table.StartsWith("#") ? S.FindTemp(t.Table) : S.Catalog.Find(t.Table);
             if (meta == null || meta.Type != "U") throw new SqlError(4701, $"Cannot find the object \"{t.Table}\" because it does not exist or you do not have permissions.");
             string q = Translator.Q(Translator.TableSqlName(meta));
@@ -694,6 +711,7 @@ namespace SqlServerStandIn
                     case "nocount": S.NoCount = so.Value == "on"; break;
                     case "dateformat": S.DateFormat = so.Value; break;
                     case "rowcount": long.TryParse(so.Value, out S.RowCountLimit); break;
+                    case "fmtonly": S.FmtOnly = so.Value == "on"; break;
                     default: break; // ANSI options, XACT_ABORT, LANGUAGE, isolation, IDENTITY_INSERT ...
                 }
             }

@@ -241,6 +241,20 @@ namespace SqlServerStandIn
                     case TK.VarChar: case TK.Char: case TK.NVarChar: case TK.NChar: case TK.Text: case TK.NText:
                     {
                         string s = ToStringValue(v, from, style);
+                        int size = to.IsUnicode ? s.Length : Text936.GetByteCount(s);
+                        if (to.Length > 0 && size > to.Length && !(to.Kind == TK.Text || to.Kind == TK.NText))
+                        {
+                            // a number that does not fit gives '*' (int) or an error (decimal), text is cut
+                            if (from != null && from.IsNumeric && from.IsInteger) s = "*";
+                            else if (from != null && from.IsNumeric) throw new SqlError(8115, $"Arithmetic overflow error converting {from.MessageName} to data type {to.MessageName}.");
+                            else if (to.IsUnicode) s = s.Substring(0, to.Length);
+                            else
+                            {
+                                int n = 0, bytes = 0;
+                                while (n < s.Length && bytes + Text936.GetByteCount(s.Substring(n, 1)) <= to.Length) { bytes += Text936.GetByteCount(s.Substring(n, 1)); n++; }
+                                s = s.Substring(0, n);
+                            }
+                        }
                         if (to.Length > 0 && (to.Kind == TK.Char || to.Kind == TK.NChar) && s.Length < to.Length) s = s.PadRight(to.Length);
                         return s;
                     }

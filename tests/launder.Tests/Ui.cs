@@ -35,6 +35,19 @@ namespace launder.Tests
             for (int i = 0; i < times; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
         }
 
+        /// <summary>A control or field of a form, by its name in the form's code.</summary>
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Raises one of the form's handlers, as the control it is wired to would.</summary>
+        public static void Raise(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
         static void CloseDialogs()
         {
             foreach (Form f in new List<Form>(EnumerateForms()))

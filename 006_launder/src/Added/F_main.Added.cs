@@ -61,9 +61,9 @@ namespace launder
         public static 收衣管理.F_shouyi_yiwuxinxi F_shouyi_yiwuxinxi;
 
         //状态栏（登录窗体写入）
-        public static ToolStripStatusLabel toolbianhao;
-        public static ToolStripStatusLabel toolname;
-        public static ToolStripStatusLabel tooltime;
+        public ToolStripStatusLabel toolbianhao;
+        public ToolStripStatusLabel toolname;
+        public ToolStripStatusLabel tooltime;
 
         private local_class local_class = new local_class();
         private local_class login = new local_class();

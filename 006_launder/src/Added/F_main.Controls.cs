@@ -9,6 +9,8 @@ namespace launder
         public F_main()
         {
             InitializeComponent();
+            // The layout creates the status bar's labels but never puts them on it.
+            stat_tool.Items.AddRange(new ToolStripItem[] { toolbianhao, toolStripStatusLabel2, toolname, toolStripStatusLabel3, tooltime, toolfengei3, tooltixing });
         }
 
         private IContainer components;

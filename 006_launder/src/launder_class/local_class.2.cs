@@ -1168,7 +1168,7 @@ namespace launder.launder_class
                 g.Dispose();
                 try
                 {
-                    imgPhoto.Save(Application.StartupPath + "\\log.jpg");
+                    imgPhoto.Save(Path.Combine(Application.StartupPath, "log.jpg"));
                     imgPhoto.Dispose();
                 }
                 catch
@@ -1178,7 +1178,7 @@ namespace launder.launder_class
             }
             // Image.FromFile keeps log.jpg open while the image is in use, so the file cannot be
             // replaced or deleted during that time.
-            picx.BackgroundImage = Image.FromFile(Application.StartupPath + "\\log.jpg");
+            picx.BackgroundImage = Image.FromFile(Path.Combine(Application.StartupPath, "log.jpg"));
 
         }
 

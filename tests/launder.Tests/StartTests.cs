@@ -1,0 +1,99 @@
+using System;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using launder.launder_class;
+using Xunit;
+
+namespace launder.Tests
+{
+    /// <summary>The start: login against the database, the trial check, one copy at a time.</summary>
+    public class StartTests
+    {
+        static string Db { get { return ConfigurationManager.AppSettings["ConnectionString"]; } }
+
+        static F_main main;
+
+        static void Login(string code, string password)
+        {
+            if (main == null) main = new F_main();
+            var login = new launder.登陆.F_login(main);
+            login.Show();
+            Ui.Pump();
+            Ui.Get<ComboBox>(login, "cb_code").Text = code;
+            Ui.Get<TextBox>(login, "txtPassword").Text = password;
+            Ui.Raise(login, "button1_Click");
+            Ui.Pump();
+            if (!login.IsDisposed) login.Dispose();
+        }
+
+        [Fact]
+        public void Login_refuses_a_wrong_password_and_admits_the_seeded_operator()
+        {
+            Ui.Run(() =>
+            {
+                local_class.zhuxiao = false;
+                Login("001", "wrong");
+                Assert.Contains("操作员登录失败，请重试！", Ui.Messages);
+                Assert.False(local_class.zhuxiao);
+
+                Login("001", "888");
+                Assert.True(local_class.zhuxiao);
+                Assert.Equal("001", local_class.login_code);
+                Assert.Equal("操作员姓名： 管理员", main.toolname.Text);
+                Assert.False(string.IsNullOrEmpty(F_main.quanxian));
+            });
+        }
+
+        [Fact]
+        public void Login_refuses_once_the_trial_holds_500_orders()
+        {
+            using (var con = new SqlConnection(Db))
+            {
+                con.Open();
+                var insert = new SqlCommand("insert into t_shouyi_kaidan(piaodanhao) values(@p)", con);
+                insert.Parameters.Add("@p", System.Data.SqlDbType.VarChar, 50);
+                for (int i = 0; i < 500; i++)
+                {
+                    insert.Parameters["@p"].Value = "TRIAL" + i;
+                    insert.ExecuteNonQuery();
+                }
+                try
+                {
+                    Ui.Run(() =>
+                    {
+                        local_class.zhuxiao = false;
+                        Login("001", "888");
+                        Assert.Contains("软件试用期已到，请购买正版软件 000-00000000", Ui.Messages);
+                        Assert.False(local_class.zhuxiao);
+                    });
+                }
+                finally
+                {
+                    new SqlCommand("delete from t_shouyi_kaidan where piaodanhao like 'TRIAL%'", con).ExecuteNonQuery();
+                }
+            }
+        }
+
+        [Fact]
+        public void A_second_start_while_one_runs_opens_no_second_window()
+        {
+            string dir = Path.GetDirectoryName(typeof(F_main).Assembly.Location);
+            var start = new ProcessStartInfo("mono", "launder.exe") { WorkingDirectory = dir, UseShellExecute = false };
+            using (Process first = Process.Start(start))
+            {
+                Thread.Sleep(6000);
+                Assert.False(first.HasExited);
+                using (Process second = Process.Start(start))
+                {
+                    Assert.True(second.WaitForExit(15000));
+                }
+                Assert.False(first.HasExited);
+                first.Kill();
+            }
+        }
+    }
+}

@@ -18,7 +18,8 @@ namespace SqlServerStandIn
         {
             if (c.Identity) return Q(c.Name) + " INTEGER PRIMARY KEY AUTOINCREMENT";
             var t = c.Type ?? SqlType.VarChar8000;
-            var sb = new StringBuilder(Q(c.Name)).Append(' ').Append(t.ToString());
+            // SQLite's type names take numbers only: varchar(max) is written varchar(-1)
+            var sb = new StringBuilder(Q(c.Name)).Append(' ').Append(t.ToString().Replace("(max)", "(-1)"));
             if (computedSql != null) return sb.Append(" GENERATED ALWAYS AS (").Append(computedSql).Append(") VIRTUAL").ToString();
             if (t.IsString) sb.Append(" COLLATE TSQL");
             if (!c.Nullable) sb.Append(" NOT NULL");

@@ -220,7 +220,7 @@ namespace VideoDll
                 }
                 // Names follow the counter, and FrameFiles keeps the same order, which becomes the
                 // video's frame order.
-                String file_str = pic_part + @"\" + i + ".bmp";
+                String file_str = Path.Combine(pic_part, i + ".bmp");
                 // The first frame fixes the AVI's width and height for the whole recording.
                 if (i == 0)
                 {

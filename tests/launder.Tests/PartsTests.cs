@@ -24,7 +24,8 @@ namespace launder.Tests
             var video = new VideoDll.VideoFile { str_part = Path.Combine(dir, "luxiang.avi"), pic_part = Path.Combine(dir, "frames"), interval_value = 200 };
             Assert.True(video.VideoStart());
             Thread.Sleep(1500);
-            video.VideoEnd();
+            Ui.Run(video.VideoEnd);
+            Assert.Empty(Ui.Messages);
 
             byte[] avi = File.ReadAllBytes(video.str_part);
             Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(avi, 0, 4));

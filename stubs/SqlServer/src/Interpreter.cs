@@ -96,7 +96,7 @@ namespace SqlServerStandIn
             try
             {
                 Run(stmts);
-                return true;
+                return !HadError;
             }
             catch (SqlError e)
             {
@@ -108,8 +108,11 @@ namespace SqlServerStandIn
 
         static string Shorten(string s) { s = s.Replace('\n', ' ').Replace('\r', ' '); return s.Length > 300 ? s.Substring(0, 300) + "…" : s; }
 
+        public bool HadError;
+
         void ReportError(SqlError e)
         {
+            HadError = true;
             S.ErrorNumber = e.Number;
             if (e.Class > 10 || S.Engine.Settings.LogStatements)
                 Console.Error.WriteLine($"[{S.Spid}] error {e.Number} in {S.CurrentDatabase}{(_procName != null ? " proc " + _procName : "")} line {_line}: {e.Message}{(_batchText != null ? " | " + Shorten(_batchText) : "")}");
@@ -156,7 +159,7 @@ namespace SqlServerStandIn
                         if (d == null) continue;
                         R.ReturnValue(a.Ordinal, a.ClientName ?? a.Name, d.Type, frame.Vars[d.Name].Value);
                     }
-                    return true;
+                    return !HadError;
                 }
                 var args = ps.Select(p => new ExecArgValue { Name = p.Name, Value = p.Value, Type = p.Type, Output = p.Output, Default = p.Default }).ToList();
                 int status = CallProcedure(proc, args, out var outputs);
@@ -167,7 +170,7 @@ namespace SqlServerStandIn
                     if (outputs.TryGetValue(i, out var o))
                         R.ReturnValue(ps[i].Ordinal, ps[i].ClientName ?? ps[i].Name, o.type, o.value);
                 }
-                return true;
+                return !HadError;
             }
             catch (SqlError e)
             {
@@ -177,11 +180,21 @@ namespace SqlServerStandIn
         }
 
         // ---------------- statements ----------------
+        /// <summary>Errors after which SQL Server ends only the statement, not the batch.</summary>
+        static readonly HashSet<int> StatementErrors = new HashSet<int> { 2627, 2601, 515, 547, 8152, 3902, 3903, 2714, 3701, 1750, 4902 };
+
         Flow Run(List<Stmt> stmts)
         {
             foreach (var s in stmts)
             {
-                var f = RunOne(s);
+                Flow f;
+                try { f = RunOne(s); }
+                catch (SqlError e) when (_tryDepth == 0 && StatementErrors.Contains(e.Number))
+                {
+                    ReportError(e);
+                    continue;
+                }
+                if (!(s is IfStmt || s is WhileStmt || s is BlockStmt || s is TryCatchStmt)) S.ErrorNumber = 0;
                 if (f != Flow.Normal) return f;
             }
             return Flow.Normal;

@@ -1,6 +1,6 @@
 // Stand-in for Microsoft SQL Server (stubs/SqlServer): the console program. It creates the
 // databases from their scripts on first start and serves TDS on 127.0.0.1 at the configured port.
-//   SqlServerStandIn [--settings FILE] [--port N] [--data DIR] [--reset] [--init-only] [--log]
+//   SqlServerStandIn [--settings FILE] [--port N] [--also-port N] [--data DIR] [--reset] [--init-only] [--log]
 using System;
 using System.IO;
 using System.Threading;
@@ -15,18 +15,20 @@ namespace SqlServerStandIn
             int? port = null;
             string data = null;
             bool reset = false, initOnly = false, log = false;
+            var alsoPorts = new System.Collections.Generic.List<int>();
             for (int i = 0; i < args.Length; i++)
             {
                 switch (args[i])
                 {
                     case "--settings": settingsPath = args[++i]; break;
                     case "--port": port = int.Parse(args[++i]); break;
+                    case "--also-port": alsoPorts.Add(int.Parse(args[++i])); break;
                     case "--data": data = args[++i]; break;
                     case "--reset": reset = true; break;
                     case "--init-only": initOnly = true; break;
                     case "--log": log = true; break;
                     case "-h": case "--help":
-                        Console.WriteLine("SqlServerStandIn [--settings FILE] [--port N] [--data DIR] [--reset] [--init-only] [--log]");
+                        Console.WriteLine("SqlServerStandIn [--settings FILE] [--port N] [--also-port N] [--data DIR] [--reset] [--init-only] [--log]");
                         return 0;
                     default:
                         Console.Error.WriteLine("unknown argument " + args[i]);
@@ -46,6 +48,7 @@ namespace SqlServerStandIn
             if (port.HasValue) settings.Port = port.Value;
             if (data != null) settings.DataDir = Path.GetFullPath(data);
             if (log) settings.LogStatements = true;
+            settings.AlsoPorts.AddRange(alsoPorts);
             var engine = new Engine(settings);
             engine.Initialize(reset, Console.Out);
             if (initOnly) return 0;

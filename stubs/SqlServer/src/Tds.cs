@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -69,17 +70,42 @@ namespace SqlServerStandIn
         public void Run(CancellationToken ct)
         {
             var addr = IPAddress.Parse(_engine.Settings.Address);
-            _listener = new TcpListener(addr, _engine.Settings.Port);
-            _listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-            _listener.Start();
-            Console.WriteLine($"SQL Server stand-in listening on {addr}:{_engine.Settings.Port} (login {_engine.Settings.Login}, data {_engine.DataDir})");
-            ct.Register(() => { try { _listener.Stop(); } catch { } });
+            var ports = new List<int> { _engine.Settings.Port };
+            foreach (var p in _engine.Settings.AlsoPorts ?? new List<int>()) if (!ports.Contains(p)) ports.Add(p);
+            var listeners = new List<TcpListener>();
+            foreach (var port in ports)
+            {
+                var l = new TcpListener(addr, port);
+                l.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                try { l.Start(); }
+                catch (SocketException e) when (port != _engine.Settings.Port)
+                {
+                    Console.Error.WriteLine($"port {port} not served: {e.Message}");
+                    continue;
+                }
+                listeners.Add(l);
+            }
+            Console.WriteLine($"SQL Server stand-in listening on {addr}:{string.Join(",", listeners.Select(l => ((IPEndPoint)l.LocalEndpoint).Port))} (login {_engine.Settings.Login}, data {_engine.DataDir})");
+            ct.Register(() => { foreach (var l in listeners) try { l.Stop(); } catch { } });
+            var threads = new List<Thread>();
+            foreach (var l in listeners)
+            {
+                var t = new Thread(() => Accept(l, ct)) { IsBackground = true, Name = "accept" };
+                t.Start();
+                threads.Add(t);
+            }
+            foreach (var t in threads) t.Join();
+        }
+
+        void Accept(TcpListener listener, CancellationToken ct)
+        {
             while (!ct.IsCancellationRequested)
             {
                 TcpClient client;
-                try { client = _listener.AcceptTcpClient(); }
+                try { client = listener.AcceptTcpClient(); }
                 catch (SocketException) { if (ct.IsCancellationRequested) break; continue; }
                 catch (ObjectDisposedException) { break; }
+                catch (InvalidOperationException) { break; }
                 var t = new Thread(() => new TdsConnection(_engine, client).Serve()) { IsBackground = true, Name = "tds" };
                 t.Start();
             }

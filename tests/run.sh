@@ -24,9 +24,9 @@ export DISPLAY=":$display"
 if [ -f stubs/SqlServer/SqlServer.csproj ]; then
   dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q -clp:ErrorsOnly
   port=$(free_port)
-  dotnet stubs/SqlServer/bin/Debug/SqlServerStandIn.dll --port "$port" --data "$run/db" >"$run/sqlserver.log" 2>&1 & pids+=($!)
+  dotnet stubs/SqlServer/bin/Debug/SqlServerStandIn.dll --port "$port" --also-port 1433 --data "$run/db" >"$run/sqlserver.log" 2>&1 & pids+=($!)
   for _ in $(seq 1 100); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
-  find tests -name '*.config' -path '*/bin/*' -exec sed -i "s/127\.0\.0\.1,[0-9]*/127.0.0.1,$port/g" {} +
+  find tests -name '*.config' -path '*/bin/*' -exec sed -i "s/\(127\.0\.0\.1\|server=\.\),[0-9]*/\1,$port/g" {} +
 fi
 sleep 1
 

@@ -62,7 +62,9 @@ SELECT h.[huiyuan_id],
        h.[zengkuanxiaofei],
        h.[zuihou_xiaofeishijian],
        k.ka_dazelv,
-       k.ka_leixing
+       k.ka_leixing,
+       (SELECT MAX(dayin_dianming) FROM t_dianmian_sz) AS dayin_dianming,
+       (SELECT MAX(dayin_luming) FROM t_dianmian_sz) AS dayin_luming
 FROM t_huiyuan_faka h
 LEFT JOIN t_kazhong_leixing k ON k.ka_name = h.ka_name
 GO
@@ -373,11 +375,20 @@ SELECT s.[id],
        s.[zhibu],
        s.[zhibu_price],
        s.[zhibu_yuanjia],
+       s.[zhe_zonge],
        h.kahao,
        h.ka_name,
-       h.kazhong
+       h.kazhong,
+       h.kaneiyue,
+       h.f_zengkuan,
+       d.dayin_dianming,
+       d.dayin_luming,
+       d.lianxidizhi,
+       d.lianxidianhua,
+       d.gongsijianjie
 FROM t_shouyi_kaidan s
 LEFT JOIN t_huiyuan_faka h ON h.huiyuan_id = s.huiyuan_id
+LEFT JOIN t_dianmian_sz d ON d.dianming = s.dianming
 GO
 CREATE VIEW [dbo].[v_piaodan] AS
 SELECT DISTINCT s.piaodanhao,

@@ -1,6 +1,7 @@
 // Stand-in for the USB caller-ID box ActiveX control (AxPHONIC_USBLib.AxPhonic_usb), written from
 // its callers (F_main, F_main.4, launder.来电显示.PhoneShow). There is no box here: the control
-// simulates one box on handle 1. OpenDevice reports it plugged in (PLugIn); a number "arrives"
+// simulates one box on handle 1. OpenDevice reports it plugged in (PLugIn, on the first tick of its
+// poll timer, after OpenDevice has returned); a number "arrives"
 // when a caller calls SimulateCall(number) or when lines appear in the caller file
 // (LAUNDER_CALLER, default "callerid.txt" beside the exe; each line one number; the file is read
 // and deleted), and the control then raises Ring and CallId so the program's handlers run.
@@ -57,12 +58,22 @@ namespace AxPHONIC_USBLib
             if (!opened)
             {
                 opened = true;
+                // As with the real box, the plug-in report arrives as an event after OpenDevice
+                // has returned (on the first tick), so handlers hooked just after the call see it.
+                bool reported = false;
                 poll = new Timer();
                 poll.Interval = 500;
-                poll.Tick += delegate { ReadCallerFile(); };
+                poll.Tick += delegate
+                {
+                    if (!reported)
+                    {
+                        reported = true;
+                        var h = PLugIn;
+                        if (h != null) h(this, new _DPhonic_usbEvents_PLugInEvent(BoxHandle));
+                    }
+                    ReadCallerFile();
+                };
                 poll.Start();
-                var h = PLugIn;
-                if (h != null) h(this, new _DPhonic_usbEvents_PLugInEvent(BoxHandle));
             }
             return 0;
         }

@@ -427,7 +427,7 @@ namespace launder.业务管理
             return instance;
         }
 
-        private F_yue_zhangdan()
+        public F_yue_zhangdan()
         {
             Text = "月账单";
             StartPosition = FormStartPosition.CenterScreen;

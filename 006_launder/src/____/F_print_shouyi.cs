@@ -49,7 +49,7 @@ namespace launder.收衣管理
         private DataSet Piaodan()
         {
             DataSet ds = new DataSet();
-            SqlCommand cmd = new SqlCommand("select * from t_shouyi_kaidan where piaodanhao=@piaodanhao", local_class.p_con);
+            SqlCommand cmd = new SqlCommand("select * from v_shouyi_kaidan where piaodanhao=@piaodanhao", local_class.p_con);
             cmd.Parameters.AddWithValue("@piaodanhao", F_shouyi_yiwuxinxi.p_piaodanhao ?? "");
             try
             {

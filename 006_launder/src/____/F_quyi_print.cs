@@ -52,7 +52,7 @@ namespace launder.取衣管理
                 foreach (Form f in Application.OpenForms)
                     if (f is F_quyi_chaxun) piaodanhao = F_quyi_chaxun.piaodanhao;
                 DataSet ds = new DataSet();
-                SqlCommand cmd = new SqlCommand("select * from t_shouyi_kaidan where piaodanhao=@piaodanhao", local_class.p_con);
+                SqlCommand cmd = new SqlCommand("select * from v_shouyi_kaidan where piaodanhao=@piaodanhao", local_class.p_con);
                 cmd.Parameters.AddWithValue("@piaodanhao", piaodanhao ?? "");
                 try
                 {

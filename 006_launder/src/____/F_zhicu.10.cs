@@ -51,7 +51,7 @@ namespace launder.财务管理
 		private void clearGZMC()
 		{
 			//清空文本框及下拉列表框
-			dtpdateGZMC.Text = DateTime.Now.Date.ToString();
+			dtpdateGZMC.Value = Convert.ToDateTime(DateTime.Now.Date.ToString());
 			txtItemNameGZMC.ResetText();
 			txtnummberGZMC.ResetText();
 			txtjieshoupartGZMC.ResetText();
@@ -346,7 +346,7 @@ namespace launder.财务管理
         {
             if (this.tabControl6.SelectedIndex == 2)
             {
-                this.dtpdateGZMC.Text = DateTime.Now.Date.ToString();
+                this.dtpdateGZMC.Value = Convert.ToDateTime(DateTime.Now.Date.ToString());
                 System.Data.DataSet ds = new System.Data.DataSet();
                 ds = local_class.p_dataset("select * from t_gudingzichan ", "t_gudingzichan");
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -371,7 +371,7 @@ namespace launder.财务管理
             }
             else
             {
-                this.dtpdateGZMC.Text = dataSet1GZMC.Tables[0].Rows[dataGrid1GZMC.CurrentRowIndex]["saledate"].ToString();
+                this.dtpdateGZMC.Value = Convert.ToDateTime(dataSet1GZMC.Tables[0].Rows[dataGrid1GZMC.CurrentRowIndex]["saledate"].ToString());
                 this.txtItemNameGZMC.Text = dataSet1GZMC.Tables[0].Rows[dataGrid1GZMC.CurrentRowIndex]["itemname"].ToString();
                 this.txtnummberGZMC.Text = dataSet1GZMC.Tables[0].Rows[dataGrid1GZMC.CurrentRowIndex]["nummber"].ToString();
                 this.txtjieshoupartGZMC.Text = dataSet1GZMC.Tables[0].Rows[dataGrid1GZMC.CurrentRowIndex]["buypartment"].ToString();

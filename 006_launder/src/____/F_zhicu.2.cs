@@ -335,14 +335,15 @@ namespace launder.财务管理
         private void F_zhicu_Load(object sender, EventArgs e)
         {
             // Reassigns the pages in a fixed order so index 0, 1 and 2 always mean these three
-            // tabs.
-            tabControl1.TabPages[0] = tabPage1;
-            tabControl1.TabPages[1] = tabPage2;
-            tabControl1.TabPages[2] = tabPage3;
+            // tabs. A page already in its place is left there (Mono refuses to set a page onto
+            // its own slot before the tab control has a handle).
+            if (tabControl1.TabPages[0] != tabPage1) tabControl1.TabPages[0] = tabPage1;
+            if (tabControl1.TabPages[1] != tabPage2) tabControl1.TabPages[1] = tabPage2;
+            if (tabControl1.TabPages[2] != tabPage3) tabControl1.TabPages[2] = tabPage3;
             dtpdate.Value = System.DateTime.Now.Date;
             dateTimePicker1.Value = System.DateTime.Now.Date;
             dateTimePicker2.Value = System.DateTime.Now.Date;
-            dtpyiwudate.Text = System.DateTime.Now.Date.ToString();
+            dtpyiwudate.Value = Convert.ToDateTime(System.DateTime.Now.Date.ToString());
             cbbYear.Text = System.DateTime.Now.Year.ToString();
             cbbmouth.Text = System.DateTime.Now.Month.ToString();
             int year = System.DateTime.Now.Year;
@@ -538,8 +539,8 @@ namespace launder.财务管理
             if (dgrichangzhichu.CurrentRowIndex < 0) return;
             // Fills the editor from the selected row so btnEdit and btnDelete work on what is
             // shown.
-            dateTimePicker1.Text = dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["kdate"].ToString();
-            dateTimePicker2.Text = dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["edate"].ToString();
+            dateTimePicker1.Value = Convert.ToDateTime(dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["kdate"].ToString());
+            dateTimePicker2.Value = Convert.ToDateTime(dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["edate"].ToString());
             cbbItemName.Text = dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["name"].ToString();
             txtDepartment.Text = dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["danwei"].ToString();
             txtNummber.Text = dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["shuliang"].ToString();

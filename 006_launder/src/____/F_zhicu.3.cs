@@ -138,7 +138,7 @@ namespace launder.财务管理
         {
             if (dsyiwu.Tables[0].Rows.Count == 0) { return; }
             if (dgyiwu.CurrentRowIndex < 0) return;
-            dtpyiwudate.Text = dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["peidate"].ToString();
+            dtpyiwudate.Value = Convert.ToDateTime(dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["peidate"].ToString());
             txtName.Text = dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["name"].ToString();
             txtphone.Text = dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["phone"].ToString();
             txtyiwupeople.Text = dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["people"].ToString();

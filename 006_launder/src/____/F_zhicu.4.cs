@@ -603,7 +603,7 @@ namespace launder.财务管理
             }
             // CurrentRowIndex is -1 when the grid has no current row.
             if (dgshebei.CurrentRowIndex < 0) return;
-            dtpshebei.Text = dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["buydate"].ToString();
+            dtpshebei.Value = Convert.ToDateTime(dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["buydate"].ToString());
             txtshebeiname.Text = dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["itemname"].ToString();
             txtshebeidanwei.Text = dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["danwei"].ToString();
             txtshebeinummber.Text = dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["nummber"].ToString();

@@ -267,7 +267,7 @@ namespace launder.财务管理
                 return;
             }
             if (this.dgguzigoumai.CurrentRowIndex < 0) return;
-            this.dtpguziboumai.Text = this.dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["buydate"].ToString();
+            this.dtpguziboumai.Value = Convert.ToDateTime(this.dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["buydate"].ToString());
             this.txtguziname.Text = this.dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["itemname"].ToString();
             this.txtguzinummber.Text = this.dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["nummber"].ToString();
             this.txtguzidanwei.Text = this.dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["danwei"].ToString();
@@ -574,7 +574,7 @@ namespace launder.财务管理
             }
             if (this.dgshewei.CurrentRowIndex < 0) return;
             this.txtsheweiname.Text = this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["itemname"].ToString();
-            this.dtpshewei.Text = this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["xiudate"].ToString();
+            this.dtpshewei.Value = Convert.ToDateTime(this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["xiudate"].ToString());
             this.txtsheweiitem.Text = this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["weixiuname"].ToString();
             this.txtweixiumoney.Text = this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["weixiumoney"].ToString();
             this.txtpeijianmoney.Text = this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["peijianmoney"].ToString();

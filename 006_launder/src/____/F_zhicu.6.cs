@@ -70,7 +70,7 @@ namespace launder.财务管理
 					MessageBox.Show("添加失败！","系统提示");
 					return;
 				}
-				this.dtpguziwei.Text=DateTime.Now.Date.ToString();
+				this.dtpguziwei.Value = Convert.ToDateTime(DateTime.Now.Date.ToString());
 				this.txtzichanheji.Text="0";
 				this.txtzichanqita.Text="0";
 				this.txtzichanpeople.ResetText();
@@ -97,7 +97,7 @@ namespace launder.财务管理
 			}
 			else
 			{
-				this.dtpguziwei.Text=this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["weihudate"].ToString();
+				this.dtpguziwei.Value = Convert.ToDateTime(this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["weihudate"].ToString());
 				this.txtzichanname.Text=this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["itemname"].ToString();
 				this.txtzichanitem.Text=this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["weihuname"].ToString();
 				this.txtweifei.Text=this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["weihumoney"].ToString();
@@ -173,7 +173,7 @@ namespace launder.财务管理
 					MessageBox.Show("修改失败！","系统提示");
 					return;
 				}
-				this.dtpguziwei.Text=DateTime.Now.Date.ToString();
+				this.dtpguziwei.Value = Convert.ToDateTime(DateTime.Now.Date.ToString());
 				this.txtzichanheji.Text="0";
 				this.txtzichanqita.Text="0";
 				this.txtzichanpeople.ResetText();
@@ -221,7 +221,7 @@ namespace launder.财务管理
 				return;
 			}
 
-			this.dtpguziwei.Text=DateTime.Now.Date.ToString();
+			this.dtpguziwei.Value = Convert.ToDateTime(DateTime.Now.Date.ToString());
 			this.txtzichanheji.Text="0";
 			this.txtzichanqita.Text="0";
 			this.txtzichanpeople.ResetText();
@@ -253,7 +253,7 @@ namespace launder.财务管理
 			}
 			else
 			{
-				this.dtpdate.Text=this.dshaocai.Tables[0].Rows[this.dghaocai.CurrentRowIndex]["buydate"].ToString();
+				this.dtpdate.Value = Convert.ToDateTime(this.dshaocai.Tables[0].Rows[this.dghaocai.CurrentRowIndex]["buydate"].ToString());
 				this.cbbhaocai.Text=this.dshaocai.Tables[0].Rows[this.dghaocai.CurrentRowIndex]["itemname"].ToString();
 				this.txtDanwei.Text=this.dshaocai.Tables[0].Rows[this.dghaocai.CurrentRowIndex]["danwei"].ToString();
 				this.txthaocainummber.Text=this.dshaocai.Tables[0].Rows[this.dghaocai.CurrentRowIndex]["nummber"].ToString();

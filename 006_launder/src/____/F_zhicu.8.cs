@@ -419,7 +419,7 @@ namespace launder.财务管理
 			txtmoneySBBS.Text = dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["peichang"].ToString();
 			txtpeopleSBBS.Text = dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["people"].ToString();
 			txtremarkSBBS.Text = dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["remark"].ToString();
-			dtpdateSBBS.Text = dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["sundate"].ToString();
+			dtpdateSBBS.Value = Convert.ToDateTime(dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["sundate"].ToString());
 		}
 
 		private void cbbnameSBBS_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -451,7 +451,7 @@ namespace launder.财务管理
 				{
 					cbbnameSBMC.Items.Add(datamc.Tables[0].Rows[i]["itemname"].ToString());
 				}
-				dtpsaleSBMC.Text = DateTime.Now.Date.ToString();
+				dtpsaleSBMC.Value = Convert.ToDateTime(DateTime.Now.Date.ToString());
 			}
 		}
 
@@ -493,7 +493,7 @@ namespace launder.财务管理
 
 		private void clearSBMC()
 		{
-			dtpsaleSBMC.Text = DateTime.Now.Date.ToString();
+			dtpsaleSBMC.Value = Convert.ToDateTime(DateTime.Now.Date.ToString());
 			txtitemnameSBMC.ResetText();
 			txtnummberSBMC.ResetText();
 			txthuimoneySBMC.ResetText();

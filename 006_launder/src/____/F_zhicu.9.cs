@@ -501,7 +501,7 @@ namespace launder.财务管理
         {
             if (dataSet1SBMC.Tables[0].Rows.Count == 0) return;
             // Selecting a past sale refills the form, and the edit handler then reads these boxes.
-            dtpsaleSBMC.Text = dataSet1SBMC.Tables[0].Rows[dataGrid1SBMC.CurrentRowIndex]["saledate"].ToString();
+            dtpsaleSBMC.Value = Convert.ToDateTime(dataSet1SBMC.Tables[0].Rows[dataGrid1SBMC.CurrentRowIndex]["saledate"].ToString());
             txtitemnameSBMC.Text = dataSet1SBMC.Tables[0].Rows[dataGrid1SBMC.CurrentRowIndex]["itemname"].ToString();
             txtnummberSBMC.Text = dataSet1SBMC.Tables[0].Rows[dataGrid1SBMC.CurrentRowIndex]["nummber"].ToString();
             txthuimoneySBMC.Text = dataSet1SBMC.Tables[0].Rows[dataGrid1SBMC.CurrentRowIndex]["salemoney"].ToString();

@@ -62,9 +62,8 @@ namespace launder.业务管理
         #region 窗体加载事件
         private void Form1_Load(object sender, EventArgs e)
         {
-            // The form stays hidden while the statistics are built. A waiting dialog runs on its
-            // own background thread, so its modal loop does not block the queries below.
-            this.Visible = false;
+            // A waiting dialog runs on its own background thread, so its modal loop does not
+            // block the queries below.
             System.Threading.Thread thread = new System.Threading.Thread(loadloding);
             thread.IsBackground = true;
             thread.Start();

@@ -676,7 +676,7 @@ namespace launder.财务管理
 		{
 			// Copies the current row into the input fields. Row index and dataset row match
 			// because the grid's table style disables sorting and the view is unfiltered.
-			shourudate.Text=dsqita.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["shouru_date"].ToString();
+			shourudate.Value = Convert.ToDateTime(dsqita.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["shouru_date"].ToString());
 			itemname.Text=dsqita.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["itemname"].ToString();
 			this.txtPeople.Text=this.dsqita.Tables[0].Rows[this.dgrichangzhichu.CurrentRowIndex]["people"].ToString();
 			itemmoney.Text=dsqita.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["itemmoney"].ToString();

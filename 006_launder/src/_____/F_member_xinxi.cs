@@ -102,7 +102,7 @@ namespace launder.会员卡管理
                         {
                             //获取卡号
                             i = NativeWIN32.SLE4442_ReadChar(200, 56, dataBuffer_name);
-                            if (i == 1)
+                            if (i == 0)
                             {
                                 tempString2 = System.Text.Encoding.Default.GetString(dataBuffer_name);
                                 oldKahao = tempString2.Trim().ToString();
@@ -532,16 +532,17 @@ namespace launder.会员卡管理
             startime.Value = DateTime.Now.AddYears(-1);
             button7.Visible = false;//充值结算按钮
             // Assigning pages by index sets the tab order. button3_Click and LoadData use index 0,
-            // so the customer page must stay first.
-            tabControl1.TabPages[0] = tabPage4; //客户信息
-            tabControl1.TabPages[1] = tabPage9; //信用卡账单
-            tabControl1.TabPages[2] = tabPage3; //关系会员
-            tabControl1.TabPages[3] = tabPage6; //会员消费
-            tabControl1.TabPages[4] = tabPage2; //礼品兑换
-            tabControl1.TabPages[5] = tabPage1; //会员充值
-            tabControl1.TabPages[6] = tabPage5; //会员结算
-            tabControl1.TabPages[7] = tabPage8; //视频
-            tabControl1.TabPages[8] = tabPage7; //积分详细
+            // so the customer page must stay first. A page already in its place is left there
+            // (Mono refuses to set a page onto its own slot).
+            if (tabControl1.TabPages[0] != tabPage4) tabControl1.TabPages[0] = tabPage4; //客户信息
+            if (tabControl1.TabPages[1] != tabPage9) tabControl1.TabPages[1] = tabPage9; //信用卡账单
+            if (tabControl1.TabPages[2] != tabPage3) tabControl1.TabPages[2] = tabPage3; //关系会员
+            if (tabControl1.TabPages[3] != tabPage6) tabControl1.TabPages[3] = tabPage6; //会员消费
+            if (tabControl1.TabPages[4] != tabPage2) tabControl1.TabPages[4] = tabPage2; //礼品兑换
+            if (tabControl1.TabPages[5] != tabPage1) tabControl1.TabPages[5] = tabPage1; //会员充值
+            if (tabControl1.TabPages[6] != tabPage5) tabControl1.TabPages[6] = tabPage5; //会员结算
+            if (tabControl1.TabPages[7] != tabPage8) tabControl1.TabPages[7] = tabPage8; //视频
+            if (tabControl1.TabPages[8] != tabPage7) tabControl1.TabPages[8] = tabPage7; //积分详细
             
             txtcard.Select();
             txtcard.Focus();

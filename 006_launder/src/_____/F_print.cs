@@ -285,9 +285,9 @@ namespace launder.会员卡管理
 		        {
                     if (local_class.GetDayinMode() == 0) //判断如果使用不带驱动打印，则直接使用后面的函数打印
                     {
-                        // Dispose before return because returning skips the Close at the end.
+                        // Close before return because returning skips the Close at the end.
                         NoDriverPrint(dataSet1);    //不带驱动打印
-                        Dispose();
+                        Close();
                         return;
                     }
                     var print = new Nprint();
@@ -298,7 +298,7 @@ namespace launder.会员卡管理
                     if (local_class.GetDayinMode() == 0) //判断如果使用不带驱动打印，则直接使用后面的函数打印
                     {
                         NoDriverPrint(dataSet1);    //不带驱动打印
-                        Dispose();
+                        Close();
                         return;
                     }
                     printcomment.FastPrint(list, "faka76.frx");
@@ -314,7 +314,7 @@ namespace launder.会员卡管理
                     if (local_class.GetDayinMode() == 0) //判断如果使用不带驱动打印，则直接使用后面的函数打印
                     {
                         NoDriverPrint(dataSet1);    //不带驱动打印
-                        Dispose();
+                        Close();
                         return;
                     }
                     printcomment.FastPrint(list, "faka58.frx");

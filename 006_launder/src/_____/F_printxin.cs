@@ -298,7 +298,7 @@ namespace launder.会员卡管理
                             // The no-driver path disposes the form itself, since return skips the
                             // Close at the end.
                             NoDriverPrint(dataSet1);    //不带驱动打印
-                            Dispose();
+                            Close();
                             return;
                         }
                         var print = new Nprint();
@@ -309,7 +309,7 @@ namespace launder.会员卡管理
                         if (local_class.GetDayinMode() == 0) //判断如果使用不带驱动打印，则直接使用后面的函数打印
                         {
                             NoDriverPrint(dataSet1);    //不带驱动打印
-                            Dispose();
+                            Close();
                             return;
                         }
                         printcomment.FastPrint(list, "xinyongka76.frx");
@@ -319,7 +319,7 @@ namespace launder.会员卡管理
                         if (local_class.GetDayinMode() == 0) //判断如果使用不带驱动打印，则直接使用后面的函数打印
                         {
                             NoDriverPrint(dataSet1);    //不带驱动打印
-                            Dispose();
+                            Close();
                             return;
                         }
                         printcomment.FastPrint(list,"xinyongka58.frx");

@@ -187,7 +187,7 @@ namespace launder.launder_class
                             if (oldDianming.ToString() == F_main.fendian_name)
                             {
                                 i = NativeWIN32.SLE4442_ReadChar(200, 56, readA3);
-                                if (i == 1)
+                                if (i == 0)
                                 {
                                     strArray1 = System.Text.Encoding.Default.GetString(readA3);
                                     oldKahao = strArray1.Trim().ToString();
@@ -553,7 +553,7 @@ namespace launder.launder_class
                         if (oldDianming.ToString() == F_main.fendian_name)
                         {
                             i = NativeWIN32.SLE4442_ReadChar(200, 56, readA3);
-                            if (i == 1)
+                            if (i == 0)
                             {
                                 strArray1 = System.Text.Encoding.Default.GetString(readA3);
                                 oldKahao = strArray1.Trim().ToString();
@@ -918,7 +918,7 @@ namespace launder.launder_class
                         if (oldDianming.ToString() == F_main.fendian_name)
                         {
                             i = NativeWIN32.SLE4442_ReadChar(200, 56, readA3);
-                            if (i == 1)
+                            if (i == 0)
                             {
                                 strArray1 = System.Text.Encoding.Default.GetString(readA3);
                                 oldKahao = strArray1.Trim().ToString();

@@ -312,9 +312,11 @@ namespace launder.launder_class
         public int ExecuteSqlTran(List<String> SQLStringList)
         {
             // A separate connection is opened here, so this batch does not touch the shared p_con.
+            // Its string comes from the settings: once p_con has been opened, its ConnectionString
+            // no longer carries the password.
             using (SqlConnection conn = new SqlConnection())
             {
-                conn.ConnectionString = p_con.ConnectionString;
+                conn.ConnectionString = ConfigurationManager.AppSettings["ConnectionString"];
                 conn.Open();
                 SqlCommand cmd = new SqlCommand();
                 cmd.Connection = conn;

@@ -1,0 +1,196 @@
+using System;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.IO;
+using System.Windows.Forms;
+using launder.launder_class;
+using launder.收衣管理;
+using Xunit;
+
+namespace launder.Tests
+{
+    /// <summary>Garments: intake checkout, pickup, rewash and search of a ticket.</summary>
+    public class GarmentTests
+    {
+        static string Db { get { return ConfigurationManager.AppSettings["ConnectionString"]; } }
+        static F_main main;
+
+        static object Scalar(string sql, params object[] args)
+        {
+            using (var con = new SqlConnection(Db))
+            {
+                con.Open();
+                var cmd = new SqlCommand(sql, con);
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        static void LoginOnce()
+        {
+            if (main != null) return;
+            main = new F_main();
+            var login = new launder.登陆.F_login(main);
+            login.Show();
+            Ui.Pump();
+            Ui.Get<ComboBox>(login, "cb_code").Text = "001";
+            Ui.Get<TextBox>(login, "txtPassword").Text = "888";
+            Ui.Raise(login, "button1_Click");
+            Ui.Pump();
+            if (!login.IsDisposed) login.Dispose();
+        }
+
+        /// <summary>A member and one garment of 30 in the intake's temp files, as the entry form leaves them.</summary>
+        static long NewOrder(string kahao, string ticket, double price)
+        {
+            LoginOnce();
+            Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,huiyuan_shouji,kazhong,ka_name,kaneiyue,f_zengkuan,xiaofeijine,kaneixiaofei,zengkuanxiaofei,xianjinxiaofei,xiaofeicishu) values(@p0,@p1,'13900000000','','',0,0,0,0,0,0,0)", kahao, "客" + kahao);
+            long id = Convert.ToInt64(Scalar("select huiyuan_id from t_huiyuan_faka where kahao=@p0", kahao));
+            Member.huiyuan_id = id;
+            foreach (var f in new[] { "shouyi_kaidan.xml", "putong_yiwu.xml", "pizhi_yiwu.xml", "qita_yiwu.xml", "xie_yiwu.xml", "xiugai_yiwu.xml" })
+                File.WriteAllText(Path.Combine(Application.StartupPath, f), "<?xml version=\"1.0\" encoding=\"utf-8\"?><piaodan></piaodan>");
+            F_shouyi_yiwuxinxi.p_piaodanhao = ticket;
+            F_shouyi_yiwuxinxi.piaohao = ticket.Substring(ticket.Length - 6);
+            F_shouyi_yiwuxinxi.yiwuhao = "1";
+            XmlClass.id1 = 0;
+            XmlClass.insert_into(ticket + "-1", "", "", "普通衣物", "西服");
+            XmlClass.xml_id = XmlClass.id1;
+            XmlClass.yiwu_dalei = "普通衣物";
+            XmlClass.server_type = "干洗";
+            XmlClass.price = XmlClass.jine = XmlClass.yuanPrice = XmlClass.xiyi_price = XmlClass.xiyi_yuanPrice = XmlClass.ganxi = price;
+            XmlClass.dazhe = "1";
+            XmlClass.updateservertype();
+            return id;
+        }
+
+        /// <summary>Checks out the order at the intake desk with this much paid.</summary>
+        static void Intake(string paid)
+        {
+            var f = new F_ShowClother();
+            f.Show();
+            Ui.Pump();
+            Ui.Get<TextBox>(f, "txtfukuan").Text = paid;
+            Ui.Raise(f, "btnMoney_Click");
+            Ui.Pump();
+            if (!f.IsDisposed) f.Dispose();
+        }
+
+        static string[] Spool()
+        {
+            string dir = Environment.GetEnvironmentVariable("LAUNDER_SPOOL");
+            return Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0];
+        }
+
+        [Fact]
+        public void Intake_writes_the_ticket_its_garment_and_payment_and_prints()
+        {
+            Ui.Run(() =>
+            {
+                long id = NewOrder("GT1001", "GT0000100001", 30);
+                var before = Spool();
+                Intake("50");
+                Assert.Contains("现金付款结帐成功！", Ui.Messages);
+                Assert.Equal(30m, Convert.ToDecimal(Scalar("select shishou_jine from t_shouyi_kaidan where piaodanhao='GT0000100001' and huiyuan_id=@p0", id)));
+                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_quzou_yiwu where piaodanhao='GT0000100001'")));
+                Assert.Equal(30m, Convert.ToDecimal(Scalar("select xiaofei_jine from t_xiaofei_jilu where piaodanhao='GT0000100001'")));
+                Assert.Contains(Spool(), p => Array.IndexOf(before, p) < 0 && File.ReadAllText(p).Contains("GT0000100001"));
+                Assert.DoesNotContain(Ui.Messages, m => m.Contains("does not belong"));
+            });
+        }
+
+        static launder.取衣管理.F_quyi_chaxun Find(string ticket)
+        {
+            var q = new launder.取衣管理.F_quyi_chaxun();
+            q.Show();
+            Ui.Pump();
+            Ui.Get<RadioButton>(q, "radioButton1").Checked = true;
+            Ui.Get<TextBox>(q, "textBox1").Text = ticket;
+            Ui.Raise(q, "button1_Click");
+            Ui.Pump();
+            return q;
+        }
+
+        [Fact]
+        public void Pickup_refuses_an_unpaid_ticket_then_takes_the_cash_and_hands_the_garment_over()
+        {
+            Ui.Run(() =>
+            {
+                NewOrder("GT1002", "GT0000100002", 30);
+                Intake("0");
+                Assert.Equal("现金未付款", Scalar("select fukuan_type from t_shouyi_kaidan where piaodanhao='GT0000100002'"));
+                var q = Find("GT0000100002");
+                var ds1 = Ui.Get<System.Data.DataSet>(q, "dataSet1");
+                Ui.Raise(q, "bt_quyi_Click");
+                Assert.Contains("此票单号未结帐，请结帐后才能取衣!", Ui.Messages);
+                Assert.Equal(0, Convert.ToInt32(Scalar("select quzou from t_shouyi_kaidan where piaodanhao='GT0000100002'")));
+
+                Ui.Get<TextBox>(q, "textBox20").Text = "30";
+                Ui.Raise(q, "button3_Click");
+                Ui.Pump();
+                Assert.Equal(30m, Convert.ToDecimal(Scalar("select shishou_jine from t_shouyi_kaidan where piaodanhao='GT0000100002'")));
+                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_xiaofei_jilu where piaodanhao='GT0000100002' and xiaofei_jine=30")));
+
+                if (q.IsDisposed) q = Find("GT0000100002");
+                foreach (ListViewItem item in Ui.Get<ListView>(q, "listview_chaxun").Items) item.Checked = true;
+                Ui.Raise(q, "bt_quyi_Click");
+                Ui.Pump();
+                Assert.Equal(1, Convert.ToInt32(Scalar("select quzou from t_shouyi_kaidan where piaodanhao='GT0000100002'")));
+                if (!q.IsDisposed) q.Dispose();
+            });
+        }
+
+        [Fact]
+        public void Rewash_refuses_an_unwashed_ticket_and_sends_a_washed_one_back()
+        {
+            Ui.Run(() =>
+            {
+                NewOrder("GT1003", "GT0000100003", 30);
+                Intake("30");
+                Func<string> rewash = () =>
+                {
+                    var f = new launder.业务管理.F_yiwufanxi();
+                    f.Show();
+                    Ui.Pump();
+                    Ui.Get<RadioButton>(f, "radioButton2").Checked = true;
+                    Ui.Get<TextBox>(f, "textBox1").Text = "GT0000100003";
+                    Ui.Raise(f, "button4_Click");
+                    Ui.Pump();
+                    if (!f.IsDisposed) f.Dispose();
+                    return string.Join("|", Ui.Messages);
+                };
+                Assert.EndsWith("此衣物未洗完,不能进行此操作！", rewash());
+                Scalar("update t_shouyi_kaidan set xiyizhuangtai='已洗完' where piaodanhao='GT0000100003'");
+                Assert.Contains("返洗成功!", rewash());
+                Assert.Equal("未送洗", Scalar("select xiyizhuangtai from t_shouyi_kaidan where piaodanhao='GT0000100003' and fanxi=1"));
+                Assert.Equal("返洗", Scalar("select fanxi from t_quzou_yiwu where piaodanhao='GT0000100003'"));
+            });
+        }
+
+        [Fact]
+        public void Search_lists_a_new_ticket_among_the_garments_to_send()
+        {
+            Ui.Run(() =>
+            {
+                NewOrder("GT1004", "GT0000100004", 30);
+                Intake("30");
+                var f = new launder.业务管理.F_yiwu_search();
+                f.Show();
+                Ui.Pump();
+                Assert.Contains(Ui.Get<System.Data.DataSet>(f, "dataSet1").Tables[0].Select(), r => (string)r["piaodanhao"] == "GT0000100004");
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void Pickup_of_a_ticket_that_does_not_exist_says_so()
+        {
+            Ui.Run(() =>
+            {
+                LoginOnce();
+                var q = Find("GT0000999999");
+                Assert.Contains("票单号有误，请您重新核对！", Ui.Messages);
+                q.Dispose();
+            });
+        }
+    }
+}

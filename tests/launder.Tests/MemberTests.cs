@@ -1,0 +1,258 @@
+using System;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using launder.launder_class;
+using launder.会员卡管理;
+using Xunit;
+
+namespace launder.Tests
+{
+    /// <summary>Member cards: issue, recharge, loss and un-loss, replacement, the IC card path.</summary>
+    public class MemberTests
+    {
+        static string Db { get { return ConfigurationManager.AppSettings["ConnectionString"]; } }
+
+        static object Scalar(string sql, params object[] args)
+        {
+            using (var con = new SqlConnection(Db))
+            {
+                con.Open();
+                var cmd = new SqlCommand(sql, con);
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        static string Spool()
+        {
+            string dir = Environment.GetEnvironmentVariable("LAUNDER_SPOOL");
+            if (dir == null || !Directory.Exists(dir)) return "";
+            return string.Join("\n", Directory.GetFiles(dir).OrderBy(f => f).Select(File.ReadAllText));
+        }
+
+        static void Issue(string kahao, string name, string cash)
+        {
+            var form = new F_member_add();
+            form.Show();
+            Ui.Pump();
+            Ui.Get<ComboBox>(form, "chukaming").SelectedItem = "普通储值卡";
+            Ui.Get<ComboBox>(form, "chufakalei").SelectedItem = "磁条卡";
+            Ui.Get<TextBox>(form, "chukahao").Text = kahao;
+            Ui.Get<TextBox>(form, "chuname").Text = name;
+            Ui.Get<TextBox>(form, "chutel").Text = "13900000000";
+            Ui.Get<TextBox>(form, "chuchongzhijine").Text = cash;
+            Ui.Raise(form, "chuchongzhijine_Leave");
+            Ui.Raise(form, "bt_chuzhika_Click");
+            Ui.Pump();
+            form.Close();
+        }
+
+        [Fact]
+        public void Issuing_a_stored_value_card_writes_the_card_the_sale_and_the_receipt()
+        {
+            Scalar("update chuansongdai set dayin_mode='无驱动打印'");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Issue("M1001", "会员甲", "100");
+                    Assert.Contains("发卡成功！", Ui.Messages);
+                });
+            }
+            finally { Scalar("update chuansongdai set dayin_mode=null"); }
+            Assert.Equal(100m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where kahao=@p0", "M1001")));
+            Assert.Equal("普通储值卡", Scalar("select ka_name from t_banka where kahao=@p0", "M1001"));
+            Assert.Contains("M1001", Spool());
+        }
+
+        [Fact]
+        public void Recharging_a_card_raises_its_balance_and_records_the_top_up()
+        {
+            Ui.Run(() =>
+            {
+                Issue("M2001", "会员乙", "100");
+                var form = new F_member_xuka();
+                form.Show();
+                Ui.Pump();
+                Ui.Get<TextBox>(form, "chukahao").Text = "M2001";
+                Ui.Raise(form, "button1_Click");
+                Ui.Get<ComboBox>(form, "chukaming").SelectedItem = "普通储值卡";
+                Ui.Get<TextBox>(form, "chuchongzhijine").Text = "50";
+                Ui.Raise(form, "chuchongzhijine_Leave");
+                Ui.Raise(form, "button3_Click");
+                Ui.Pump();
+                Assert.Contains("充值成功！", Ui.Messages);
+            });
+            Assert.Equal(150m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where kahao=@p0", "M2001")));
+            Assert.Equal(50m, Convert.ToDecimal(Scalar("select chongzhi from t_xuka where kahao=@p0", "M2001")));
+        }
+
+        /// <summary>Answers the replacement dialog that follows a loss: with a new number, or closes it.</summary>
+        static Timer AnswerReplacement(string newKahao)
+        {
+            var t = new Timer { Interval = 150 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!(f is F_huiyuanbuka) || !f.Visible) continue;
+                    t.Stop();
+                    if (newKahao == null) { f.Close(); return; }
+                    Ui.Get<TextBox>(f, "txt_newkahao").Text = newKahao;
+                    Ui.Raise(f, "btnok_Click");
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        static F_guashi_jiegua LossForm(string kahao)
+        {
+            var form = new F_guashi_jiegua();
+            form.Show();
+            Ui.Pump();
+            Ui.Get<TextBox>(form, "txtcard").Text = kahao;
+            Ui.Raise(form, "button3_Click");
+            return form;
+        }
+
+        [Fact]
+        public void A_lost_card_is_blocked_and_can_be_unblocked()
+        {
+            Ui.Run(() =>
+            {
+                Issue("M3001", "会员丙", "100");
+                var form = LossForm("M3001");
+                using (AnswerReplacement(null)) Ui.Raise(form, "button4_Click");
+                Assert.Contains("确定要挂失吗？", Ui.Messages);
+                Assert.Equal(1, Convert.ToInt32(Scalar("select guashi from t_huiyuan_faka where kahao=@p0", "M3001")));
+                Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from t_huiyuan_guashijiegua where kahao=@p0 and guashi_date is not null", "M3001")));
+
+                var recharge = new F_member_xuka();
+                recharge.Show();
+                Ui.Pump();
+                Ui.Get<TextBox>(recharge, "chukahao").Text = "M3001";
+                Ui.Raise(recharge, "button1_Click");
+                Assert.Contains("此卡为挂失状态应当回收！", Ui.Messages);
+                recharge.Close();
+
+                Ui.Get<TextBox>(form, "txtcard").Text = "M3001";
+                Ui.Raise(form, "button3_Click");
+                Ui.Raise(form, "button5_Click");
+                form.Close();
+            });
+            Assert.Equal(0, Convert.ToInt32(Scalar("select guashi from t_huiyuan_faka where kahao=@p0", "M3001")));
+        }
+
+        [Fact]
+        public void A_lost_card_is_replaced_under_a_new_number()
+        {
+            Ui.Run(() =>
+            {
+                Issue("M4001", "会员丁", "80");
+                var form = LossForm("M4001");
+                using (AnswerReplacement("M4002")) Ui.Raise(form, "button4_Click");
+                Assert.Contains("补卡成功！", Ui.Messages);
+                form.Close();
+            });
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from t_huiyuan_faka where kahao=@p0", "M4001")));
+            Assert.Equal(80m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where kahao=@p0 and guashi=0", "M4002")));
+        }
+
+        /// <summary>Puts an SLE4442 card with the program's security code on the virtual reader.</summary>
+        static void PutCard(params object[] offsetsAndTexts)
+        {
+            var mem = new byte[256];
+            for (int k = 0; k < offsetsAndTexts.Length; k += 2)
+            {
+                byte[] b = System.Text.Encoding.Default.GetBytes((string)offsetsAndTexts[k + 1]);
+                Array.Copy(b, 0, mem, (int)offsetsAndTexts[k], b.Length);
+            }
+            File.WriteAllText(Environment.GetEnvironmentVariable("LAUNDER_CARD"),
+                "psc=66BBEE\nsle4442=" + BitConverter.ToString(mem).Replace("-", "") + "\n");
+        }
+
+        [Fact]
+        public void Reading_an_IC_card_refuses_a_wrong_code_and_moves_an_old_layout_card_of_this_shop()
+        {
+            File.WriteAllText(Environment.GetEnvironmentVariable("LAUNDER_CARD"), "psc=123456\n");
+            Ui.Run(() => new Card().readCard());
+            Assert.Contains("IC卡校验密码不正确！", Ui.Messages);
+
+            PutCard(41, F_main.fendian_name, 200, "IC5001", 80, "会员戊", 145, "66.5");
+            Ui.Run(() => new Card().readCard());
+            Assert.DoesNotContain("读卡出错！", Ui.Messages);
+            Assert.Equal("IC5001", Card.vipCard);
+            Assert.Equal(F_main.fendian_name, Card.vipShop);
+            Assert.Equal("IC卡", Card.chuzhi_kalei);
+        }
+
+        [Fact]
+        public void The_member_statement_sums_the_card_top_ups()
+        {
+            Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,ka_name,kaneiyue) values(@p0,'会员己','储值卡','普通储值卡',70)", "M6001");
+            object id = Scalar("select id from t_huiyuan_faka where kahao=@p0", "M6001");
+            foreach (int money in new[] { 30, 40 })
+                Scalar("insert into t_xuka(kahao,huiyuan_id,chongzhi,chongzhi_date) values(@p0,@p1,@p2,getdate())", "M6001", id, money);
+            Ui.Run(() =>
+            {
+                var form = new F_member_xinxi();
+                form.Show();
+                Ui.Pump();
+                Ui.Get<TextBox>(form, "txtcard").Text = "M6001";
+                Ui.Raise(form, "button3_Click");
+                Assert.Equal("70.00", Ui.Get<Label>(form, "lkaneiyue").Text);
+                var tabs = Ui.Get<TabControl>(form, "tabControl1");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => t.Text == "蓄卡记录");
+                Assert.Equal("2", Ui.Get<Label>(form, "label2").Text);
+                Assert.Equal("70", Ui.Get<Label>(form, "label5").Text);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void A_card_number_already_issued_is_refused()
+        {
+            Ui.Run(() =>
+            {
+                Issue("M7001", "会员庚", "20");
+                Issue("M7001", "会员辛", "30");
+                Assert.Contains("会员卡号重复，请仔细查看!", Ui.Messages);
+            });
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from t_huiyuan_faka where kahao=@p0", "M7001")));
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from t_banka where kahao=@p0", "M7001")));
+        }
+
+        [Fact]
+        public void A_discount_card_is_issued_and_renewed_to_a_new_expiry()
+        {
+            DateTime expiry = DateTime.Today.AddYears(2);
+            Ui.Run(() =>
+            {
+                var form = new F_member_add();
+                form.Show();
+                Ui.Pump();
+                Ui.Get<ComboBox>(form, "youkaming").SelectedItem = "普通优惠卡";
+                Ui.Get<TextBox>(form, "youkahao").Text = "M8001";
+                Ui.Get<TextBox>(form, "youname").Text = "会员壬";
+                Ui.Raise(form, "button1_Click");
+                form.Close();
+                Assert.Equal("优惠卡", Scalar("select kazhong from t_huiyuan_faka where kahao=@p0", "M8001"));
+
+                Member.kahao = "M8001";
+                var renew = new F_youhuika_xuka();
+                renew.Show();
+                Ui.Pump();
+                Ui.Get<DateTimePicker>(renew, "dtpdate").Value = expiry;
+                Ui.Get<TextBox>(renew, "ttMoney").Text = "30";
+                Ui.Raise(renew, "button1_Click");
+                Assert.Contains("蓄卡成功！", Ui.Messages);
+            });
+            Assert.Equal(expiry, Convert.ToDateTime(Scalar("select jiezhiriqi from t_huiyuan_faka where kahao=@p0", "M8001")));
+            Assert.Equal("优惠卡", Scalar("select ka_type from t_xuka where kahao=@p0", "M8001"));
+        }
+    }
+}

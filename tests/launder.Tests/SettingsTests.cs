@@ -1,0 +1,211 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using launder.launder_class;
+using Xunit;
+
+namespace launder.Tests
+{
+    /// <summary>Settings: the price list, operators and their rights, backup/restore, clearing data.</summary>
+    public class SettingsTests
+    {
+        static string Db { get { return ConfigurationManager.AppSettings["ConnectionString"]; } }
+        static F_main main;
+
+        static object Scalar(string sql, params object[] args)
+        {
+            using (var con = new SqlConnection(Db))
+            {
+                con.Open();
+                var cmd = new SqlCommand(sql, con);
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        static void Login(string code, string password)
+        {
+            if (main == null) main = new F_main();
+            var login = new launder.登陆.F_login(main);
+            login.Show();
+            Ui.Pump();
+            Ui.Get<ComboBox>(login, "cb_code").Text = code;
+            Ui.Get<TextBox>(login, "txtPassword").Text = password;
+            Ui.Raise(login, "button1_Click");
+            Ui.Pump();
+            if (!login.IsDisposed) login.Dispose();
+        }
+
+        static T Open<T>() where T : Form, new()
+        {
+            var f = new T();
+            f.Show();
+            Ui.Pump();
+            return f;
+        }
+
+        [Fact]
+        public void A_price_saved_in_the_price_list_is_the_price_intake_loads()
+        {
+            Ui.Run(() =>
+            {
+                Login("001", "888");
+                var f = Open<launder.衣物价格设置.F_ClothesPrice>();
+                var table = Ui.Get<DataSet>(f, "dataset11").Tables["t_xiyi"];
+                DataRow row = table.NewRow();
+                row["yw_name"] = "设价衣A";
+                row["puxi"] = 23.5m;
+                row["order_id"] = 9901;
+                table.Rows.Add(row);
+                Ui.Raise(f, "button1_Click");
+                f.Dispose();
+                Assert.Equal(23.5m, Convert.ToDecimal(Scalar("select puxi from t_xiyi where yw_name=@p0 and dalei='普通衣物'", "设价衣A")));
+
+                F_StartWindows.PictureXY();
+                DataRow[] loaded = F_StartWindows.dsXY.Tables[0].Select("yw_name='设价衣A'");
+                Assert.Equal(23.5m, Convert.ToDecimal(loaded[0]["puxi"]));
+            });
+        }
+
+        [Fact]
+        public void Importing_a_price_sheet_adds_its_garments_with_their_prices()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "settings_import_" + Guid.NewGuid().ToString("N") + ".xls");
+            var wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            foreach (var sheet in new[] { "普通衣物", "其他衣物", "皮质衣物" })
+            {
+                var rows = wb.CreateSheet(sheet);
+                string[] head = sheet == "皮质衣物" ? new[] { "衣物名称", "清洗价格", "上光价格", "保养价格", "国产浆价格", "进口浆价格" }
+                    : new[] { "衣物名称", "常规洗价格", "干洗价格", "水洗价格", "单烫价格", "染色价格" };
+                var h = rows.CreateRow(0);
+                for (int c = 0; c < 6; c++) h.CreateCell(c).SetCellValue(head[c]);
+                var r = rows.CreateRow(1);
+                r.CreateCell(0).SetCellValue("导入" + sheet);
+                for (int c = 1; c < 6; c++) r.CreateCell(c).SetCellValue(10 * c);
+            }
+            using (var fs = File.Create(file)) wb.Write(fs);
+            Ui.Run(() =>
+            {
+                var f = new launder.衣物价格设置.F_yiwudaru(file);
+                f.Show();
+                Ui.Pump();
+                Ui.Get<RadioButton>(f, "rdb_insert").Checked = true;
+                Ui.Raise(f, "bt_enter_Click");
+                Assert.Contains("普通衣物:  1 件", string.Join("|", Ui.Messages));
+            });
+            Assert.Equal(20m, Convert.ToDecimal(Scalar("select puxi from t_xiyi where yw_name='导入普通衣物' and dalei='普通衣物'")));
+            Assert.Equal(10m, Convert.ToDecimal(Scalar("select qingxi from t_piyi where yw_name='导入皮质衣物'")));
+        }
+
+        [Fact]
+        public void An_operator_given_rights_logs_in_and_is_refused_a_form_outside_them()
+        {
+            Scalar("insert into pub_login_user(login_code,login_name,login_pass,IsRememberPwd,quanxian) values('S01','设员','s1',0,'')");
+            Ui.Run(() =>
+            {
+                Login("001", "888");
+                var p = Open<launder.字典数据.Frm_PersonnelSet>();
+                var who = Ui.Get<ComboBox>(p, "cbb_Person");
+                who.SelectedIndex = who.Items.IndexOf("S01");
+                var list = Ui.Get<CheckedListBox>(p, "ckb_list_yiwu");
+                list.SetItemChecked(list.Items.IndexOf("收取衣物"), true);
+                Ui.Raise(p, "bt_ok_Click");
+                p.Dispose();
+                Assert.Equal("收取衣物/", Scalar("select quanxian from pub_login_user where login_code='S01'"));
+
+                Login("S01", "s1");
+                Assert.Equal("S01", local_class.login_code);
+                Ui.Messages.Clear();
+                typeof(F_main).GetMethod("ActionMenuItem", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(main, new object[] { Ui.Get<PictureBox>(main, "pic_mingchengjiage"), EventArgs.Empty });
+                Assert.Contains("请查看是否有操作此窗体的权限!", Ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void Intake_steps_ticked_in_the_service_settings_are_kept()
+        {
+            Ui.Run(() =>
+            {
+                var f = Open<launder.衣物属性管理.F_server>();
+                Ui.Get<CheckBox>(f, "ckbcolor").Checked = true;
+                Ui.Get<CheckBox>(f, "ckbpinpai").Checked = false;
+                Ui.Raise(f, "button7_Click");
+                f.Dispose();
+                f = Open<launder.衣物属性管理.F_server>();
+                Assert.True(Ui.Get<CheckBox>(f, "ckbcolor").Checked);
+                Assert.False(Ui.Get<CheckBox>(f, "ckbpinpai").Checked);
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void A_typed_attachment_goes_on_the_garment_and_into_the_attachment_list()
+        {
+            File.WriteAllText(Path.Combine(Application.StartupPath, "shouyi_kaidan.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><piaodan></piaodan>");
+            XmlClass.id1 = 0;
+            XmlClass.insert_into("ST0000000001-1", "", "", "普通衣物", "西服");
+            XmlClass.xml_id = XmlClass.id1;
+            XmlClass.fujian = "";
+            Ui.Run(() =>
+            {
+                var f = Open<launder.收衣管理.F_Yiwufujian>();
+                Ui.Get<TextBox>(f, "tb_fujian").Text = "自带腰带S";
+                Ui.Raise(f, "bt_ok_Click");
+            });
+            Assert.Equal("自带腰带S", XmlClass.fieldvalue("yiwu_fujian", ""));
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from t_yiwu_fujiafuwu where yiwu_fujian='自带腰带S'")));
+        }
+
+        [Fact]
+        public void A_backup_then_a_restore_brings_deleted_rows_back()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "settings_backup_" + Guid.NewGuid().ToString("N") + ".bak");
+            Scalar("insert into t_yiwu_color(yiwu_color) values('备份色X')");
+            var lc = new local_class();
+            Assert.True(lc.BackUpDataBase(file));
+            Scalar("delete from t_yiwu_color where yiwu_color='备份色X'");
+            Assert.True(lc.RestoreDataBase(file));
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from t_yiwu_color where yiwu_color='备份色X'")));
+        }
+
+        [Fact]
+        public void Clearing_data_empties_the_business_tables_and_keeps_prices_and_operators()
+        {
+            Scalar("insert into t_shouyi_kaidan(piaodanhao) values('QK0001')");
+            Scalar("insert into t_xiyi(dalei,yw_name,puxi,order_id) values('普通衣物','清空留衣',9,9902)");
+            Ui.Run(() =>
+            {
+                var f = Open<launder.字典数据.F_beifen>();
+                Ui.Get<CheckBox>(f, "ckb_qitalanmu").Checked = true;
+                Ui.Raise(f, "button3_Click");
+                f.Dispose();
+                Assert.Contains("测试数据已清空，请重新启动软件！", Ui.Messages);
+            });
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from t_shouyi_kaidan")));
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from t_xiyi where yw_name='清空留衣'")));
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from pub_login_user where login_code='001'")));
+        }
+
+        [Fact]
+        public void The_clearing_script_runs_against_the_program_database()
+        {
+            Scalar("insert into t_shouyi_kaidan(piaodanhao) values('QK0002')");
+            string dir = Path.GetDirectoryName(typeof(F_main).Assembly.Location);
+            File.Copy(Path.Combine(dir, "qingkong.sql"), Path.Combine(Application.StartupPath, "qingkong.sql"), true);
+            Ui.Run(() =>
+            {
+                var f = Open<launder.字典数据.F_qingkou>();
+                Ui.Raise(f, "button1_Click");
+                f.Dispose();
+                Assert.Empty(Ui.Messages);
+            });
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from t_shouyi_kaidan where piaodanhao='QK0002'")));
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from pub_login_user where login_code='001'")));
+        }
+    }
+}

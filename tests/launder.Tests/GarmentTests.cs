@@ -40,26 +40,30 @@ namespace launder.Tests
             if (!login.IsDisposed) login.Dispose();
         }
 
-        /// <summary>A member and one garment of 30 in the intake's temp files, as the entry form leaves them.</summary>
+        /// <summary>A member's card given to the intake screen, which adds one 干洗 西服 of this price from the price list.</summary>
         static long NewOrder(string kahao, string ticket, double price)
         {
             LoginOnce();
             Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,huiyuan_shouji,kazhong,ka_name,kaneiyue,f_zengkuan,xiaofeijine,kaneixiaofei,zengkuanxiaofei,xianjinxiaofei,xiaofeicishu) values(@p0,@p1,'13900000000','','',0,0,0,0,0,0,0)", kahao, "客" + kahao);
             long id = Convert.ToInt64(Scalar("select huiyuan_id from t_huiyuan_faka where kahao=@p0", kahao));
-            Member.huiyuan_id = id;
+            Scalar("delete from t_xiyi where yw_name='西服'");
+            Scalar("insert into t_xiyi(dalei,yw_name,puxi,changguixi,jingxi,dantang,puran,dazhe,order_id) values('普通衣物','西服',@p0,0,0,0,0,1,1)", price);
             foreach (var f in new[] { "shouyi_kaidan.xml", "putong_yiwu.xml", "pizhi_yiwu.xml", "qita_yiwu.xml", "xie_yiwu.xml", "xiugai_yiwu.xml" })
                 File.WriteAllText(Path.Combine(Application.StartupPath, f), "<?xml version=\"1.0\" encoding=\"utf-8\"?><piaodan></piaodan>");
+            F_shouyi_yiwuxinxi.pub_huiyuan_kahao = kahao;
+            var form = new F_shouyi_yiwuxinxi();
+            form.Show();
+            Ui.Pump();
+            F_shouyi_yiwuxinxi.pub_huiyuan_kahao = "";
+            // The ticket number the screen drew from t_liushuihao is replaced by a known one.
             F_shouyi_yiwuxinxi.p_piaodanhao = ticket;
             F_shouyi_yiwuxinxi.piaohao = ticket.Substring(ticket.Length - 6);
-            F_shouyi_yiwuxinxi.yiwuhao = "1";
-            XmlClass.id1 = 0;
-            XmlClass.insert_into(ticket + "-1", "", "", "普通衣物", "西服");
-            XmlClass.xml_id = XmlClass.id1;
-            XmlClass.yiwu_dalei = "普通衣物";
-            XmlClass.server_type = "干洗";
-            XmlClass.price = XmlClass.jine = XmlClass.yuanPrice = XmlClass.xiyi_price = XmlClass.xiyi_yuanPrice = XmlClass.ganxi = price;
-            XmlClass.dazhe = "1";
-            XmlClass.updateservertype();
+            Ui.Get<ComboBox>(form, "cb_yiwu").SelectedItem = "西服";
+            Ui.Get<ComboBox>(form, "cb_fuwu").SelectedItem = "干洗 " + price;
+            Ui.Raise(form, "bt_tianjia_Click");
+            Assert.Equal(1, Ui.Get<ListView>(form, "listView1").Items.Count);
+            Assert.Equal(id, Member.huiyuan_id);
+            form.Dispose();
             return id;
         }
 
@@ -92,6 +96,7 @@ namespace launder.Tests
                 Assert.Contains("现金付款结帐成功！", Ui.Messages);
                 Assert.Equal(30m, Convert.ToDecimal(Scalar("select shishou_jine from t_shouyi_kaidan where piaodanhao='GT0000100001' and huiyuan_id=@p0", id)));
                 Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_quzou_yiwu where piaodanhao='GT0000100001'")));
+                Assert.Equal("GT0000100001-1 西服 干洗", Scalar("select yiwuhao+' '+yiwu_name+' '+server_type from t_shouyi_kaidan where piaodanhao='GT0000100001'"));
                 Assert.Equal(30m, Convert.ToDecimal(Scalar("select xiaofei_jine from t_xiaofei_jilu where piaodanhao='GT0000100001'")));
                 Assert.Contains(Spool(), p => Array.IndexOf(before, p) < 0 && File.ReadAllText(p).Contains("GT0000100001"));
                 Assert.DoesNotContain(Ui.Messages, m => m.Contains("does not belong"));

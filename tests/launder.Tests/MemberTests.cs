@@ -254,5 +254,39 @@ namespace launder.Tests
             Assert.Equal(expiry, Convert.ToDateTime(Scalar("select jiezhiriqi from t_huiyuan_faka where kahao=@p0", "M8001")));
             Assert.Equal("优惠卡", Scalar("select ka_type from t_xuka where kahao=@p0", "M8001"));
         }
+
+        [Fact]
+        public void Issuing_an_IC_card_writes_the_member_onto_the_card()
+        {
+            if (F_main.fendian_name == "") F_main.fendian_name = "试用门店";
+            var mem = new byte[1024];
+            byte[] shop = System.Text.Encoding.Default.GetBytes(F_main.fendian_name);
+            Array.Copy(shop, 0, mem, 16, shop.Length);
+            for (int t = 3; t < 64; t += 4)
+                Array.Copy(new byte[] { 0, 0, 0, 0, 0, 0, 0xFF, 0x07, 0x80, 0x69, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }, 0, mem, t * 16, 16);
+            File.WriteAllText(Environment.GetEnvironmentVariable("LAUNDER_CARD"),
+                "serial=1A2B3C4D\nmifare=" + BitConverter.ToString(mem).Replace("-", "") + "\n");
+            Ui.Run(() =>
+            {
+                var form = new F_member_add();
+                form.Show();
+                Ui.Pump();
+                Ui.Get<ComboBox>(form, "chukaming").SelectedItem = "普通储值卡";
+                Ui.Get<ComboBox>(form, "chufakalei").SelectedItem = "IC卡";
+                Ui.Get<TextBox>(form, "chukahao").Text = "IC9001";
+                Ui.Get<TextBox>(form, "chuname").Text = "会员癸";
+                Ui.Get<TextBox>(form, "chuchongzhijine").Text = "60";
+                Ui.Raise(form, "chuchongzhijine_Leave");
+                Ui.Raise(form, "bt_chuzhika_Click");
+                Assert.Contains("发卡成功！", Ui.Messages);
+                form.Close();
+                var reader = new DcCardfei();
+                reader.InitIC();
+                reader.readCard();
+            });
+            Assert.Equal("IC卡", Scalar("select chuzhika_type from t_huiyuan_faka where kahao=@p0", "IC9001"));
+            Assert.Equal("IC9001", Card.vipCard);
+            Assert.Equal("60", Card.vipLeaveMoney);
+        }
     }
 }

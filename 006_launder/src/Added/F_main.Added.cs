@@ -74,6 +74,20 @@ namespace launder
         private 背景相关.clsMCI backsound;
         private bool sound_play = true;
         private 来电显示.PhoneShow _phoneshow;
+        private string shownTel = "";
+
+        /// <summary>
+        /// Shows each caller once while the call lasts; PhoneShow empties the number at hang-up.
+        /// </summary>
+        private void time_tel_Tick(object sender, EventArgs e)
+        {
+            string tel = _phoneshow.phonecallid;
+            if (tel != shownTel)
+            {
+                shownTel = tel;
+                ShowTel(tel);
+            }
+        }
         private ArrayList ChannelArray;
 
         private string zifuchuan = "";

@@ -11,6 +11,10 @@ namespace launder
             InitializeComponent();
             // The layout creates the status bar's labels but never puts them on it.
             stat_tool.Items.AddRange(new ToolStripItem[] { toolbianhao, toolStripStatusLabel2, toolname, toolStripStatusLabel3, tooltime, toolfengei3, tooltixing });
+            // The caller-ID box: PhoneShow listens on this window's Phonic_usb control and time_tel
+            // shows each new caller; the layout creates both, but nothing started them.
+            Load += (s, e) => { _phoneshow = new 来电显示.PhoneShow(); _phoneshow.Phonic_usb = Phonic_usb; time_tel.Enabled = _phoneshow.PhoneShowStart(); };
+            time_tel.Tick += time_tel_Tick;
         }
 
         private IContainer components;

@@ -30,11 +30,14 @@ if [ -f stubs/SqlServer/SqlServer.csproj ]; then
 fi
 sleep 1
 
-runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+# The runner is copied beside the tests, so that the program's Application.StartupPath is the
+# folder that holds its files (qingkong.sql, MiPrint\), as beside launder.exe.
+runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48)
 passed=0; failed=0; status=0
 for dll in tests/*/bin/Debug/*.Tests.dll; do
   name=$(basename "$dll" .dll)
-  (cd "$(dirname "$dll")" && mono "$runner" "$name.dll" -parallel none -noshadow -xml "$run/$name.xml") || status=1
+  cp "$runner"/xunit.console.exe* "$runner"/xunit.runner.*.dll "$(dirname "$dll")"/
+  (cd "$(dirname "$dll")" && mono xunit.console.exe "$name.dll" -parallel none -noshadow -xml "$run/$name.xml") || status=1
   [ -f "$run/$name.xml" ] || { status=1; continue; }
   p=$(grep -o 'passed="[0-9]*"' "$run/$name.xml" | head -1 | tr -dc 0-9)
   f=$(grep -o 'failed="[0-9]*"' "$run/$name.xml" | head -1 | tr -dc 0-9)

@@ -151,12 +151,13 @@ namespace launder.Tests
         }
 
         [Fact]
-        public void A_fastreport_print_without_its_template_fails_and_opens_no_drawer()
+        public void A_fastreport_receipt_prints_its_rows_and_a_missing_layout_fails()
         {
             DateTime t0 = DateTime.Now;
             var pc = new launder.打印.PrintComment();
-            Assert.ThrowsAny<Exception>(() => pc.FastPrint(new List<string> { Tag }, "chongzhi76.frx", null, 1, true));
-            Assert.DoesNotContain("[raw", SpoolText("posdll", t0));
+            pc.FastPrint(new List<string> { Tag }, "chongzhi76.frx");
+            Assert.Contains(Tag, SpoolText("fastreport", t0));
+            Assert.ThrowsAny<Exception>(() => pc.FastPrint(new List<string> { Tag }, "nosuch76.frx", null, 1, true));
         }
 
         [Fact]

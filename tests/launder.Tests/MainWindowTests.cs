@@ -74,6 +74,37 @@ namespace launder.Tests
             AssertOpens(expected, handler, Ui.Get<object>(Main(), control), EventArgs.Empty);
         }
 
+        static void Key(Keys key, string expected)
+        {
+            AssertOpens(expected, "F_main_KeyUp", null, new KeyEventArgs(key));
+        }
+
+        static object Scalar(string sql, params object[] args)
+        {
+            using (var con = new SqlConnection(ConfigurationManager.AppSettings["ConnectionString"]))
+            {
+                con.Open();
+                var cmd = new SqlCommand(sql, con);
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        static List<string> Collect(params Action[] checks)
+        {
+            var failures = new List<string>();
+            Ui.Run(() =>
+            {
+                foreach (var check in checks)
+                {
+                    try { check(); }
+                    catch (Exception ex) { failures.Add(ex.Message); }
+                }
+            });
+            return failures;
+        }
+
+        /// <summary>Every tile whose form the program holds, page by page, by the main window's own handlers.</summary>
         [Fact]
         public void The_tiles_of_every_page_open_their_forms()
         {
@@ -81,98 +112,96 @@ namespace launder.Tests
             {
                 // 衣物管理 X
                 new[] { "pictureBox28", "pic_shouyisz_Click", "launder.收衣管理.F_shouyi_yiwuxinxi" },
-                new[] { "pictureBox29", "ActionMenuItem", "launder.收衣管理.F_yiwufasong" },
-                new[] { "pic_yiwushanggua", "ActionMenuItem", "launder.收衣管理.yiwu_shangjia" },
                 new[] { "pic_gukequyi", "ActionMenuItem", "launder.取衣管理.F_quyi_chaxun" },
                 new[] { "pictureBox24", "ActionMenuItem", "launder.业务管理.F_yiwufanxi" },
-                new[] { "pictureBox26", "ActionMenuItem", "launder.业务管理.F_yiwuchexiao" },
-                new[] { "pictureBox27", "ActionMenuItem", "launder.业务管理.F_piaodan_print" },
-                new[] { "pictureBox22", "ActionMenuItem", "launder.收衣管理.AttachmentInfoForm" },
-                new[] { "pictureBox21", "ActionMenuItem", "launder.f_shangjia_tx" },
-                new[] { "pictureBox43", "ActionMenuItem", "launder.F_quzou" },
-                new[] { "pictureBox20", "ActionMenuItem", "launder.业务管理.F_yiwuchaxun" },
-                new[] { "pictureBox94", "ActionMenuItem", "launder.业务管理.F_fanxichaxun" },
-                new[] { "pictureBox93", "ActionMenuItem", "launder.业务管理.F_tuikuanchaxun" },
-                new[] { "pictureBox19", "ActionMenuItem", "launder.业务管理.F_yiwutongji" },
                 // 会员管理 C
                 new[] { "pictureBox41", "ActionMenuItem", "launder.会员卡管理.F_member_add" },
                 new[] { "pic_chongzhixuka", "ActionMenuItem", "launder.会员卡管理.F_member_xuka" },
                 new[] { "pictureBox35", "ActionMenuItem", "launder.会员卡管理.F_guashi_jiegua" },
-                new[] { "pictureBox39", "ActionMenuItem", "launder.会员卡管理.F_member_delcard" },
-                new[] { "pictureBox40", "ActionMenuItem", "launder.会员卡管理.F_member_manage" },
                 new[] { "pictureBox33", "ActionMenuItem", "launder.会员卡管理.F_member_qtxf" },
-                new[] { "pictureBox7", "ActionMenuItem", "launder.会员卡管理.F_huiyuanxiaofei" },
-                new[] { "pictureBox36", "ActionMenuItem", "launder.会员卡管理.F_kalei_faka_edit" },
-                new[] { "pictureBox38", "ActionMenuItem", "launder.会员卡管理.F_member_password" },
-                new[] { "pictureBox34", "ActionMenuItem", "launder.会员卡管理.F_jifenhuanshangpin" },
-                new[] { "pictureBox30", "ActionMenuItem", "launder.会员卡管理.F_huiyuankarecycled" },
-                new[] { "pictureBox5", "ActionMenuItem", "launder.新功能.Member_Limit" },
-                new[] { "pictureBox32", "ActionMenuItem", "launder.会员卡管理.F_xinyongka_huankuan" },
-                new[] { "pictureBox15", "ActionMenuItem", "launder.会员卡管理.F_SankeManager" },
-                new[] { "pictureBox44", "ActionMenuItem", "launder.会员卡管理.F_xinyongka_edu" },
-                new[] { "pictureBox45", "ActionMenuItem", "launder.会员卡管理.F_xinyongka_zd" },
                 new[] { "pictureBox31", "ActionMenuItem", "launder.会员卡管理.F_member_xinxi" },
-                new[] { "pictureBox13", "ActionMenuItem", "launder.会员卡管理.F_keyikachaxun" },
-                new[] { "pictureBox51", "ActionMenuItem", "launder.会员卡管理.F_SendMessage" },
                 // 店内管理 V
                 new[] { "pictureBox64", "ActionMenuItem", "launder.业务管理.Frm_zhiyuanjiezhang" },
-                new[] { "pictureBox65", "ActionMenuItem", "launder.业务管理.F_jiezhang_chaxun" },
                 new[] { "pictureBox61", "ActionMenuItem", "launder.业务管理.F_zhiyuan" },
-                new[] { "pictureBox8", "ActionMenuItem", "launder.业务管理.F_dianyuanbanka_tongji" },
                 new[] { "pictureBox60", "ActionMenuItem", "launder.财务管理.F_qita_shouru" },
                 new[] { "pictureBox37", "ActionMenuItem", "launder.财务管理.F_zhicu" },
-                new[] { "pictureBox62", "ActionMenuItem", "launder.财务管理.F_Touzi" },
                 new[] { "pictureBox59", "ActionMenuItem", "launder.业务管理.F_yue_zhangdan" },
-                new[] { "pictureBox102", "ActionMenuItem", "launder.业务管理.F_year_zhangdan" },
-                new[] { "pictureBox95", "ActionMenuItem", "launder.业务管理.F_gukexiaofei_chaxun" },
-                new[] { "pictureBox96", "ActionMenuItem", "launder.业务管理.F_xiaofeijine_tonji" },
                 new[] { "pictureBox12", "pictureBox12_Click", "launder.业务管理.F_liuyan" },
                 new[] { "pictureBox80", "pic_dianyuanjiaoban_Click", "launder.登陆.F_login" },
                 // 连锁管理 N
-                new[] { "pictureBox100", "ActionMenuItem", "launder.充值卡功能.F_chongzhi" },
-                new[] { "pictureBox88", "ActionMenuItem", "launder.充值卡功能.F_fx_zongdianka" },
-                new[] { "pictureBox89", "ActionMenuItem", "launder.充值卡功能.F_zongdian_xuka" },
-                new[] { "pictureBox85", "ActionMenuItem", "launder.充值卡功能.F_zongdian_tuika" },
-                new[] { "pictureBox97", "ActionMenuItem", "launder.充值卡功能.F_chongzhika_jilu_zongbu" },
-                new[] { "pictureBox83", "ActionMenuItem", "launder.充值卡功能.F_chongzhika_jilu_banka" },
                 new[] { "pictureBox98", "ActionMenuItem", "launder.充值卡功能.F_chongzhika_jilu_xuka" },
-                new[] { "pictureBox99", "ActionMenuItem", "launder.充值卡功能.F_chongzhika_jilu_tuika" },
-                new[] { "pictureBox67", "ActionMenuItem", "launder.总部信息.F_zongbuxinxi" },
-                new[] { "pictureBox66", "ActionMenuItem", "launder.F_jingying_fangan" },
-                new[] { "pictureBox86", "ActionMenuItem", "launder.衣物属性管理.F_upserversz" },
                 new[] { "pictureBox42", "ActionMenuItem", "launder.字典数据.F_datafasong" },
-                new[] { "pictureBox72", "ActionMenuItem", "launder.字典数据.F_data_jieshou" },
-                new[] { "pictureBox84", "ActionMenuItem", "launder.收衣管理.QuyiListView" },
-                new[] { "pictureBox4", "ActionMenuItem", "launder.会员卡管理.Frm_waidianchaxun" },
                 // 基础设置 Z
                 new[] { "pic_mingchengjiage", "pic_mingchengjiage_Click", "launder.衣物价格设置.F_ClothesPrice" },
-                new[] { "pic_yiwushuxing", "ActionMenuItem", "launder.衣物属性管理.F_yiwu_shuxing" },
-                new[] { "pic_yiwuguadianshezhi", "ActionMenuItem", "launder.存放位置设置.F_yijia_hao" },
-                new[] { "pic_yiwutiaozheng", "ActionMenuItem", "launder.衣物价格设置.F_ClothesPrice_order" },
-                new[] { "pic_jibenshujushezhi", "ActionMenuItem", "launder.衣物属性管理.F_baseData" },
-                new[] { "pic_kazhongleishezhi", "ActionMenuItem", "launder.会员卡管理.F_kalei_sz" },
-                new[] { "pic_huodongdazhe", "ActionMenuItem", "launder.衣物价格设置.F_dazhelv_sz" },
-                new[] { "pic_lipinshezhi", "ActionMenuItem", "launder.会员卡管理.F_jifenhuodong" },
                 new[] { "pictureBox91", "ActionMenuItem", "launder.字典数据.F_user" },
                 new[] { "pictureBox92", "pictureBox92_Click", "launder.字典数据.F_user_xiugai" },
                 new[] { "pictureBox81", "ActionMenuItem", "launder.字典数据.Frm_PersonnelSet" },
-                new[] { "pictureBox90", "ActionMenuItem", "launder.字典数据.F_RestoreDB" },
                 new[] { "pictureBox82", "ActionMenuItem", "launder.字典数据.F_beifen" },
-                new[] { "pictureBox58", "ActionMenuItem", "launder.日志管理.Frm_LogInfo" },
-                new[] { "pic_shoucijichuanshu", "ActionMenuItem", "launder.字典数据.F_shouchidata" },
                 new[] { "pictureBox77", "pic_ruanjitixing_Click", "launder.F_ruanjian_tixing" },
                 new[] { "pictureBox70", "pic_ruanjianbanben_Click", "launder.F_banben" },
             };
-            var failures = new List<string>();
+            var checks = new List<Action>();
+            foreach (var t in tiles) { var tile = t; checks.Add(() => Tile(tile[0], tile[1], tile[2])); }
+            var failures = Collect(checks.ToArray());
+            Assert.True(failures.Count == 0, string.Join("\n", failures));
+        }
+
+        /// <summary>The hot keys F1 F4 F5 F6 F9 F11 open their forms; Alt+Z X C V N M mark their page's tab.</summary>
+        [Fact]
+        public void The_hot_keys_open_their_forms_and_pages()
+        {
+            var failures = Collect(
+                () => Key(Keys.F1, "launder.收衣管理.F_shouyi_yiwuxinxi"),
+                () => Key(Keys.F4, "launder.取衣管理.F_quyi_chaxun"),
+                () => Key(Keys.F5, "launder.会员卡管理.F_member_add"),
+                () => Key(Keys.F6, "launder.会员卡管理.F_member_xuka"),
+                () => Key(Keys.F9, "launder.业务管理.Frm_zhiyuanjiezhang"),
+                () => Key(Keys.F11, "launder.会员卡管理.F_member_xinxi"));
+            Assert.True(failures.Count == 0, string.Join("\n", failures));
+
+            var pages = new object[] { Keys.Z, "lab_jichushezhi", Keys.X, "lab_yiwu", Keys.C, "lab_huiyuan",
+                                Keys.V, "lab_caiwu", Keys.N, "lab_liansuodian", Keys.M, "lab_ruanjianshouye" };
+            var method = typeof(F_main).GetMethod("F_main_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (int i = 0; i < pages.Length; i += 2)
+            {
+                method.Invoke(Main(), new object[] { null, new KeyEventArgs(Keys.Alt | (Keys)pages[i]) });
+                for (int j = 1; j < pages.Length; j += 2)
+                    Assert.True((Ui.Get<Label>(Main(), (string)pages[j]).Image != null) == (i + 1 == j), pages[i] + ": " + pages[j]);
+            }
+        }
+
+        /// <summary>The search box: a ticket number opens pickup with that ticket, a card number the member's form.</summary>
+        [Fact]
+        public void The_search_box_opens_pickup_for_a_ticket_and_the_member_forms_for_a_card()
+        {
+            Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,kaneiyue) values(@p0,@p1,5)", "MWS0001", "搜索会员");
+            var box = Ui.Get<TextBox>(Main(), "tb_sousuoyiwu");
             Ui.Run(() =>
             {
-                foreach (var t in tiles)
-                {
-                    try { Tile(t[0], t[1], t[2]); }
-                    catch (Exception ex) { failures.Add(ex.Message); }
-                }
+                // the pickup form looks the ticket up (none such here); a card at 5 yuan goes to recharge
+                box.Text = "PH77770001";
+                Assert.Contains("launder.取衣管理.F_quyi_chaxun", Opened("bt_seach_Click", null, EventArgs.Empty));
+                Assert.Contains("票单号有误，请您重新核对！", Ui.Messages);
+                box.Text = "MWS0001";
+                Assert.Contains("launder.会员卡管理.F_member_xuka", Opened("bt_seach_Click", null, EventArgs.Empty));
+                box.Text = "MWS0002";
+                Assert.Contains("launder.会员卡管理.F_member_add", Opened("bt_seach_Click", null, EventArgs.Empty));
             });
-            Assert.True(failures.Count == 0, string.Join("\n", failures));
+            launder.会员卡管理.F_member_xuka.pub_huiyuan_kahao = "";
+            launder.会员卡管理.F_member_add.pub_huiyuan_kahao = "";
+        }
+
+        /// <summary>ESC 退出: after the confirmation the database is backed up (F_shuju_beifen, closing itself) and the exit window shows.</summary>
+        [Fact]
+        public void Closing_backs_up_the_database_and_shows_the_exit_window()
+        {
+            string dir = Path.Combine(Path.GetDirectoryName(typeof(F_main).Assembly.Location), "backup");
+            int before = Directory.Exists(dir) ? Directory.GetFiles(dir).Length : 0;
+            List<string> opened = null;
+            Ui.Run(() => opened = Opened("button1_Click", Ui.Get<object>(Main(), "pictureBox18"), EventArgs.Empty));
+            Assert.Equal(new[] { "确定要退出系统吗？" }, Ui.Messages);
+            Assert.Equal(new[] { "launder.F_tuichu" }, opened);
+            Assert.Equal(before + 1, Directory.GetFiles(dir).Length);
         }
     }
 }

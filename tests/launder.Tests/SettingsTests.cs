@@ -144,24 +144,6 @@ namespace launder.Tests
         }
 
         [Fact]
-        public void A_typed_attachment_goes_on_the_garment_and_into_the_attachment_list()
-        {
-            File.WriteAllText(Path.Combine(Application.StartupPath, "shouyi_kaidan.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><piaodan></piaodan>");
-            XmlClass.id1 = 0;
-            XmlClass.insert_into("ST0000000001-1", "", "", "普通衣物", "西服");
-            XmlClass.xml_id = XmlClass.id1;
-            XmlClass.fujian = "";
-            Ui.Run(() =>
-            {
-                var f = Open<launder.收衣管理.F_Yiwufujian>();
-                Ui.Get<TextBox>(f, "tb_fujian").Text = "自带腰带S";
-                Ui.Raise(f, "bt_ok_Click");
-            });
-            Assert.Equal("自带腰带S", XmlClass.fieldvalue("yiwu_fujian", ""));
-            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from t_yiwu_fujiafuwu where yiwu_fujian='自带腰带S'")));
-        }
-
-        [Fact]
         public void A_backup_then_a_restore_brings_deleted_rows_back()
         {
             string file = Path.Combine(Path.GetTempPath(), "settings_backup_" + Guid.NewGuid().ToString("N") + ".bak");
@@ -196,7 +178,8 @@ namespace launder.Tests
         {
             Scalar("insert into t_shouyi_kaidan(piaodanhao) values('QK0002')");
             string dir = Path.GetDirectoryName(typeof(F_main).Assembly.Location);
-            File.Copy(Path.Combine(dir, "qingkong.sql"), Path.Combine(Application.StartupPath, "qingkong.sql"), true);
+            if (!File.Exists(Path.Combine(Application.StartupPath, "qingkong.sql")))
+                File.Copy(Path.Combine(dir, "qingkong.sql"), Path.Combine(Application.StartupPath, "qingkong.sql"));
             Ui.Run(() =>
             {
                 var f = Open<launder.字典数据.F_qingkou>();

@@ -315,7 +315,7 @@ namespace launder.字典数据
 
         public F_user()
         {
-            Text = "操作员管理";
+            Text = "店内员工";
             StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(400, 300);
         }

@@ -62,11 +62,9 @@ namespace launder.业务管理
         #region 窗体加载事件
         private void Form1_Load(object sender, EventArgs e)
         {
-            // A waiting dialog runs on its own background thread, so its modal loop does not
-            // block the queries below.
-            System.Threading.Thread thread = new System.Threading.Thread(loadloding);
-            thread.IsBackground = true;
-            thread.Start();
+            // A waiting window shows while the queries below run (on this thread: Mono's windows
+            // take no second UI thread).
+            load.Show();
 
 
             #region 结账时间初始化
@@ -142,9 +140,8 @@ namespace launder.业务管理
             {
                 tree_list.SelectedNode = tree_list.Nodes[0].Nodes[0];
              }
-            // The waiting dialog's thread is stopped only after all statistics and tree nodes are
-            // in place.
-            thread.Abort();
+            // The waiting window closes only after all statistics and tree nodes are in place.
+            load.Close();
             label10.Text = local_class.login_name;
             this.Select();
             this.TopLevel = true;

@@ -157,7 +157,7 @@ namespace launder.字典数据
 			{
 				// The script is expected in the application's startup folder. Errors that are not
 				// SQL errors end up in this generic message.
-				ExecuteSqlInFile(System.Configuration.ConfigurationManager.AppSettings["ConnectionString"],Application.StartupPath+"\\qingkong.sql");
+				ExecuteSqlInFile("server=.;UID=sa;PWD=<password>;database=xiyi",Application.StartupPath+"\\qingkong.sql");
 			}
 			catch
 			{

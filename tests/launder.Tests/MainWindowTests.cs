@@ -126,6 +126,8 @@ namespace launder.Tests
                 new[] { "pictureBox60", "ActionMenuItem", "launder.财务管理.F_qita_shouru" },
                 new[] { "pictureBox37", "ActionMenuItem", "launder.财务管理.F_zhicu" },
                 new[] { "pictureBox59", "ActionMenuItem", "launder.业务管理.F_yue_zhangdan" },
+                new[] { "pictureBox62", "ActionMenuItem", "launder.财务管理.F_Touzi" },
+                new[] { "pictureBox95", "ActionMenuItem", "launder.业务管理.F_gukexiaofei_chaxun" },
                 new[] { "pictureBox12", "pictureBox12_Click", "launder.业务管理.F_liuyan" },
                 new[] { "pictureBox80", "pic_dianyuanjiaoban_Click", "launder.登陆.F_login" },
                 // 连锁管理 N

@@ -622,7 +622,7 @@ namespace launder.财务管理
             this.KeyPreview = true;
             this.Name = "F_Touzi";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "投资与帐目";
+            this.Text = "店内总账";
             this.Load += new System.EventHandler(this.F_Touzi_Load);
             this.Load += new System.EventHandler(this.loadXJLS);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.F_Touzi_Closing);

@@ -144,7 +144,7 @@ namespace launder.业务管理
             this.Controls.Add(this.button2);
             this.Name = "F_gukexiaofei_chaxun";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "顾客消费查询";
+            this.Text = "消费记录";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

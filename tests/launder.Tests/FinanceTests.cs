@@ -40,6 +40,178 @@ namespace launder.Tests
             return (DataView)Ui.Get<DataGrid>(form, name).DataSource;
         }
 
+        static F_main main;
+
+        /// <summary>A cash order of one 西服 at this price through the intake screen and its checkout (as in GarmentTests).</summary>
+        static void CashOrder(string kahao, string ticket, double price)
+        {
+            if (main == null)
+            {
+                main = new F_main();
+                var login = new launder.登陆.F_login(main);
+                login.Show();
+                Ui.Pump();
+                Ui.Get<ComboBox>(login, "cb_code").Text = "001";
+                Ui.Get<TextBox>(login, "txtPassword").Text = "888";
+                Ui.Raise(login, "button1_Click");
+                Ui.Pump();
+                if (!login.IsDisposed) login.Dispose();
+            }
+            Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,huiyuan_shouji,kazhong,ka_name,kaneiyue,f_zengkuan,xiaofeijine,kaneixiaofei,zengkuanxiaofei,xianjinxiaofei,xiaofeicishu) values(@p0,@p1,'13900000000','','',0,0,0,0,0,0,0)", kahao, "客" + kahao);
+            Scalar("delete from t_xiyi where yw_name='西服'");
+            Scalar("insert into t_xiyi(dalei,yw_name,puxi,changguixi,jingxi,dantang,puran,dazhe,order_id) values('普通衣物','西服',@p0,0,0,0,0,1,1)", price);
+            foreach (var f in new[] { "shouyi_kaidan.xml", "putong_yiwu.xml", "pizhi_yiwu.xml", "qita_yiwu.xml", "xie_yiwu.xml", "xiugai_yiwu.xml" })
+                System.IO.File.WriteAllText(System.IO.Path.Combine(Application.StartupPath, f), "<?xml version=\"1.0\" encoding=\"utf-8\"?><piaodan></piaodan>");
+            launder.收衣管理.F_shouyi_yiwuxinxi.pub_huiyuan_kahao = kahao;
+            var form = new launder.收衣管理.F_shouyi_yiwuxinxi();
+            form.Show();
+            Ui.Pump();
+            launder.收衣管理.F_shouyi_yiwuxinxi.pub_huiyuan_kahao = "";
+            launder.收衣管理.F_shouyi_yiwuxinxi.p_piaodanhao = ticket;
+            launder.收衣管理.F_shouyi_yiwuxinxi.piaohao = ticket.Substring(ticket.Length - 6);
+            Ui.Get<ComboBox>(form, "cb_yiwu").SelectedItem = "西服";
+            Ui.Get<ComboBox>(form, "cb_fuwu").SelectedItem = "干洗 " + price;
+            Ui.Raise(form, "bt_tianjia_Click");
+            form.Dispose();
+            var pay = new launder.收衣管理.F_ShowClother();
+            pay.Show();
+            Ui.Pump();
+            Ui.Get<TextBox>(pay, "txtfukuan").Text = price.ToString();
+            Ui.Raise(pay, "btnMoney_Click");
+            Ui.Pump();
+            if (!pay.IsDisposed) pay.Dispose();
+        }
+
+        /// <summary>F_DianneiZhangmu by today's date: the labels of the ticket tab and the cash tab, and the tickets of their grids.</summary>
+        static string[] TodaysLedger()
+        {
+            var form = Open<launder.业务管理.F_DianneiZhangmu>();
+            Ui.Get<RadioButton>(form, "rdbdate").Checked = true;
+            Ui.Raise(form, "button2_Click");
+            var tabs = Ui.Get<TabControl>(form, "tabControl1");
+            tabs.SelectedTab = Ui.Get<TabPage>(form, "tabPage1");
+            Ui.Raise(form, "tabControl1_SelectedIndexChanged");
+            string piaodan = string.Join(",", Array.ConvertAll(Grid(form, "dgpiaodan").ToTable().Select(), r => r["piaodanhao"].ToString()));
+            tabs.SelectedTab = Ui.Get<TabPage>(form, "tabPage2");
+            Ui.Raise(form, "tabControl1_SelectedIndexChanged");
+            string money = string.Join(",", Array.ConvertAll(Grid(form, "dgmoney").ToTable().Select(), r => r["piaodanhao"].ToString()));
+            var result = new[] { Ui.Get<Label>(form, "lblpiaodan_piaodanshu").Text, Ui.Get<Label>(form, "lblpiaodan_yiwu").Text,
+                Ui.Get<Label>(form, "lblmoneypiaodan").Text, Ui.Get<Label>(form, "lblmoneyyiwu").Text, Ui.Get<Label>(form, "lblmoneymoney").Text, piaodan, money };
+            form.Dispose();
+            return result;
+        }
+
+        [Fact]
+        public void A_cash_order_taken_at_intake_counts_in_the_ticket_and_cash_tabs_of_F_DianneiZhangmu()
+        {
+            Ui.Run(() =>
+            {
+                string[] before = TodaysLedger();
+                CashOrder("FN2001", "FN0000200001", 30);
+                Assert.Equal("现金付款", Scalar("select fukuan_type from t_quzou_yiwu where piaodanhao='FN0000200001'"));
+                string[] after = TodaysLedger();
+                Assert.Equal(int.Parse(before[0]) + 1, int.Parse(after[0]));
+                Assert.Equal(decimal.Parse(before[1]) + 1, decimal.Parse(after[1]));
+                Assert.Equal(int.Parse(before[2]) + 1, int.Parse(after[2]));
+                Assert.Equal(decimal.Parse(before[3]) + 1, decimal.Parse(after[3]));
+                Assert.Equal(decimal.Parse(before[4]) + 30, decimal.Parse(after[4]));
+                Assert.Contains("FN0000200001", after[5]);
+                Assert.Contains("FN0000200001", after[6]);
+            });
+        }
+
+        /// <summary>Raises a page's add button of F_zhicu and returns the rows of its grid whose column holds the name.</summary>
+        static int Listed(Form form, string handler, string grid, string column, string name)
+        {
+            Ui.Raise(form, handler);
+            DataView list = Grid(form, grid);
+            list.RowFilter = column + "='" + name + "'";
+            return list.Count;
+        }
+
+        [Fact]
+        public void Purchases_of_tools_equipment_consumables_and_fixed_assets_in_F_zhicu_are_listed_and_booked()
+        {
+            Ui.Run(() =>
+            {
+                var form = Open<launder.财务管理.F_zhicu>();
+                Ui.Get<Control>(form, "txtgongjuname").Text = "FIN扳手";
+                Ui.Get<Control>(form, "txtgongjunummber").Text = "4";
+                Ui.Get<Control>(form, "txtgongjumoney").Text = "50";
+                Ui.Get<Control>(form, "txtgongjupeople").Text = "张三";
+                Assert.Equal(1, Listed(form, "button16_Click", "dggongju", "itemname", "FIN扳手"));
+                Assert.Equal(12.5, Convert.ToDouble(Scalar("select permoney from t_gongju where itemname='FIN扳手'")));
+
+                Ui.Get<Control>(form, "txtshebeiname").Text = "FIN洗衣机";
+                Ui.Get<Control>(form, "txtshebeinummber").Text = "2";
+                Ui.Get<Control>(form, "txtshebeimoney").Text = "3000";
+                Ui.Get<Control>(form, "txtshebeipeople").Text = "张三";
+                Assert.Equal(1, Listed(form, "button18_Click", "dgshebei", "itemname", "FIN洗衣机"));
+
+                Ui.Get<Control>(form, "cbbhaocai").Text = "FIN洗涤剂";
+                Ui.Get<Control>(form, "txthaocainummber").Text = "5";
+                Ui.Get<Control>(form, "txthaocaimoney").Text = "100";
+                Ui.Get<Control>(form, "txthaocaipeople").Text = "张三";
+                Assert.Equal(1, Listed(form, "button10_Click", "dghaocai", "itemname", "FIN洗涤剂"));
+
+                Ui.Get<Control>(form, "txtguziname").Text = "FIN柜台";
+                Ui.Get<Control>(form, "txtguzinummber").Text = "1";
+                Ui.Get<Control>(form, "txtguzimoney").Text = "800";
+                Ui.Get<Control>(form, "txtguzipeople").Text = "张三";
+                Assert.Equal(1, Listed(form, "button22_Click", "dgguzigoumai", "itemname", "FIN柜台"));
+
+                Assert.Equal(new[] { "工具购买成功！", "添加成功！", "耗材添加成功！", "添加成功！" }, Ui.Messages.ToArray());
+                foreach (var line in new[] { "FIN扳手工具购买", "FIN洗衣机设备购买", "FIN洗涤剂购买", "FIN柜台固资购买" })
+                    Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_mingxitable where content=@p0", line)));
+                Assert.Equal(3000m, Convert.ToDecimal(Scalar("select dnummber from t_mingxitable where content='FIN洗衣机设备购买'")));
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void Wages_and_a_compensation_paid_in_F_zhicu_are_listed_and_booked()
+        {
+            Ui.Run(() =>
+            {
+                var form = Open<launder.财务管理.F_zhicu>();
+                Ui.Get<Control>(form, "cbbname").Text = "FIN王五";
+                Ui.Get<Control>(form, "txtjinben").Text = "2000";
+                Ui.Get<Control>(form, "txtjiangjin").Text = "300";
+                Ui.Get<Control>(form, "txtkouchu").Text = "100";
+                Ui.Get<Control>(form, "txtgongzipeople").Text = "张三";
+                Assert.Equal(1, Listed(form, "button6_Click", "dggongzi", "name", "FIN王五"));
+                Assert.Equal(2200m, Convert.ToDecimal(Scalar("select dnummber from t_mingxitable where content='FIN王五工资'")));
+                Assert.Equal(DateTime.Now.Month.ToString(), Convert.ToString(Scalar("select mouth from t_gongzi where name='FIN王五'")));
+
+                Ui.Get<Control>(form, "txtName").Text = "FIN顾客";
+                Ui.Get<Control>(form, "txtyiwumoney").Text = "120.5";
+                Ui.Get<Control>(form, "txtyiwupeople").Text = "张三";
+                Assert.Equal(1, Listed(form, "button2_Click", "dgyiwu", "name", "FIN顾客"));
+                Assert.Equal(120.5m, Convert.ToDecimal(Scalar("select dnummber from t_mingxitable where content='FIN顾客衣物赔偿'")));
+                Assert.Equal(new[] { "提交成功！", "衣物赔偿添加成功！" }, Ui.Messages.ToArray());
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void The_first_payout_of_a_day_in_F_zhicu_closes_the_cash_journal_of_the_day_before_with_its_balance()
+        {
+            Ui.Run(() =>
+            {
+                Scalar("insert into t_mingxitable(rudate,content,jnummber,dnummber) values(@p0,'FIN昨日收入',5000,0)", DateTime.Now.Date.AddDays(-1));
+                decimal balance = Convert.ToDecimal(Scalar("select sum(isnull(jnummber,0)-isnull(dnummber,0)) from t_mingxitable"));
+                var form = Open<launder.财务管理.F_zhicu>();
+                Ui.Get<Control>(form, "txtName").Text = "FIN隔日";
+                Ui.Get<Control>(form, "txtyiwumoney").Text = "10";
+                Ui.Get<Control>(form, "txtyiwupeople").Text = "张三";
+                Ui.Raise(form, "button2_Click");
+                form.Dispose();
+                string digits = Convert.ToString(Scalar("select isnull(y1,'')+isnull(y2,'')+isnull(y3,'')+isnull(y4,'')+isnull(y5,'')+isnull(y6,'')+isnull(y7,'')+isnull(y8,'')+isnull(y9,'')+isnull(y10,'')+'.'+isnull(y11,'')+isnull(y12,'') from t_mingxitable where content='FIN昨日收入'"));
+                Assert.Equal(balance, decimal.Parse(digits, System.Globalization.CultureInfo.InvariantCulture));
+                Assert.Equal("", Convert.ToString(Scalar("select isnull(y1,'')+isnull(y10,'') from t_mingxitable where content='FIN隔日衣物赔偿'")));
+            });
+        }
+
         [Fact]
         public void A_daily_expense_added_in_F_zhicu_shows_in_its_list_and_the_cash_journal()
         {

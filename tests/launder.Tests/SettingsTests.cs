@@ -102,6 +102,37 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void Exporting_the_price_list_writes_each_garment_table_to_its_sheet()
+        {
+            Scalar("insert into t_xiyi(dalei,yw_name,puxi,order_id) values('普通衣物',@p0,31,9903)", "导出普衣");
+            Scalar("insert into t_xiyi(dalei,yw_name,dantang,order_id) values('其他衣物',@p0,7,9904)", "导出他衣");
+            Scalar("insert into t_piyi(dalei,yw_name,shangguang,order_id) values('皮质衣物',@p0,45,9905)", "导出皮衣");
+            string file = Path.Combine(Path.GetTempPath(), "settings_export_" + Guid.NewGuid().ToString("N") + ".xls");
+            Ui.Run(() =>
+            {
+                Login("001", "888");
+                var f = Open<launder.衣物价格设置.F_ClothesPrice>();
+                // bt_excel_Click hands the path chosen in its save dialog to Excel_Save.
+                f.GetType().GetMethod("Excel_Save", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { file });
+                f.Dispose();
+                Assert.Contains("衣物信息导出完毕，请查看导出文件", Ui.Messages);
+            });
+            NPOI.HSSF.UserModel.HSSFWorkbook wb;
+            using (var fs = File.OpenRead(file)) wb = new NPOI.HSSF.UserModel.HSSFWorkbook(fs);
+            Func<string, string, int, string> cell = (sheet, name, col) =>
+            {
+                var s = wb.GetSheet(sheet);
+                for (int r = 1; r <= s.LastRowNum; r++)
+                    if (s.GetRow(r) != null && s.GetRow(r).GetCell(0).ToString() == name) return s.GetRow(r).GetCell(col).ToString();
+                return null;
+            };
+            Assert.Equal("31", cell("普通衣物", "导出普衣", 2));
+            Assert.Equal("7", cell("其他衣物", "导出他衣", 4));
+            Assert.Equal("45", cell("皮质衣物", "导出皮衣", 2));
+            Assert.Null(cell("普通衣物", "导出他衣", 4));
+        }
+
+        [Fact]
         public void An_operator_given_rights_logs_in_and_is_refused_a_form_outside_them()
         {
             Scalar("insert into pub_login_user(login_code,login_name,login_pass,IsRememberPwd,quanxian) values('S01','设员','s1',0,'')");

@@ -783,7 +783,7 @@ namespace launder.收衣管理
                 }
                 else
                 {
-                    if (launder.launder_class.Member.ka_leixing == "储值卡")
+                    if (kazhong == "储值卡")
                     {
                         // ka_zhiliujin is held back on the card, as on the chip-card path.
                         double kaneiye = double.Parse(GetCardField("kaneiyue", txtCard.Text)) - ka_zhiliujin;

@@ -557,11 +557,11 @@ namespace launder.业务管理
                 if (_chuansongdai_paper == "76")
                 {
                     // A mode of 0 sends thermal paper down the driverless path instead of
-                    // FastReport. The form is disposed and returns without reaching Close below.
+                    // FastReport. The form is closed and returns without reaching Close below.
                     if (local_class.GetDayinMode() == 0)
                     {
                         NoDriverPrint(dataSet1);
-                        this.Dispose();
+                        this.Close();
                         return;
                     }
                     _FastPrint.FastPrint4Fanxing<launder.XSPrint.TongyongModal>(_list_ModelPrint, _list_ModelPrint2, "jiezhang76.frx", false);
@@ -572,7 +572,7 @@ namespace launder.业务管理
                     if (local_class.GetDayinMode() == 0)
                     {
                         NoDriverPrint(dataSet1);
-                        this.Dispose();
+                        this.Close();
                         return;
                     }
                     _FastPrint.FastPrint4Fanxing<launder.XSPrint.TongyongModal>(_list_ModelPrint, _list_ModelPrint2, "jiezhang76.frx", false);
@@ -587,7 +587,7 @@ namespace launder.业务管理
                     if (local_class.GetDayinMode() == 0)
                     {
                         NoDriverPrint(dataSet1);
-                        this.Dispose();
+                        this.Close();
                         return;
                     }
                     _FastPrint.FastPrint4Fanxing<launder.XSPrint.TongyongModal>(_list_ModelPrint, _list_ModelPrint2, "jiezhang58.frx", false);

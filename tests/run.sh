@@ -37,7 +37,7 @@ passed=0; failed=0; status=0
 for dll in tests/*/bin/Debug/*.Tests.dll; do
   name=$(basename "$dll" .dll)
   cp "$runner"/xunit.console.exe* "$runner"/xunit.runner.*.dll "$(dirname "$dll")"/
-  (cd "$(dirname "$dll")" && mono xunit.console.exe "$name.dll" -parallel none -noshadow -xml "$run/$name.xml") || status=1
+  (cd "$(dirname "$dll")" && timeout 1500 mono xunit.console.exe "$name.dll" -parallel none -noshadow -xml "$run/$name.xml") || status=1
   [ -f "$run/$name.xml" ] || { status=1; continue; }
   p=$(grep -o 'passed="[0-9]*"' "$run/$name.xml" | head -1 | tr -dc 0-9)
   f=$(grep -o 'failed="[0-9]*"' "$run/$name.xml" | head -1 | tr -dc 0-9)

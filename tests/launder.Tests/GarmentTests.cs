@@ -9,7 +9,7 @@ using Xunit;
 
 namespace launder.Tests
 {
-    /// <summary>Garments: intake checkout, pickup, rewash and search of a ticket.</summary>
+    /// <summary>Garments: intake checkout (cash, discount card, stored-value card), send-to-wash, pickup, rewash and search of a ticket.</summary>
     public class GarmentTests
     {
         static string Db { get { return ConfigurationManager.AppSettings["ConnectionString"]; } }
@@ -183,6 +183,73 @@ namespace launder.Tests
                 Ui.Pump();
                 Assert.Contains(Ui.Get<System.Data.DataSet>(f, "dataSet1").Tables[0].Select(), r => (string)r["piaodanhao"] == "GT0000100004");
                 f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void Send_to_wash_marks_a_taken_in_tickets_garment_sent()
+        {
+            Ui.Run(() =>
+            {
+                NewOrder("GT1005", "GT0000100005", 30);
+                Intake("30");
+                new F_StartWindows().Show();
+                Ui.Pump();
+                var f = new launder.F_songyiche();
+                f.Show();
+                Ui.Pump();
+                Ui.Raise(f, "pictureBox1_Click");
+                for (int i = 0; i < 500 && Convert.ToInt32(Scalar("select fasong from t_shouyi_kaidan where piaodanhao='GT0000100005'")) == 0; i++) Ui.Pump(2);
+                Assert.Equal("未洗完", Scalar("select xiyizhuangtai from t_shouyi_kaidan where piaodanhao='GT0000100005' and fasong=1"));
+                Assert.Equal("管理员", Scalar("select jiaojieyuan from t_quzou_yiwu where piaodanhao='GT0000100005'"));
+                f.Dispose();
+            });
+        }
+
+        /// <summary>Gives the member a card of a new kind whose washing rate is this percentage.</summary>
+        static void CardOfKind(long id, string kazhong, string kind, int rate, decimal balance)
+        {
+            Scalar("insert into t_kazhong_leixing(ka_name,ka_leixing,faxing,ka_dazelv,xiyi,piyi,zhibu,ranse,changguixi,dantang,shuixi,ganxi,qingxi,shangguang,baoyang,jinkoujiang,guochanjiang,xiyi_zhelv,piyi_zhelv,ranse_zhelv,zhibu_zhelv,ka_zhiliujin,is_Grant_drape) values(@p0,@p1,'发行',@p2,1,1,1,1,1,1,1,1,1,1,1,1,1,@p2,100,100,100,0,0)", kind, kazhong, rate);
+            Scalar("update t_huiyuan_faka set kazhong=@p0,ka_name=@p1,kaneiyue=@p2,chuzhika_type='磁条卡',jiezhiriqi=@p3,f_zhekou=@p5 where huiyuan_id=@p4", kazhong, kind, balance, DateTime.Now.AddYears(1), id, rate.ToString());
+        }
+
+        [Fact]
+        public void A_discount_card_prices_the_garment_at_its_kinds_rate_and_the_display_shows_the_sum()
+        {
+            Ui.Run(() =>
+            {
+                long id = NewOrder("GT1006", "GT0000100006", 30);
+                CardOfKind(id, "优惠卡", "GT八折卡", 80, 0);
+                var f = new F_ShowClother();
+                f.Show();
+                Ui.Pump();
+                Assert.Equal(24m, decimal.Parse(Ui.Get<Label>(f, "lblYingshou").Text));
+                Ui.Get<TextBox>(f, "txtfukuan").Text = "24";
+                Ui.Raise(f, "btnyouhui_Click");
+                Ui.Pump();
+                if (!f.IsDisposed) f.Dispose();
+                Assert.Equal(24m, Convert.ToDecimal(Scalar("select shishou_jine from t_shouyi_kaidan where piaodanhao='GT0000100006'")));
+                Assert.Equal(24m, Convert.ToDecimal(Scalar("select xiaofei_jine from t_xiaofei_jilu where piaodanhao='GT0000100006' and fukuan_type='优惠卡付款'")));
+                Assert.Contains(File.ReadAllLines(Path.Combine(Environment.GetEnvironmentVariable("LAUNDER_SPOOL"), "display.txt")), l => l.EndsWith("\\x1BQA24\\x0D"));
+            });
+        }
+
+        [Fact]
+        public void A_stored_value_card_pays_its_kinds_price_from_the_balance()
+        {
+            Ui.Run(() =>
+            {
+                long id = NewOrder("GT1007", "GT0000100007", 30);
+                CardOfKind(id, "储值卡", "GT九折储值卡", 90, 100);
+                var f = new F_ShowClother();
+                f.Show();
+                Ui.Pump();
+                Assert.Equal(27m, decimal.Parse(Ui.Get<Label>(f, "lblYingshou").Text));
+                Ui.Raise(f, "bt_chuzhika_Click");
+                Ui.Pump();
+                if (!f.IsDisposed) f.Dispose();
+                Assert.Equal(73m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where huiyuan_id=@p0", id)));
+                Assert.Equal(27m, Convert.ToDecimal(Scalar("select kaxianjin from t_xiaofei_jilu where huiyuan_id=@p0 and fukuan_type='储值卡付款'", id)));
             });
         }
 

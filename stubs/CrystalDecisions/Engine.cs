@@ -165,7 +165,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             get
             {
                 if (index < 0) throw new ArgumentOutOfRangeException("index");
-                while (items.Count <= index) items.Add(new Section("Section" + (items.Count + 1)));
+                while (items.Count <= index) items.Add(new Section());
                 return items[index];
             }
         }
@@ -173,8 +173,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 
     public class Section
     {
-        internal Section(string name) { Name = name; }
-        public string Name { get; private set; }
+        internal Section() { }
     }
 
     public class PrintOptions

@@ -44,7 +44,6 @@ namespace Microsoft.Office.Interop.Excel
 
     public interface Worksheet
     {
-        Range Cells { get; }
         Range get_Range(object Cell1, object Cell2);
     }
 

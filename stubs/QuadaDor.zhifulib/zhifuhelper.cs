@@ -1,27 +1,18 @@
 // Stand-in for the WeChat scan-to-pay helper (QuadaDor.zhifulib), written from its caller
 // (Frmzhifu, the payment settings test charge): zhifuhelper.TiaoMaZhiFu(order number, payment
-// code, amount). No payment host is reachable here, so every charge answers unpaid (false); only
-// a test's own call to AnswerPaidForTest makes it answer paid. Not part of the program.
+// code, amount). No payment host is reachable here, so every charge answers unpaid (false).
+// Not part of the program.
 using System;
 
 namespace QuadaDor.zhifulib
 {
     public class zhifuhelper
     {
-        private static volatile bool answerPaid;
-
-        /// <summary>For tests only: whether charges answer paid from now on.</summary>
-        public static void AnswerPaidForTest(bool paid)
-        {
-            answerPaid = paid;
-        }
-
         /// <summary>Charges the customer's payment code (barcode pay); answers whether it was paid.</summary>
         public bool TiaoMaZhiFu(string out_trade_no, string auth_code, decimal total_fee)
         {
             if (string.IsNullOrEmpty(out_trade_no)) throw new ArgumentException("out_trade_no");
-            if (string.IsNullOrEmpty(auth_code) || total_fee <= 0) return false;
-            return answerPaid;
+            return false;
         }
     }
 }

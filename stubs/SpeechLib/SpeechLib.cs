@@ -21,7 +21,6 @@ namespace SpeechLib
 
     public interface ISpeechObjectToken
     {
-        string Id { get; }
         string GetDescription(int Locale);
     }
 
@@ -36,7 +35,6 @@ namespace SpeechLib
 
     public interface ISpeechObjectTokens : IEnumerable
     {
-        int Count { get; }
         SpObjectToken Item(int Index);
     }
 
@@ -44,7 +42,6 @@ namespace SpeechLib
     {
         private readonly List<SpObjectToken> items;
         public ObjectTokens(List<SpObjectToken> items) { this.items = items; }
-        public int Count { get { return items.Count; } }
         public SpObjectToken Item(int Index) { return items[Index]; }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }

@@ -1,11 +1,11 @@
 /* Stand-in for MCS_SR.dll, the SLE4442 contact IC-card reader library (not part of the program),
- * with the functions the program declares (Card, F_member_add, F_member_xuka, F_youhuika_xuka,
+ * with the functions the program calls (Card, F_member_add, F_member_xuka, F_youhuika_xuka,
  * F_zongdian_xuka, F_ShowClother): MCS_InitComm, MCS_ExitComm, MCS_SetStringMode, MCS_TestDoor,
- * SLE4442_OpenCard/CloseCard/ReadChar/WriteChar/ReadPWD/WritePWD/VerifyPWD.
+ * SLE4442_OpenCard/CloseCard/ReadChar/WriteChar/VerifyPWD.
  * The card is the virtual card of card.h (LAUNDER_CARD): no file means no card. 0 answers
  * success; failures are negative: -1 reader not open, -2 no card / card not opened, -3 wrong
  * security code or card locked (3 wrong codes lock it), -4 address or length out of 0..255,
- * -5 security code not verified (needed to write or to read/change the code), -6 card file not
+ * -5 security code not verified (needed to write), -6 card file not
  * writable. Data is binary whatever the string mode. */
 #include "card.h"
 
@@ -101,26 +101,4 @@ EXPORT short SLE4442_VerifyPWD(uint8_t p1, uint8_t p2, uint8_t p3)
     }
     if (!card_save(&c)) return -6;
     return verified ? 0 : -3;
-}
-
-EXPORT short SLE4442_ReadPWD(uint8_t *psc)
-{
-    struct card c;
-    short r = open_card(&c);
-    if (r != 0) return r;
-    if (!verified) return -5;
-    if (psc == NULL) return -4;
-    memcpy(psc, c.psc, 3);
-    return 0;
-}
-
-EXPORT short SLE4442_WritePWD(const uint8_t *psc)
-{
-    struct card c;
-    short r = open_card(&c);
-    if (r != 0) return r;
-    if (!verified) return -5;
-    if (psc == NULL) return -4;
-    memcpy(c.psc, psc, 3);
-    return card_save(&c) ? 0 : -6;
 }

@@ -1,10 +1,9 @@
 /* Stand-in for MDP.dll, the SMS gateway client library (not part of the program), with the
- * functions NoteCla declares: SkOpen, SkProxyOpen, SkLogin, SkLogout, SkClose, SkKeepAlive,
- * SkMultiSend, SkReceive, SkQueryAccu, SkQueryServerState, SkCheckContent, SkModifyPwd,
- * SkSetTimeout, SkSwapUserInfo. No gateway is reached: SkOpen answers a handle, a login with a
+ * functions NoteCla calls: SkOpen, SkLogin, SkLogout, SkClose, SkKeepAlive, SkMultiSend,
+ * SkQueryAccu, SkCheckContent, SkSetTimeout. No gateway is reached: SkOpen answers a handle, a login with a
  * user name is accepted, and each message sent is appended to sms.txt in the spool folder
  * (LAUNDER_SPOOL), one line per number: "time<TAB>MDP.dll<TAB>number<TAB>text" (control
- * characters as \xNN). Nothing is ever received; no balance is kept (0 free points).
+ * characters as \xNN). No balance is kept (0 free points).
  * Answers: 0 success, 7010 no such account (empty user), 10060 not connected / bad handle,
  * -1 bad arguments. */
 #include "common.h"
@@ -25,13 +24,6 @@ EXPORT int SkOpen(const char *host, int port)
     for (i = 0; i < MAX_HANDLES; i++)
         if (!open_handles[i]) { open_handles[i] = 1; logged_in[i] = 0; return i + 1; }
     return 0;
-}
-
-EXPORT int SkProxyOpen(const char *host, int port, int proxyMode, const char *proxyHost, int proxyPort,
-                       const char *proxyUser, const char *proxyPass)
-{
-    (void)proxyMode; (void)proxyHost; (void)proxyPort; (void)proxyUser; (void)proxyPass;
-    return SkOpen(host, port);
 }
 
 EXPORT int SkSetTimeout(int h, unsigned timeout) { (void)timeout; return slot(h) < 0 ? ERR_CONNECT : 0; }
@@ -65,32 +57,12 @@ EXPORT int SkClose(int h)
 static int ready(int h) { int s = slot(h); return s >= 0 && logged_in[s]; }
 
 EXPORT int SkKeepAlive(int h) { return ready(h) ? 0 : ERR_CONNECT; }
-EXPORT int SkQueryServerState(int h, int *state) { if (state) *state = ready(h) ? 0 : 1; return slot(h) < 0 ? ERR_CONNECT : 0; }
 EXPORT int SkCheckContent(int h, const char *msg) { if (!ready(h)) return ERR_CONNECT; return msg ? 0 : -1; }
-EXPORT int SkModifyPwd(int h, const char *pwd) { if (!ready(h)) return ERR_CONNECT; return (pwd && *pwd) ? 0 : -1; }
 
 EXPORT int SkQueryAccu(int h, int *freePoints)
 {
     if (!ready(h)) return ERR_CONNECT;
     if (freePoints) *freePoints = 0;
-    return 0;
-}
-
-EXPORT int SkSwapUserInfo(int h, unsigned char *info, int *size)
-{
-    (void)info;
-    if (!ready(h)) return ERR_CONNECT;
-    if (size) *size = 0;
-    return 0;
-}
-
-/* Nothing is ever received. */
-EXPORT int SkReceive(int h, const char *msgId, unsigned char *msg, int *size)
-{
-    (void)msgId;
-    if (!ready(h)) return ERR_CONNECT;
-    if (msg) msg[0] = 0;
-    if (size) *size = 0;
     return 0;
 }
 

@@ -26,7 +26,6 @@ static int open_files[MAX_FILES];
 static int open_file_count;
 
 EXPORT int GetLastError(void) { return last_error; }
-EXPORT void SetLastError(int code) { last_error = code; }
 
 static void *mutex_create(const char *name)
 {

@@ -1,6 +1,6 @@
 /* Stand-in for sms.dll, the GSM modem library (not part of the program), with the functions
- * GsmSend declares: Sms_Connection, Sms_Disconnection, Sms_Send, Sms_Receive, Sms_Delete,
- * Sms_AutoFlag, Sms_NewFlag. There is no modem: connecting answers 1 (connected); each message
+ * the program calls (declared in GsmSend): Sms_Connection, Sms_Disconnection, Sms_Send,
+ * Sms_Receive, Sms_Delete, Sms_NewFlag. There is no modem: connecting answers 1 (connected); each message
  * sent is appended to sms.txt in the spool folder (LAUNDER_SPOOL) as one line
  * "time<TAB>sms.dll<TAB>number<TAB>text" (control characters as \xNN); nothing is ever received.
  * Answers: 1 success, 0 not connected / nothing there, 2 bad number. */
@@ -70,5 +70,4 @@ EXPORT unsigned Sms_Receive(const char *type, char **text)
 }
 
 EXPORT unsigned Sms_Delete(const char *index) { (void)index; return 0; }
-EXPORT unsigned Sms_AutoFlag(void) { return 0; }
 EXPORT unsigned Sms_NewFlag(void) { return 0; }

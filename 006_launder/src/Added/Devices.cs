@@ -273,11 +273,8 @@ namespace launder.背景相关
 
         public struct structMCI
         {
-            public bool bMut;
             public int iDur;
             public int iPos;
-            public int iVol;
-            public int iBal;
             public string iName;
             public State state;
         }
@@ -299,11 +296,6 @@ namespace launder.背景相关
         {
             mc.state = State.mStop;
             mc.iPos = 0;
-        }
-
-        public void Puase()
-        {
-            mc.state = State.mPuase;
         }
 
         public int Duration

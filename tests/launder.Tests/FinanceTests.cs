@@ -52,6 +52,7 @@ namespace launder.Tests
                 login.Show();
                 Ui.Pump();
                 Ui.Get<ComboBox>(login, "cb_code").Text = "001";
+                Ui.Raise(login, "cb_code_Leave");
                 Ui.Get<TextBox>(login, "txtPassword").Text = "888";
                 Ui.Raise(login, "button1_Click");
                 Ui.Pump();

@@ -34,6 +34,7 @@ namespace launder.Tests
             login.Show();
             Ui.Pump();
             Ui.Get<ComboBox>(login, "cb_code").Text = code;
+            Ui.Raise(login, "cb_code_Leave");
             Ui.Get<TextBox>(login, "txtPassword").Text = password;
             Ui.Raise(login, "button1_Click");
             Ui.Pump();

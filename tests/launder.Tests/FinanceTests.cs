@@ -48,15 +48,7 @@ namespace launder.Tests
             if (main == null)
             {
                 main = new F_main();
-                var login = new launder.登陆.F_login(main);
-                login.Show();
-                Ui.Pump();
-                Ui.Get<ComboBox>(login, "cb_code").Text = "001";
-                Ui.Raise(login, "cb_code_Leave");
-                Ui.Get<TextBox>(login, "txtPassword").Text = "888";
-                Ui.Raise(login, "button1_Click");
-                Ui.Pump();
-                if (!login.IsDisposed) login.Dispose();
+                Ui.Login(main, "001", "888");
             }
             Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,huiyuan_shouji,kazhong,ka_name,kaneiyue,f_zengkuan,xiaofeijine,kaneixiaofei,zengkuanxiaofei,xianjinxiaofei,xiaofeicishu) values(@p0,@p1,'13900000000','','',0,0,0,0,0,0,0)", kahao, "客" + kahao);
             Scalar("delete from t_xiyi where yw_name='西服'");

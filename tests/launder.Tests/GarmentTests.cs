@@ -30,15 +30,7 @@ namespace launder.Tests
         {
             if (main != null) return;
             main = new F_main();
-            var login = new launder.登陆.F_login(main);
-            login.Show();
-            Ui.Pump();
-            Ui.Get<ComboBox>(login, "cb_code").Text = "001";
-            Ui.Raise(login, "cb_code_Leave");
-            Ui.Get<TextBox>(login, "txtPassword").Text = "888";
-            Ui.Raise(login, "button1_Click");
-            Ui.Pump();
-            if (!login.IsDisposed) login.Dispose();
+            Ui.Login(main, "001", "888");
         }
 
         /// <summary>A member's card given to the intake screen, which adds one 干洗 西服 of this price from the price list.</summary>

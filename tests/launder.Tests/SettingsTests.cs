@@ -30,15 +30,7 @@ namespace launder.Tests
         static void Login(string code, string password)
         {
             if (main == null) main = new F_main();
-            var login = new launder.登陆.F_login(main);
-            login.Show();
-            Ui.Pump();
-            Ui.Get<ComboBox>(login, "cb_code").Text = code;
-            Ui.Raise(login, "cb_code_Leave");
-            Ui.Get<TextBox>(login, "txtPassword").Text = password;
-            Ui.Raise(login, "button1_Click");
-            Ui.Pump();
-            if (!login.IsDisposed) login.Dispose();
+            Ui.Login(main, code, password);
         }
 
         static T Open<T>() where T : Form, new()

@@ -35,6 +35,23 @@ namespace launder.Tests
             for (int i = 0; i < times; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
         }
 
+        /// <summary>
+        /// Logs in through the program's login dialog as a person does: the operator code (leaving
+        /// the field fills the name), the password, then the login button.
+        /// </summary>
+        public static void Login(F_main main, string code, string password)
+        {
+            var login = new launder.登陆.F_login(main);
+            login.Show();
+            Pump();
+            Get<ComboBox>(login, "cb_code").Text = code;
+            Raise(login, "cb_code_Leave");
+            Get<TextBox>(login, "txtPassword").Text = password;
+            Raise(login, "button1_Click");
+            Pump();
+            if (!login.IsDisposed) login.Dispose();
+        }
+
         /// <summary>A control or field of a form, by its name in the form's code.</summary>
         public static T Get<T>(object owner, string name)
         {

@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Builds every part and the stand-ins, starts Xvfb and the SQL Server stand-in (a fresh database
 # on a free port), runs each test assembly under tests/ with xunit's console runner under Mono,
-# and prints "N passed, N failed". Exits non-zero on any failure.
+# and prints "N passed, N failed". Exits non-zero on any failure. TEST_ARGS (e.g. "-class launder.Tests.X")
+# is handed to the runner.
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 cd "$root"
@@ -37,7 +38,7 @@ passed=0; failed=0; status=0
 for dll in tests/*/bin/Debug/*.Tests.dll; do
   name=$(basename "$dll" .dll)
   cp "$runner"/xunit.console.exe* "$runner"/xunit.runner.*.dll "$(dirname "$dll")"/
-  (cd "$(dirname "$dll")" && timeout 1500 mono xunit.console.exe "$name.dll" -parallel none -noshadow -xml "$run/$name.xml") || status=1
+  (cd "$(dirname "$dll")" && timeout 1500 mono xunit.console.exe "$name.dll" ${TEST_ARGS:-} -parallel none -noshadow -xml "$run/$name.xml") || status=1
   [ -f "$run/$name.xml" ] || { status=1; continue; }
   p=$(grep -o 'passed="[0-9]*"' "$run/$name.xml" | head -1 | tr -dc 0-9)
   f=$(grep -o 'failed="[0-9]*"' "$run/$name.xml" | head -1 | tr -dc 0-9)

@@ -4,7 +4,7 @@ using System.IO;
 namespace EvreVel
 {
     /// <summary>
-    /// 日志: appends each entry to a log file beside the program.
+    /// The log: appends each entry to a log file beside the program.
     /// </summary>
     public static class Log
     {

@@ -8,7 +8,7 @@ INSERT INTO t_xitong_dazhe (xiyi_dazhelv) VALUES (100)
 INSERT INTO t_dianmian_sz (dianming,gongsijianjie,dayin_dianming,dayin_luming) VALUES ('试用门店','贵重物品请提前声明!','试用门店','试用')
 GO
 
--- Card kinds: one issued kind of each type the code selects (ka_leixing 储值卡 / 优惠卡 / 信用卡, faxing 发行).
+-- Card kinds: one issued kind of each type the code selects (ka_leixing stored-value, discount or credit card; faxing issued).
 -- Rates of 100 mean full price; the service flags let the card's rate apply to every service.
 INSERT INTO t_kazhong_leixing (ka_name,ka_leixing,faxing,ka_dazelv,xiyi,piyi,zhibu,ranse,changguixi,dantang,shuixi,ganxi,qingxi,shangguang,baoyang,jinkoujiang,guochanjiang,xiyi_zhelv,piyi_zhelv,ranse_zhelv,zhibu_zhelv,ka_zhiliujin,zuishaochongzhi,faka_shoufei,ka_shoufeijine,ka_keyongjine,money,cent,is_qixian,chongzhi_IsEdit,zengkuan_IsEdit,is_Grant_drape) VALUES ('普通储值卡','储值卡','发行',100,1,1,1,1,1,1,1,1,1,1,1,1,1,100,100,100,100,0,0,0,0,0,0,0,0,1,1,0)
 INSERT INTO t_kazhong_leixing (ka_name,ka_leixing,faxing,ka_dazelv,xiyi,piyi,zhibu,ranse,changguixi,dantang,shuixi,ganxi,qingxi,shangguang,baoyang,jinkoujiang,guochanjiang,xiyi_zhelv,piyi_zhelv,ranse_zhelv,zhibu_zhelv,ka_zhiliujin,zuishaochongzhi,faka_shoufei,ka_shoufeijine,ka_keyongjine,money,cent,is_qixian,chongzhi_IsEdit,zengkuan_IsEdit,is_Grant_drape,endyear,qixian_danwei) VALUES ('普通优惠卡','优惠卡','发行',100,1,1,1,1,1,1,1,1,1,1,1,1,1,100,100,100,100,0,0,0,0,0,0,0,0,1,1,0,'1','年')

@@ -1,22 +1,22 @@
 -- 10_procs_reports.sql
 -- Stored procedures of the database xiyi: reports and ledgers.
--- Written for issue 7 from their callers in launder_class (DianneiZhangmu, Finance, ZhangdanMingxi,
--- YewuTongji, Search, Caiwu) and the forms that use them (F_DianneiZhangmu, F_Touzi).
+-- Their callers are in launder_class (DianneiZhangmu, Finance, ZhangdanMingxi, YewuTongji, Search,
+-- Caiwu) and the forms that use them (F_DianneiZhangmu, F_Touzi).
 -- Holds: the in-shop account lists and their summaries (L_<X>_ZhangMu1/2/3, L_Diannei<X>_Mingxi*,
 -- L_Dianneizhangmu_Zongzhangmu*, L_DianneiZhangmu_tongji_*), the bill lists and summaries
 -- (L_<X>_Zhangdan, L_<X>_Mingxi), business and monthly statistics (L_*_Tongji, L_TongJI*), the
 -- per-clerk reports (L_DianYuan_banka_*), and the yearly ledgers t_shengchanchengben,
 -- t_zongzhichu and t_zongzhang (L_shengchanchengben_*, L_zongzhichu_*, L_zongzhang_*,
 -- L_chunlirun_*), which are computed from the rows the program writes.
--- Conventions drawn from the callers:
+-- Conventions, as the callers use them:
 --  * dates come as text (DateTime.ToString() of the client); a range is @date1 <= d < @date2, the
 --    callers already add one day to the end date;
 --  * the "2" variant of an in-shop account takes the cashier in its one parameter (F_DianneiZhangmu
 --    calls it in "by person" mode), the "3" variant takes no filter;
 --  * sums come back as isnull(sum(..),0) so the labels show 0 rather than an empty text.
--- Only the procedural subset of the SQL Server stand-in is used (no cursors, temp tables, CTEs).
+-- The procedures use no cursors, temp tables or CTEs.
 
--- Garments taken in (票单信息); a ticket refunded after the range still counts (date range)
+-- Garments taken in; a ticket refunded after the range still counts (date range)
 CREATE PROCEDURE L_Piaodan_ZhangMu1
     @date1 varchar(50),
     @date2 varchar(50)
@@ -78,7 +78,7 @@ where tuikuan_type is null
 END
 GO
 
--- Garments paid in cash or by bank card (现金消费) (date range)
+-- Garments paid in cash or by bank card (date range)
 CREATE PROCEDURE L_Money_ZhangMu1
     @date1 varchar(50),
     @date2 varchar(50)
@@ -146,7 +146,7 @@ where tuikuan_type is null and (fukuan_type = '现金付款' or fukuan_type = '�
 END
 GO
 
--- Garments paid by stored-value card (储值卡消费) (date range)
+-- Garments paid by stored-value card (date range)
 CREATE PROCEDURE L_Chuzhika_ZhangMu1
     @date1 varchar(50),
     @date2 varchar(50)
@@ -208,7 +208,7 @@ where tuikuan_type is null and (fukuan_type like '%储值%')
 END
 GO
 
--- Garments paid by discount card (优惠卡消费) (date range)
+-- Garments paid by discount card (date range)
 CREATE PROCEDURE L_Youhuika_ZhangMu1
     @date1 varchar(50),
     @date2 varchar(50)
@@ -270,7 +270,7 @@ where tuikuan_type is null and (fukuan_type like '%优惠卡%')
 END
 GO
 
--- Unpaid tickets (未付票单): not picked up and unpaid, or postpaid and picked up after the range (date range)
+-- Unpaid tickets: not picked up and unpaid, or postpaid and picked up after the range (date range)
 CREATE PROCEDURE L_WeiFukuan_ZhangMu1
     @date1 varchar(50),
     @date2 varchar(50)
@@ -335,7 +335,7 @@ where cast(shouyi_date as datetime) >= cast(@date1 as datetime) and cast(shouyi_
 END
 GO
 
--- Postpaid consumption records (后付票单)
+-- Postpaid consumption records
 CREATE PROCEDURE L_Houfu_ZhangdMu2
     @date1 varchar(50)
 AS
@@ -406,7 +406,7 @@ order by xiaofeidate desc
 END
 GO
 
--- Consumption paid with laundry coupons (洗衣券消费)
+-- Consumption paid with laundry coupons
 CREATE PROCEDURE L_Xiyijuan_ZhangMu2
     @date1 varchar(50)
 AS
@@ -480,7 +480,7 @@ order by xiaofeidate desc
 END
 GO
 
--- Refunded garments (退款票单)
+-- Refunded garments
 CREATE PROCEDURE L_Tuikuan_Zhangmu2
     @date1 varchar(50)
 AS
@@ -561,7 +561,7 @@ order by tuikuan_date desc
 END
 GO
 
--- Member cards issued in this shop (办卡明细)
+-- Member cards issued in this shop
 CREATE PROCEDURE L_Banka_ZhangMu2
     @date1 varchar(50)
 AS
@@ -640,7 +640,7 @@ where banka_date >= cast(@date1 as datetime) and banka_date < cast(@date2 as dat
 END
 GO
 
--- Replacement cards (补卡明细)
+-- Replacement cards
 CREATE PROCEDURE L_Buka_ZhangMu2
     @date1 varchar(50)
 AS
@@ -699,7 +699,7 @@ where buka_date is not null and buka_date >= cast(@date1 as datetime) and buka_d
 END
 GO
 
--- Card top-ups (蓄卡明细)
+-- Card top-ups
 CREATE PROCEDURE L_Xuka_ZhangMu2
     @date1 varchar(50)
 AS
@@ -771,7 +771,7 @@ where chongzhi_date >= cast(@date1 as datetime) and chongzhi_date < cast(@date2 
 END
 GO
 
--- Consumption paid with cards of other shops (外店卡消费): cards registered here without an issue date, or issued on another road
+-- Consumption paid with cards of other shops: cards registered here without an issue date, or issued on another road
 CREATE PROCEDURE L_Waidianka_ZhangMu2
     @date1 varchar(50),
     @dian varchar(50)
@@ -1202,7 +1202,7 @@ CREATE PROCEDURE L_Xiaofeijine_tongji_mingxi
     @kaname varchar(50)
 AS
 BEGIN
--- @gukeleixing: '会员' keeps member consumption, '散客' walk-in consumption, anything else all;
+-- @gukeleixing: the member kind keeps member consumption, the walk-in kind walk-in consumption, anything else all;
 -- @roadname, @kazhong and @kaname narrow the result when not empty.
 select count(*) as count, isnull(sum(yiwujianshu),0) as yiwujianshu,
        isnull(sum(yingshou_jine),0) as yingshou_jine, isnull(sum(xiaofei_jine),0) as xiaofei_jine
@@ -1216,7 +1216,7 @@ where xiaofeidate >= cast(@date1 as datetime) and xiaofeidate < cast(@date2 as d
 END
 GO
 
--- Garments of one month by service: puxi 水洗, jingxi 干洗, dantang 单烫, ranse 染色, piyi 皮衣, zhibu 织补
+-- Garments of one month by service: puxi washing, jingxi dry cleaning, dantang ironing only, ranse dyeing, piyi leather, zhibu mending
 CREATE PROCEDURE L_TongJI
     @year varchar(50),
     @month varchar(50)
@@ -1576,7 +1576,7 @@ GO
 -- program writes (expenses, wages, assets, sales); the depreciation rows come from
 -- t_shengchanchengben_shebeizhefei / _guzizhefei, which F_Touzi fills just before.
 -- t_shengchanchengben: cost rows have orderid 1..19, other income 20, business income 21,
--- 消费金额 30 and 纯 利 润 31 (F_Touzi leaves the last two out of the cost view).
+-- the consumption amount 30 and the net profit 31 (F_Touzi leaves the last two out of the cost view).
 -- ---------------------------------------------------------------------------------------------
 
 -- Production cost of a year

@@ -1,6 +1,6 @@
 -- 11_procs_assets.sql
--- Stored procedures of the database xiyi: assets and expenses (issue 7).
--- Written from their callers in launder_class/Caiwu.cs and Finance.cs and the forms F_zhicu,
+-- Stored procedures of the database xiyi: assets and expenses.
+-- Their callers are in launder_class/Caiwu.cs and Finance.cs and the forms F_zhicu,
 -- F_Touzi and f_qita_shouru: lists of a date range (*_show) and their totals (*_totle, returned in
 -- @out), the rows these procedures write (daily expenses t_richangzhichu, wages t_gongzi, tools
 -- t_gongju, equipment t_shebei and its sales, fixed-asset sales, other income t_qita_shouru,
@@ -9,7 +9,7 @@
 -- The forms write the cash-book lines (t_mingxitable) and the per-day rows of
 -- t_richangzhichu_show themselves; these procedures write only their own table.
 -- Amounts arrive as text and are stored as given; dates arrive as text (DateTime.ToString()).
--- Only the procedural subset of the SQL Server stand-in is used (no cursors, temp tables, CTEs).
+-- The procedures use no cursors, temp tables or CTEs.
 
 -- Lists of a date range and their totals
 CREATE PROCEDURE L_Gongju_show

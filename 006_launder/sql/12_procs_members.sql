@@ -1,6 +1,6 @@
--- Stored procedures: member cards (lists, histories, reports, lookups). Written from their callers
--- (launder_class/Finance.cs, ZhangdanMingxi.cs, Member.cs): parameters, the table the caller fills,
--- the columns it reads. Dates arrive as text and are compared as datetime.
+-- Stored procedures: member cards (lists, histories, reports, lookups). Parameters, the table the
+-- caller fills and the columns it reads are those of their callers (launder_class/Finance.cs,
+-- ZhangdanMingxi.cs, Member.cs). Dates arrive as text and are compared as datetime.
 
 CREATE PROCEDURE [dbo].[L_Member_xiaofeijilu] @date1 varchar(50) = NULL, @date2 varchar(50) = NULL, @kahao varchar(50) = NULL
 AS

@@ -1,6 +1,6 @@
 -- Stored procedures: garments (status queries, statistics, revoke/refund look-ups, price lists,
--- images). Written from their callers (launder_class/Finance.cs, ZhangdanMingxi.cs, Member.cs,
--- Search.cs, ClothesManage.cs, OtherCLass.cs, ______/F_ClothesPrice.cs).
+-- images). Their callers: launder_class/Finance.cs, ZhangdanMingxi.cs, Member.cs, Search.cs,
+-- ClothesManage.cs, OtherCLass.cs, ______/F_ClothesPrice.cs.
 
 CREATE PROCEDURE [dbo].[L_YiWu_chaxun_weisongxi] @tiaoxingmahao varchar(50) = '', @piaodanhao varchar(50) = ''
 AS

@@ -1,6 +1,6 @@
 -- Stored procedures: lists and lookups (paging over a named table, one value from a named table,
--- the system discount row, the settlement report tree). Written from their callers
--- (launder_class/Member.cs, Caiwu.cs, ____/Frm_zhiyuanjiezhang.cs).
+-- the system discount row, the settlement report tree). Their callers: launder_class/Member.cs,
+-- Caiwu.cs, ____/Frm_zhiyuanjiezhang.cs.
 
 CREATE PROCEDURE [dbo].[GetRecordFromfenye] @tblName varchar(50), @fldName varchar(50) = 'order_id', @PageSize int = 56, @PageIndex int = 1, @IsCount bit = 0, @OrderType bit = 0, @strWhere varchar(1000) = ''
 AS

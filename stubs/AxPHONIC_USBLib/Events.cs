@@ -1,5 +1,5 @@
 // Stand-in for the USB caller-ID box control (AxPHONIC_USBLib): the event argument and handler
-// types that F_main and launder.来电显示.PhoneShow use. Not part of the program.
+// types that F_main and PhoneShow (the caller-ID window) use. Not part of the program.
 namespace AxPHONIC_USBLib
 {
     public class _DPhonic_usbEvents_PLugInEvent

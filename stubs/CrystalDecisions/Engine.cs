@@ -1,5 +1,5 @@
 // Stand-in for the Crystal Reports runtime (namespace CrystalDecisions.CrystalReports.Engine),
-// written from the program's callers: the generated report wrappers (ReportClass subclasses with
+// for the program's callers: the generated report wrappers (ReportClass subclasses with
 // SectionN accessors over ReportDefinition.Sections[i]) and the print code (SetDataSource,
 // OpenSubreport, PrintOptions.PaperSize, PrintToPrinter). There are no .rpt layouts here, so a
 // report does not lay anything out: it keeps the data bound to it, and PrintToPrinter writes the

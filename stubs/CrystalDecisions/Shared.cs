@@ -1,5 +1,5 @@
 // Stand-in for the Crystal Reports runtime (namespaces CrystalDecisions.Shared,
-// CrystalDecisions.ReportSource, CrystalDecisions.CrystalReports.ViewerObjectModel), written from
+// CrystalDecisions.ReportSource, CrystalDecisions.CrystalReports.ViewerObjectModel), for
 // the program's callers: the Cached* report wrappers implement ICachedReport, one wrapper names
 // ExportOptions in a ToolboxBitmap attribute, and the print code casts an int to PaperSize.
 // Not part of the program.

@@ -1,4 +1,4 @@
-// Stand-in for the Crystal Reports viewer control (CrystalDecisions.Windows.Forms), written from
+// Stand-in for the Crystal Reports viewer control (CrystalDecisions.Windows.Forms), for
 // the two forms that place it (F_PrintOtherShop, F_PrintXiaofei). A plain control holding the
 // properties those forms set. Not part of the program.
 using System.Windows.Forms;

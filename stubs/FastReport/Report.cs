@@ -1,6 +1,6 @@
 // Stand-in for the FastReport report engine (namespace FastReport; FastReport.Data, .Utils,
-// .Export.Pdf and .Export.RichText are only imported by the program), written from its callers
-// (launder.打印.PrintComment.FastPrint and the XSPrint printing class): Load a template, RegisterData,
+// .Export.Pdf and .Export.RichText are only imported by the program), for its callers
+// (PrintComment.FastPrint and the XSPrint printing class): Load a template, RegisterData,
 // Design, PrintSettings.ShowDialog, Print. It lays nothing out: Print prepares the report from the
 // registered data and writes the template's name and those rows to the spool folder
 // (LAUNDER_SPOOL, see stubs/README.md). Not part of the program.

@@ -1,4 +1,4 @@
-// Stand-in for the JustinIO serial-port class (JustinIO.CommPort), written from its caller
+// Stand-in for the JustinIO serial-port class (JustinIO.CommPort), for its caller
 // F_quyi_chaxun (the garment-rack signal port): PortNum, BaudRate, ByteSize, Parity, StopBits,
 // ReadTimeout, Open, Close, Opened, Read(n), Write(bytes). It works over the framework's
 // System.IO.Ports.SerialPort; on Linux a Windows port name "COMn" is opened as /dev/ttyS(n-1).

@@ -1,4 +1,4 @@
-// Stand-in for Excel automation (Microsoft.Office.Interop.Excel), written from its caller launder.launder_class.ExportDataGrid: an
+// Stand-in for Excel automation (Microsoft.Office.Interop.Excel), for its caller launder.launder_class.ExportDataGrid: an
 // Application with Workbooks.Add, Worksheets[1], Cells, get_Range, ActiveCell (Font, FormulaR1C1,
 // HorizontalAlignment), Range.MergeCells/Value2/EntireColumn.AutoFit, Workbook.Saved/SaveCopyAs,
 // Quit, Constants.xlCenter. There is no Excel here: the workbook keeps the cells, merges and

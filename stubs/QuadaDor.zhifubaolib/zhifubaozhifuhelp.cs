@@ -1,4 +1,4 @@
-// Stand-in for the Alipay scan-to-pay helper (QuadaDor.zhifubaolib), written from its caller
+// Stand-in for the Alipay scan-to-pay helper (QuadaDor.zhifubaolib), for its caller
 // (Frmzhifu, the payment settings test charge): zhifubaozhifuhelp.ZhiFuBaoXiaDan(order number,
 // subject, amount, payment code). No payment host is reachable here, so every charge answers
 // unpaid (false). Not part of the program.

@@ -1,4 +1,4 @@
-// Stand-in for the WeChat scan-to-pay helper (QuadaDor.zhifulib), written from its caller
+// Stand-in for the WeChat scan-to-pay helper (QuadaDor.zhifulib), for its caller
 // (Frmzhifu, the payment settings test charge): zhifuhelper.TiaoMaZhiFu(order number, payment
 // code, amount). No payment host is reachable here, so every charge answers unpaid (false).
 // Not part of the program.

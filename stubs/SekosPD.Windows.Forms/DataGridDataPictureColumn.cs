@@ -1,4 +1,4 @@
-// Stand-in for the DataGrid picture column (namespace SekosPD.Windows.Forms), written from its
+// Stand-in for the DataGrid picture column (namespace SekosPD.Windows.Forms), for its
 // caller F_ClothesPrice: DataGridDataPictureColumn (placed by the designer with HeaderText,
 // MappingName, NullText, Width) and the static list DataPicture.order_ids, which the form clears
 // and then reads as "order_id||picture path" entries. The column paints the picture held in its

@@ -1,4 +1,4 @@
-// Stand-in for the SAPI speech COM interop (SpeechLib), written from its one caller
+// Stand-in for the SAPI speech COM interop (SpeechLib), for its one caller
 // (launder.launder_class.voiceclass): SpVoice/SpVoiceClass with GetVoices, Voice, Rate, Volume,
 // Speak, Resume; ISpeechObjectToken.GetDescription; SpeechVoiceSpeakFlags. The voices are those
 // of Debian's espeak-ng and speaking runs espeak-ng; without espeak-ng there are no voices and

@@ -1,5 +1,5 @@
-// Stand-in for the USB/LPT receipt-printer library (USBPRINTDLL.Cusb2), written from its caller
-// launder.打印.NoDriverPrint: OnInitUSB, OnInitLptCort, wr_data, USBDataWrite, CloseConnection.
+// Stand-in for the USB/LPT receipt-printer library (USBPRINTDLL.Cusb2), for its caller
+// NoDriverPrint: OnInitUSB, OnInitLptCort, wr_data, USBDataWrite, CloseConnection.
 // The "printer" is a file in the spool folder (LAUNDER_SPOOL, see stubs/README.md): opening a
 // port starts a new file usbprint-<port>-....bin, and each USBDataWrite appends the first n bytes
 // of wr_data (raw ESC/POS) to it. Not part of the program.

@@ -1,5 +1,5 @@
 /* Stand-in for POSDLL.dll, the receipt printer and cash drawer library (not part of the
- * program), with the functions the program calls (launder.Comment, launder.打印.NativeWIN32 and
+ * program), with the functions the program calls (launder.Comment, the printing NativeWIN32 and
  * the NativeWIN32 classes nested in the forms). There is no printer: POS_Open starts a new text
  * file in the spool folder (LAUNDER_SPOOL), posdll-<time>-....txt, whose first line names the port,
  * and until POS_Close the output goes there: text as it is (UTF-8), a line feed per POS_FeedLine,

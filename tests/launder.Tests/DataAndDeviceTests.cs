@@ -12,7 +12,7 @@ using Xunit;
 
 namespace launder.Tests
 {
-    /// <summary>The data helpers (issue 3) and the devices, through the program's own classes.</summary>
+    /// <summary>The data helpers and the devices, through the program's own classes.</summary>
     public class DataAndDeviceTests
     {
         static readonly string Tag = "DV" + DateTime.Now.ToString("HHmmssfff");
@@ -47,7 +47,7 @@ namespace launder.Tests
             f.SetValue(o, value);
         }
 
-        // ---- data helpers (issue 3) ----
+        // ---- data helpers ----
 
         [Fact]
         public void Local_class_writes_reads_and_keeps_chinese_text()

@@ -42,7 +42,7 @@ namespace launder.Tests
 
         static F_main main;
 
-        /// <summary>A cash order of one 西服 at this price through the intake screen and its checkout (as in GarmentTests).</summary>
+        /// <summary>A cash order of one suit at this price through the intake screen and its checkout (as in GarmentTests).</summary>
         static void CashOrder(string kahao, string ticket, double price)
         {
             if (main == null)

@@ -33,7 +33,7 @@ namespace launder.Tests
             Ui.Login(main, "001", "888");
         }
 
-        /// <summary>A member's card given to the intake screen, which adds one 干洗 西服 of this price from the price list.</summary>
+        /// <summary>A member's card given to the intake screen, which adds one suit for dry cleaning at this price from the price list.</summary>
         static long NewOrder(string kahao, string ticket, double price)
         {
             LoginOnce();

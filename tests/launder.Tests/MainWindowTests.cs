@@ -187,7 +187,7 @@ namespace launder.Tests
             launder.会员卡管理.F_member_add.pub_huiyuan_kahao = "";
         }
 
-        /// <summary>ESC 退出: after the confirmation the database is backed up (F_shuju_beifen, closing itself) and the exit window shows.</summary>
+        /// <summary>Exit with ESC: after the confirmation the database is backed up (F_shuju_beifen, closing itself) and the exit window shows.</summary>
         [Fact]
         public void Closing_backs_up_the_database_and_shows_the_exit_window()
         {

@@ -1,5 +1,5 @@
-// Report classes that Nprint names and no first-commit file holds, written after the other
-// report classes of this folder (ReportClass with its layout named by FullResourceName).
+// Report classes that Nprint names, made like the other report classes of this folder
+// (ReportClass with its layout named by FullResourceName).
 
 namespace N会员卡管理 {
 

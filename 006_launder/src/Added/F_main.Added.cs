@@ -18,8 +18,8 @@ using launder.launder_class;
 namespace launder
 {
     /// <summary>
-    /// The members of F_main that its other parts and other forms use and no first-commit file
-    /// holds: the shared statics, the Windows calls, the listener and the handlers its layout wires.
+    /// The members of F_main that its other parts and other forms use: the shared statics, the
+    /// Windows calls, the listener and the handlers its layout wires.
     /// </summary>
     public partial class F_main : Form
     {

@@ -464,7 +464,7 @@ namespace launder.衣物属性管理
 namespace launder.收衣管理
 {
     /// <summary>
-    /// 送洗交接单：列出今天交接的衣物，可打印
+    /// 送洗交接单：列出已送洗、未退衣、未取走的全部衣物（按条码排序），可打印
     /// </summary>
     public class F_jiaojie_print : Form
     {

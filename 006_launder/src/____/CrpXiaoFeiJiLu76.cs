@@ -3,8 +3,8 @@ namespace launder.业务管理
     using CrystalDecisions.CrystalReports.Engine;
 
     /// <summary>
-    /// Typed Crystal report (消费记录) that loads its layout from the embedded CrpXiaoFeiJiLu76.rpt resource; the
-    /// layout did not come with the source.
+    /// Typed Crystal report (consumption records) that loads its layout from the embedded
+    /// CrpXiaoFeiJiLu76.rpt resource.
     /// </summary>
     public class CrpXiaoFeiJiLu76 : ReportClass
     {

@@ -3,8 +3,8 @@ namespace launder.业务管理
     using CrystalDecisions.CrystalReports.Engine;
 
     /// <summary>
-    /// Typed Crystal report (会员帐目) that loads its layout from the embedded Crphuiyuan58.rpt resource; the
-    /// layout did not come with the source.
+    /// Typed Crystal report (member accounts) that loads its layout from the embedded
+    /// Crphuiyuan58.rpt resource.
     /// </summary>
     public class Crphuiyuan58 : ReportClass
     {

@@ -1,8 +1,8 @@
 namespace launder.业务管理
 {
     /// <summary>
-    /// Typed data set of the finance form's designer (its .xsd did not come with the source); the
-    /// form only creates it and names it, so it holds no tables of its own.
+    /// Typed data set of the finance form's designer; the form only creates it and names it, so it
+    /// holds no tables of its own.
     /// </summary>
     [System.Serializable]
     [System.ComponentModel.DesignerCategory("code")]

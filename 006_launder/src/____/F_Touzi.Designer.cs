@@ -644,7 +644,7 @@ namespace launder.财务管理
         }
 
         /// <summary>
-        /// Fills the first page of 现金流水帐 and the grouped headers the Paint handler draws, as
+        /// Fills the first page of the cash book and the grouped headers the Paint handler draws, as
         /// F_mingxitable does; the page buttons go on from here.
         /// </summary>
         private void loadXJLS(object sender, System.EventArgs e)

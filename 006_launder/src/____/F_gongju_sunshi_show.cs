@@ -6,7 +6,8 @@ using System.Windows.Forms;
 namespace launder.财务管理
 {
     /// <summary>
-    /// 工具报损记录: lists the rows of t_gongju_sunshi of this shop and road (opened from 店内支出).
+    /// Tool loss records: lists the rows of t_gongju_sunshi of this shop and road (opened from the
+    /// in-shop expenses form F_zhicu).
     /// </summary>
     public class F_gongju_sunshi_show : System.Windows.Forms.Form
     {

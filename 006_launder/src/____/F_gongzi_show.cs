@@ -6,7 +6,8 @@ using System.Windows.Forms;
 namespace launder.财务管理
 {
     /// <summary>
-    /// 工资发放记录: lists the rows of t_gongzi of this shop and road (opened from 店内支出).
+    /// Wage payment records: lists the rows of t_gongzi of this shop and road (opened from the in-
+    /// shop expenses form F_zhicu).
     /// </summary>
     public class F_gongzi_show : System.Windows.Forms.Form
     {

@@ -6,7 +6,8 @@ using System.Windows.Forms;
 namespace launder.财务管理
 {
     /// <summary>
-    /// 固资购买记录: lists the rows of t_gudingzichan of this shop and road (opened from 店内支出).
+    /// Fixed-asset purchase records: lists the rows of t_gudingzichan of this shop and road (opened
+    /// from the in-shop expenses form F_zhicu).
     /// </summary>
     public class F_gudingzichan_show : System.Windows.Forms.Form
     {

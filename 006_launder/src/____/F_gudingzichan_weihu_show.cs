@@ -6,7 +6,8 @@ using System.Windows.Forms;
 namespace launder.财务管理
 {
     /// <summary>
-    /// 固资维护记录: lists the rows of t_gudingzichan_weihu of this shop and road (opened from 店内支出).
+    /// Fixed-asset maintenance records: lists the rows of t_gudingzichan_weihu of this shop and
+    /// road (opened from the in-shop expenses form F_zhicu).
     /// </summary>
     public class F_gudingzichan_weihu_show : System.Windows.Forms.Form
     {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace launder.业务管理
 {
     /// <summary>
-    /// 顾客消费查询: the filter (card number, name or mobile, and a date range) that
+    /// Customer purchase query: the filter (card number, name or mobile, and a date range) that
     /// F_PrintXiaofei reads back when it prints the purchase records.
     /// </summary>
     public class F_gukexiaofei_chaxun : System.Windows.Forms.Form

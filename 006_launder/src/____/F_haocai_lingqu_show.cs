@@ -6,7 +6,8 @@ using System.Windows.Forms;
 namespace launder.财务管理
 {
     /// <summary>
-    /// 耗材领取记录: lists the rows of t_haocai_lingqu of this shop and road (opened from 店内支出).
+    /// Records of consumables drawn: lists the rows of t_haocai_lingqu of this shop and road
+    /// (opened from the in-shop expenses form F_zhicu).
     /// </summary>
     public class F_haocai_lingqu_show : System.Windows.Forms.Form
     {

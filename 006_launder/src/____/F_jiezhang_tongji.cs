@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace launder.业务管理
 {
     /// <summary>
-    /// 账目统计: the filter (a date range, one cashier, or all) that F_PrintHuiYuan reads back
+    /// Account statistics: the filter (a date range, one cashier, or all) that F_PrintHuiYuan reads back
     /// when it prints the settlement records.
     /// </summary>
     public class F_jiezhang_tongji : System.Windows.Forms.Form

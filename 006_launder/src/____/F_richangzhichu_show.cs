@@ -6,7 +6,8 @@ using System.Windows.Forms;
 namespace launder.财务管理
 {
     /// <summary>
-    /// 日常支出记录: lists the rows of t_richangzhichu_show of this shop and road (opened from 店内支出).
+    /// Daily expense records: lists the rows of t_richangzhichu_show of this shop and road (opened
+    /// from the in-shop expenses form F_zhicu).
     /// </summary>
     public class F_richangzhichu_show : System.Windows.Forms.Form
     {

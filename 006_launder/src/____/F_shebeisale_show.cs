@@ -6,7 +6,8 @@ using System.Windows.Forms;
 namespace launder.财务管理
 {
     /// <summary>
-    /// 设备卖出记录: lists the rows of t_shebei_maichu of this shop and road (opened from 店内支出).
+    /// Equipment sale records: lists the rows of t_shebei_maichu of this shop and road (opened from
+    /// the in-shop expenses form F_zhicu).
     /// </summary>
     public class F_shebeisale_show : System.Windows.Forms.Form
     {

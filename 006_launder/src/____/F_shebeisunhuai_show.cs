@@ -6,7 +6,8 @@ using System.Windows.Forms;
 namespace launder.财务管理
 {
     /// <summary>
-    /// 设备报损记录: lists the rows of t_shebei_sunhuai of this shop and road (opened from 店内支出).
+    /// Equipment loss records: lists the rows of t_shebei_sunhuai of this shop and road (opened
+    /// from the in-shop expenses form F_zhicu).
     /// </summary>
     public class F_shebeisunhuai_show : System.Windows.Forms.Form
     {

@@ -5,7 +5,7 @@ using launder.launder_class;
 namespace launder.收衣管理
 {
     /// <summary>
-    /// 自定义说明: one line of free text for the garment attribute whose *self flag the caller set
+    /// Custom note: one line of free text for the garment attribute whose *self flag the caller set
     /// in XmlClass (colour, brand, accessory, state, feature). OK writes the text to that
     /// attribute's XmlClass field, which the caller reads back; Cancel leaves it as it was.
     /// </summary>

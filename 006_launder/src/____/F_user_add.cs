@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace launder.字典数据
 {
     /// <summary>
-    /// 添加操作员. The rights screens preselect the operator whose code it left behind.
+    /// Adds an operator. The rights screens preselect the operator whose code it left behind.
     /// </summary>
     public class F_user_add : System.Windows.Forms.Form
     {

@@ -6,7 +6,8 @@ using System.Windows.Forms;
 namespace launder.财务管理
 {
     /// <summary>
-    /// 衣物赔偿记录: lists the rows of t_yiwupeichang of this shop and road (opened from 店内支出).
+    /// Garment compensation records: lists the rows of t_yiwupeichang of this shop and road (opened
+    /// from the in-shop expenses form F_zhicu).
     /// </summary>
     public class F_yiwupeichang_show : System.Windows.Forms.Form
     {

@@ -3,8 +3,8 @@ namespace launder.财务管理
     partial class F_zhicu
     {
         /// <summary>
-        /// The data tables and sets of the expense pages, and the 日常支出, 衣物赔偿 and 工资发放 pages of
-        /// tabControl1 (支出管理); Part3 goes on with button6.
+        /// The data tables and sets of the expense pages, and the daily expenses, garment compensation
+        /// and wage payment pages of tabControl1 (expense management); Part3 goes on with button6.
         /// </summary>
         private void InitializeComponentPart2()
         {

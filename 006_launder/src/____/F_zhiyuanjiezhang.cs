@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace launder.业务管理
 {
     /// <summary>
-    /// The earlier settlement window (结账主窗体). The new settlement form and the receipt print
+    /// The earlier main settlement window. The new settlement form and the receipt print
     /// read the shop name from it.
     /// </summary>
     public class F_zhiyuanjiezhang : System.Windows.Forms.Form

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace launder.收衣管理
 {
     /// <summary>
-    /// 设置状态: edits the default (is_default true) or the usual garment states kept in
+    /// Set states: edits the default (is_default true) or the usual garment states kept in
     /// DefaultStatus.xml beside the program, tables DefaultStatus and UsuallyStatus, name in the
     /// first column. F_Status reloads the list from that file after the dialog.
     /// </summary>

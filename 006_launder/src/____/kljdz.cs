@@ -3,8 +3,8 @@ namespace launder.收衣管理
     using CrystalDecisions.CrystalReports.Engine;
 
     /// <summary>
-    /// Typed Crystal report (票据) that loads its layout from the embedded kljdz.rpt resource; the
-    /// layout did not come with the source.
+    /// Typed Crystal report (receipt) that loads its layout from the embedded
+    /// kljdz.rpt resource.
     /// </summary>
     public class kljdz : ReportClass
     {

@@ -3,8 +3,8 @@ namespace launder.收衣管理
     using CrystalDecisions.CrystalReports.Engine;
 
     /// <summary>
-    /// Typed Crystal report (收衣结帐) that loads its layout from the embedded shouyijiezhangA5.rpt resource; the
-    /// layout did not come with the source.
+    /// Typed Crystal report (intake checkout) that loads its layout from the embedded
+    /// shouyijiezhangA5.rpt resource.
     /// </summary>
     public class shouyijiezhangA5 : ReportClass
     {

@@ -452,7 +452,7 @@ namespace SqlServerStandIn
                 "yyyyMMdd", "yyyyMMdd HH:mm:ss", "yyyyMMdd HH:mm:ss.fff", "yyyyMMdd HH:mm", "yyyyMMddHHmmss", "HH:mm:ss", "HH:mm:ss.fff", "HH:mm"
             };
             if (System.DateTime.TryParseExact(t, fixedForms, Inv, DateTimeStyles.AllowWhiteSpaces, out result)) { if (result.Year == 1 && !t.Contains("-") && t.Length <= 12 && t.Contains(":")) result = new System.DateTime(1900, 1, 1) + result.TimeOfDay; return true; }
-            // general form: date part with / - . separators, optional time with AM/PM (also 上午/下午)
+            // general form: date part with / - . separators, optional time with AM/PM (also the Chinese AM/PM marks)
             string datePart = t, timePart = null, ampm = null;
             var m2 = System.Text.RegularExpressions.Regex.Match(t,
                 @"^(?<d>.*?)\s*(?<ap1>上午|下午)?\s*(?<t>\d{1,2}:\d{1,2}(:\d{1,2}(\.\d+)?)?)?\s*(?<ap>AM|PM|A\.M\.|P\.M\.)?$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Runtime.Serialization.Json;
+using AopSdk.util;
 using LitJson;
 using ThoughtWorks.QRCode.Codec;
 using ThoughtWorks.QRCode.Codec.Data;

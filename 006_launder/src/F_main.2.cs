@@ -1,3 +1,4 @@
+using AliPay;
 using Com.Alipay;
 using launder.BackUpServers;
 using launder.Properties;

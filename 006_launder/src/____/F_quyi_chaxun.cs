@@ -11,6 +11,7 @@ using launder.Model;
 using LitJson;
 using System.Data.SqlClient;
 using USBPRINTDLL;
+using AopSdk.Example;
 
 
 namespace launder.取衣管理

@@ -870,7 +870,7 @@ namespace  launder
             pic_zhichu.Size = new Size(150, 150);
             pic_zhichu.TabIndex = 40;
             pic_zhichu.TabStop = false;
-            pic_zhichu.Tag = "launder.业务管理.F_yiwuchaxun";
+            pic_zhichu.Tag = "launder.业务管理.F_yiwu_search";
             pic_zhichu.Click += ActionMenuItem;
             pic_zhichu.MouseDown += pic_zhichu_MouseDown;
             pic_zhichu.MouseLeave += pic_zhichu_MouseLeave;
@@ -2508,7 +2508,7 @@ namespace  launder
             pictureBox61.Size = new Size(100, 100);
             pictureBox61.TabIndex = 52;
             pictureBox61.TabStop = false;
-            pictureBox61.Tag = "launder.业务管理.F_zhiyuan";
+            pictureBox61.Tag = "launder.业务管理.F_DianneiZhangmu";
             pictureBox61.Click += ActionMenuItem;
             // 
             // pictureBox62
@@ -3413,7 +3413,7 @@ namespace  launder
             pictureBox20.Size = new Size(100, 100);
             pictureBox20.TabIndex = 56;
             pictureBox20.TabStop = false;
-            pictureBox20.Tag = "launder.业务管理.F_yiwuchaxun";
+            pictureBox20.Tag = "launder.业务管理.F_yiwu_search";
             pictureBox20.Click += ActionMenuItem;
             // 
             // pictureBox21
@@ -3610,7 +3610,7 @@ namespace  launder
             pictureBox29.Size = new Size(100, 100);
             pictureBox29.TabIndex = 42;
             pictureBox29.TabStop = false;
-            pictureBox29.Tag = "launder.收衣管理.F_yiwufasong";
+            pictureBox29.Tag = "launder.F_songyiche";
             pictureBox29.Click += ActionMenuItem;
             // 
             // pan_lianshudian

@@ -99,7 +99,7 @@ namespace launder
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.KeyPreview = true;
             this.Name = "F_songyiche";
-            this.Text = "送洗车";
+            this.Text = "衣物送洗";
             this.TransparencyKey = System.Drawing.Color.Aqua;
             this.Load += new System.EventHandler(this.F_songyiche_Load);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.F_songyiche_KeyUp);

@@ -75,22 +75,31 @@ namespace launder.Tests
             if (!pay.IsDisposed) pay.Dispose();
         }
 
+        /// <summary>Runs act on F_DianneiZhangmu as its tile 账目查询 opens it for the seeded operator.</summary>
+        static void Ledger(Action<launder.业务管理.F_DianneiZhangmu> act)
+        {
+            if (main == null) { main = new F_main(); Ui.Login(main, "001", "888"); }
+            Assert.True(Ui.Dialog(() => Ui.Tile(main, "pictureBox61"), act));
+        }
+
         /// <summary>F_DianneiZhangmu by today's date: the labels of the ticket tab and the cash tab, and the tickets of their grids.</summary>
         static string[] TodaysLedger()
         {
-            var form = Open<launder.业务管理.F_DianneiZhangmu>();
-            Ui.Get<RadioButton>(form, "rdbdate").Checked = true;
-            Ui.Raise(form, "button2_Click");
-            var tabs = Ui.Get<TabControl>(form, "tabControl1");
-            tabs.SelectedTab = Ui.Get<TabPage>(form, "tabPage1");
-            Ui.Raise(form, "tabControl1_SelectedIndexChanged");
-            string piaodan = string.Join(",", Array.ConvertAll(Grid(form, "dgpiaodan").ToTable().Select(), r => r["piaodanhao"].ToString()));
-            tabs.SelectedTab = Ui.Get<TabPage>(form, "tabPage2");
-            Ui.Raise(form, "tabControl1_SelectedIndexChanged");
-            string money = string.Join(",", Array.ConvertAll(Grid(form, "dgmoney").ToTable().Select(), r => r["piaodanhao"].ToString()));
-            var result = new[] { Ui.Get<Label>(form, "lblpiaodan_piaodanshu").Text, Ui.Get<Label>(form, "lblpiaodan_yiwu").Text,
-                Ui.Get<Label>(form, "lblmoneypiaodan").Text, Ui.Get<Label>(form, "lblmoneyyiwu").Text, Ui.Get<Label>(form, "lblmoneymoney").Text, piaodan, money };
-            form.Dispose();
+            string[] result = null;
+            Ledger(form =>
+            {
+                Ui.Get<RadioButton>(form, "rdbdate").Checked = true;
+                Ui.Raise(form, "button2_Click");
+                var tabs = Ui.Get<TabControl>(form, "tabControl1");
+                tabs.SelectedTab = Ui.Get<TabPage>(form, "tabPage1");
+                Ui.Raise(form, "tabControl1_SelectedIndexChanged");
+                string piaodan = string.Join(",", Array.ConvertAll(Grid(form, "dgpiaodan").ToTable().Select(), r => r["piaodanhao"].ToString()));
+                tabs.SelectedTab = Ui.Get<TabPage>(form, "tabPage2");
+                Ui.Raise(form, "tabControl1_SelectedIndexChanged");
+                string money = string.Join(",", Array.ConvertAll(Grid(form, "dgmoney").ToTable().Select(), r => r["piaodanhao"].ToString()));
+                result = new[] { Ui.Get<Label>(form, "lblpiaodan_piaodanshu").Text, Ui.Get<Label>(form, "lblpiaodan_yiwu").Text,
+                    Ui.Get<Label>(form, "lblmoneypiaodan").Text, Ui.Get<Label>(form, "lblmoneyyiwu").Text, Ui.Get<Label>(form, "lblmoneymoney").Text, piaodan, money };
+            });
             return result;
         }
 
@@ -311,11 +320,12 @@ namespace launder.Tests
                 Ui.Pump();
                 Assert.Equal(before + 1, Convert.ToInt64(Scalar("select count(*) from t_fendian_zhangdan")));
 
-                var ledger = Open<launder.业务管理.F_DianneiZhangmu>();
-                Ui.Get<RadioButton>(ledger, "rdbdate").Checked = true;
-                Ui.Raise(ledger, "button2_Click");
-                Assert.True(Grid(ledger, "dgjiezhang").Count >= 1);
-                ledger.Dispose();
+                Ledger(ledger =>
+                {
+                    Ui.Get<RadioButton>(ledger, "rdbdate").Checked = true;
+                    Ui.Raise(ledger, "button2_Click");
+                    Assert.True(Grid(ledger, "dgjiezhang").Count >= 1);
+                });
 
                 // income entered before the settlement is no longer listed
                 var income = Open<launder.财务管理.F_qita_shouru>();

@@ -164,6 +164,15 @@ namespace launder.Tests
             });
         }
 
+        /// <summary>Whether the 衣物查询 tile's form lists the ticket in the grid of this data set.</summary>
+        static bool Searched(string dataSet, string ticket)
+        {
+            bool listed = false;
+            Assert.True(Ui.Dialog<launder.业务管理.F_yiwu_search>(() => Ui.Tile(main, "pictureBox20"),
+                f => listed = Ui.Get<System.Data.DataSet>(f, dataSet).Tables[0].Select("piaodanhao='" + ticket + "'").Length > 0));
+            return listed;
+        }
+
         [Fact]
         public void Search_lists_a_new_ticket_among_the_garments_to_send()
         {
@@ -171,11 +180,7 @@ namespace launder.Tests
             {
                 NewOrder("GT1004", "GT0000100004", 30);
                 Intake("30");
-                var f = new launder.业务管理.F_yiwu_search();
-                f.Show();
-                Ui.Pump();
-                Assert.Contains(Ui.Get<System.Data.DataSet>(f, "dataSet1").Tables[0].Select(), r => (string)r["piaodanhao"] == "GT0000100004");
-                f.Dispose();
+                Assert.True(Searched("dataSet1", "GT0000100004"));
             });
         }
 
@@ -186,16 +191,19 @@ namespace launder.Tests
             {
                 NewOrder("GT1005", "GT0000100005", 30);
                 Intake("30");
+                // the splash of the program's start loads the garments to send
                 new F_StartWindows().Show();
                 Ui.Pump();
-                var f = new launder.F_songyiche();
-                f.Show();
-                Ui.Pump();
-                Ui.Raise(f, "pictureBox1_Click");
-                for (int i = 0; i < 500 && Convert.ToInt32(Scalar("select fasong from t_shouyi_kaidan where piaodanhao='GT0000100005'")) == 0; i++) Ui.Pump(2);
+                Assert.True(Ui.Dialog<launder.F_songyiche>(() => Ui.Tile(main, "pictureBox29"), f =>
+                {
+                    // Load ran to its end: the cart stands until the send-off is confirmed
+                    Assert.False(Ui.Get<Timer>(f, "timer1").Enabled);
+                    Ui.Raise(f, "pictureBox1_Click");
+                    for (int i = 0; i < 500 && Convert.ToInt32(Scalar("select fasong from t_shouyi_kaidan where piaodanhao='GT0000100005'")) == 0; i++) Ui.Pump(2);
+                }));
                 Assert.Equal("未洗完", Scalar("select xiyizhuangtai from t_shouyi_kaidan where piaodanhao='GT0000100005' and fasong=1"));
                 Assert.Equal("管理员", Scalar("select jiaojieyuan from t_quzou_yiwu where piaodanhao='GT0000100005'"));
-                f.Dispose();
+                Assert.True(Searched("dataSet2", "GT0000100005"));
             });
         }
 

@@ -116,7 +116,7 @@ namespace launder.Tests
                 new[] { "pictureBox31", "ActionMenuItem", "launder.会员卡管理.F_member_xinxi" },
                 // 店内管理 V
                 new[] { "pictureBox64", "ActionMenuItem", "launder.业务管理.Frm_zhiyuanjiezhang" },
-                new[] { "pictureBox61", "ActionMenuItem", "launder.业务管理.F_zhiyuan" },
+                new[] { "pictureBox61", "ActionMenuItem", "launder.业务管理.F_DianneiZhangmu" },
                 new[] { "pictureBox60", "ActionMenuItem", "launder.财务管理.F_qita_shouru" },
                 new[] { "pictureBox37", "ActionMenuItem", "launder.财务管理.F_zhicu" },
                 new[] { "pictureBox59", "ActionMenuItem", "launder.业务管理.F_yue_zhangdan" },
@@ -142,7 +142,7 @@ namespace launder.Tests
             Assert.True(failures.Count == 0, string.Join("\n", failures));
         }
 
-        /// <summary>The hot keys F1 F4 F5 F6 F9 F11 open their forms; Alt+Z X C V N M mark their page's tab.</summary>
+        /// <summary>The hot keys F1 F4 F5 F6 F9 F11 F12 open their forms; Alt+Z X C V N M mark their page's tab.</summary>
         [Fact]
         public void The_hot_keys_open_their_forms_and_pages()
         {
@@ -152,7 +152,8 @@ namespace launder.Tests
                 () => Key(Keys.F5, "launder.会员卡管理.F_member_add"),
                 () => Key(Keys.F6, "launder.会员卡管理.F_member_xuka"),
                 () => Key(Keys.F9, "launder.业务管理.Frm_zhiyuanjiezhang"),
-                () => Key(Keys.F11, "launder.会员卡管理.F_member_xinxi"));
+                () => Key(Keys.F11, "launder.会员卡管理.F_member_xinxi"),
+                () => Key(Keys.F12, "launder.业务管理.F_yiwu_search"));
             Assert.True(failures.Count == 0, string.Join("\n", failures));
 
             var pages = new object[] { Keys.Z, "lab_jichushezhi", Keys.X, "lab_yiwu", Keys.C, "lab_huiyuan",

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
 namespace launder.Tests
@@ -63,6 +64,41 @@ namespace launder.Tests
         {
             owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
                 .Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Clicks a tile of the main window: ActionMenuItem checks the right and shows the form its Tag names.</summary>
+        public static void Tile(F_main main, string tile)
+        {
+            typeof(F_main).GetMethod("ActionMenuItem", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(main, new object[] { Get<PictureBox>(main, tile), EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs open (a tile, a button) and, while the modal form of type T that it shows is up, runs
+        /// act on that form, then closes it. Gives whether the form was shown.
+        /// </summary>
+        public static bool Dialog<T>(Action open, Action<T> act) where T : Form
+        {
+            bool shown = false;
+            Exception error = null;
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new List<Form>(EnumerateForms()))
+                {
+                    if (shown || !(f is T) || !f.Visible) continue;
+                    shown = true;
+                    timer.Stop();
+                    try { act((T)f); }
+                    catch (Exception ex) { error = ex; }
+                    if (!f.IsDisposed) f.Close();
+                }
+            };
+            timer.Start();
+            try { open(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+            return shown;
         }
 
         static void CloseDialogs()

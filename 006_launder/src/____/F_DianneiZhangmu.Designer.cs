@@ -1359,7 +1359,7 @@ namespace launder.业务管理
             this.KeyPreview = true;
             this.Name = "F_DianneiZhangmu";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "店内帐目";
+            this.Text = "账目查询";
             this.Load += new System.EventHandler(this.F_DianneiZhangmu_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgjiezhang)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgpiaodan)).EndInit();

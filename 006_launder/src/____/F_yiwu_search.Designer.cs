@@ -406,7 +406,7 @@ namespace launder.业务管理
             this.Controls.Add(this.tabControl1);
             this.Name = "F_yiwu_search";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "衣物状态查询";
+            this.Text = "衣物查询";
             this.Closed += new System.EventHandler(this.F_yiwu_search_Closed);
             this.Load += new System.EventHandler(this.F_yiwu_search_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGrid1)).EndInit();

@@ -151,6 +151,30 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void A_right_set_by_the_rights_button_of_员工权限_lets_the_operator_open_that_tile_only()
+        {
+            Scalar("insert into pub_login_user(login_code,login_name,login_pass,IsRememberPwd,quanxian) values('S02','权员','s2',0,'')");
+            Ui.Run(() =>
+            {
+                Login("001", "888");
+                Assert.True(Ui.Dialog<launder.字典数据.Frm_PersonnelSet>(() => Ui.Tile(main, "pictureBox81"),
+                    p => Assert.True(Ui.Dialog<launder.字典数据.F_Quanxian>(() => Ui.Get<Button>(p, "button2").PerformClick(), q =>
+                    {
+                        Ui.Get<ComboBox>(q, "comboBox1").SelectedItem = "S02";
+                        Ui.Get<CheckBox>(q, "ckbchaxun").Checked = true;
+                        Ui.Raise(q, "button1_Click");
+                    }))));
+                Assert.Equal("衣物查询", Scalar("select quanxian from pub_login_user where login_code='S02'"));
+
+                Login("S02", "s2");
+                Assert.True(Ui.Dialog<launder.业务管理.F_yiwu_search>(() => Ui.Tile(main, "pictureBox20"), f => { }));
+                Assert.False(Ui.Dialog<launder.业务管理.F_DianneiZhangmu>(() => Ui.Tile(main, "pictureBox61"), f => { }));
+                Assert.Contains("请查看是否有操作此窗体的权限!", Ui.Messages);
+                Login("001", "888");
+            });
+        }
+
+        [Fact]
         public void Intake_steps_ticked_in_the_service_settings_are_kept()
         {
             Ui.Run(() =>

@@ -36,6 +36,7 @@ namespace launder.字典数据
 		private Label label5;
 		private Button bt_esc;
 		private Button bt_ok;
+		private Button button2;
 		private CheckedListBox ckb_liansuoshezhi;
 		private CheckBox ckb_alllianshudian;
 		private IContainer components = null;
@@ -351,6 +352,7 @@ namespace launder.字典数据
 			this.label5 = new global::System.Windows.Forms.Label();
 			this.bt_esc = new global::System.Windows.Forms.Button();
 			this.bt_ok = new global::System.Windows.Forms.Button();
+			this.button2 = new global::System.Windows.Forms.Button();
 			this.gb_quanxian.SuspendLayout();
 			((global::System.ComponentModel.ISupportInitialize)this.ds_yuangong).BeginInit();
 			((global::System.ComponentModel.ISupportInitialize)this.dt_yuanggong).BeginInit();
@@ -632,6 +634,18 @@ namespace launder.字典数据
 			this.bt_ok.Click += new global::System.EventHandler(this.bt_ok_Click);
 			this.bt_ok.MouseLeave += new global::System.EventHandler(this.bt_esc_MouseLeave);
 			this.bt_ok.MouseMove += new global::System.Windows.Forms.MouseEventHandler(this.bt_esc_MouseMove);
+			this.button2.BackgroundImage = global::launder.Properties.Resources.批量背景1;
+			this.button2.BackgroundImageLayout = global::System.Windows.Forms.ImageLayout.Stretch;
+			this.button2.FlatStyle = global::System.Windows.Forms.FlatStyle.Popup;
+			this.button2.ForeColor = global::System.Drawing.SystemColors.ButtonHighlight;
+			this.button2.Location = new global::System.Drawing.Point(311, 532);
+			this.button2.Name = "button2";
+			this.button2.Size = new global::System.Drawing.Size(80, 38);
+			this.button2.TabIndex = 25;
+			this.button2.Text = "权限设置";
+			this.button2.Click += new global::System.EventHandler(this.button2_Click);
+			this.button2.MouseLeave += new global::System.EventHandler(this.bt_esc_MouseLeave);
+			this.button2.MouseMove += new global::System.Windows.Forms.MouseEventHandler(this.bt_esc_MouseMove);
 			this.AutoScaleDimensions = new global::System.Drawing.SizeF(7f, 13f);
 			this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = global::System.Drawing.Color.White;
@@ -639,6 +653,7 @@ namespace launder.字典数据
 			base.ClientSize = new global::System.Drawing.Size(741, 578);
 			base.Controls.Add(this.bt_esc);
 			base.Controls.Add(this.bt_ok);
+			base.Controls.Add(this.button2);
 			base.Controls.Add(this.groupBox2);
 			base.Controls.Add(this.gb_quanxian);
 			this.Font = new global::System.Drawing.Font("宋体", 10f);

@@ -300,7 +300,9 @@ namespace VideoDll
                 {
                     Bitmap newImage = new Bitmap(Image.FromFile(FrameFiles[j].ToString()));
                     // This flip is the same as a vertical flip, so each frame is written upside
-                    // down compared with the saved bitmap.
+                    // down compared with the saved bitmap: the bottom-up row order of the AVI's frames.
+                    // libgdiplus leaves a bitmap that a Graphics has drawn on unflipped; its clone flips.
+                    newImage = (Bitmap)newImage.Clone();
                     newImage.RotateFlip(RotateFlipType.Rotate180FlipX);
                     aviWriter.LoadFrame(newImage);
                     aviWriter.AddFrame();

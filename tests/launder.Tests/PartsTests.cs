@@ -1,8 +1,10 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace launder.Tests
@@ -22,9 +24,14 @@ namespace launder.Tests
         {
             string dir = NewFolder("video");
             var video = new VideoDll.VideoFile { str_part = Path.Combine(dir, "luxiang.avi"), pic_part = Path.Combine(dir, "frames"), interval_value = 200 };
+            var mark = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual,
+                Location = new Point(0, 0), Size = new Size(200, 100), BackColor = Color.Red };
+            mark.Show();
+            Ui.Pump();
             Assert.True(video.VideoStart());
             Thread.Sleep(1500);
             Ui.Run(video.VideoEnd);
+            mark.Dispose();
             Assert.Empty(Ui.Messages);
 
             byte[] avi = File.ReadAllBytes(video.str_part);
@@ -35,6 +42,9 @@ namespace launder.Tests
             Assert.Equal(video.SWidth, BitConverter.ToInt32(avi, 64));
             Assert.Equal(video.SHeight, BitConverter.ToInt32(avi, 68));
             Assert.Equal(avi.Length - 8, BitConverter.ToInt32(avi, 4));
+            // Frame 0 from byte 232, rows bottom-up: the red window stands at its top left.
+            int at = 232 + (video.SHeight - 1 - 20) * ((video.SWidth * 3 + 3) / 4 * 4) + 20 * 3;
+            Assert.Equal(new byte[] { 0, 0, 255 }, new[] { avi[at], avi[at + 1], avi[at + 2] });
         }
 
         [Fact]

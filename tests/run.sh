@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
-# Builds every part and the stand-ins, starts Xvfb and the SQL Server stand-in (a fresh database
-# on a free port), runs each test assembly under tests/ with xunit's console runner under Mono,
-# and prints "N passed, N failed". Exits non-zero on any failure. TEST_ARGS (e.g. "-class launder.Tests.X")
-# is handed to the runner.
+# Builds every part and the stand-ins, starts Xvfb, the SQL Server stand-in (a fresh database
+# on a free port) and the Kerberos realm of the Windows login (stubs/Kerberos), runs each test
+# assembly under tests/ with xunit's console runner under Mono, and prints "N passed, N failed".
+# Exits non-zero on any failure. TEST_ARGS (e.g. "-class launder.Tests.X") is handed to the runner.
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 cd "$root"
@@ -28,6 +28,11 @@ if [ -f stubs/SqlServer/SqlServer.csproj ]; then
   dotnet stubs/SqlServer/bin/Debug/SqlServerStandIn.dll --port "$port" --also-port 1433 --data "$run/db" >"$run/sqlserver.log" 2>&1 & pids+=($!)
   for _ in $(seq 1 100); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
   find tests -name '*.config' -path '*/bin/*' -exec sed -i "s/\(127\.0\.0\.1\|server=\.\),[0-9]*/\1,$port/g" {} +
+fi
+# The Windows login of the updater (server=.;Integrated Security=True) goes through Kerberos:
+# a realm of this run's own, its KDC on a free port, the user logged in.
+if [ -f stubs/Kerberos/kdc.sh ]; then
+  krb=$(bash stubs/Kerberos/kdc.sh "$run/kerberos" "$(free_port)"); eval "$krb"; pids+=("$(cat "$run/kerberos/kdc.pid")")
 fi
 sleep 1
 

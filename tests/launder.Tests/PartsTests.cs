@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Net;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -71,17 +72,26 @@ namespace launder.Tests
         }
 
         [Fact]
-        public void Updater_downloads_only_the_files_newer_than_the_local_ones()
+        public void Updater_downloads_the_newer_files_unpacks_them_and_offers_the_upgrade()
         {
-            string app = NewFolder("ftp");
-            string exe = typeof(ftp.Form1).Assembly.Location;
-            File.Copy(exe, Path.Combine(app, "ftp.exe"));
+            string app = NewFolder("ftp"), files = NewFolder("files"), server = NewFolder("upfile");
+            File.Copy(typeof(ftp.Form1).Assembly.Location, Path.Combine(app, "ftp.exe"));
             File.WriteAllText(Path.Combine(app, "b.dll"), "current");
-            File.WriteAllText(Path.Combine(app, "Update_File.xml"),
-                "<Update_File>" +
-                "<file><filename>xiyi/a.dll</filename><localname>xiyi\\a.dll</localname><edittime>" + DateTime.Now.AddDays(1).ToString("s") + "</edittime><ShortFilename>xiyi/a.dll</ShortFilename></file>" +
-                "<file><filename>xiyi/b.dll</filename><localname>xiyi\\b.dll</localname><edittime>2020-01-01T10:00:00</edittime><ShortFilename>xiyi/b.dll</ShortFilename></file>" +
-                "</Update_File>");
+            string later = DateTime.Now.AddDays(1).ToString("s"), list = "";
+            foreach (string[] f in new[] { new[] { "xiyi/a.dll", later }, new[] { "xiyi/b.dll", "2020-01-01T10:00:00" }, new[] { "xiyi/end.txt", later }, new[] { "升级程序.exe", later } })
+                list += "<file><filename>" + f[0] + "</filename><localname>" + f[0].Replace('/', '\\') + "</localname><edittime>" + f[1] + "</edittime><ShortFilename>" + f[0] + "</ShortFilename></file>";
+            File.WriteAllText(Path.Combine(app, "Update_File.xml"), "<Update_File>" + list + "</Update_File>");
+
+            // The server's archives, made through the updater's own xp_makecab call; the upgrade program records that it ran.
+            string started = Path.Combine(app, "started.txt");
+            File.WriteAllText(Path.Combine(files, "a.dll"), "new a");
+            File.WriteAllText(Path.Combine(files, "end.txt"), "end");
+            new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
+                new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = Path.Combine(files, "升级程序.exe") },
+                "class P { static void Main() { System.IO.File.WriteAllText(@\"" + started + "\", \"started\"); } }");
+            Directory.CreateDirectory(Path.Combine(server, "xiyi"));
+            foreach (string name in new[] { "xiyi/a.dll", "xiyi/end.txt", "升级程序.exe" })
+                new ftp.yasuo_jieya().Yasuosql(Path.Combine(server, name + ".cab"), Path.Combine(files, Path.GetFileName(name)));
 
             var listener = new HttpListener();
             int port = new Random().Next(20000, 40000);
@@ -95,8 +105,9 @@ namespace launder.Tests
                     while (true)
                     {
                         var context = listener.GetContext();
-                        asked.Add(context.Request.Url.AbsolutePath);
-                        byte[] body = System.Text.Encoding.ASCII.GetBytes("new " + context.Request.Url.AbsolutePath);
+                        string path = Uri.UnescapeDataString(context.Request.Url.AbsolutePath);
+                        asked.Add(path);
+                        byte[] body = File.ReadAllBytes(server + path.Substring("/upfile/update".Length));
                         context.Response.OutputStream.Write(body, 0, body.Length);
                         context.Response.Close();
                     }
@@ -107,18 +118,40 @@ namespace launder.Tests
             var start = new ProcessStartInfo("mono", "ftp.exe") { WorkingDirectory = app, UseShellExecute = false };
             start.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + port;
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
-            string record = Path.Combine(app, "update", "downfile.txt");
+            string update = Path.Combine(app, "update");
             using (Process updater = Process.Start(start))
             {
-                for (int i = 0; i < 100 && !(File.Exists(record) && new FileInfo(record).Length > 0); i++) Thread.Sleep(200);
-                Thread.Sleep(300);
-                updater.Kill();
+                // Once the last archive is unpacked the updater asks; Enter answers its first button, Yes.
+                for (int i = 0; i < 60 && !File.Exists(started); i++)
+                {
+                    Thread.Sleep(500);
+                    if (File.Exists(Path.Combine(update, "xiyi", "end.txt")) && !File.Exists(Path.Combine(update, "xiyi", "end.txt.cab"))) PressEnter();
+                }
+                if (!updater.WaitForExit(10000)) updater.Kill();
             }
             listener.Stop();
 
-            Assert.Equal(new[] { "/upfile/update/xiyi/a.dll.cab" }, asked);
-            Assert.Equal("new /upfile/update/xiyi/a.dll.cab", File.ReadAllText(Path.Combine(app, "update", "xiyi", "a.dll.cab")));
-            Assert.Equal(new[] { "xiyi/a.dll" }, File.ReadAllLines(record));
+            Assert.Equal(new[] { "/upfile/update/xiyi/a.dll.cab", "/upfile/update/xiyi/end.txt.cab", "/upfile/update/升级程序.exe.cab" }, asked);
+            Assert.Equal("new a", File.ReadAllText(Path.Combine(update, "xiyi", "a.dll")));
+            Assert.True(File.Exists(Path.Combine(update, "升级程序.exe")));
+            Assert.Empty(Directory.GetFiles(update, "*.cab", SearchOption.AllDirectories));
+            Assert.False(File.Exists(Path.Combine(update, "downfile.txt")));
+            Assert.Equal("started", File.ReadAllText(started));
+        }
+
+        [DllImport("libX11.so.6")] static extern IntPtr XOpenDisplay(string name);
+        [DllImport("libX11.so.6")] static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
+        [DllImport("libX11.so.6")] static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libXtst.so.6")] static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, IntPtr delay);
+
+        /// <summary>Presses and releases Enter on the display, as a person at the keyboard does.</summary>
+        static void PressEnter()
+        {
+            IntPtr display = XOpenDisplay(null);
+            byte enter = XKeysymToKeycode(display, new IntPtr(0xff0d));
+            XTestFakeKeyEvent(display, enter, true, IntPtr.Zero);
+            XTestFakeKeyEvent(display, enter, false, IntPtr.Zero);
+            XCloseDisplay(display);
         }
     }
 }

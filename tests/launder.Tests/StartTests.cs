@@ -41,15 +41,18 @@ namespace launder.Tests
             });
         }
 
-        [Fact]
-        public void Login_refuses_once_the_trial_holds_500_orders()
+        /// <summary>The trial check: 500 orders, or 100 cards sold, and the login is refused.</summary>
+        [Theory]
+        [InlineData("t_shouyi_kaidan", "piaodanhao", 500)]
+        [InlineData("t_banka", "kahao", 100)]
+        public void Login_refuses_once_the_trial_holds_500_orders_or_100_cards(string table, string column, int rows)
         {
             using (var con = new SqlConnection(Db))
             {
                 con.Open();
-                var insert = new SqlCommand("insert into t_shouyi_kaidan(piaodanhao) values(@p)", con);
+                var insert = new SqlCommand("insert into " + table + "(" + column + ") values(@p)", con);
                 insert.Parameters.Add("@p", System.Data.SqlDbType.VarChar, 50);
-                for (int i = 0; i < 500; i++)
+                for (int i = 0; i < rows; i++)
                 {
                     insert.Parameters["@p"].Value = "TRIAL" + i;
                     insert.ExecuteNonQuery();
@@ -66,13 +69,25 @@ namespace launder.Tests
                 }
                 finally
                 {
-                    new SqlCommand("delete from t_shouyi_kaidan where piaodanhao like 'TRIAL%'", con).ExecuteNonQuery();
+                    new SqlCommand("delete from " + table + " where " + column + " like 'TRIAL%'", con).ExecuteNonQuery();
                 }
             }
         }
 
+        /// <summary>Top-level windows on the display.</summary>
+        static int Windows()
+        {
+            var info = new ProcessStartInfo("xwininfo", "-root -children") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process p = Process.Start(info))
+            {
+                string text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return text.Split('\n').Length;
+            }
+        }
+
         [Fact]
-        public void A_second_start_while_one_runs_opens_no_second_window()
+        public void A_second_start_while_one_runs_ends_of_itself_without_an_error_and_opens_no_window()
         {
             string dir = Path.GetDirectoryName(typeof(F_main).Assembly.Location);
             var start = new ProcessStartInfo("mono", "launder.exe") { WorkingDirectory = dir, UseShellExecute = false };
@@ -80,10 +95,17 @@ namespace launder.Tests
             {
                 Thread.Sleep(6000);
                 Assert.False(first.HasExited);
+                int windows = Windows(), most = windows;
+                start.RedirectStandardError = true;
                 using (Process second = Process.Start(start))
                 {
-                    Assert.True(second.WaitForExit(15000));
+                    var stderr = second.StandardError.ReadToEndAsync();
+                    for (int i = 0; i < 150 && !second.WaitForExit(100); i++) most = Math.Max(most, Windows());
+                    Assert.True(second.HasExited);
+                    Assert.Equal(0, second.ExitCode);
+                    Assert.Equal("", stderr.Result.Trim());
                 }
+                Assert.Equal(windows, most);
                 Assert.False(first.HasExited);
                 first.Kill();
             }

@@ -71,6 +71,43 @@ namespace launder.Tests
             }
         }
 
+        /// <summary>
+        /// Tile 店员交班, a few times: an unknown operator is refused, 001 logs in again. The login
+        /// dialogs are never disposed; their finalizers must not end the program.
+        /// </summary>
+        [Fact]
+        public void Switching_operator_survives_the_collection_of_the_closed_login_dialogs()
+        {
+            Login("001", "888");
+            var answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is launder.登陆.F_login && f.Visible)
+                    {
+                        answer.Stop();
+                        Ui.Get<ComboBox>(f, "cb_code").Text = "999";
+                        Ui.Raise(f, "cb_code_Leave");
+                        Ui.Get<ComboBox>(f, "cb_code").Text = "001";
+                        Ui.Raise(f, "cb_code_Leave");
+                        Ui.Get<TextBox>(f, "txtPassword").Text = "888";
+                        Ui.Raise(f, "button1_Click");
+                        return;
+                    }
+            };
+            for (int i = 0; i < 5; i++)
+            {
+                Ui.Run(() => { answer.Start(); Ui.Raise(main, "pic_dianyuanjiaoban_Click"); });
+                Assert.Contains("该操作员编号不存在！", Ui.Messages);
+            }
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            GC.Collect();
+            Ui.Pump();
+            Assert.Equal("001", local_class.login_code);
+            Assert.False(main.IsDisposed);
+        }
+
         [Fact]
         public void A_second_start_while_one_runs_opens_no_second_window()
         {

@@ -54,9 +54,15 @@ namespace launder.Tests
                 row["puxi"] = 23.5m;
                 row["order_id"] = 9901;
                 table.Rows.Add(row);
+                row = table.NewRow();
+                row["yw_name"] = "设价衣B";
+                row["puxi"] = 17m;
+                row["order_id"] = 9906;
+                table.Rows.Add(row);
                 Ui.Raise(f, "button1_Click");
                 f.Dispose();
                 Assert.Equal(23.5m, Convert.ToDecimal(Scalar("select puxi from t_xiyi where yw_name=@p0 and dalei='普通衣物'", "设价衣A")));
+                Assert.Equal(17m, Convert.ToDecimal(Scalar("select puxi from t_xiyi where yw_name=@p0 and dalei='普通衣物'", "设价衣B")));
 
                 F_StartWindows.PictureXY();
                 DataRow[] loaded = F_StartWindows.dsXY.Tables[0].Select("yw_name='设价衣A'");

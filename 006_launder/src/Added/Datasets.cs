@@ -70,6 +70,9 @@ namespace launder
             DataTable t = new DataTable("t_xiyi");
             DataColumn id = t.Columns.Add("id", typeof(int));
             id.AutoIncrement = true;
+            // New rows take negative temporary ids until the database gives them theirs.
+            id.AutoIncrementSeed = -1;
+            id.AutoIncrementStep = -1;
             t.Columns.Add("changguixi", typeof(decimal));
             t.Columns.Add("dalei", typeof(string));
             t.Columns.Add("dantang", typeof(decimal));
@@ -97,6 +100,9 @@ namespace launder
             DataTable t = new DataTable("t_piyi");
             DataColumn id = t.Columns.Add("id", typeof(int));
             id.AutoIncrement = true;
+            // New rows take negative temporary ids until the database gives them theirs.
+            id.AutoIncrementSeed = -1;
+            id.AutoIncrementStep = -1;
             t.Columns.Add("dalei", typeof(string));
             t.Columns.Add("dazhe", typeof(bool));
             t.Columns.Add("dingjia", typeof(decimal));

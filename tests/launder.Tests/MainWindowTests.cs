@@ -132,6 +132,7 @@ namespace launder.Tests
                 new[] { "pictureBox91", "ActionMenuItem", "launder.字典数据.F_user" },
                 new[] { "pictureBox92", "pictureBox92_Click", "launder.字典数据.F_user_xiugai" },
                 new[] { "pictureBox81", "ActionMenuItem", "launder.字典数据.Frm_PersonnelSet" },
+                new[] { "pic_shouyiliucheng", "ActionMenuItem", "launder.衣物属性管理.F_server" },
                 new[] { "pictureBox82", "ActionMenuItem", "launder.字典数据.F_beifen" },
                 new[] { "pictureBox77", "pic_ruanjitixing_Click", "launder.F_ruanjian_tixing" },
                 new[] { "pictureBox70", "pic_ruanjianbanben_Click", "launder.F_banben" },

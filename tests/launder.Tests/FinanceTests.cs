@@ -113,13 +113,17 @@ namespace launder.Tests
             });
         }
 
-        /// <summary>Raises a page's add button of F_zhicu and returns the rows of its grid whose column holds the name.</summary>
+        /// <summary>Raises a page's add button of F_zhicu and returns the rows of its grid whose cell in the column holds the name.</summary>
         static int Listed(Form form, string handler, string grid, string column, string name)
         {
             Ui.Raise(form, handler);
+            var g = Ui.Get<DataGrid>(form, grid);
             DataView list = Grid(form, grid);
-            list.RowFilter = column + "='" + name + "'";
-            return list.Count;
+            var columns = g.TableStyles[list.Table.TableName].GridColumnStyles;
+            int n = 0;
+            for (int r = 0; r < list.Count; r++)
+                if (Convert.ToString(g[r, columns.IndexOf(columns[column])]) == name) n++;
+            return n;
         }
 
         [Fact]
@@ -218,11 +222,10 @@ namespace launder.Tests
                 var d2 = Ui.Get<DateTimePicker>(form, "dateTimePicker2");
                 d1.Checked = true; d2.Checked = true;
                 d1.Value = DateTime.Now.Date.AddDays(-2); d2.Value = DateTime.Now.Date;
-                Ui.Raise(form, "btnAdd_Click");
+                Assert.Equal(1, Listed(form, "btnAdd_Click", "dgrichangzhichu", "name", "FIN房租"));
                 Assert.Contains("提交成功！", Ui.Messages);
                 DataView list = Grid(form, "dgrichangzhichu");
                 list.RowFilter = "name='FIN房租'";
-                Assert.Equal(1, list.Count);
                 Assert.Equal(300m, Convert.ToDecimal(list[0]["jine"]));
                 Assert.Equal(300m, Convert.ToDecimal(Scalar("select dnummber from t_mingxitable where content='FIN房租'")));
                 // 300 over three days: 100 a day in the per-day show rows

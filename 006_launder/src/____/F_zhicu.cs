@@ -41,6 +41,16 @@ namespace launder.财务管理
         public F_zhicu()
         {
             InitializeComponent();
+            // Each grid is first bound to an empty table of no name, then to its list. Under Mono
+            // that first binding clears the columns of the grid's current table style, so each grid
+            // gets an empty style of no name for it.
+            var controls = new System.Collections.Generic.Stack<Control>(new Control[] { this });
+            while (controls.Count > 0)
+                foreach (Control c in controls.Pop().Controls)
+                {
+                    controls.Push(c);
+                    if (c is DataGrid) ((DataGrid)c).TableStyles.Add(new DataGridTableStyle());
+                }
         }
 
         /// <summary>

@@ -59,10 +59,17 @@ namespace launder.Tests
                 row["puxi"] = 17m;
                 row["order_id"] = 9906;
                 table.Rows.Add(row);
+                var leather = Ui.Get<DataSet>(f, "dataset31").Tables["t_piyi"];
+                row = leather.NewRow();
+                row["yw_name"] = "设价皮衣";
+                row["qingxi"] = 41m;
+                row["order_id"] = 9907;
+                leather.Rows.Add(row);
                 Ui.Raise(f, "button1_Click");
                 f.Dispose();
                 Assert.Equal(23.5m, Convert.ToDecimal(Scalar("select puxi from t_xiyi where yw_name=@p0 and dalei='普通衣物'", "设价衣A")));
                 Assert.Equal(17m, Convert.ToDecimal(Scalar("select puxi from t_xiyi where yw_name=@p0 and dalei='普通衣物'", "设价衣B")));
+                Assert.Equal(41m, Convert.ToDecimal(Scalar("select qingxi from t_piyi where yw_name=@p0", "设价皮衣")));
 
                 F_StartWindows.PictureXY();
                 DataRow[] loaded = F_StartWindows.dsXY.Tables[0].Select("yw_name='设价衣A'");

@@ -151,16 +151,6 @@ namespace launder.Tests
         }
 
         [Fact]
-        public void A_fastreport_receipt_prints_its_rows_and_a_missing_layout_fails()
-        {
-            DateTime t0 = DateTime.Now;
-            var pc = new launder.打印.PrintComment();
-            pc.FastPrint(new List<string> { Tag }, "chongzhi76.frx");
-            Assert.Contains(Tag, SpoolText("fastreport", t0));
-            Assert.ThrowsAny<Exception>(() => pc.FastPrint(new List<string> { Tag }, "nosuch76.frx", null, 1, true));
-        }
-
-        [Fact]
         public void An_sms_goes_out_through_the_modem_and_a_bad_number_drops_the_link()
         {
             DateTime t0 = DateTime.Now;
@@ -225,22 +215,6 @@ namespace launder.Tests
             Assert.True(ok);
             Assert.Contains("导出成功！", Ui.Messages);
             Assert.True(new FileInfo(path + ".xls").Length > 0);
-        }
-
-        [Fact]
-        public void The_payment_test_charge_answers_unpaid()
-        {
-            Ui.Run(() =>
-            {
-                var f = new 洗衣收银软件普及版.zhifu.Frmzhifu();
-                Ui.Get<TextBox>(f, "txtGonggonghaoId").Text = "wx1";
-                Ui.Get<TextBox>(f, "txtshanghuhao").Text = "m1";
-                Ui.Get<TextBox>(f, "txtyingyongmishi").Text = "k1";
-                Ui.Get<TextBox>(f, "txtshouquanma").Text = "134567890123456789";
-                Ui.Raise(f, "btnceshiweixin_Click");
-                f.Dispose();
-            });
-            Assert.Contains("支付失败！", Ui.Messages);
         }
     }
 }

@@ -313,12 +313,14 @@ namespace launder.Tests
         }
 
         [Fact]
-        public void Settlement_in_Frm_zhiyuanjiezhang_is_listed_by_F_DianneiZhangmu_and_closes_the_other_income_list()
+        public void Settlement_in_Frm_zhiyuanjiezhang_is_listed_by_F_DianneiZhangmu_printed_by_F_PrintHuiYuan_and_closes_the_other_income_list()
         {
             Ui.Run(() =>
             {
                 long before = Convert.ToInt64(Scalar("select count(*) from t_fendian_zhangdan"));
                 var settle = Open<launder.业务管理.Frm_zhiyuanjiezhang>();
+                // the income list keeps what was entered in the settlement's own second
+                System.Threading.Thread.Sleep(1000);
                 Ui.Raise(settle, "bt_jiezhang_Click");
                 Ui.Pump();
                 Assert.Equal(before + 1, Convert.ToInt64(Scalar("select count(*) from t_fendian_zhangdan")));
@@ -329,6 +331,22 @@ namespace launder.Tests
                     Ui.Raise(ledger, "button2_Click");
                     Assert.True(Grid(ledger, "dgjiezhang").Count >= 1);
                 });
+
+                // the settlement report prints every settlement
+                string spool = Environment.GetEnvironmentVariable("LAUNDER_SPOOL");
+                System.IO.Directory.CreateDirectory(spool);
+                var old = new System.Collections.Generic.HashSet<string>(System.IO.Directory.GetFiles(spool));
+                var tongji = new launder.业务管理.F_jiezhang_tongji();
+                tongji.radioButton3.Checked = true;
+                var print = new launder.业务管理.F_PrintHuiYuan(tongji);
+                print.Show();
+                Ui.Pump();
+                string file = System.Array.Find(System.IO.Directory.GetFiles(spool), f => !old.Contains(f) && f.Contains("crystal-"));
+                Assert.NotNull(file);
+                string text = System.IO.File.ReadAllText(file);
+                Assert.Contains("table: t_fendian_zhangdan", text);
+                Assert.Equal(Convert.ToInt64(Scalar("select count(*) from t_fendian_zhangdan")), text.TrimEnd('\n').Split('\n').Length - 5);
+                tongji.Dispose();
 
                 // income entered before the settlement is no longer listed
                 var income = Open<launder.财务管理.F_qita_shouru>();
@@ -350,30 +368,6 @@ namespace launder.Tests
                 Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_month_jiezhangdan where Month_jiezhangdan like @p0", DateTime.Now.ToString("yyMM") + "%")));
                 Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_year_jiezhangdan where jiezhang_year=@p0", DateTime.Now.Year.ToString())));
                 main.Dispose();
-            });
-        }
-            [Fact]
-        public void F_PrintHuiYuan_prints_every_settlement_to_the_report()
-        {
-            Ui.Run(() =>
-            {
-                var settle = Open<launder.业务管理.Frm_zhiyuanjiezhang>();
-                Ui.Raise(settle, "bt_jiezhang_Click");
-                string spool = Environment.GetEnvironmentVariable("LAUNDER_SPOOL");
-                System.IO.Directory.CreateDirectory(spool);
-                var old = new System.Collections.Generic.HashSet<string>(System.IO.Directory.GetFiles(spool));
-                var tongji = new launder.业务管理.F_jiezhang_tongji();
-                tongji.radioButton3.Checked = true;
-                var print = new launder.业务管理.F_PrintHuiYuan(tongji);
-                print.Show();
-                Ui.Pump();
-                string file = System.Array.Find(System.IO.Directory.GetFiles(spool), f => !old.Contains(f) && f.Contains("crystal-"));
-                Assert.NotNull(file);
-                string text = System.IO.File.ReadAllText(file);
-                Assert.Contains("table: t_fendian_zhangdan", text);
-                long rows = Convert.ToInt64(Scalar("select count(*) from t_fendian_zhangdan"));
-                Assert.Equal(rows, text.TrimEnd('\n').Split('\n').Length - 5);
-                tongji.Dispose();
             });
         }
     }

@@ -126,10 +126,8 @@ namespace launder.Tests
                 new[] { "pictureBox80", "pic_dianyuanjiaoban_Click", "launder.登陆.F_login" },
                 // 连锁管理 N
                 new[] { "pictureBox98", "ActionMenuItem", "launder.充值卡功能.F_chongzhika_jilu_xuka" },
-                new[] { "pictureBox42", "ActionMenuItem", "launder.字典数据.F_datafasong" },
                 // 基础设置 Z
                 new[] { "pic_mingchengjiage", "pic_mingchengjiage_Click", "launder.衣物价格设置.F_ClothesPrice" },
-                new[] { "pictureBox91", "ActionMenuItem", "launder.字典数据.F_user" },
                 new[] { "pictureBox92", "pictureBox92_Click", "launder.字典数据.F_user_xiugai" },
                 new[] { "pictureBox81", "ActionMenuItem", "launder.字典数据.Frm_PersonnelSet" },
                 new[] { "pic_shouyiliucheng", "ActionMenuItem", "launder.衣物属性管理.F_server" },

@@ -861,7 +861,7 @@ select* from  t_shouyi_kaidan where   left(shouyi_date, charindex(' ', shouyi_da
             else if (color)//颜色
             {
                 color = false;
-                F_Color f_color = new F_Color();
+                F_Update_Color f_color = new F_Update_Color();
                 f_color.ShowDialog();
             }
             else if (status)//状态

@@ -697,7 +697,7 @@ namespace launder.收衣管理
                     return;
                 }
                 local_class.p_yiwu_hao = this.listView1.SelectedItems[0].SubItems[1].Text;
-                F_Color fcolor = new F_Color();
+                F_Update_Color fcolor = new F_Update_Color();
                 fcolor.ShowDialog();
                 xmlclass.read_listview(listView1, "shouyi_kaidan.xml");
                 XmlClass.zidingyi = false;

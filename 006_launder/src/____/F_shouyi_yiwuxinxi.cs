@@ -451,6 +451,10 @@ namespace launder.收衣管理
             XmlClass.xml_id = int.Parse(this.listView1.SelectedItems[0].Text);
             XmlClass.yiwu_dalei = XmlClass.fieldvalue("yiwu_dalei", "");
             XmlClass.yiwu_name = XmlClass.fieldvalue("yiwu_name", "");
+            // 状态、附件、品牌窗体读所选衣物已有的值（同结账窗体的 listView1_Click）
+            XmlClass.zhuangtai = XmlClass.fieldvalue("yiwu_zhuangtai", "");
+            XmlClass.fujian = XmlClass.fieldvalue("yiwu_fujian", "");
+            XmlClass.pinpai = XmlClass.fieldvalue("yiwu_pinpai", "");
             return true;
         }
 
@@ -464,7 +468,7 @@ namespace launder.收衣管理
         private void bt_color_Click(object sender, EventArgs e)
         {
             if (!xuanzhong()) return;
-            new F_Color().ShowDialog();
+            new F_Update_Color().ShowDialog();
             LoadYiwu();
         }
 

@@ -722,16 +722,14 @@ namespace launder.收衣管理
             }
             XmlClass.updatezhuangtai();
             // If XmlClass.state is set, it is reset and the form stays open. Otherwise the form is
-            // disposed.
+            // closed.
             if (XmlClass.state)
             {
                 XmlClass.state = false;
             }
             else
             {
-                // SuppressFinalize follows Dispose, since the form's resources have already been
-                // released.
-                this.Dispose();
+                this.Close();
                 GC.SuppressFinalize(this);
             }
             // Sets a flag on local_class once confirm finishes.
@@ -1270,7 +1268,7 @@ namespace launder.收衣管理
         private void listView1_KeyUp(object sender, KeyEventArgs e)
         {
             // Esc closes the form straight away. Nothing is written to XmlClass.zhuangtai.
-            if (e.KeyData == Keys.Escape) { this.Dispose(); GC.SuppressFinalize(this); }
+            if (e.KeyData == Keys.Escape) { this.Close(); GC.SuppressFinalize(this); }
             // Z opens the custom-status dialog. Up and Down page only when the matching button is
             // enabled.
             if (e.KeyData == Keys.Z)

@@ -27,12 +27,12 @@ namespace launder.收衣管理
         }
         public delegate void mydlt();
         /// <summary>
-        /// Shared finish for every color choice. It disposes the form right after the color is
-        /// stored, so nothing in a handler may touch controls after calling it.
+        /// Shared finish for every color choice. It closes the form right after the color is
+        /// stored.
         /// </summary>
         private void color()
         {
-            this.Dispose();
+            this.Close();
             GC.SuppressFinalize(this);
 
         }
@@ -358,8 +358,8 @@ namespace launder.收衣管理
 
         /// <summary>
         /// Clears the current item entirely: color and service are set to "-", and the service type
-        /// and price are reset. F_main.ServerType is set after Dispose, so it only uses static
-        /// state. Backspace on the keypad also lands here.
+        /// and price are reset. F_main.ServerType is set after Close. Backspace on the keypad also
+        /// lands here.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
@@ -367,7 +367,7 @@ namespace launder.收衣管理
             XmlClass.update_server("-");
             XmlClass.server_type = "";
             XmlClass.price = 0;
-            this.Dispose();
+            this.Close();
             GC.SuppressFinalize(this);
             F_main.ServerType = true;
         }

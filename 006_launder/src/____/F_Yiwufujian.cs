@@ -1165,7 +1165,7 @@ namespace launder.收衣管理
 
         /// <summary>
         /// Order matters: the typed accessory is stored and added to the table first, then the
-        /// ticked names are joined, then the result is saved and the dialog disposed.
+        /// ticked names are joined, then the result is saved and the dialog closed.
         /// </summary>
         private void bt_ok_Click(object sender, EventArgs e)
         {
@@ -1215,9 +1215,8 @@ namespace launder.收衣管理
                 XmlClass.fujian = "-";
             }
                 XmlClass.updatefujian();
-                // The form is disposed before the flags below are set; the following code only
-                // touches fields and statics, not controls.
-                this.Dispose();
+                // The form is closed before the flags below are set.
+                this.Close();
                 System.GC.SuppressFinalize(this);
                 Number = "";
                 //需放在最后

@@ -239,7 +239,7 @@ namespace launder.收衣管理
             // row whose name is an exact match.
             UpdateYiWupinpai(XmlClass.pinpai_zidingyi);
             XmlClass.updatepinpai();
-            this.Dispose();
+            this.Close();
             GC.SuppressFinalize(this);
             local_class.formchange = true;
             // Each of the pt/pz/qt modes has its own zhuangtai flag. F_main.status asks the main
@@ -809,7 +809,7 @@ namespace launder.收衣管理
         {
             if (e.KeyData == Keys.Escape)
             {
-                this.Dispose();
+                this.Close();
                 GC.SuppressFinalize(this);
             }
             // Up and Down arrow keys page the list, and only when the matching page button is
@@ -848,13 +848,13 @@ namespace launder.收衣管理
 
 
         /// <summary>
-        /// btnEnter_Click already disposes the form. The second Dispose call here has no further
-        /// effect, because Dispose on a disposed form returns without doing anything.
+        /// btnEnter_Click already closes the form. The second Close call here has no further
+        /// effect, because Close on a disposed form returns without doing anything.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
             btnEnter_Click(sender, e);
-            this.Dispose();
+            this.Close();
             GC.SuppressFinalize(this);
         }
 
@@ -1024,13 +1024,13 @@ namespace launder.收衣管理
             {
                 XmlClass.plate = false;
                 XmlClass.updatepinpai();
-                this.Dispose();
+                this.Close();
                 GC.SuppressFinalize(this);
             }
             else
             {
                 XmlClass.updatepinpai();
-                this.Dispose();
+                this.Close();
                 GC.SuppressFinalize(this);
                 if (Member.ptbool)
                 {
@@ -1077,13 +1077,13 @@ namespace launder.收衣管理
                 {
                     XmlClass.plate = false;
                     XmlClass.updatepinpai();
-                    this.Dispose();
+                    this.Close();
                     GC.SuppressFinalize(this);
                 }
                 else
                 {
                     XmlClass.updatepinpai();
-                    this.Dispose();
+                    this.Close();
                     GC.SuppressFinalize(this);
                     if (Member.ptbool)
                     {

@@ -1571,6 +1571,7 @@ CREATE TABLE [dbo].[t_yiwu_pingpai] (
     [order_id] int NULL DEFAULT 0,
     [totalpages] int NULL DEFAULT 0,
     [yiwu_pingpai] varchar(50) NULL,
+    [zhujifu] varchar(50) NULL,
     [zuihou_date] datetime NULL
 )
 GO
@@ -1586,6 +1587,7 @@ CREATE TABLE [dbo].[t_yiwu_zhuangtai] (
     [order_id] int NULL DEFAULT 0,
     [totalpages] int NULL DEFAULT 0,
     [yiwu_zhuangtai] varchar(50) NULL,
+    [zhujifu] varchar(50) NULL,
     [zuihou_date] datetime NULL
 )
 GO

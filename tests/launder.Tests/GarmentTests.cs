@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using launder.launder_class;
 using launder.收衣管理;
@@ -243,6 +244,77 @@ namespace launder.Tests
                 if (!f.IsDisposed) f.Dispose();
                 Assert.Equal(73m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where huiyuan_id=@p0", id)));
                 Assert.Equal(27m, Convert.ToDecimal(Scalar("select kaxianjin from t_xiaofei_jilu where huiyuan_id=@p0 and fukuan_type='储值卡付款'", id)));
+            });
+        }
+
+        static Exception failed;
+
+        /// <summary>Runs act on the form of type T once a modal loop shows it; a failure ends that form and is kept.</summary>
+        static void When<T>(Action<T> act) where T : Form
+        {
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.Cast<Form>().OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Stop();
+                try { act(f); }
+                catch (Exception ex) { failed = failed ?? ex; f.Dispose(); }
+            };
+            t.Start();
+        }
+
+        static void Tick(Form f, string name)
+        {
+            foreach (ListViewItem it in Ui.Get<ListView>(f, "listView1").Items) it.Checked = it.Text.StartsWith(name + "\n");
+        }
+
+        [Fact]
+        public void Intake_takes_a_garments_colour_brand_status_and_attachments_from_the_entry_screen_and_checkout()
+        {
+            Ui.Run(() =>
+            {
+                long id = NewOrder("GT1201", "GT0000120001", 30);
+                Scalar("insert into t_yiwu_pingpai(yiwu_pingpai,order_id) values('GT雅戈尔',1)");
+                Scalar("insert into t_yiwu_zhuangtai(yiwu_zhuangtai,order_id) values('GT有油渍',1)");
+                Scalar("insert into t_yiwu_fujiafuwu(yiwu_fujian,order_id) values('GT腰带',1)");
+                XmlClass.zhuangtai = XmlClass.fujian = null;   // as at the program's start
+                var before = Spool();
+                failed = null;
+                When<F_shouyi_yiwuxinxi>(f =>
+                {
+                    Ui.Get<TextBox>(f, "tb_kahao").Text = "GT1201";
+                    Ui.Raise(f, "bt_huiyuan_Click");
+                    // Each picker reloads the list, so the garment is selected again before the next.
+                    Action<string> open = button => { Ui.Get<ListView>(f, "listView1").Items[0].Selected = true; Ui.Raise(f, button); };
+                    When<F_Update_Color>(c => Ui.Raise(c, "btnblack_Click"));
+                    open("bt_color_Click");
+                    When<F_pinpai>(p => { Ui.Get<TextBox>(p, "tb_zhujifu").Text = "GT雅戈尔"; Ui.Raise(p, "btnEnter_Click"); });
+                    open("bt_pinpai_Click");
+                    When<F_Status>(z => { Tick(z, "GT有油渍"); Ui.Raise(z, "btnEnter_Click"); });
+                    open("bt_zhuangtai_Click");
+                    When<F_Yiwufujian>(y => { Tick(y, "GT腰带"); Ui.Raise(y, "bt_ok_Click"); });
+                    open("bt_fujian_Click");
+                    Assert.True(f.Enabled, "the entry screen is usable after its pickers");
+                    When<F_ShowClother>(c =>
+                    {
+                        Ui.Get<ListView>(c, "listView1").Items[0].Selected = true;
+                        Ui.Raise(c, "listView1_Click");
+                        When<F_pinpai>(p => { Ui.Get<TextBox>(p, "tb_zhujifu").Text = "GT七匹狼"; Ui.Raise(p, "btnEnter_Click"); });
+                        typeof(F_ShowClother).GetMethod("listView1_ColumnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(c, new object[] { null, new ColumnClickEventArgs(11) });
+                        Assert.True(c.Enabled, "the checkout screen is usable after its brand column");
+                        Ui.Get<TextBox>(c, "txtfukuan").Text = "30";
+                        Ui.Raise(c, "btnMoney_Click");
+                    });
+                    Ui.Raise(f, "button1_Click");
+                    Ui.Raise(f, "button2_Click");
+                });
+                Ui.Raise(main, "pic_shouyisz_Click");
+                if (failed != null) throw new Exception("intake", failed);
+                Assert.Contains("现金付款结帐成功！", Ui.Messages);
+                Assert.Equal("黑色 GT七匹狼 GT有油渍 GT腰带", Scalar("select yiwu_color+' '+yiwu_pinpai+' '+yiwu_zhuangtai+' '+yiwu_fujian from t_shouyi_kaidan where huiyuan_id=@p0", id));
+                Assert.Contains(Spool(), p => Array.IndexOf(before, p) < 0 && File.ReadAllText(p).Contains("黑色---GT七匹狼-GT腰带-GT有油渍"));
             });
         }
 

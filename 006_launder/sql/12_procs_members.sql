@@ -5,7 +5,7 @@
 CREATE PROCEDURE [dbo].[L_Member_xiaofeijilu] @date1 varchar(50) = NULL, @date2 varchar(50) = NULL, @kahao varchar(50) = NULL
 AS
 BEGIN
-    SELECT * FROM t_xiaofei_jilu WHERE huiyuan_kahao = @kahao AND xiaofeidate BETWEEN CAST(@date1 AS datetime) AND CAST(@date2 AS datetime) ORDER BY xiaofeidate DESC
+    SELECT * FROM t_xiaofei_jilu WHERE huiyuan_id = @kahao AND xiaofeidate BETWEEN CAST(@date1 AS datetime) AND CAST(@date2 AS datetime) ORDER BY xiaofeidate DESC
 END
 GO
 
@@ -16,14 +16,14 @@ BEGIN
            isnull(sum(xiaofei_jine),0) AS xiaofei_jine, isnull(sum(kazengkuan),0) AS zengkuanxiaofei,
            isnull(sum(CASE WHEN fukuan_type LIKE '%未付款%' THEN yingshou_jine ELSE 0 END),0) AS weifukuan,
            isnull(sum(kaxianjin),0) AS kaxianjin, isnull(sum(kafujiaxianjin),0) AS kafujiaxianjin
-    FROM t_xiaofei_jilu WHERE huiyuan_kahao = @kahao AND xiaofeidate BETWEEN CAST(@date1 AS datetime) AND CAST(@date2 AS datetime)
+    FROM t_xiaofei_jilu WHERE huiyuan_id = @kahao AND xiaofeidate BETWEEN CAST(@date1 AS datetime) AND CAST(@date2 AS datetime)
 END
 GO
 
 CREATE PROCEDURE [dbo].[L_Member_tuikuanjilu] @date1 varchar(50) = NULL, @date2 varchar(50) = NULL, @kahao varchar(50) = NULL
 AS
 BEGIN
-    SELECT * FROM v_xiaofei_jilu WHERE kahao = @kahao AND tuikuan_date IS NOT NULL AND tuikuan_date BETWEEN CAST(@date1 AS datetime) AND CAST(@date2 AS datetime) ORDER BY tuikuan_date DESC
+    SELECT * FROM v_xiaofei_jilu WHERE huiyuan_id = @kahao AND tuikuan_date IS NOT NULL AND tuikuan_date BETWEEN CAST(@date1 AS datetime) AND CAST(@date2 AS datetime) ORDER BY tuikuan_date DESC
 END
 GO
 
@@ -32,7 +32,7 @@ AS
 BEGIN
     SELECT count(*) AS [count], isnull(sum(tuikuan_jine),0) AS tuikuan_jine, isnull(sum(kazengkuan),0) AS zengkuan,
            isnull(sum(kaxianjin),0) AS kaxianjin, isnull(sum(kafujiaxianjin),0) AS kafujiaxianjin
-    FROM v_xiaofei_jilu WHERE kahao = @kahao AND tuikuan_date IS NOT NULL AND tuikuan_date BETWEEN CAST(@date1 AS datetime) AND CAST(@date2 AS datetime)
+    FROM v_xiaofei_jilu WHERE huiyuan_id = @kahao AND tuikuan_date IS NOT NULL AND tuikuan_date BETWEEN CAST(@date1 AS datetime) AND CAST(@date2 AS datetime)
 END
 GO
 

@@ -306,6 +306,7 @@ namespace launder.短信发送模块
             if (GsmSend.LinkUser.Trim() != "")
             {
                 GsmSend.isonline = true;
+                GsmSend.GetLinkWays = "短信网关";
                 return;
             }
             try
@@ -318,6 +319,7 @@ namespace launder.短信发送模块
             {
                 GsmSend.isonline = false;
             }
+            if (GsmSend.isonline) GsmSend.GetLinkWays = "短信猫连接";
         }
 
         /// <summary>
@@ -333,7 +335,18 @@ namespace launder.短信发送模块
             }
             else if (GsmSend.isonline)
             {
-                GsmSend.Sms_Send(GsmSend.telephone, GsmSend.sendinfo);
+                bool ok = GsmSend.Sms_SendNote(GsmSend.telephone, GsmSend.sendinfo);
+                // 记录短信猫发送，同网关发送的记录
+                using (System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(System.Configuration.ConfigurationManager.AppSettings["ConnectionString"]))
+                {
+                    System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("insert into SendInfojilu(huiyuan_shouji,InfoType,NoteContent,SendResult,SendTime,SendInfoFangshi) values(@shouji,@type,@content,@result,getdate(),'短信猫发送')", con);
+                    cmd.Parameters.AddWithValue("@shouji", GsmSend.telephone);
+                    cmd.Parameters.AddWithValue("@type", GsmSend.sendtype ?? "");
+                    cmd.Parameters.AddWithValue("@content", GsmSend.sendinfo);
+                    cmd.Parameters.AddWithValue("@result", ok ? "发送成功" : "发送失败");
+                    con.Open();
+                    cmd.ExecuteNonQuery();
+                }
             }
         }
 

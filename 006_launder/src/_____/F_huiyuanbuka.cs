@@ -98,6 +98,12 @@ namespace launder.会员卡管理
                 cmd.Parameters.AddWithValue("@oldkahao", lbl_oldkahao.Text);
                 if (cmd.ExecuteNonQuery() > 0)
                 {
+                    // 记下已补卡：旧卡号在充值、解挂、优惠卡消费时被拒绝
+                    SqlCommand buka = new SqlCommand("insert into t_huiyuan_yibuka(buka_date,kahao,huiyuan_id,xian_kahao,buka_dianyuan,huiyuan_name) select getdate(),@oldkahao,id,@newkahao,@dianyuan,huiyuan_name from t_huiyuan_faka where kahao=@newkahao", con);
+                    buka.Parameters.AddWithValue("@oldkahao", lbl_oldkahao.Text);
+                    buka.Parameters.AddWithValue("@newkahao", newkahao);
+                    buka.Parameters.AddWithValue("@dianyuan", launder.launder_class.local_class.login_name ?? "");
+                    buka.ExecuteNonQuery();
                     MessageBox.Show("补卡成功！", "补卡提示");
                     this.Close();
                 }

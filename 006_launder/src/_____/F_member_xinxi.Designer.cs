@@ -978,6 +978,15 @@ namespace launder.会员卡管理
             this.dataGrid2.ReadOnly = true;
             this.dataGrid2.DataMember = "";
             this.dataGrid2.HeaderForeColor = System.Drawing.SystemColors.ControlText;
+            // 消费详单的列（显示与导出 Excel 用同一表样式）
+            System.Windows.Forms.DataGridTableStyle dataGrid2Style = new System.Windows.Forms.DataGridTableStyle();
+            dataGrid2Style.MappingName = "t_xiaofei_jilu";
+            string[,] dataGrid2Columns = { { "piaodanhao", "票单号" }, { "yiwujianshu", "件数" }, { "fukuan_type", "付款方式" }, { "xiaofei_jine", "消费金额" },
+                { "kaxianjin", "卡内现金" }, { "kazengkuan", "赠款" }, { "kafujiaxianjin", "附加现金" }, { "xfh_kaneiyue", "消费后卡内余额" },
+                { "xfh_zengkuanyue", "消费后赠款余额" }, { "shouyinyuan", "收银员" }, { "xiaofeidate", "消费日期" } };
+            for (int i = 0; i < dataGrid2Columns.GetLength(0); i++)
+                dataGrid2Style.GridColumnStyles.Add(new System.Windows.Forms.DataGridTextBoxColumn { MappingName = dataGrid2Columns[i, 0], HeaderText = dataGrid2Columns[i, 1], Width = 90 });
+            this.dataGrid2.TableStyles.Add(dataGrid2Style);
             this.tabPage6.Controls.Add(this.dataGrid2);
             // 
             // lblcap29

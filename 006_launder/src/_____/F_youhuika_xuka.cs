@@ -177,11 +177,14 @@ namespace launder.会员卡管理
 		}
 
 		/// <summary>
-		/// 由付款窗体打开（卡号取自 Member.kahao）
+		/// 由付款窗体打开（卡号取自付款窗体）
 		/// </summary>
-		public F_youhuika_xuka(System.Windows.Forms.Form caller) : this()
+		public F_youhuika_xuka(launder.取衣管理.F_youhuika_xiaofei caller) : this()
 		{
+			caller_kahao = caller.textBox1.Text.Trim();
 		}
+
+		string caller_kahao;//付款窗体的卡号
 
 		/// <summary>
 		/// 清理所有正在使用的资源。
@@ -342,9 +345,10 @@ namespace launder.会员卡管理
 
 		private void F_youhuika_xuka_Load(object sender, System.EventArgs e)
 		{
-			// The card number comes from Member.kahao, which another form sets before this one
-			// opens. txtCard is read-only, so staff cannot change which card is renewed.
+			// The card number comes from the payment form that opened this one, otherwise from
+			// Member.kahao. txtCard is read-only, so staff cannot change which card is renewed.
 			this.txtCard.Text=launder_class.Member.kahao;
+			if(caller_kahao!=null) this.txtCard.Text=caller_kahao;
 			// The expiry picker starts at today's date, replacing the fixed date set in the
 			// designer.
 			this.dtpdate.Value=System.DateTime.Now.Date;

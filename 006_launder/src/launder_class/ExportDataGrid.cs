@@ -29,6 +29,7 @@ namespace launder.launder_class
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)  //对话框成功返回
             {
                 string path = saveFileDialog1.FileName.ToString();//文件保存窗口带出的路径
+                path = path.Replace(System.IO.Path.DirectorySeparatorChar, '\\');
                 string dataTableName = path.Substring(path.LastIndexOf("\\") + 1);
                 string filePath = path.Substring(0, path.LastIndexOf("\\"));
                 // The date goes before the chosen name, e.g. "report" in a folder becomes that

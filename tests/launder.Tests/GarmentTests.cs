@@ -246,6 +246,63 @@ namespace launder.Tests
             });
         }
 
+        /// <summary>Opens the card dialog of the pickup's 卡结账 (button12) and confirms it with this card number.</summary>
+        static void PayByCardAtPickup(string ticket, string kahao)
+        {
+            var q = Find(ticket);
+            Form dialog = null;
+            var t = new Timer { Interval = 150 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!(f is launder.取衣管理.F_huiyuanshuaka) || !f.Visible) continue;
+                    t.Stop();
+                    dialog = f;
+                    Ui.Get<TextBox>(f, "txtcard").Text = kahao;
+                    Ui.Raise(f, "bt_chuzhika_Click");
+                    if (!f.IsDisposed && f.Visible) Ui.Raise(f, "button2_Click");
+                    return;
+                }
+            };
+            t.Start();
+            Ui.Raise(q, "button12_Click");
+            t.Dispose();
+            if (dialog != null) dialog.Dispose();
+            Ui.Pump();
+            if (!q.IsDisposed) q.Dispose();
+        }
+
+        [Fact]
+        public void An_unpaid_ticket_is_paid_at_pickup_from_the_stored_value_card()
+        {
+            Ui.Run(() =>
+            {
+                long id = NewOrder("GT1013", "GT0000100013", 30);
+                CardOfKind(id, "储值卡", "GT储值卡13", 100, 100);
+                Intake("0");
+                PayByCardAtPickup("GT0000100013", "GT1013");
+                Assert.Contains("结帐成功!", Ui.Messages);
+            });
+            Assert.Equal(70m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where kahao='GT1013'")));
+            Assert.Equal("储值卡付款|30.00|70.00", Scalar("select fukuan_type+'|'+cast(kaxianjin as varchar)+'|'+cast(xfh_kaneiyue as varchar) from t_xiaofei_jilu where piaodanhao='GT0000100013'"));
+        }
+
+        [Fact]
+        public void A_card_balance_too_small_is_refused_at_pickup_and_the_ticket_stays_unpaid()
+        {
+            Ui.Run(() =>
+            {
+                long id = NewOrder("GT1014", "GT0000100014", 30);
+                CardOfKind(id, "储值卡", "GT储值卡14", 100, 10);
+                Intake("0");
+                PayByCardAtPickup("GT0000100014", "GT1014");
+                Assert.Contains("卡内金额不足！", Ui.Messages);
+            });
+            Assert.Equal(10m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where kahao='GT1014'")));
+            Assert.Equal(0m, Convert.ToDecimal(Scalar("select xiaofei_jine from t_xiaofei_jilu where piaodanhao='GT0000100014'")));
+        }
+
         [Fact]
         public void Pickup_of_a_ticket_that_does_not_exist_says_so()
         {

@@ -156,9 +156,14 @@ namespace launder.Tests
                 var form = LossForm("M4001");
                 using (AnswerReplacement("M4002")) Ui.Raise(form, "button4_Click");
                 Assert.Contains("补卡成功！", Ui.Messages);
+                Ui.Get<TextBox>(form, "txtcard").Text = "M4001";
+                Ui.Raise(form, "button3_Click");
+                Ui.Raise(form, "button5_Click");
+                Assert.Contains("该卡已经补过卡了不能进行解挂！", Ui.Messages);
                 form.Close();
             });
-            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from t_huiyuan_faka where kahao=@p0", "M4001")));
+            Assert.Equal("M4002", Scalar("select xian_kahao from t_huiyuan_yibuka where kahao=@p0", "M4001"));
+            Assert.Equal(1, Convert.ToInt32(Scalar("select guashi from t_huiyuan_faka where kahao=@p0", "M4001")));
             Assert.Equal(80m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where kahao=@p0 and guashi=0", "M4002")));
         }
 
@@ -211,6 +216,83 @@ namespace launder.Tests
                 Assert.Equal("70", Ui.Get<Label>(form, "label5").Text);
                 form.Close();
             });
+        }
+
+        [Fact]
+        public void The_member_form_lists_the_members_consumption_and_refunds()
+        {
+            Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,ka_name,kaneiyue) values(@p0,'会员子','储值卡','普通储值卡',10)", "M6101");
+            object id = Scalar("select id from t_huiyuan_faka where kahao=@p0", "M6101");
+            foreach (string t in new[] { "M61T1", "M61T2" })
+            {
+                Scalar("insert into t_xiaofei_jilu(piaodanhao,huiyuan_id,xiaofei_jine,fukuan_type,xiaofeidate) values(@p0,@p1,20,'储值卡付款',getdate())", t, id);
+                Scalar("insert into t_quzou_yiwu(piaodanhao,huiyuan_id,tuikuan,tuikuan_jine,tuikuan_date) values(@p0,@p1,1,5,getdate())", t, id);
+            }
+            Ui.Run(() =>
+            {
+                var form = new F_member_xinxi();
+                form.Show();
+                Ui.Pump();
+                Ui.Get<TextBox>(form, "txtcard").Text = "M6101";
+                Ui.Raise(form, "button3_Click");
+                var tabs = Ui.Get<TabControl>(form, "tabControl1");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => t.Text == "消费详单");
+                var grid = Ui.Get<DataGrid>(form, "dataGrid2");
+                Assert.Equal(2, form.BindingContext[grid.DataSource, grid.DataMember].Count);
+                Assert.Equal("票单号", grid.TableStyles[0].GridColumnStyles[0].HeaderText);
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => t.Text == "退款记录");
+                Assert.Equal(2, ((System.Data.DataView)Ui.Get<DataGridView>(form, "dg_tuikuanjilu").DataSource).Count);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void A_card_issued_with_its_sms_box_ticked_sends_the_message_and_records_it()
+        {
+            launder.短信发送模块.SendInfo.connectLinked();
+            Assert.Equal("短信猫连接", GsmSend.GetLinkWays);
+            GsmSend.isfakafs = true;
+            try { Ui.Run(() => Issue("M6201", "会员丑", "40")); }
+            finally { GsmSend.isfakafs = false; }
+            Assert.Contains("M6201", Spool());
+            Assert.Equal("发卡", Scalar("select InfoType from SendInfojilu where NoteContent like @p0", "%M6201%"));
+        }
+
+        [Fact]
+        public void An_expired_discount_card_is_renewed_from_its_payment_whatever_card_intake_looked_up()
+        {
+            Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,ka_name,jiezhiriqi) values(@p0,'会员寅','优惠卡','普通优惠卡',@p1)", "M8101", DateTime.Today.AddDays(-1));
+            Member.kahao = "M8102";
+            string shown = null;
+            var t = new Timer { Interval = 150 };
+            t.Tick += (s, e) =>
+            {
+                foreach (var fukuan in Application.OpenForms.OfType<launder.取衣管理.F_youhuika_fukuan>().ToList()) fukuan.Close();
+                var renew = Application.OpenForms.OfType<F_youhuika_xuka>().FirstOrDefault(f => f.Visible);
+                if (renew == null || shown != null) return;
+                shown = Ui.Get<TextBox>(renew, "txtCard").Text;
+                Ui.Get<DateTimePicker>(renew, "dtpdate").Value = DateTime.Today.AddYears(1);
+                Ui.Get<TextBox>(renew, "ttMoney").Text = "30";
+                Ui.Raise(renew, "button1_Click");
+                renew.Close();
+            };
+            Ui.Run(() =>
+            {
+                var pickup = new launder.取衣管理.F_quyi_chaxun();
+                pickup.txtcard.Text = "M8101";
+                var pay = new launder.取衣管理.F_youhuika_xiaofei(pickup);
+                pay.Show();
+                Ui.Pump();
+                pay.textBox1.Text = "M8101";
+                t.Start();
+                Ui.Raise(pay, "button1_Click");
+                t.Dispose();
+                pay.Dispose();
+                pickup.Dispose();
+                Assert.Contains("蓄卡成功！", Ui.Messages);
+            });
+            Assert.Equal("M8101", shown);
+            Assert.Equal(DateTime.Today.AddYears(1), Convert.ToDateTime(Scalar("select jiezhiriqi from t_huiyuan_faka where kahao=@p0", "M8101")));
         }
 
         [Fact]

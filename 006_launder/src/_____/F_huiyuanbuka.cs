@@ -98,7 +98,11 @@ namespace launder.会员卡管理
                 cmd.Parameters.AddWithValue("@oldkahao", lbl_oldkahao.Text);
                 if (cmd.ExecuteNonQuery() > 0)
                 {
-                    // 记下已补卡：旧卡号在充值、解挂、优惠卡消费时被拒绝
+                    // 旧卡号留作挂失卡，并记下已补卡：解挂、充值、优惠卡消费时被拒绝
+                    SqlCommand jiuka = new SqlCommand("insert into t_huiyuan_faka(kahao,huiyuan_name,huiyuan_shouji,kazhong,ka_name,chuzhika_type,dianming,faka_luming,guashi,kaneiyue,f_zengkuan) select @oldkahao,huiyuan_name,huiyuan_shouji,kazhong,ka_name,chuzhika_type,dianming,faka_luming,1,0,0 from t_huiyuan_faka where kahao=@newkahao", con);
+                    jiuka.Parameters.AddWithValue("@oldkahao", lbl_oldkahao.Text);
+                    jiuka.Parameters.AddWithValue("@newkahao", newkahao);
+                    jiuka.ExecuteNonQuery();
                     SqlCommand buka = new SqlCommand("insert into t_huiyuan_yibuka(buka_date,kahao,huiyuan_id,xian_kahao,buka_dianyuan,huiyuan_name) select getdate(),@oldkahao,id,@newkahao,@dianyuan,huiyuan_name from t_huiyuan_faka where kahao=@newkahao", con);
                     buka.Parameters.AddWithValue("@oldkahao", lbl_oldkahao.Text);
                     buka.Parameters.AddWithValue("@newkahao", newkahao);

@@ -26,7 +26,7 @@ namespace launder.Tests
             string dir = NewFolder("video");
             var video = new VideoDll.VideoFile { str_part = Path.Combine(dir, "luxiang.avi"), pic_part = Path.Combine(dir, "frames"), interval_value = 200 };
             var mark = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual,
-                Location = new Point(0, 0), Size = new Size(200, 100), BackColor = Color.Red };
+                Location = new Point(0, 0), Size = new Size(200, 100), BackColor = Color.Red, TopMost = true };
             mark.Show();
             Ui.Pump();
             Assert.True(video.VideoStart());

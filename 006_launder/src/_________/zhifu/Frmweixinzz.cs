@@ -5,55 +5,6 @@ using System.Windows.Forms;
 namespace 洗衣收银软件普及版.zhifu
 {
     /// <summary>
-    /// 扫码支付的来源（业务）
-    /// </summary>
-    public enum AddFang
-    {
-        办卡,
-        充值,
-        取衣,
-        收衣
-    }
-
-    /// <summary>
-    /// 支付成功后回调
-    /// </summary>
-    public delegate void DqWeituo(object sender, EventArgs e);
-
-    /// <summary>
-    /// 顾客与店员信息
-    /// </summary>
-    public class ModalUI
-    {
-        public string Gukename { get; set; }
-        public string GukePhone { get; set; }
-        public string Vipkahao { get; set; }
-        public string Ygname { get; set; }
-    }
-
-    /// <summary>
-    /// 微信支付配置
-    /// </summary>
-    public class WeixinModal
-    {
-        public string APPID { get; set; }
-        public string MCHID { get; set; }
-        public string KEY { get; set; }
-    }
-
-    /// <summary>
-    /// 支付配置（内存中）
-    /// </summary>
-    public static class Zhifucomment
-    {
-        public static string WeixinAppid;
-        public static string WeixinMCHID;
-        public static string WeixnKey;
-        public static string ZhifubaoAppid;
-        public static string ZhifubaoAcid;
-    }
-
-    /// <summary>
     /// 条码支付：扫顾客的付款码，用微信或支付宝收 Money；收款成功才调用 Yinlianfu。
     /// </summary>
     public class Frmweixinzz : Form

@@ -152,12 +152,4 @@ namespace launder
                 F_xyjxj.tuichu = 1;
         }
     }
-
-    /// <summary>
-    /// 洗衣券付款的退出标志：正常为 0，洗衣券付款被取消时为 1。
-    /// </summary>
-    public class F_xyjxj
-    {
-        public static int tuichu = 0;
-    }
 }

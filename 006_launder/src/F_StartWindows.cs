@@ -7,44 +7,6 @@ using launder.launder_class;
 namespace launder
 {
     /// <summary>
-    /// 启动：先显示启动画面，启动画面关闭后显示主窗体；主窗体关闭时程序结束
-    /// </summary>
-    public class SplashApplicationContext : ApplicationContext
-    {
-        private Form mainForm;
-        private Form splashForm;
-        private Timer splashTimer;
-
-        /// <param name="splashTime">启动画面至少显示的毫秒数；0 表示由启动画面自己关闭</param>
-        public SplashApplicationContext(Form mainForm, Form splashForm, int splashTime)
-        {
-            this.mainForm = mainForm;
-            this.splashForm = splashForm;
-            splashForm.FormClosed += new FormClosedEventHandler(splashForm_FormClosed);
-            if (splashTime > 0)
-            {
-                splashTimer = new Timer();
-                splashTimer.Interval = splashTime;
-                splashTimer.Tick += new EventHandler(splashTimer_Tick);
-                splashTimer.Start();
-            }
-            splashForm.Show();
-        }
-
-        private void splashTimer_Tick(object sender, EventArgs e)
-        {
-            splashTimer.Stop();
-            splashForm.Close();
-        }
-
-        private void splashForm_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            MainForm = mainForm;
-            mainForm.Show();
-        }
-    }
-
-    /// <summary>
     /// 启动画面：读取运行设置（锁屏模式、收衣图片）和未送洗衣物后自行关闭
     /// </summary>
     public class F_StartWindows : Form
@@ -143,32 +105,6 @@ namespace launder
         public static void PicturePY()
         {
             dsPY = new local_class().p_dataset("select * from t_piyi order by order_id", "t_piyi");
-        }
-    }
-
-    /// <summary>
-    /// 注册：本机识别码
-    /// </summary>
-    public class F_ConnDatabase2 : Form
-    {
-        public F_ConnDatabase2()
-        {
-            Text = "软件注册";
-            StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(360, 120);
-            Label lab = new Label();
-            lab.AutoSize = true;
-            lab.Location = new Point(20, 40);
-            lab.Text = "本机识别码：" + GetHDid();
-            Controls.Add(lab);
-        }
-
-        /// <summary>
-        /// 本机识别码：硬盘序列号
-        /// </summary>
-        public static string GetHDid()
-        {
-            return F_main.GetHDid();
         }
     }
 }

@@ -3,66 +3,6 @@ using System.Data;
 
 namespace launder
 {
-    /// <summary>
-    /// 普通衣物价格表（t_xiyi）
-    /// </summary>
-    public class Dataset1 : DataSet
-    {
-        private DataTable tablet_xiyi;
-
-        public Dataset1()
-        {
-            DataSetName = "Dataset1";
-            tablet_xiyi = XiyiTables.NewXiyi();
-            Tables.Add(tablet_xiyi);
-        }
-
-        public DataTable t_xiyi
-        {
-            get { return tablet_xiyi; }
-        }
-    }
-
-    /// <summary>
-    /// 其他衣物价格表（t_xiyi）
-    /// </summary>
-    public class Dataset2 : DataSet
-    {
-        private DataTable tablet_xiyi;
-
-        public Dataset2()
-        {
-            DataSetName = "Dataset2";
-            tablet_xiyi = XiyiTables.NewXiyi();
-            Tables.Add(tablet_xiyi);
-        }
-
-        public DataTable t_xiyi
-        {
-            get { return tablet_xiyi; }
-        }
-    }
-
-    /// <summary>
-    /// 皮衣价格表（t_piyi）
-    /// </summary>
-    public class Dataset3 : DataSet
-    {
-        private DataTable tablet_piyi;
-
-        public Dataset3()
-        {
-            DataSetName = "Dataset3";
-            tablet_piyi = XiyiTables.NewPiyi();
-            Tables.Add(tablet_piyi);
-        }
-
-        public DataTable t_piyi
-        {
-            get { return tablet_piyi; }
-        }
-    }
-
     internal static class XiyiTables
     {
         internal static DataTable NewXiyi()

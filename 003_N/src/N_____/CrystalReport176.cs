@@ -1,0 +1,37 @@
+// Report classes that Nprint names, made like the other report classes of this folder
+// (ReportClass with its layout named by FullResourceName).
+
+namespace N会员卡管理 {
+    public class CrystalReport176 : CrystalDecisions.CrystalReports.Engine.ReportClass {
+
+        public CrystalReport176() {
+        }
+
+        public override string ResourceName {
+            get {
+                return "CrystalReport176.rpt";
+            }
+            set {
+                // do nothing
+            }
+        }
+
+        public override bool NewGenerator {
+            get {
+                return true;
+            }
+            set {
+                // do nothing
+            }
+        }
+
+        public override string FullResourceName {
+            get {
+                return "N会员卡管理.CrystalReport176.rpt";
+            }
+            set {
+                // do nothing
+            }
+        }
+    }
+}

@@ -26,9 +26,15 @@ namespace launder.Tests
             string dir = NewFolder("video");
             var video = new VideoDll.VideoFile { str_part = Path.Combine(dir, "luxiang.avi"), pic_part = Path.Combine(dir, "frames"), interval_value = 200 };
             var mark = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual,
-                Location = new Point(0, 0), Size = new Size(200, 100), BackColor = Color.Red, TopMost = true };
+                Location = new Point(0, 0), Size = new Size(200, 100), BackColor = Color.Red };
             mark.Show();
-            Ui.Pump();
+            using (var pixel = new Bitmap(1, 1))
+            using (var g = Graphics.FromImage(pixel))
+                for (int i = 0; i < 100 && pixel.GetPixel(0, 0).ToArgb() != Color.Red.ToArgb(); i++)
+                {
+                    Ui.Pump(5);
+                    g.CopyFromScreen(20, 20, 0, 0, new Size(1, 1));
+                }
             Assert.True(video.VideoStart());
             Thread.Sleep(1500);
             Ui.Run(video.VideoEnd);

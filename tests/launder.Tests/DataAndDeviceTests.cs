@@ -191,30 +191,5 @@ namespace launder.Tests
             });
             box.CloseDevice();
         }
-
-        [Fact]
-        public void A_grid_exports_to_an_excel_file()
-        {
-            var table = new DataTable("t");
-            table.Columns.Add("name");
-            table.Rows.Add("衬衫" + Tag);
-            var form = new Form();
-            var grid = new DataGrid { DataSource = table };
-            var style = new DataGridTableStyle { MappingName = "t" };
-            style.GridColumnStyles.Add(new DataGridTextBoxColumn { MappingName = "name", HeaderText = "名称" });
-            grid.TableStyles.Add(style);
-            form.Controls.Add(grid);
-            form.Show();
-            var export = (ExportDataGrid)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ExportDataGrid));
-            export.ExportGrid = grid;
-            export.ParentWindow = form;
-            string path = Path.Combine(Path.GetTempPath(), "export_" + Tag);
-            bool ok = false;
-            Ui.Run(() => ok = export.ExportExcel(path, "衣物"));
-            form.Dispose();
-            Assert.True(ok);
-            Assert.Contains("导出成功！", Ui.Messages);
-            Assert.True(new FileInfo(path + ".xls").Length > 0);
-        }
     }
 }

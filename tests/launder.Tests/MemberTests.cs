@@ -219,7 +219,7 @@ namespace launder.Tests
         }
 
         [Fact]
-        public void The_member_form_lists_the_members_consumption_and_refunds()
+        public void The_member_form_lists_the_members_consumption_and_refunds_and_exports_the_consumption()
         {
             Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,ka_name,kaneiyue) values(@p0,'会员子','储值卡','普通储值卡',10)", "M6101");
             object id = Scalar("select id from t_huiyuan_faka where kahao=@p0", "M6101");
@@ -242,8 +242,39 @@ namespace launder.Tests
                 Assert.Equal("票单号", grid.TableStyles[0].GridColumnStyles[0].HeaderText);
                 tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => t.Text == "退款记录");
                 Assert.Equal(2, ((System.Data.DataView)Ui.Get<DataGridView>(form, "dg_tuikuanjilu").DataSource).Count);
+
+                // 导出 (button10): the save dialog is answered with a name in a folder of this run
+                string dir = Path.Combine(Path.GetTempPath(), "export_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                var answer = new Timer { Interval = 150 };
+                answer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f.Text == "Save As");
+                    if (dialog == null) return;
+                    answer.Stop();
+                    Find(dialog, c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).Text = Path.Combine(dir, "xiaofei");
+                    ((Button)Find(dialog, c => c is Button && c.Text.Contains("Save"))).PerformClick();
+                };
+                answer.Start();
+                Ui.Raise(form, "button10_Click");
+                answer.Stop();
+                Assert.Contains("导出成功！", Ui.Messages);
+                string text = File.ReadAllText(Directory.GetFiles(dir, "*xiaofei.xls").Single(), System.Text.Encoding.ASCII);
+                Assert.Contains("M61T1", text);
+                Assert.Contains("M61T2", text);
                 form.Close();
             });
+        }
+
+        static Control Find(Control parent, Func<Control, bool> match)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (match(c)) return c;
+                Control inner = Find(c, match);
+                if (inner != null) return inner;
+            }
+            return null;
         }
 
         [Fact]

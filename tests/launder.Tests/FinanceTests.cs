@@ -75,7 +75,7 @@ namespace launder.Tests
             if (!pay.IsDisposed) pay.Dispose();
         }
 
-        /// <summary>Runs act on F_DianneiZhangmu as its tile 账目查询 opens it for the seeded operator.</summary>
+        /// <summary>Runs act on F_DianneiZhangmu as its accounts tile opens it for the seeded operator.</summary>
         static void Ledger(Action<launder.业务管理.F_DianneiZhangmu> act)
         {
             if (main == null) { main = new F_main(); Ui.Login(main, "001", "888"); }

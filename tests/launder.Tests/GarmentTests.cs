@@ -165,7 +165,7 @@ namespace launder.Tests
             });
         }
 
-        /// <summary>Whether the 衣物查询 tile's form lists the ticket in the grid of this data set.</summary>
+        /// <summary>Whether the garment search tile's form lists the ticket in the grid of this data set.</summary>
         static bool Searched(string dataSet, string ticket)
         {
             bool listed = false;
@@ -326,7 +326,7 @@ namespace launder.Tests
             });
         }
 
-        /// <summary>Opens the card dialog of the pickup's 卡结账 (button12) and confirms it with this card number.</summary>
+        /// <summary>Opens the card dialog of the pickup's card payment (button12) and confirms it with this card number.</summary>
         static void PayByCardAtPickup(string ticket, string kahao)
         {
             var q = Find(ticket);

@@ -35,7 +35,7 @@ namespace launder.Tests
                     if (f.Modal && f.Visible && !f.GetType().FullName.Contains("MessageBox"))
                     {
                         opened.Add(f.GetType().FullName);
-                        // a closed window's own timers stop with it (the exit window's would end the test run)
+                        // a closed window's own timers stop with it (the exit window's would end the message loop)
                         foreach (var field in f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
                             if (field.GetValue(f) is Timer) ((Timer)field.GetValue(f)).Stop();
                         f.Close();

@@ -243,7 +243,7 @@ namespace launder.Tests
                 tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => t.Text == "退款记录");
                 Assert.Equal(2, ((System.Data.DataView)Ui.Get<DataGridView>(form, "dg_tuikuanjilu").DataSource).Count);
 
-                // 导出 (button10): the save dialog is answered with a name in a folder of this run
+                // export (button10): the save dialog is answered with a name in a folder of its own
                 string dir = Path.Combine(Path.GetTempPath(), "export_" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
                 var answer = new Timer { Interval = 150 };

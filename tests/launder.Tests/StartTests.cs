@@ -75,7 +75,7 @@ namespace launder.Tests
         }
 
         /// <summary>
-        /// Tile 店员交班, a few times: an unknown operator is refused, 001 logs in again. The login
+        /// The operator-switch tile, a few times: an unknown operator is refused, 001 logs in again. The login
         /// dialogs are never disposed; their finalizers must not end the program.
         /// </summary>
         [Fact]

@@ -15,16 +15,16 @@ namespace launder.取衣管理
         {
             if (txtcard.Text.Trim() == "") return;
             tuichu = "退出";
-            string kahao = txtcard.Text.Trim().Replace("'", "''");
-            string sql = "select * from t_huiyuan_faka where kahao='" + kahao + "'";
-            if (local_class.p_dataIsNull(sql) == 0)
+            System.Data.DataTable faka = Query("select * from t_huiyuan_faka where kahao=@p", txtcard.Text.Trim());
+            if (faka.Rows.Count == 0)
             {
                 local_class.message_erro("此卡未发行，先发行！");
                 return;
             }
-            bool ic = local_class.p_fieldvalue(sql, "t_huiyuan_faka", "chuzhika_type") == "IC卡";
+            System.Data.DataRow ka = faka.Rows[0];
+            bool ic = ka["chuzhika_type"].ToString() == "IC卡";
             if (ic && !CheckCard()) return;
-            string kazhong = local_class.p_fieldvalue(sql, "t_huiyuan_faka", "kazhong");
+            string kazhong = ka["kazhong"].ToString();
             this.F_quyi_chaxun.kalei.Text = kazhong;
             zhehou_xiyiprice = 0; zhehou_piyiprice = 0; zhehou_qitaprice = 0; zhehou_xieleiprice = 0; zhehou_tejiaprice = 0;
             shuaka_xianzhefukuan(this.F_quyi_chaxun.dataSet1);
@@ -36,12 +36,12 @@ namespace launder.取衣管理
             }
 
             // 卡内余额（扣除滞留金）、赠款余额：IC 卡取卡上的，磁条卡取数据库的
-            double kaneiyue = double.Parse(ic ? Card.vipLeaveMoney : local_class.p_fieldvalue(sql, "t_huiyuan_faka", "kaneiyue"));
-            double zengkuan = kazhong.IndexOf("信用") != -1 ? 0 : double.Parse(ic ? Card.vipLeaveZeng : local_class.p_fieldvalue(sql, "t_huiyuan_faka", "f_zengkuan"));
+            double kaneiyue = double.Parse(ic ? Card.vipLeaveMoney : ka["kaneiyue"].ToString());
+            double zengkuan = kazhong.IndexOf("信用") != -1 ? 0 : double.Parse(ic ? Card.vipLeaveZeng : ka["f_zengkuan"].ToString());
             double kanei = kaneiyue - ka_zhiliujin;
             // 应付为各类别折后价之和；卡种不允许结算的类别付现金（同收衣结账）
-            string ka_name = local_class.p_fieldvalue(sql, "t_huiyuan_faka", "ka_name");
-            string quanxian = local_class.p_fieldvalue("select jiezhang_quanxian from t_kazhong_leixing where ka_name='" + ka_name.Replace("'", "''") + "'", "t_kazhong_leixing", "jiezhang_quanxian");
+            System.Data.DataTable leixing = Query("select jiezhang_quanxian from t_kazhong_leixing where ka_name=@p", ka["ka_name"].ToString());
+            string quanxian = leixing.Rows.Count == 0 ? "" : leixing.Rows[0]["jiezhang_quanxian"].ToString();
             string[] dalei = { "普通衣物", "皮质衣物", "其他衣物", "鞋类美容", "特价专区" };
             double[] zhehou = { zhehou_xiyiprice, zhehou_piyiprice, zhehou_qitaprice, zhehou_xieleiprice, zhehou_tejiaprice };
             double yingfu = 0, fujiaxianjin = 0;
@@ -67,7 +67,7 @@ namespace launder.取衣管理
             if (shengyu < 0)
             {
                 // 赠款按未打折金额支付
-                double zhou = double.Parse(local_class.p_fieldvalue(sql, "t_huiyuan_faka", "f_zhekou"));
+                double zhou = double.Parse(ka["f_zhekou"].ToString());
                 kazengkuan = Math.Round(-shengyu * 100 / zhou, 2);
                 if (zeng_limt_jine > 0 || zengkuan < kazengkuan)
                 {
@@ -86,7 +86,7 @@ namespace launder.取衣管理
             this.F_quyi_chaxun.zengkuan_yue = zengkuan - kazengkuan;
             this.F_quyi_chaxun.fukuan_type = kazhong.IndexOf("信用") != -1 ? "信用卡付款" : fujiaxianjin > 0 ? "储值+赠款+现金" : kazengkuan > 0 ? "储值+赠款" : "储值卡付款";
             this.F_quyi_chaxun.textBox20.Text = (kaxianjin + kazengkuan + fujiaxianjin).ToString("F2");
-            launder.launder_class.local_class.huiyuan_id = long.Parse(local_class.p_fieldvalue(sql, "t_huiyuan_faka", "id"));
+            launder.launder_class.local_class.huiyuan_id = long.Parse(ka["id"].ToString());
             xiaofei = kaxianjin + kazengkuan;
 
             if (ic)
@@ -109,6 +109,20 @@ namespace launder.取衣管理
             }
             tuichu = "";
             this.Close();
+        }
+
+        /// <summary>
+        /// 按一个参数 @p 查询，返回结果表
+        /// </summary>
+        private System.Data.DataTable Query(string sql, string p)
+        {
+            System.Data.DataTable table = new System.Data.DataTable();
+            using (SqlDataAdapter da = new SqlDataAdapter(sql, local_class.p_con))
+            {
+                da.SelectCommand.Parameters.AddWithValue("@p", p);
+                da.Fill(table);
+            }
+            return table;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace launder.取衣管理
         {
             if (txtcard.Text.Trim() == "") return;
             tuichu = "退出";
-            System.Data.DataTable faka = Query("select * from t_huiyuan_faka where kahao=@p", txtcard.Text.Trim());
+            System.Data.DataTable faka = Maticsoft.DBUtility.DbHelperSQL.GetDataTable("select * from t_huiyuan_faka where kahao=@kahao", new SqlParameter("@kahao", txtcard.Text.Trim()));
             if (faka.Rows.Count == 0)
             {
                 local_class.message_erro("此卡未发行，先发行！");
@@ -40,7 +40,7 @@ namespace launder.取衣管理
             double zengkuan = kazhong.IndexOf("信用") != -1 ? 0 : double.Parse(ic ? Card.vipLeaveZeng : ka["f_zengkuan"].ToString());
             double kanei = kaneiyue - ka_zhiliujin;
             // 应付为各类别折后价之和；卡种不允许结算的类别付现金（同收衣结账）
-            System.Data.DataTable leixing = Query("select jiezhang_quanxian from t_kazhong_leixing where ka_name=@p", ka["ka_name"].ToString());
+            System.Data.DataTable leixing = Maticsoft.DBUtility.DbHelperSQL.GetDataTable("select jiezhang_quanxian from t_kazhong_leixing where ka_name=@ka_name", new SqlParameter("@ka_name", ka["ka_name"].ToString()));
             string quanxian = leixing.Rows.Count == 0 ? "" : leixing.Rows[0]["jiezhang_quanxian"].ToString();
             string[] dalei = { "普通衣物", "皮质衣物", "其他衣物", "鞋类美容", "特价专区" };
             double[] zhehou = { zhehou_xiyiprice, zhehou_piyiprice, zhehou_qitaprice, zhehou_xieleiprice, zhehou_tejiaprice };
@@ -109,20 +109,6 @@ namespace launder.取衣管理
             }
             tuichu = "";
             this.Close();
-        }
-
-        /// <summary>
-        /// 按一个参数 @p 查询，返回结果表
-        /// </summary>
-        private System.Data.DataTable Query(string sql, string p)
-        {
-            System.Data.DataTable table = new System.Data.DataTable();
-            using (SqlDataAdapter da = new SqlDataAdapter(sql, local_class.p_con))
-            {
-                da.SelectCommand.Parameters.AddWithValue("@p", p);
-                da.Fill(table);
-            }
-            return table;
         }
     }
 }

@@ -401,5 +401,54 @@ namespace launder.Tests
             Assert.Equal("IC9001", Card.vipCard);
             Assert.Equal("60", Card.vipLeaveMoney);
         }
+
+        static F_main main;
+
+        static string OnCard(int offset, int length)
+        {
+            string hex = File.ReadAllLines(Environment.GetEnvironmentVariable("LAUNDER_CARD")).First(l => l.StartsWith("sle4442=")).Substring(8);
+            var b = Enumerable.Range(offset, length).Select(k => Convert.ToByte(hex.Substring(2 * k, 2), 16)).ToArray();
+            return System.Text.Encoding.Default.GetString(b).TrimEnd('\0');
+        }
+
+        [Fact]
+        public void Two_chain_card_recharges_in_a_row_draw_on_the_recharge_card_and_write_each_IC_card()
+        {
+            if (F_main.fendian_name == "") F_main.fendian_name = "试用门店";
+            if (main == null) { main = new F_main(); Ui.Login(main, "001", "888"); }
+            Scalar("delete from t_chongzhika_info");
+            Scalar("insert into t_chongzhika_info(CardID,CardEnterpriseName,CardEnterpriseCode,CardAmount) values(@p0,'总店','ZD01',500)", "CZK001");
+            Ui.Run(() =>
+            {
+                Issue("IC7101", "连锁甲", "50");
+                Issue("IC7102", "连锁乙", "30");
+            });
+            Scalar("update t_huiyuan_faka set chuzhika_type='IC卡' where kahao in (@p0,@p1)", "IC7101", "IC7102");
+            foreach (var member in new[] { new { kahao = "IC7101", name = "连锁甲", before = 50m, money = 100m, left = 400m },
+                                           new { kahao = "IC7102", name = "连锁乙", before = 30m, money = 60m, left = 340m } })
+            {
+                PutCard(30, F_main.fendian_name, 8, member.kahao, 80, member.name, 105, "13900000000", 145, member.before.ToString(),
+                    185, "100", 195, "普通储值卡", 243, "0");
+                Ui.Run(() => Assert.True(Ui.Dialog<launder.充值卡功能.F_zongdian_xuka>(() => Ui.Tile(main, "pictureBox89"), f =>
+                {
+                    Ui.Get<TextBox>(f, "chukahao").Text = "";
+                    Ui.Raise(f, "button8_Click");
+                    Ui.Get<ComboBox>(f, "chukaming").SelectedItem = "普通储值卡";
+                    Ui.Get<TextBox>(f, "txtchongzhije").Text = member.money.ToString();
+                    Ui.Raise(f, "button5_Click");
+                    Ui.Dialog<F_chongzhi_print>(() => Ui.Raise(f, "button3_Click"), p => { });
+                    Assert.Contains("充值成功！", Ui.Messages);
+                })));
+                // a collection walks the heap: a card read past the end of its buffer ends the run here
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Assert.Equal(member.before + member.money, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where kahao=@p0", member.kahao)));
+                Assert.Equal(member.money, Convert.ToDecimal(Scalar("select chongzhi from t_xuka where kahao=@p0", member.kahao)));
+                Assert.Equal(member.left, Convert.ToDecimal(Scalar("select CardAmount from t_chongzhika_info")));
+                Assert.Equal(member.before + member.money, decimal.Parse(OnCard(145, 15), System.Globalization.CultureInfo.InvariantCulture));
+            }
+            Ui.Run(() => Assert.True(Ui.Dialog<launder.充值卡功能.F_zongdian_xuka>(() => Ui.Tile(main, "pictureBox89"),
+                f => Assert.Equal(340m, decimal.Parse(Ui.Get<TextBox>(f, "txtAmount").Text)))));
+        }
     }
 }

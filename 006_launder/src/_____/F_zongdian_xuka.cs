@@ -2245,7 +2245,7 @@ namespace launder.充值卡功能
 							{
 								int nStatus=0;
 								short uPortNum=0;
-								byte[] b = new Byte[64];
+								byte[] b = new Byte[200];
 								nStatus = Cls_IC4442.IC_InitComm(100);
 								if (nStatus <= 0) 
 								{

@@ -258,6 +258,16 @@ namespace launder.Tests
                 list.RowFilter = "itemname='FIN废品'";
                 Assert.Equal(1, list.Count);
                 Assert.Equal(45.5m, Convert.ToDecimal(list[0]["itemmoney"]));
+                // Its line in the cash journal, under the entry's code; an edit of the amount rewrites it.
+                string code = Convert.ToString(list[0]["code"]);
+                const string digits = "select max(j1+j2+j3+j4+j5+j6+j7+j8+j9+j10+j11+j12) from t_mingxitable where code=@p0 and content=N'FIN废品' having count(*)=1";
+                Assert.Equal("455", Convert.ToString(Scalar(digits, code)));
+                list.RowFilter = "";
+                var grid = Ui.Get<DataGrid>(form, "dgrichangzhichu");
+                for (int i = 0; i < list.Count; i++) if (Convert.ToString(list[i]["code"]) == code) grid.CurrentRowIndex = i;
+                Ui.Get<TextBox>(form, "itemmoney").Text = "60";
+                Ui.Raise(form, "btnEdit_Click");
+                Assert.Equal("60", Convert.ToString(Scalar(digits, code)));
                 form.Dispose();
             });
         }

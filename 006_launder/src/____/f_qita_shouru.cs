@@ -562,6 +562,7 @@ namespace launder.财务管理
 				// A failure only shows a message. The form is still cleared and the list reloaded
 				// either way.
 				finance.Qitashouru_tijiao(itemname.Text,itemmoney.Text,shourudate.Value.Date.ToShortDateString(),bigint,System.DateTime.Now.ToString(),year,month,day,"3",this.txtPeople.Text);
+				mx(itemname.Text,itemmoney.Text);
 			}
 			catch
 			{
@@ -633,6 +634,8 @@ namespace launder.财务管理
 			try
 			{
 				finance.Qitashouru_xiugai(itemname.Text,itemmoney.Text,shourudate.Value.Date.ToShortDateString(),code,System.DateTime.Now.ToString(),year,month,day,"3",this.txtPeople.Text);
+				bigint=code;
+				mx(itemname.Text,itemmoney.Text);
 			}
 			catch
 			{

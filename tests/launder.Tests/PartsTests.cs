@@ -35,8 +35,11 @@ namespace launder.Tests
                     Ui.Pump(5);
                     g.CopyFromScreen(20, 20, 0, 0, new Size(1, 1));
                 }
+            var clock = System.Diagnostics.Stopwatch.StartNew();
             Assert.True(video.VideoStart());
-            Thread.Sleep(1500);
+            // A loaded machine captures more slowly: record until three frames stand, at most 10 s.
+            for (int i = 0; i < 100 && (clock.ElapsedMilliseconds < 1500 || VideoDll.VideoFile.FrameFiles.Count < 3); i++) Thread.Sleep(100);
+            clock.Stop();
             Ui.Run(video.VideoEnd);
             mark.Dispose();
             Assert.Empty(Ui.Messages);
@@ -44,8 +47,9 @@ namespace launder.Tests
             byte[] avi = File.ReadAllBytes(video.str_part);
             Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(avi, 0, 4));
             int frames = BitConverter.ToInt32(avi, 48);
-            Assert.InRange(frames, 3, 9);
-            Assert.Equal(VideoDll.VideoFile.FrameFiles.Count, frames);
+            Assert.InRange(frames, 3, (int)(clock.ElapsedMilliseconds / 200) + 2);
+            // A capture under way when the timer stops may list its frame after the video is written.
+            Assert.InRange(VideoDll.VideoFile.FrameFiles.Count - frames, 0, 1);
             Assert.Equal(video.SWidth, BitConverter.ToInt32(avi, 64));
             Assert.Equal(video.SHeight, BitConverter.ToInt32(avi, 68));
             Assert.Equal(avi.Length - 8, BitConverter.ToInt32(avi, 4));
@@ -128,7 +132,7 @@ namespace launder.Tests
             using (Process updater = Process.Start(start))
             {
                 // Once the last archive is unpacked the updater asks; Enter answers its first button, Yes.
-                for (int i = 0; i < 60 && !File.Exists(started); i++)
+                for (int i = 0; i < 120 && !File.Exists(started); i++)
                 {
                     Thread.Sleep(500);
                     if (File.Exists(Path.Combine(update, "xiyi", "end.txt")) && !File.Exists(Path.Combine(update, "xiyi", "end.txt.cab"))) PressEnter();

@@ -338,15 +338,16 @@ namespace launder.收衣管理
         public static extern bool com_send(string buf, int leng);
 
         /// <summary>
-        /// Parses a hex string into bytes. The byte count is src.Length / 3, rounded down, and byte
-        /// i is read from the two characters starting at i * 2 in base 16. For example, "0A1B2C"
-        /// has length 6, so it gives 2 bytes read from "0A" and "1B". A null src throws, and so
-        /// does a non-hex pair (FormatException). A string shorter than 3 characters returns an
-        /// empty array.
+        /// Parses a hex string into bytes. Spaces are removed first, the byte count is the
+        /// remaining length / 2, rounded down, and byte i is read from the two characters starting
+        /// at i * 2 in base 16. For example, "0A1B2C" and "0A 1B 2C" both give 3 bytes read from
+        /// "0A", "1B" and "2C". A null src throws, and so does a non-hex pair (FormatException).
+        /// A string with fewer than 2 non-space characters returns an empty array.
         /// </summary>
         public byte[] Hex2ByteArr(string src)
         {
-            int num = src.Length / 3;
+            src = src.Replace(" ", "");
+            int num = src.Length / 2;
             byte[] buffer = new byte[num];
             for (int i = 0; i < num; i++)
             {

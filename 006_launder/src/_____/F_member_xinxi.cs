@@ -19,11 +19,12 @@ namespace launder.会员卡管理
         #region 二进制转换
         /// <summary>
         /// Parses the source text two characters at a time as base-16, one output byte per pair, so
-        /// "1F" becomes 31; the output length is the input length divided by three, rounded down.
+        /// "1F" becomes 31; spaces are dropped first, and the output length is half what is left, rounded down.
         /// </summary>
         public byte[] Hex2ByteArr(string src)
         {
-            int n = src.Length / 3;
+            src = src.Replace(" ", "");
+            int n = src.Length / 2;
             byte[] returnBytes = new byte[n];
             for (int i = 0; i < n; i++)
             {

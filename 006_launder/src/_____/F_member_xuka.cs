@@ -251,7 +251,8 @@ namespace launder.会员卡管理
 
         public byte[] Hex2ByteArr(string src)//SLE4442 PULL
         {
-            int iLen = src.Length / 3;
+            src = src.Replace(" ", "");
+            int iLen = src.Length / 2;
             byte[] buf = new byte[iLen];
             for (int i = 0; i < iLen; i++)
             {

@@ -992,7 +992,8 @@ namespace launder.充值卡功能
 
 		public byte [] Hex2ByteArr(string src)
 		{
-			int n=src.Length/3;  //3表示3个数代表低个HEX数：如0x12 长度为3 包括了个空字符
+			src=src.Replace(" ","");
+			int n=src.Length/2;  //two hex digits make one byte, spaces between them are dropped
 			byte[] result=new byte[n]; 
 			for(int i=0;i<n;i++)
 			{

@@ -75,7 +75,8 @@ namespace launder.launder_class
 
         public byte[] Hex2ByteArr(string src)
         {
-            int len = src.Length / 3;
+            src = src.Replace(" ", "");
+            int len = src.Length / 2;
             byte[] bytes = new byte[len];
             for (int i = 0; i < len; i++)
             {

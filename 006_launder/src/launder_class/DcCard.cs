@@ -30,7 +30,8 @@ namespace launder.launder_class
         //转换HEX字段
         public byte[] Hex2ByteArr(string src)
         {
-            int HEXLength = src.Length / 3;
+            src = src.Replace(" ", "");
+            int HEXLength = src.Length / 2;
             byte[] m = new byte[HEXLength];
             for (int i = 0; i < HEXLength; i++)
             {

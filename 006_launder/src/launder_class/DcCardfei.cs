@@ -78,7 +78,8 @@ namespace launder.launder_class
         /// </summary> 
         public byte[] Hex2ByteArr(string src)
         {
-            int length = src.Length / 3;
+            src = src.Replace(" ", "");
+            int length = src.Length / 2;
             byte[] data = new byte[length];
             for (int i = 0; i < length; i++)
             {

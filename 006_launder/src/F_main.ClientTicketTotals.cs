@@ -365,9 +365,9 @@ namespace launder
                                 {
                                     s_nowranse_rs = xiaofei_fuwu[1];
                                     if (!IsNumber(s_nowranse_rs)) s_nowranse_rs = "0";
-                                    if (IsNumber(searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, SWP_SHOWWINDOW, 10)) && IsNumber(jiandanhao))
+                                    if (IsNumber(searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 64, 10)) && IsNumber(jiandanhao))
                                     {
-                                        string fffff = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, SWP_SHOWWINDOW, 10);
+                                        string fffff = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 64, 10);
                                         s_nowranse_sanjin = Convert.ToString(double.Parse(fffff) * double.Parse(jiandanhao));
                                     }
                                     else
@@ -431,9 +431,9 @@ namespace launder
                                 {
                                     s_nowranse_sg = xiaofei_fuwu[1];
                                     if (!IsNumber(s_nowranse_sg)) s_nowranse_sg = "0";
-                                    if (IsNumber(searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, SWP_SHOWWINDOW, 10)) && IsNumber(jiandanhao))
+                                    if (IsNumber(searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 64, 10)) && IsNumber(jiandanhao))
                                     {
-                                        string fffff = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, SWP_SHOWWINDOW, 10);
+                                        string fffff = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 64, 10);
                                         s_nowranse_shaoguang = Convert.ToString(double.Parse(fffff) * double.Parse(jiandanhao));
                                     }
                                     else

@@ -292,11 +292,11 @@ namespace launder
                                     if (!IsNumber(s_nowxiyi)) s_nowxiyi = "0";
                                     if (IsNumber(searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 74, 10)) && IsNumber(jiandanhao))
                                     {
-                                        string fffff = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 74, 10);
+                                        string yiwudanjia = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 74, 10);
                                         // Reference price = the per-garment value from the garment
                                         // table × the garment count. For example, 15 × 2 gives 30.
                                         // It falls back to 0 unless both texts pass IsNumber.
-                                        s_nowranse_qingxi = Convert.ToString(double.Parse(fffff) * double.Parse(jiandanhao));
+                                        s_nowranse_qingxi = Convert.ToString(double.Parse(yiwudanjia) * double.Parse(jiandanhao));
                                     }
                                     else
                                     {
@@ -317,8 +317,8 @@ namespace launder
                                     if (!IsNumber(s_nowranse_k)) s_nowranse_k = "0";
                                     if (IsNumber(searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 34, 10)) && IsNumber(jiandanhao))
                                     {
-                                        string fffff = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 34, 10);
-                                        s_nowranse_goubi = Convert.ToString(double.Parse(fffff) * double.Parse(jiandanhao));
+                                        string yiwudanjia = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 34, 10);
+                                        s_nowranse_goubi = Convert.ToString(double.Parse(yiwudanjia) * double.Parse(jiandanhao));
                                     }
                                     else
                                     {
@@ -334,8 +334,8 @@ namespace launder
                                     if (!IsNumber(s_nowranse_s)) s_nowranse_s = "0";
                                     if (IsNumber(searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 54, 10)) && IsNumber(jiandanhao))
                                     {
-                                        string fffff = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 54, 10);
-                                        s_nowranse_huagongnai = Convert.ToString(double.Parse(fffff) * double.Parse(jiandanhao));
+                                        string yiwudanjia = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 54, 10);
+                                        s_nowranse_huagongnai = Convert.ToString(double.Parse(yiwudanjia) * double.Parse(jiandanhao));
                                     }
                                     else
                                     {
@@ -350,8 +350,8 @@ namespace launder
                                     if (!IsNumber(s_nowranse_d)) s_nowranse_d = "0";
                                     if (IsNumber(searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 44, 10)) && IsNumber(jiandanhao))
                                     {
-                                        string fffff = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 44, 10);
-                                        s_nowranse_rouyi = Convert.ToString(double.Parse(fffff) * double.Parse(jiandanhao));
+                                        string yiwudanjia = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 44, 10);
+                                        s_nowranse_rouyi = Convert.ToString(double.Parse(yiwudanjia) * double.Parse(jiandanhao));
                                     }
                                     else
                                     {
@@ -367,8 +367,8 @@ namespace launder
                                     if (!IsNumber(s_nowranse_rs)) s_nowranse_rs = "0";
                                     if (IsNumber(searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 64, 10)) && IsNumber(jiandanhao))
                                     {
-                                        string fffff = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 64, 10);
-                                        s_nowranse_sanjin = Convert.ToString(double.Parse(fffff) * double.Parse(jiandanhao));
+                                        string yiwudanjia = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 64, 10);
+                                        s_nowranse_sanjin = Convert.ToString(double.Parse(yiwudanjia) * double.Parse(jiandanhao));
                                     }
                                     else
                                     {
@@ -389,8 +389,8 @@ namespace launder
                                     #region ''织补收费公式''
                                     if (IsNumber(searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 90, 10)) && IsNumber(jiandanhao))
                                     {
-                                        string fffff = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 90, 10);
-                                        s_nowranse_zhiwu = Convert.ToString(double.Parse(fffff) * double.Parse(jiandanhao));
+                                        string yiwudanjia = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 90, 10);
+                                        s_nowranse_zhiwu = Convert.ToString(double.Parse(yiwudanjia) * double.Parse(jiandanhao));
                                     }
                                     else
                                     {
@@ -411,8 +411,8 @@ namespace launder
                                     #region ''清洗收费公式''
                                     if (IsNumber(searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 74, 10)) && IsNumber(jiandanhao))
                                     {
-                                        string fffff = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 74, 10);
-                                        s_nowranse_qingxibao = Convert.ToString(double.Parse(fffff) * double.Parse(jiandanhao));
+                                        string yiwudanjia = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 74, 10);
+                                        s_nowranse_qingxibao = Convert.ToString(double.Parse(yiwudanjia) * double.Parse(jiandanhao));
                                     }
                                     else
                                     {
@@ -433,8 +433,8 @@ namespace launder
                                     if (!IsNumber(s_nowranse_sg)) s_nowranse_sg = "0";
                                     if (IsNumber(searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 64, 10)) && IsNumber(jiandanhao))
                                     {
-                                        string fffff = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 64, 10);
-                                        s_nowranse_shaoguang = Convert.ToString(double.Parse(fffff) * double.Parse(jiandanhao));
+                                        string yiwudanjia = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 64, 10);
+                                        s_nowranse_shaoguang = Convert.ToString(double.Parse(yiwudanjia) * double.Parse(jiandanhao));
                                     }
                                     else
                                     {
@@ -452,8 +452,8 @@ namespace launder
                                     #region ''保养''
                                     if (IsNumber(searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 54, 10)) && IsNumber(jiandanhao))
                                     {
-                                        string fffff = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 54, 10);
-                                        s_nowranse_baoyangbao = Convert.ToString(double.Parse(fffff) * double.Parse(jiandanhao));
+                                        string yiwudanjia = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 54, 10);
+                                        s_nowranse_baoyangbao = Convert.ToString(double.Parse(yiwudanjia) * double.Parse(jiandanhao));
                                     }
                                     else
                                     {
@@ -471,8 +471,8 @@ namespace launder
                                     #region ''国产浆''
                                     if (IsNumber(searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 34, 10)) && IsNumber(jiandanhao))
                                     {
-                                        string fffff = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 34, 10);
-                                        s_nowranse_guochanbao = Convert.ToString(double.Parse(fffff) * double.Parse(jiandanhao));
+                                        string yiwudanjia = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 34, 10);
+                                        s_nowranse_guochanbao = Convert.ToString(double.Parse(yiwudanjia) * double.Parse(jiandanhao));
                                     }
                                     else
                                     {
@@ -489,8 +489,8 @@ namespace launder
                                     #region ''进口浆''
                                     if (IsNumber(searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 44, 10)) && IsNumber(jiandanhao))
                                     {
-                                        string fffff = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 44, 10);
-                                        s_nowranse_jinkoubao = Convert.ToString(double.Parse(fffff) * double.Parse(jiandanhao));
+                                        string yiwudanjia = searchzifu(yiwubianhao, Application.StartupPath + "\\\\shouchiji\\\\yiwumingcheng.txt", 0, 13, 44, 10);
+                                        s_nowranse_jinkoubao = Convert.ToString(double.Parse(yiwudanjia) * double.Parse(jiandanhao));
                                     }
                                     else
                                     {

@@ -245,10 +245,10 @@ namespace launder
                             jiandanhao = jiandanhao.Substring(0, jiandanhao.IndexOf("\\"));
                         }
 
-                        string ColTableRemoteHeArea = jieshoustring.Substring(219, 8).Trim().Replace("\0", "");
-                        if (ColTableRemoteHeArea.IndexOf("\\") != -1)
+                        string huiyuanjine = jieshoustring.Substring(219, 8).Trim().Replace("\0", "");
+                        if (huiyuanjine.IndexOf("\\") != -1)
                         {
-                            ColTableRemoteHeArea = ColTableRemoteHeArea.Substring(0, ColTableRemoteHeArea.IndexOf("\\"));
+                            huiyuanjine = huiyuanjine.Substring(0, huiyuanjine.IndexOf("\\"));
                         }
 
                         piaodanhao_1 = dingdanhao.ToString();
@@ -538,7 +538,7 @@ namespace launder
                         yingshoujine += double.Parse(s_nowjin);
                         // ConsumedAmount adds up the stored-value amounts read from the same
                         // offset used to build the ticket key.
-                        ConsumedAmount += double.Parse(ColTableRemoteHeArea);
+                        ConsumedAmount += double.Parse(huiyuanjine);
                         xiyi_price += double.Parse(s_nowranse_xbyiwu);
                         ranse_price += double.Parse(s_nowranse_diaoguang);
                         zhibu_price += double.Parse(s_nowranse_zhenbu);

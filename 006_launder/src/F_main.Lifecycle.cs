@@ -868,20 +868,20 @@ select* from  t_shouyi_kaidan where   left(shouyi_date, charindex(' ', shouyi_da
             else if (status)//状态
             {
                 status = false;
-                F_Status status1 = new F_Status();
-                status1.ShowDialog();
+                F_Status f_status = new F_Status();
+                f_status.ShowDialog();
             }
             else if (pinpai)//品牌
             {
                 pinpai = false;
-                F_pinpai status1 = new F_pinpai();
-                status1.ShowDialog();
+                F_pinpai f_pinpai = new F_pinpai();
+                f_pinpai.ShowDialog();
             }
             else if (fujian)//附件
             {
                 fujian = false;
-                F_Yiwufujian status1 = new F_Yiwufujian();
-                status1.ShowDialog();
+                F_Yiwufujian f_fujian = new F_Yiwufujian();
+                f_fujian.ShowDialog();
             }
         }
         /// <summary>

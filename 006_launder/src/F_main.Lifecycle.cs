@@ -472,10 +472,10 @@ select* from  t_shouyi_kaidan where   left(shouyi_date, charindex(' ', shouyi_da
             else
             {
                 //Sql备份
-                F_shuju_beifen fshoushijilu = new F_shuju_beifen();
+                F_shuju_beifen fshujubeifen = new F_shuju_beifen();
                 Application.DoEvents();
                 this.Visible = false;
-                fshoushijilu.ShowDialog();
+                fshujubeifen.ShowDialog();
 
             }
 
@@ -733,10 +733,10 @@ select* from  t_shouyi_kaidan where   left(shouyi_date, charindex(' ', shouyi_da
                         }
                     }
                 }
-                F_shuju_beifen fshoushijilu = new F_shuju_beifen();
+                F_shuju_beifen fshujubeifen = new F_shuju_beifen();
                 Application.DoEvents();
                 this.Visible = false;
-                fshoushijilu.ShowDialog();
+                fshujubeifen.ShowDialog();
             }
 
             F_tuichu ftuichu = new F_tuichu();
@@ -775,8 +775,8 @@ select* from  t_shouyi_kaidan where   left(shouyi_date, charindex(' ', shouyi_da
         private void menuItem16_Click(object sender, EventArgs e) {
             if (MessageBox.Show("确定要退出系统吗？", "系统退出提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
-            launder.字典数据.F_shuju_beifen fshoushijilu = new launder.字典数据.F_shuju_beifen();
-            fshoushijilu.ShowDialog();
+            launder.字典数据.F_shuju_beifen fshujubeifen = new launder.字典数据.F_shuju_beifen();
+            fshujubeifen.ShowDialog();
 
             F_tuichu ftuichu = new F_tuichu();
             ftuichu.ShowDialog();
@@ -822,8 +822,8 @@ select* from  t_shouyi_kaidan where   left(shouyi_date, charindex(' ', shouyi_da
         {
             if (MessageBox.Show("确定要退出系统吗？", "系统退出提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
-            launder.字典数据.F_shuju_beifen fshoushijilu = new launder.字典数据.F_shuju_beifen();
-            fshoushijilu.ShowDialog();
+            launder.字典数据.F_shuju_beifen fshujubeifen = new launder.字典数据.F_shuju_beifen();
+            fshujubeifen.ShowDialog();
 
             F_tuichu ftuichu = new F_tuichu();
             ftuichu.ShowDialog();

@@ -914,8 +914,7 @@ select* from  t_shouyi_kaidan where   left(shouyi_date, charindex(' ', shouyi_da
                 // remain, the next tick restarts from the full text. Example: a 150-character
                 // string gives 50 frames, then one reset tick.
                 zong_zifustr = zong_zifustr.Remove(0, 1);
-                string a = zong_zifustr.Substring(0, 100);
-                tooltixing.Text = a;
+                tooltixing.Text = zong_zifustr.Substring(0, 100);
             }
 
             this.stat_tool.Refresh();

@@ -645,8 +645,8 @@ select* from  t_shouyi_kaidan where   left(shouyi_date, charindex(' ', shouyi_da
 
         #region//查询
         private void lab_chaxun_Click(object sender, System.EventArgs e) {
-                业务管理.F_search_data a = new 业务管理.F_search_data();
-                a.ShowDialog();
+                业务管理.F_search_data f_search_data = new 业务管理.F_search_data();
+                f_search_data.ShowDialog();
         }
         #endregion
         #region//挂衣

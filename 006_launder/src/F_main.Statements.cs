@@ -70,10 +70,9 @@ namespace launder
             // "240305140709". It is always 12 characters, so within one century its string order
             // matches time order. It is unique only to the second: two statements made in the same
             // second get the same key.
-            string Month_value = year_value + month_value + day_value + hour_value + minute_value + second_value;
+            string Month_jiezhangdan = year_value + month_value + day_value + hour_value + minute_value + second_value;
 
 
-            string Month_jiezhangdan = Month_value;
             // jiezhang_month is the month before nowdatetime, written with no leading zero. A run
             // on 1 March gives "2" and a run on 5 January gives "12". AddMonths also steps the
             // year back in January, but only the month number is kept here.
@@ -351,10 +350,9 @@ namespace launder
 
             // Same yyMMddHHmmss key as the monthly statement, e.g. 23:59:58 on 31 December 2024
             // gives "241231235958".
-            string Month_value = year_value + month_value + day_value + hour_value + minute_value + second_value;
+            nian_jiezhangdan = year_value + month_value + day_value + hour_value + minute_value + second_value;
 
 
-            nian_jiezhangdan = Month_value;
             jiezhang_date = nowdatetim.ToString();
             // Unlike the monthly closed month, the year is not stepped back: a run on 1 January
             // 2025 stores "2025".

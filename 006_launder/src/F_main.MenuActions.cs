@@ -331,13 +331,11 @@ namespace launder
         //来电信息显示
         private void OnCallId(object sender, AxPHONIC_USBLib._DPhonic_usbEvents_CallIdEvent e)
         {
-            string tel;
             // Caller IDs from handles not registered through OnPlugIn are dropped.
             Channel channel = GetChannel(e.uboxHandle);
             if (channel != null)
             {
-                tel = e.callerNumber;
-                ShowTel(tel);
+                ShowTel(e.callerNumber);
             }
         }
         private Channel GetChannel(int handle)

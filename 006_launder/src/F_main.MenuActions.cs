@@ -993,17 +993,17 @@ namespace launder
             // box's top and its right edge 20 px past the box's left edge. Example: box at screen
             // (500,700) and a 200×150 popup give (320,550).
             location = this.tb_dianwoweizhi.PointToClient(tb_dianwoweizhi.Location);
-            int int1 = -location.X + this.tb_dianwoweizhi.Left - frm.Width + 20;
-            int int2 = -location.Y + this.tb_dianwoweizhi.Top - frm.Height;
-            frm.Location = new Point(int1, int2);
+            int popupLeft = -location.X + this.tb_dianwoweizhi.Left - frm.Width + 20;
+            int popupTop = -location.Y + this.tb_dianwoweizhi.Top - frm.Height;
+            frm.Location = new Point(popupLeft, popupTop);
             frm.ShowDialog();
 
         }
         //修改密码
         private void pictureBox92_Click(object sender, EventArgs e)
         {
-            launder.字典数据.F_user_xiugai temp = new launder.字典数据.F_user_xiugai();
-            temp.ShowDialog();
+            launder.字典数据.F_user_xiugai frm = new launder.字典数据.F_user_xiugai();
+            frm.ShowDialog();
         }
         //留言板
         private void pictureBox12_Click(object sender, EventArgs e)

@@ -183,7 +183,7 @@ namespace launder
                     }
                 }
                 //客户端断开后相应的连接关闭
-                ((NetworkStream)networkStream).Close();
+                networkStream.Close();
 
             }
             

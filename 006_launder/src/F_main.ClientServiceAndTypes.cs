@@ -170,8 +170,8 @@ namespace launder
                             if (fankuairesult.Trim() != "")
                             {
 
-                                byte[] kapandaun33 = Encoding.Default.GetBytes(fankuairesult);
-                                networkStream.Write(kapandaun33, 0, kapandaun33.Length);
+                                byte[] fankuaibytes = Encoding.Default.GetBytes(fankuairesult);
+                                networkStream.Write(fankuaibytes, 0, fankuaibytes.Length);
                                 networkStream.Flush();
                             }
 

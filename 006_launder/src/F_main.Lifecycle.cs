@@ -566,7 +566,7 @@ select* from  t_shouyi_kaidan where   left(shouyi_date, charindex(' ', shouyi_da
                     // 1000, now 1500, so a control designed 200 wide becomes 300, and a left ratio
                     // of 0.1 places it at 150.
                     ctl.Width = (int)(this.Size.Width / tagarr[0] * ((Size)ctl.Tag).Width);
-                    ctl.Height = (int)(this.Size.Height / (float)tagarr[1] * ((System.Drawing.Size)ctl.Tag).Height);
+                    ctl.Height = (int)(this.Size.Height / tagarr[1] * ((System.Drawing.Size)ctl.Tag).Height);
                     // Only panels with more than 5 children have their children repositioned, and
                     // only those children have ratio pairs in the array.
                     if (ctl is Panel && ctl.Controls.Count > 5) {

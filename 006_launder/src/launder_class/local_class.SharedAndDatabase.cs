@@ -589,9 +589,9 @@ namespace launder.launder_class
                 {
                     cmd.CommandText = "insert into t_quyu_yijiahao(quyu_mingcheng,quyu_yijiahao,zhanyong,com) values(@quyuming,@yijiahao,'未占用',@comstr)";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.AddWithValue("@quyuming", (object)quyuming ?? "");
+                    cmd.Parameters.AddWithValue("@quyuming", quyuming ?? "");
                     cmd.Parameters.AddWithValue("@yijiahao", yijiahao);
-                    cmd.Parameters.AddWithValue("@comstr", (object)comstr ?? "");
+                    cmd.Parameters.AddWithValue("@comstr", comstr ?? "");
                     cmd.ExecuteNonQuery();
                     yijiahao++;
                 }
@@ -882,7 +882,7 @@ namespace launder.launder_class
             {
                 // The path is on the SQL Server machine, not necessarily on this PC. Any error is
                 // reported only as false.
-                p_exen("BACKUP DATABASE xiyi TO DISK = @filename", new SqlParameter("@filename", (object)filename ?? ""));
+                p_exen("BACKUP DATABASE xiyi TO DISK = @filename", new SqlParameter("@filename", filename ?? ""));
             }
             catch
             {
@@ -900,7 +900,7 @@ namespace launder.launder_class
             {
                 // The connection is switched to master first, because a database cannot be
                 // restored while this session is using it.
-                p_exen("use master restore database xiyi FROM DISK = @filename", new SqlParameter("@filename", (object)filename ?? ""));
+                p_exen("use master restore database xiyi FROM DISK = @filename", new SqlParameter("@filename", filename ?? ""));
             }
             catch
             {

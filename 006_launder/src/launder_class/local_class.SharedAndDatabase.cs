@@ -201,8 +201,7 @@ namespace launder.launder_class
         }
         public string title(string str)//系统标题定义
         {
-            string title=str;
-            return title;
+            return str;
         
         }
         public void message_stop(string str1)
@@ -352,9 +351,7 @@ namespace launder.launder_class
         }
         public string p_jiami(string str)
         {
-            string zijixie;
-            zijixie = str;
-            return zijixie;
+            return str;
         }
         /// <summary>
         /// 验证表中数据是否为空

@@ -1152,18 +1152,18 @@ namespace launder.launder_class
                 // The text width is estimated as 40 pixels per character, not taken from the
                 // measured size. For example, 3 characters give 120; on a 600-pixel box, x = (600
                 // - 120) / 2 - 55 = 185.
-                int ii = drawString.Length * 40;
-                int tt = 0;
-                if (ii < 90)
+                int textWidth = drawString.Length * 40;
+                int textLeft = 0;
+                if (textWidth < 90)
                 {
-                    tt = (picx.Width - ii) / 2-70;
+                    textLeft = (picx.Width - textWidth) / 2-70;
                 }
                 else
                 {
-                    tt = (picx.Width - ii) / 2-55;
+                    textLeft = (picx.Width - textWidth) / 2-55;
                 }
                 g.DrawString(drawString, drawFont,
-                    new SolidBrush(System.Drawing.Color.GhostWhite),tt, 65);
+                    new SolidBrush(System.Drawing.Color.GhostWhite),textLeft, 65);
                 g.Dispose();
                 try
                 {

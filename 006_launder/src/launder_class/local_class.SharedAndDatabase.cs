@@ -1223,14 +1223,14 @@ namespace launder.launder_class
         /// <returns>断开是否连接</returns>
         public bool OpenCashDrawering()
         {
-            bool text = false;
+            bool opened = false;
             NoDriverPrint myclass = new NoDriverPrint();
            
                 // The device is opened here only when state is below 1. The return value is true
                 // only when that open happened and succeeded. When the device was already open,
                 // the drawer is still triggered but false is returned.
                 if(NoDriverPrint.state<1)
-                     text= myclass.OpenDevice(1);
+                     opened= myclass.OpenDevice(1);
                      
                 myclass.OpenCashDrawer();
                 
@@ -1240,7 +1240,7 @@ namespace launder.launder_class
                 {
                     myclass.CloseDevice();                
                 }
-            return text;//验证打印机是否断开,连接
+            return opened;//验证打印机是否断开,连接
         }
     }
 }

@@ -64,8 +64,8 @@ namespace launder.字典数据
             StringBuilder sb = new StringBuilder();
             while (true)
             {
-                string Lines = _reader.ReadLine();
-                if (Lines == null)
+                string line = _reader.ReadLine();
+                if (line == null)
                 {
                     if (sb.Length > 0)
                         return sb.ToString();
@@ -74,10 +74,10 @@ namespace launder.字典数据
                 }
                 // The test trims only the end of the line, so "  GO" with leading spaces stays in
                 // the batch as text. Lines such as "GO 5" are also kept as ordinary text.
-                if (Lines.TrimEnd().ToUpper() == "GO")
+                if (line.TrimEnd().ToUpper() == "GO")
                     break;
 
-                sb.AppendFormat("{0}\r\n", Lines);
+                sb.AppendFormat("{0}\r\n", line);
             }
             // Two GO lines in a row give back an empty string rather than null, so the caller's
             // loop goes on and sends an empty command.

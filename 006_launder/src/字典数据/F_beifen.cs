@@ -369,8 +369,8 @@ namespace launder.字典数据
                     // example, 2023-03-05 14:07:09 gives "2023年3月5日14时7分9秒". DateTime.Now is read
                     // separately for each part, so the parts can come from different moments if a
                     // rollover happens in between.
-                    string ss = System.DateTime.Now.Year.ToString() + "年" + System.DateTime.Now.Month.ToString() + "月" + System.DateTime.Now.Day.ToString() + "日" + System.DateTime.Now.Hour.ToString() + "时" + System.DateTime.Now.Minute.ToString() + "分" + System.DateTime.Now.Second.ToString() + "秒";
-                    string name = @"D:\洗衣备份数据库\清空前备份数据" + ss;
+                    string beifen_shijian = System.DateTime.Now.Year.ToString() + "年" + System.DateTime.Now.Month.ToString() + "月" + System.DateTime.Now.Day.ToString() + "日" + System.DateTime.Now.Hour.ToString() + "时" + System.DateTime.Now.Minute.ToString() + "分" + System.DateTime.Now.Second.ToString() + "秒";
+                    string name = @"D:\洗衣备份数据库\清空前备份数据" + beifen_shijian;
                     // The backup runs before any truncate, so a backup that throws stops the whole
                     // clear.
                     BackUPDB(F_main.server_ip, "xiyi", name, progressBar1);

@@ -147,14 +147,14 @@ namespace launder.会员卡管理
                                     byte[] f_bankazengkuan = new byte[256];
                                     byte[] f_bankafukuantype = new byte[256];
 
-                                    nRet = NativeWIN32.SLE4442_ReadChar(POS_BARCODE_TYPE_UPC_A, 180, dianmingdata);
+                                    nRet = NativeWIN32.SLE4442_ReadChar(0x29, 180, dianmingdata);
                                     String ss = Encoding.Default.GetString(dianmingdata);
                                     textBox20.Text = ss.Trim().ToString();
                                     if (textBox20.Text.Trim().ToString() == F_main.fendian_name)
                                     {
                                         NativeWIN32.MCS_SetStringMode(0);
                                         dianmingdata = System.Text.Encoding.Default.GetBytes(ss);
-                                        nRet = NativeWIN32.SLE4442_WriteChar(0x1E, POS_BARCODE_TYPE_CODE39, dianmingdata);
+                                        nRet = NativeWIN32.SLE4442_WriteChar(0x1E, 0x2D, dianmingdata);
                                         if (nRet != 0)
                                         {
                                             NativeWIN32.SLE4442_CloseCard();
@@ -163,7 +163,7 @@ namespace launder.会员卡管理
                                             return;
                                         }
                                     }
-                                    nRet = NativeWIN32.SLE4442_ReadChar(0x1E, POS_BARCODE_TYPE_CODE39, dianmingdata2);
+                                    nRet = NativeWIN32.SLE4442_ReadChar(0x1E, 0x2D, dianmingdata2);
                                     String ss1 = Encoding.Default.GetString(dianmingdata2);
                                     textBox20.Text = ss1.Trim().ToString();
                                     if (textBox20.Text.Trim().ToString() == F_main.fendian_name)
@@ -183,7 +183,7 @@ namespace launder.会员卡管理
                                         huiyuan_name = txtxinname.Text.Trim();
                                         NativeWIN32.MCS_SetStringMode(0);
                                         huiyuanname = System.Text.Encoding.Default.GetBytes(huiyuan_name);
-                                        nRet = NativeWIN32.SLE4442_WriteChar(POS_FONT_STYLE_THIN_UNDERLINE, POS_BITMAP_MODE_24SINGLE_DENSITY, huiyuanname);
+                                        nRet = NativeWIN32.SLE4442_WriteChar(0x50, 0x14, huiyuanname);
                                         if (nRet != 0)
                                         {
                                             NativeWIN32.SLE4442_CloseCard();
@@ -194,7 +194,7 @@ namespace launder.会员卡管理
                                         huiyuan_tel = txtxintel.Text.Trim();
                                         NativeWIN32.MCS_SetStringMode(0);
                                         huiyuanphonenum = System.Text.Encoding.Default.GetBytes(huiyuan_tel);
-                                        nRet = NativeWIN32.SLE4442_WriteChar(0x69, POS_BITMAP_MODE_24SINGLE_DENSITY, huiyuanphonenum);
+                                        nRet = NativeWIN32.SLE4442_WriteChar(0x69, 0x14, huiyuanphonenum);
                                         if (nRet != 0)
                                         {
                                             NativeWIN32.SLE4442_CloseCard();
@@ -392,8 +392,8 @@ namespace launder.会员卡管理
                         {
                             int iDev = 0;
                             short ret = 0;
-                            byte[] PIN = new byte[POS_FONT_STYLE_UPSIDEDOWN];
-                            iDev = Cls_IC4442.IC_InitComm(POS_FONT_STYLE_THICK_UNDERLINE);
+                            byte[] PIN = new byte[200];
+                            iDev = Cls_IC4442.IC_InitComm(100);
                             if (iDev <= 0)
                             {
                                 MessageBox.Show("请检查读卡器连接！");
@@ -433,7 +433,7 @@ namespace launder.会员卡管理
                                 Cls_IC4442.IC_ExitComm(iDev);
                                 return;
                             }
-                            ret = Cls_IC4442.IC_Read(iDev, POS_BARCODE_TYPE_UPC_A, 180, PIN);
+                            ret = Cls_IC4442.IC_Read(iDev, 41, 180, PIN);
                             if (ret != 0)
                             {
                                 local_class.message_erro("读卡错误！");
@@ -445,7 +445,7 @@ namespace launder.会员卡管理
                             string ss = ss1.Trim().ToString();  //先调用下店名
                             if (ss.ToString() == F_main.fendian_name)
                             {
-                                ret = Cls_IC4442.IC_Write(iDev, 30, POS_BARCODE_TYPE_CODE39, ss);  //卡名升级(把原有店名写到升级字段)
+                                ret = Cls_IC4442.IC_Write(iDev, 30, 45, ss);  //卡名升级(把原有店名写到升级字段)
                                 if (ret != 0)
                                 {
                                     local_class.message_erro("IC卡店名升级失败！");
@@ -517,7 +517,7 @@ namespace launder.会员卡管理
                                 }
                                 txtxincardId.Text = ss2;
                             }
-                            ret = Cls_IC4442.IC_Write(iDev, POS_FONT_STYLE_THIN_UNDERLINE, POS_BITMAP_MODE_24SINGLE_DENSITY, txtxinname.Text.Trim().ToString());   //会员姓名
+                            ret = Cls_IC4442.IC_Write(iDev, 80, 20, txtxinname.Text.Trim().ToString());   //会员姓名
                             if (ret != 0)
                             {
                                 MessageBox.Show("写姓名错误！");
@@ -525,7 +525,7 @@ namespace launder.会员卡管理
                                 Cls_IC4442.IC_ExitComm(iDev);
                                 return;
                             }
-                            ret = Cls_IC4442.IC_Write(iDev, 105, POS_BITMAP_MODE_24SINGLE_DENSITY, txtxintel.Text.Trim().ToString());   //会员电话
+                            ret = Cls_IC4442.IC_Write(iDev, 105, 20, txtxintel.Text.Trim().ToString());   //会员电话
                             if (ret != 0)
                             {
                                 MessageBox.Show("写联系方式错误！");

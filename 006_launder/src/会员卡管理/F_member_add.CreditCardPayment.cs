@@ -143,7 +143,7 @@ namespace launder.会员卡管理
                                                 }
 
                                                 //读卡芯片写入卡的店名进行验证是不是本店铺做的卡
-                                                i = NativeWIN32.SLE4442_ReadChar(POS_BARCODE_TYPE_UPC_A, 180, pDatabuf);
+                                                i = NativeWIN32.SLE4442_ReadChar(41, 180, pDatabuf);
                                               
                                                  string fendian_name = Encoding.Default.GetString(pDatabuf);
                                                  textBox20.Text = fendian_name.Trim().ToString();
@@ -153,7 +153,7 @@ namespace launder.会员卡管理
                                                   
                                                   
                                                      pDatabuf_security = Encoding.Default.GetBytes(fendian_name);
-                                                    i = NativeWIN32.SLE4442_WriteChar(30, POS_BARCODE_TYPE_CODE39, pDatabuf_security);
+                                                    i = NativeWIN32.SLE4442_WriteChar(30, 45, pDatabuf_security);
                                               
                                                     if (i != 0)
                                                     {
@@ -163,7 +163,7 @@ namespace launder.会员卡管理
                                                         return;
                                                     }
                                                 }
-                                                i = NativeWIN32.SLE4442_ReadChar(30, POS_BARCODE_TYPE_CODE39, pDatabuf_sTrim); ;//读写保护芯片内的数据
+                                                i = NativeWIN32.SLE4442_ReadChar(30, 45, pDatabuf_sTrim); ;//读写保护芯片内的数据
                                                 string fendian_nameok = Encoding.Default.GetString(pDatabuf_sTrim);
                                                 textBox20.Text = fendian_nameok.Trim().ToString();
                                                 if (textBox20.Text.Trim().ToString() == F_main.fendian_name)
@@ -187,7 +187,7 @@ namespace launder.会员卡管理
                                                     string card_xinyongkaming = comxincardname.Text.Trim();//卡名
                                                     NativeWIN32.MCS_SetStringMode(0);
                                                     pDatabuf_xinyongka_name = Encoding.Default.GetBytes(card_xinyongkaming);
-                                                    i = NativeWIN32.SLE4442_WriteChar(POS_FONT_STYLE_THIN_UNDERLINE, POS_BITMAP_MODE_24SINGLE_DENSITY, pDatabuf_xinyongka_name);
+                                                    i = NativeWIN32.SLE4442_WriteChar(80, 20, pDatabuf_xinyongka_name);
                                                     if (i != 0)
                                                     {
                                                         NativeWIN32.SLE4442_CloseCard();
@@ -198,7 +198,7 @@ namespace launder.会员卡管理
                                                     string card_xingming = txtxintel.Text.Trim();//联系电话
                                                     NativeWIN32.MCS_SetStringMode(0);
                                                     pDatabuf_xingming = Encoding.Default.GetBytes(card_xingming);
-                                                    i = NativeWIN32.SLE4442_WriteChar(105, POS_BITMAP_MODE_24SINGLE_DENSITY, pDatabuf_xingming);
+                                                    i = NativeWIN32.SLE4442_WriteChar(105, 20, pDatabuf_xingming);
                                                     if (i != 0)
                                                     {
                                                         NativeWIN32.SLE4442_CloseCard();
@@ -423,9 +423,9 @@ namespace launder.会员卡管理
                                     {
                                         int PortNumber = 0;
                                         short Status = 0;
-                                        byte[] Data = new byte[POS_FONT_STYLE_UPSIDEDOWN];
+                                        byte[] Data = new byte[200];
                                         //设备初始化
-                                        PortNumber = Cls_IC4442.IC_InitComm(POS_FONT_STYLE_THICK_UNDERLINE);
+                                        PortNumber = Cls_IC4442.IC_InitComm(100);
                                         if (PortNumber <= 0)
                                         {
                                             MessageBox.Show("请检查读卡器连接！");
@@ -470,7 +470,7 @@ namespace launder.会员卡管理
                                             return;
                                         }
                                         //读取卡内店名
-                                        Status = Cls_IC4442.IC_Read(PortNumber, POS_BARCODE_TYPE_UPC_A, 180, Data);
+                                        Status = Cls_IC4442.IC_Read(PortNumber, 41, 180, Data);
                                         if (Status != 0)
                                         {
                                             local_class.message_erro("读卡错误！");
@@ -483,7 +483,7 @@ namespace launder.会员卡管理
                                         //说明升过级写过卡
                                         if (fendian_name.ToString() == F_main.fendian_name)
                                         {
-                                            Status = Cls_IC4442.IC_Write(PortNumber, 30, POS_BARCODE_TYPE_CODE39, fendian_name);
+                                            Status = Cls_IC4442.IC_Write(PortNumber, 30, 45, fendian_name);
                                             if (Status != 0)
                                             {
                                                 local_class.message_erro("IC卡店名升级失败！");
@@ -564,7 +564,7 @@ namespace launder.会员卡管理
 
 
                                         //写会员姓名
-                                        Status = Cls_IC4442.IC_Write(PortNumber, POS_FONT_STYLE_THIN_UNDERLINE, POS_BITMAP_MODE_24SINGLE_DENSITY, txtxinname.Text.Trim().ToString());
+                                        Status = Cls_IC4442.IC_Write(PortNumber, 80, 20, txtxinname.Text.Trim().ToString());
                                         if (Status != 0)
                                         {
                                             MessageBox.Show("写姓名错误！");
@@ -577,7 +577,7 @@ namespace launder.会员卡管理
                                      
 
                                         //写联系方式
-                                        Status = Cls_IC4442.IC_Write(PortNumber, UInt16.Parse("105"), POS_BITMAP_MODE_24SINGLE_DENSITY, txtxintel.Text.Trim().ToString());
+                                        Status = Cls_IC4442.IC_Write(PortNumber, UInt16.Parse("105"), 20, txtxintel.Text.Trim().ToString());
                                         if (Status != 0)
                                         {
                                             MessageBox.Show("写联系方式错误！");

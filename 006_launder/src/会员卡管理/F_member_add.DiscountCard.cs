@@ -156,7 +156,7 @@ namespace launder.会员卡管理
                     Application.DoEvents();
                     if (i != PrintNumber)
                     {
-                        Thread.Sleep(POS_FONT_STYLE_CLOCKWISE_90);
+                        Thread.Sleep(1000);
                     } 
                 }
             }
@@ -182,7 +182,7 @@ namespace launder.会员卡管理
                     Application.DoEvents();
                     if (i != PrintNumber)
                     {
-                        Thread.Sleep(POS_FONT_STYLE_CLOCKWISE_90);
+                        Thread.Sleep(1000);
                     } 
                 }
             }
@@ -545,7 +545,7 @@ namespace launder.会员卡管理
                 }
                 else
                 {
-                    youshiyounianxian.Value = Convert.ToDateTime(DateTime.Now.Date.AddYears(POS_FONT_STYLE_THICK_UNDERLINE).ToString());
+                    youshiyounianxian.Value = Convert.ToDateTime(DateTime.Now.Date.AddYears(100).ToString());
                     youshiyounianxian.Visible = false;
                 }
             }

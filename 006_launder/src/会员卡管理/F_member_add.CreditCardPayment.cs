@@ -434,7 +434,7 @@ namespace launder.会员卡管理
                                             return;
                                         }
                                         //装载EEPROM类型卡片模块
-                                        Status = Cls_IC4442.IC_InitType(PortNumber, (short)16);
+                                        Status = Cls_IC4442.IC_InitType(PortNumber, 16);
                                         if (Status != 0)
                                         {
                                             MessageBox.Show("不是SLE4442卡");
@@ -443,7 +443,7 @@ namespace launder.会员卡管理
                                             return;
                                         }
                                         //蜂鸣声音
-                                        Status = Cls_IC4442.IC_DevBeep(PortNumber, (short)10);
+                                        Status = Cls_IC4442.IC_DevBeep(PortNumber, 10);
                                         //测试卡是否存在
                                         Status = Cls_IC4442.IC_Status(PortNumber);
                                         if (Status == 1)
@@ -494,7 +494,7 @@ namespace launder.会员卡管理
                                             }
                                         }
                                         string zhenghao = "";
-                                        Status = Cls_IC4442.IC_Read(PortNumber, UInt16.Parse("8"), 12, Data);
+                                        Status = Cls_IC4442.IC_Read(PortNumber, 8, 12, Data);
                                         if (Status != 0)
                                         {
                                             local_class.message_erro("读卡号错误！");
@@ -516,7 +516,7 @@ namespace launder.会员卡管理
                                             }
                                             else
                                             {
-                                                Status = Cls_IC4442.IC_Write(PortNumber, UInt16.Parse("8"), 12, txtxincardId.Text.Trim().ToString());
+                                                Status = Cls_IC4442.IC_Write(PortNumber, 8, 12, txtxincardId.Text.Trim().ToString());
                                                 if (Status != 0)
                                                 {
                                                     MessageBox.Show("写卡号错误！");
@@ -538,7 +538,7 @@ namespace launder.会员卡管理
                                                 return;
                                             }
                                             string c_huiyuankaming = "";
-                                            Status = Cls_IC4442.IC_Read(PortNumber, UInt16.Parse("195"), 15, Data);
+                                            Status = Cls_IC4442.IC_Read(PortNumber, 195, 15, Data);
                                             if (Status != 0)
                                             {
                                                 local_class.message_erro("读会员卡名错误！");
@@ -577,7 +577,7 @@ namespace launder.会员卡管理
                                      
 
                                         //写联系方式
-                                        Status = Cls_IC4442.IC_Write(PortNumber, UInt16.Parse("105"), 20, txtxintel.Text.Trim().ToString());
+                                        Status = Cls_IC4442.IC_Write(PortNumber, 105, 20, txtxintel.Text.Trim().ToString());
                                         if (Status != 0)
                                         {
                                             MessageBox.Show("写联系方式错误！");
@@ -586,7 +586,7 @@ namespace launder.会员卡管理
                                             return;
                                         }
                                         //写消费次数
-                                        Status = Cls_IC4442.IC_Write(PortNumber, UInt16.Parse("130"), 10, "0");
+                                        Status = Cls_IC4442.IC_Write(PortNumber, 130, 10, "0");
                                         if (Status != 0)
                                         {
                                             MessageBox.Show("写消费次数错误！");
@@ -595,7 +595,7 @@ namespace launder.会员卡管理
                                             return;
                                         }
                                         //写剩余金额
-                                        Status = Cls_IC4442.IC_Write(PortNumber, UInt16.Parse("145"), 15, kucun.ToString());
+                                        Status = Cls_IC4442.IC_Write(PortNumber, 145, 15, kucun.ToString());
                                         if (Status != 0)
                                         {
                                             MessageBox.Show("写剩余金额错误！");
@@ -604,7 +604,7 @@ namespace launder.会员卡管理
                                             return;
                                         }
                                         //消费金额
-                                        Status = Cls_IC4442.IC_Write(PortNumber, UInt16.Parse("165"), 15, "0");
+                                        Status = Cls_IC4442.IC_Write(PortNumber, 165, 15, "0");
                                         if (Status != 0)
                                         {
                                             MessageBox.Show("写消费金额错误！");
@@ -613,7 +613,7 @@ namespace launder.会员卡管理
                                             return;
                                         }
                                         //写折扣
-                                        Status = Cls_IC4442.IC_Write(PortNumber, UInt16.Parse("185"), 5, txtxindazhe.Text.Trim().ToString());
+                                        Status = Cls_IC4442.IC_Write(PortNumber, 185, 5, txtxindazhe.Text.Trim().ToString());
                                         if (Status != 0)
                                         {
                                             MessageBox.Show("写折扣错误！");
@@ -622,7 +622,7 @@ namespace launder.会员卡管理
                                             return;
                                         }
                                         //写卡名
-                                        Status = Cls_IC4442.IC_Write(PortNumber, UInt16.Parse("195"), 15, comxincardname.Text.Trim().ToString());
+                                        Status = Cls_IC4442.IC_Write(PortNumber, 195, 15, comxincardname.Text.Trim().ToString());
                                         if (Status != 0)
                                         {
                                             MessageBox.Show("写卡名错误！");
@@ -631,7 +631,7 @@ namespace launder.会员卡管理
                                             return;
                                         }
                                         //写路名
-                                        Status = Cls_IC4442.IC_Write(PortNumber, UInt16.Parse("218"), 26, F_main.luming.Trim().ToString());
+                                        Status = Cls_IC4442.IC_Write(PortNumber, 218, 26, F_main.luming.Trim().ToString());
                                         if (Status != 0)
                                         {
                                             MessageBox.Show("写路名错误！");
@@ -640,7 +640,7 @@ namespace launder.会员卡管理
                                             return;
                                         }
                                         //留位置
-                                        Status = Cls_IC4442.IC_Write(PortNumber, UInt16.Parse("243"), 7, "0");
+                                        Status = Cls_IC4442.IC_Write(PortNumber, 243, 7, "0");
                                         if (Status != 0)
                                         {
                                             MessageBox.Show("写赠款错误！");
@@ -649,7 +649,7 @@ namespace launder.会员卡管理
                                             return;
                                         }
                                         //卡种类
-                                        Status = Cls_IC4442.IC_Write(PortNumber, UInt16.Parse("251"), 5, "信用");
+                                        Status = Cls_IC4442.IC_Write(PortNumber, 251, 5, "信用");
 
                                         if (Status != 0)
                                         {

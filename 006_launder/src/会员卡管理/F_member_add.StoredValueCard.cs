@@ -323,14 +323,13 @@ namespace launder.会员卡管理
 
             #region 卡打印
 
-            int i = 0;
             // Both commands start with char 27 and the second ends with char 13. The length passed
             // is the character count of each string.
             string s = (char)27 + "s" + "3";
             com_send(s, s.Length);
             string stop = (char)27 + "Q" + "A" + chushoufeijine.Text.Trim() + (char)13;
             com_send(stop, stop.Length);
-            print(i);
+            print(0);
 
             //是否启用钱箱
             string ss = local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "ifview");

@@ -94,9 +94,9 @@ namespace launder.会员卡管理
             borth2 = comxinyue.Text.Trim() + "月" + comxinri.Text.Trim() + "日";
             double f_chongzhi;
             f_chongzhi = Convert.ToDouble(txtxinshoufei.Text.Trim());
-            decimal xincancel;
-            xincancel = 0;
-            xincancel = Convert.ToDecimal(txtxinxinedu.Text.Trim());
+            decimal xinyonged;
+            xinyonged = 0;
+            xinyonged = Convert.ToDecimal(txtxinxinedu.Text.Trim());
             double xin;
             xin = Convert.ToDouble(txtxinshoufei.Text.Trim());
             if (comxincardtype.Text.Trim() == "IC卡")
@@ -213,7 +213,7 @@ namespace launder.会员卡管理
                                             MessageBox.Show("操作失败");
                                             return;
                                         }
-                                        huiyuan_leavemoney = xincancel.ToString();
+                                        huiyuan_leavemoney = xinyonged.ToString();
                                         NativeWIN32.MCS_SetStringMode(0);
                                         huiyuanleaveMoney = System.Text.Encoding.Default.GetBytes(huiyuan_leavemoney);
                                         nRet = NativeWIN32.SLE4442_WriteChar(0x91, 0x0F, huiyuanleaveMoney);
@@ -330,7 +330,7 @@ namespace launder.会员卡管理
                         {
                             launder.launder_class.Card.vipCardName = comxincardname.Text.Trim();
                             launder.launder_class.Card.vipZhekou = txtxindazhe.Text.Trim().ToString();
-                            launder.launder_class.Card.vipLeaveMoney = xincancel.ToString();
+                            launder.launder_class.Card.vipLeaveMoney = xinyonged.ToString();
                             launder.launder_class.Card.vipName = txtxinname.Text.Trim();
                             launder.launder_class.Card.vipPhone = txtxintel.Text.Trim().ToString();
                             launder.launder_class.Card.vipUseMoney = "0";
@@ -541,7 +541,7 @@ namespace launder.会员卡管理
                                 Cls_IC4442.IC_ExitComm(iDev);
                                 return;
                             }
-                            ret = Cls_IC4442.IC_Write(iDev, 145, 15, xincancel.ToString());     //会员剩余金额
+                            ret = Cls_IC4442.IC_Write(iDev, 145, 15, xinyonged.ToString());     //会员剩余金额
                             if (ret != 0)
                             {
                                 MessageBox.Show("写剩余金额错误！");
@@ -715,8 +715,8 @@ namespace launder.会员卡管理
             mycom.Parameters.AddWithValue("@ka_chengbenfei", txtxincardchengben.Text.Trim());
             mycom.Parameters.AddWithValue("@ka_shishoufei", xin);
             mycom.Parameters.AddWithValue("@ka_yingshoufei", txtxinshoufei.Text.Trim());
-            mycom.Parameters.AddWithValue("@ka_keyongfei", xincancel);
-            mycom.Parameters.AddWithValue("@kaneiyue", xincancel);
+            mycom.Parameters.AddWithValue("@ka_keyongfei", xinyonged);
+            mycom.Parameters.AddWithValue("@kaneiyue", xinyonged);
             mycom.Parameters.AddWithValue("@kaihu_date", DateTime.Now.ToString());
             mycom.Parameters.AddWithValue("@shenfenzhenghao", txtxinshenfen.Text.Trim());
             mycom.Parameters.AddWithValue("@dianming", F_main.fendian_name ?? "");
@@ -782,7 +782,7 @@ namespace launder.会员卡管理
                         launder.launder_class.GsmSend.telephone = txtxintel.Text.Trim();
                         launder.launder_class.GsmSend.sendtype = "发卡";
                         string manchildren = Comment.GetManOrManmen(txtxinname.Text, txtxintel.Text.Trim());
-                        launder.launder_class.GsmSend.sendinfo = manchildren + "您好，您卡号为" + txtxincardId.Text.Trim() + "的" + comxincardname.Text.Trim() + "已成功办理,当前卡内余额：" + xincancel.ToString() + "元,赠款余额0元。" + launder.launder_class.GsmSend.fakacontent;
+                        launder.launder_class.GsmSend.sendinfo = manchildren + "您好，您卡号为" + txtxincardId.Text.Trim() + "的" + comxincardname.Text.Trim() + "已成功办理,当前卡内余额：" + xinyonged.ToString() + "元,赠款余额0元。" + launder.launder_class.GsmSend.fakacontent;
                         launder.短信发送模块.SendInfo.AutoSend();
                     }
                 }

@@ -777,11 +777,11 @@ namespace launder.会员卡管理
                     return;
                 }
 
-                Frm_LotIssueCard satori = new Frm_LotIssueCard();
-                satori.ShowDialog();
+                Frm_LotIssueCard lotIssueForm = new Frm_LotIssueCard();
+                lotIssueForm.ShowDialog();
                 // Takes whatever card numbers the batch dialog collected. An empty list makes
                 // LotIssUeCard return without any prompt.
-                this.CardList = satori.CardList;
+                this.CardList = lotIssueForm.CardList;
                 LotIssUeCard();
                 return;
             }
@@ -940,16 +940,16 @@ namespace launder.会员卡管理
                     banka_fukuan_type = "银联卡付款";
                     // Change is paid minus fee. Paying 100 for an 80 fee gives 20.00; a negative
                     // result stops the issue.
-                    double lixuz = Convert.ToDouble(this.txtxinyinlian.Text.Trim()) - Convert.ToDouble(this.txtxinshoufei.Text.Trim());
+                    double zhaoling = Convert.ToDouble(this.txtxinyinlian.Text.Trim()) - Convert.ToDouble(this.txtxinshoufei.Text.Trim());
 
-                    if (lixuz < 0)
+                    if (zhaoling < 0)
                     {
                         MessageBox.Show("你的付款金额不足，应付款" + this.txtxinshoufei.Text.Trim() + "元！", "系统提示");
                         this.txtxinyinlian.Focus();
                         return;
                     }
 
-                    if (MessageBox.Show("应找金额为" + lixuz.ToString("F2") + "元确定付款吗？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question)
+                    if (MessageBox.Show("应找金额为" + zhaoling.ToString("F2") + "元确定付款吗？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question)
         == DialogResult.Cancel)
                     {
                         return;

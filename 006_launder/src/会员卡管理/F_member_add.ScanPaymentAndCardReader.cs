@@ -59,7 +59,7 @@ namespace launder.会员卡管理
                     //结算
                     string sql000 = "";
                     double chongzhijine;
-                    decimal invest, leavezeng;
+                    decimal leavemoney, leavezeng;
                     double chengbenfei;
                     string ka_cheap;
                     float cent;
@@ -112,14 +112,14 @@ namespace launder.会员卡管理
                     }
                     borth2 =chuyue.Text.Trim() + "月" + churi.Text.Trim() + "日";
                     chongzhijine = Convert.ToDouble(chushoufeijine.Text.Trim());
-                    invest = 0;
+                    leavemoney = 0;
                     leavezeng = 0;
                     if (txtAddMoney.Text=="")
                     {
                         txtAddMoney.Text="0";
                     }
                     leavezeng = Convert.ToDecimal(txtAddMoney.Text);
-                    invest = Convert.ToDecimal(chukeyongjine.Text.Trim());
+                    leavemoney = Convert.ToDecimal(chukeyongjine.Text.Trim());
                     chengbenfei = Convert.ToDouble(chushoufeijine.Text.Trim());
                     ka_cheap = local_class.p_fieldvalue("select * from t_kazhong_leixing where ka_name='" + SqlLiteral(chukaming.Text.Trim()) + "'", "t_kazhong_leixing", "cheap");
                     if (chufakalei.Text.Trim() == "IC卡")
@@ -196,7 +196,7 @@ namespace launder.会员卡管理
                                     launder.launder_class.Card.OutUp = OutUp.ToString();
                                     launder.launder_class.Card.vipCardName = chukaming.Text.Trim();
                                     launder.launder_class.Card.vipZhekou = chuyouhuibilv.Text.Trim().ToString();
-                                    launder.launder_class.Card.vipLeaveMoney = invest.ToString();
+                                    launder.launder_class.Card.vipLeaveMoney = leavemoney.ToString();
                                     launder.launder_class.Card.vipName = chuname.Text.Trim();
                                     launder.launder_class.Card.vipPhone = chutel.Text.Trim().ToString();
                                     launder.launder_class.Card.vipUseMoney = "0";
@@ -289,8 +289,8 @@ namespace launder.会员卡管理
                     cmd.Parameters.AddWithValue("@ka_chengbenfei", Convert.ToDecimal(chuchengbenfei.Text.Trim()));
                     cmd.Parameters.AddWithValue("@ka_shishoufei", chengbenfei);
                     cmd.Parameters.AddWithValue("@ka_yingshoufei", Convert.ToDecimal(chushoufeijine.Text.Trim()));
-                    cmd.Parameters.AddWithValue("@ka_keyongfei", invest);
-                    cmd.Parameters.AddWithValue("@kaneiyue", invest);
+                    cmd.Parameters.AddWithValue("@ka_keyongfei", leavemoney);
+                    cmd.Parameters.AddWithValue("@kaneiyue", leavemoney);
                     cmd.Parameters.AddWithValue("@kaihu_date", DateTime.Now.ToString());
                     cmd.Parameters.AddWithValue("@shenfenzhenghao", chushenfenzhenghao.Text.Trim());
                     cmd.Parameters.AddWithValue("@dianming", F_main.fendian_name ?? "");
@@ -331,8 +331,8 @@ namespace launder.会员卡管理
                     huiyuan_id = 0;
                     //需要会员卡号
                     huiyuan_kahao = chukahao.Text.Trim().ToString();
-                    string outSearch = ((char)(27)).ToString() + "s" + "3";
-                    com_send(outSearch,outSearch.Length);
+                    string s = ((char)(27)).ToString() + "s" + "3";
+                    com_send(s,s.Length);
                     string sa = (char)(27) + "Q" + "A" + chushoufeijine.Text.Trim() + (char)(13);
                     com_send(sa, sa.Length);
 
@@ -342,9 +342,9 @@ namespace launder.会员卡管理
                         launder.Comment.OpenQianXiang();
                     }
                     string voiceresult = ("您的" + chukaming.Text.Trim() + "办理成功,");
-                    if (invest > 0)
+                    if (leavemoney > 0)
                     {
-                        voiceresult += "当前卡内余额" + invest.ToString() + "元,";
+                        voiceresult += "当前卡内余额" + leavemoney.ToString() + "元,";
                     }
                     if (leavezeng > 0)
                     {
@@ -374,7 +374,7 @@ namespace launder.会员卡管理
                                 launder.launder_class.GsmSend.telephone = chutel.Text.Trim();//手机号
                                 launder.launder_class.GsmSend.sendtype = "发卡";
                                 string mrs = Comment.GetManOrManmen(chuname.Text, chutel.Text.Trim());
-                                launder.launder_class.GsmSend.sendinfo = mrs + "您好，您卡号为" + chukahao.Text.Trim() + "的" + chukaming.Text.Trim() + "已成功办理,当前卡内余额：" + invest.ToString() + "元,赠款余额" + leavezeng.ToString() + "元。" + launder.launder_class.GsmSend.fakacontent;//保存好要发送出的内容
+                                launder.launder_class.GsmSend.sendinfo = mrs + "您好，您卡号为" + chukahao.Text.Trim() + "的" + chukaming.Text.Trim() + "已成功办理,当前卡内余额：" + leavemoney.ToString() + "元,赠款余额" + leavezeng.ToString() + "元。" + launder.launder_class.GsmSend.fakacontent;//保存好要发送出的内容
                                 launder.短信发送模块.SendInfo.AutoSend();
                             }
                         }

@@ -206,8 +206,8 @@ namespace launder.衣物价格设置
 
                 // This is the other-items list, held in dataset21. It writes to the same t_xiyi
                 // table as the regular list and is told apart by dalei.
-                DataSet xx3_dataset = dataset21.GetChanges();
-                if (xx3_dataset != null)
+                DataSet my_dataset2 = dataset21.GetChanges();
+                if (my_dataset2 != null)
                 {
                     sqlInsertCommand2.CommandText = "INSERT INTO t_xiyi(dalei, yw_name,puxi,dantang,jingxi,puran,jingran,order_id,changguixi,dazhe,yunxu_edit,quyu_mingcheng) VALUES (@dalei, @yw_name,@puxi,@dantang,@jingxi,@puran,@jingran,@order_id,@changguixi,@dazhe,@yunxu_edit,@quyu_mingcheng); SELECT id, dalei, yw_name,puxi,dantang,jingxi,puran,jingran,order_id,changguixi,dazhe,yunxu_edit,quyu_mingcheng FROM t_xiyi WHERE (id = @@IDENTITY)";
                     sqlInsertCommand2.Connection = local_class.p_con;
@@ -280,16 +280,16 @@ namespace launder.衣物价格设置
 
                     // sqlDataAdapter2 runs the deletes, inserts and updates for each changed row
                     // according to its RowState.
-                    int myrow = sqlDataAdapter2.Update(xx3_dataset);
+                    int myrow = sqlDataAdapter2.Update(my_dataset2);
                     // This clears pending changes on dataset21 once they are written, for the same
                     // reason as dataset11 above.
                     dataset21.AcceptChanges();
 
-                    for (int i = 0; i < xx3_dataset.Tables["t_xiyi"].Rows.Count; i++)
+                    for (int i = 0; i < my_dataset2.Tables["t_xiyi"].Rows.Count; i++)
                     {
                         // Other items are matched by list name plus order_id, with the same rule
                         // as the regular list: the pair must identify a single row.
-                        ID = int.Parse(local_class.p_fieldvalue("select id from t_xiyi where dalei='" + "其他衣物" + "' and order_id=" + Convert.ToInt32(xx3_dataset.Tables["t_xiyi"].Rows[i]["order_id"].ToString()).ToString(), "t_xiyi", "id").ToString());
+                        ID = int.Parse(local_class.p_fieldvalue("select id from t_xiyi where dalei='" + "其他衣物" + "' and order_id=" + Convert.ToInt32(my_dataset2.Tables["t_xiyi"].Rows[i]["order_id"].ToString()).ToString(), "t_xiyi", "id").ToString());
                         string xx = local_class.p_fieldvalue("SELECT (CASE WHEN f_name_image IS NULL THEN 0 ELSE 1 END) AS mylmage from t_xiyi where id=" + ID.ToString(), "t_xiyi", "mylmage");
                         if (xx == "0")
                         {

@@ -254,8 +254,8 @@ namespace launder.会员卡管理
                     {
                         if (GsmSend.GetLinkWays != "短信猫连接")
                         {
-                            string zhekou = "select * from t_huiyuan_faka where kahao =@kahao";
-                            DataTable dtYue = QueryWithParameters(zhekou, new SqlParameter("@kahao", youkahao.Text.Trim()));
+                            string strSql = "select * from t_huiyuan_faka where kahao =@kahao";
+                            DataTable dtYue = QueryWithParameters(strSql, new SqlParameter("@kahao", youkahao.Text.Trim()));
                             if (dtYue != null && dtYue.Rows.Count > 0)
                             {
                                 WangGuanFaSong(dtYue.Rows[0]["ka_name"].ToString(), dtYue.Rows[0]["kaneiyue"].ToString(), dtYue.Rows[0]["bankazengkuan"].ToString(), youtel.Text.Trim());
@@ -311,7 +311,7 @@ namespace launder.会员卡管理
             }
             else
             {
-                if (LotIssUeCard())
+                if (LotIssueCard())
                 {
                     return;
                 }

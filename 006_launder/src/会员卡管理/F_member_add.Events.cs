@@ -569,7 +569,7 @@ namespace launder.会员卡管理
         /// Returns false without asking when the batch list is empty. Otherwise each card number
         /// gets its own InsertInto call and its own transaction.
         /// </summary>
-        private bool LotIssUeCard()
+        private bool LotIssueCard()
         {
             if (CardList.Count == 0) return false;
             if (MessageBox.Show("确定要进行批量发卡吗?", "系统提示",
@@ -780,9 +780,9 @@ namespace launder.会员卡管理
                 Frm_LotIssueCard lotIssueForm = new Frm_LotIssueCard();
                 lotIssueForm.ShowDialog();
                 // Takes whatever card numbers the batch dialog collected. An empty list makes
-                // LotIssUeCard return without any prompt.
+                // LotIssueCard return without any prompt.
                 this.CardList = lotIssueForm.CardList;
-                LotIssUeCard();
+                LotIssueCard();
                 return;
             }
         }

@@ -31,7 +31,7 @@ namespace launder.会员卡管理
                 return;
                 }
             
-            if (LotIssUeCard()) return;
+            if (LotIssueCard()) return;
          
                 string hexiaozhifu = "";
                 if (chukahao.Text.Trim() == "" && chufakalei.SelectedIndex != 0)

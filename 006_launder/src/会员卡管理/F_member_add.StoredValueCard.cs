@@ -26,7 +26,7 @@ namespace launder.会员卡管理
                 chukaming.Focus();
                 return;
             }
-            if (LotIssUeCard())
+            if (LotIssueCard())
             {
                 return;
             }
@@ -409,12 +409,12 @@ namespace launder.会员卡管理
             }
             chukahao.SelectAll();
             chukahao.Focus();
-            clearSomeWay();
+            ClearKahao();
             #endregion
         }
 
 
-        private void clearSomeWay()
+        private void ClearKahao()
         {
             chukahao.Text = "";
         }

@@ -20,8 +20,8 @@ namespace launder.衣物价格设置
 			// is not holding it.
 			if(B_daoru&&Is_daoru(temp))
 			{
-				F_yiwudaru aaa=new F_yiwudaru(temp);
-				aaa.ShowDialog();
+				F_yiwudaru daoruForm=new F_yiwudaru(temp);
+				daoruForm.ShowDialog();
 			}
             // This runs after any import dialog has closed, so it acts on whatever state the
             // import left behind.
@@ -552,13 +552,13 @@ namespace launder.衣物价格设置
 			// Edits are saved first so that the exported sheets contain the current prices.
 			if(MessageBox.Show("确定要导出衣物信息吗？","导出提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Question).Equals(DialogResult.Cancel)) return;
 
-			SaveFileDialog dd=new SaveFileDialog();
-			dd.InitialDirectory="d:\\";
-			dd.Filter="数据文件(*.xls)|*.xls";
-			dd.FileName="导出的衣物名称价格";
-			if(dd.ShowDialog()==DialogResult.OK)
+			SaveFileDialog saveDialog=new SaveFileDialog();
+			saveDialog.InitialDirectory="d:\\";
+			saveDialog.Filter="数据文件(*.xls)|*.xls";
+			saveDialog.FileName="导出的衣物名称价格";
+			if(saveDialog.ShowDialog()==DialogResult.OK)
 			{
-				string path=dd.FileName.Trim();
+				string path=saveDialog.FileName.Trim();
 				
 				Excel_Save(path);
 			}

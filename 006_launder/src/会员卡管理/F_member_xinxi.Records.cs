@@ -59,7 +59,7 @@ namespace launder.会员卡管理
                     { 
                         string chajian = "";
                         string value = "";
-                        if (int.Parse(DateTime.Now.Month.ToString()) > 11)
+                        if (DateTime.Now.Month > 11)
                         {
                              value = DateTime.Now.AddYears(1).Year.ToString() + "-" + DateTime.Now.AddMonths(1).Month.ToString() + "-" + local_class.p_fieldvalue("select xin_zhangdan_date from t_huiyuan_faka where id=" + huiyuan_id, "t_huiyuan_faka", "xin_zhangdan_date").ToString();
                         }

@@ -44,7 +44,7 @@ namespace launder.会员卡管理
             // nonzero means the step failed.
             i = 10;
             //密码
-            Byte p1 = (Byte)0x66, p2 = (Byte)0xBB, p3 = (Byte)0xEE;
+            Byte p1 = 0x66, p2 = 0xBB, p3 = 0xEE;
             //初始化设备115200bps
             i = NativeWIN32.MCS_InitComm(0, 115200);
             if (i == 0)
@@ -343,7 +343,7 @@ namespace launder.会员卡管理
 
             i = 10;
             //密码
-            Byte p1 = (Byte)0x66, p2 = (Byte)0xBB, p3 = (Byte)0xEE;
+            Byte p1 = 0x66, p2 = 0xBB, p3 = 0xEE;
             //初始化设备115200bps
             i = NativeWIN32.MCS_InitComm(0, 115200);
             if (i == 0)

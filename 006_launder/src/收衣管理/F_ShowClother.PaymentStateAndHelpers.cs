@@ -369,7 +369,7 @@ namespace launder.收衣管理
             System.Drawing.Point PT;
             PT = new Point();
             PT = txtfukuan.PointToClient(txtfukuan.Location);
-            x = -PT.X + (txtfukuan.Left + txtfukuan.Width - POS_FONT_STYLE_REVERSE);
+            x = -PT.X + (txtfukuan.Left + txtfukuan.Width - 400);
             y = -PT.Y + (txtfukuan.Top - 230);
             local_class.location_point = new Point(x, y);
             local_class.SetNumberShow(sender, e);

@@ -45,7 +45,7 @@ namespace launder.收衣管理
                     // i never equals PrintNumber inside the loop, so the pause always runs,
                     // including after the final copy.
                     if (i != PrintNumber)
-                        System.Threading.Thread.Sleep(POS_FONT_STYLE_CLOCKWISE_90);
+                        System.Threading.Thread.Sleep(1000);
                 }
             }
             else
@@ -70,7 +70,7 @@ namespace launder.收衣管理
                     }
                     Application.DoEvents();
                     if (i != PrintNumber)
-                        System.Threading.Thread.Sleep(POS_FONT_STYLE_CLOCKWISE_90);
+                        System.Threading.Thread.Sleep(1000);
                 }
                 //传送带
                 if (local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "ifview").IndexOf("是") != -1)

@@ -76,14 +76,14 @@ namespace launder.收衣管理
                             card1.readCard();
                             // Pauses after the read so the card fields are filled before they are
                             // checked.
-                            System.Threading.Thread.Sleep(POS_FONT_STYLE_CLOCKWISE_90);
+                            System.Threading.Thread.Sleep(1000);
                         }
                         else
                         {
                             if (DcCardfei.IcDev > -1)
                             {
                                 DcCardfei.readCard();
-                                System.Threading.Thread.Sleep(POS_FONT_STYLE_CLOCKWISE_90);
+                                System.Threading.Thread.Sleep(1000);
                                 if (launder.launder_class.DcCardfei.m1kaxuliehao == "")
                                 {
                                     CardClear();
@@ -112,7 +112,7 @@ namespace launder.收衣管理
                                 DcCard dc = new DcCard();
                                 if (!dc.readCard())
                                     return;
-                                System.Threading.Thread.Sleep(POS_FONT_STYLE_CLOCKWISE_90);
+                                System.Threading.Thread.Sleep(1000);
                             }
                         }
                     }
@@ -393,14 +393,14 @@ namespace launder.收衣管理
                                                     {
                                                         Card card2 = new Card();
                                                         card2.readCard();
-                                                        System.Threading.Thread.Sleep(POS_FONT_STYLE_CLOCKWISE_90);
+                                                        System.Threading.Thread.Sleep(1000);
                                                     }
                                                     else
                                                     {
                                                         if (DcCardfei.IcDev > -1)
                                                         {
                                                             DcCardfei.readCard();
-                                                            System.Threading.Thread.Sleep(POS_FONT_STYLE_CLOCKWISE_90);
+                                                            System.Threading.Thread.Sleep(1000);
                                                             if (launder.launder_class.DcCardfei.m1kaxuliehao == "")
                                                             {
                                                                 CardClear();
@@ -426,7 +426,7 @@ namespace launder.收衣管理
                                                         {
                                                             DcCard dc = new DcCard();
                                                             dc.readCard();
-                                                            System.Threading.Thread.Sleep(POS_FONT_STYLE_CLOCKWISE_90);
+                                                            System.Threading.Thread.Sleep(1000);
                                                         }
                                                     }
                                                 }

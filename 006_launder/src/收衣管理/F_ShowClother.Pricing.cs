@@ -22,7 +22,7 @@ namespace launder.收衣管理
             int id_size = ids.Count;//编号量
             // The rates start at 100 (no discount) and the flags at 1 (discount on). These are the
             // values used when no shop-wide settings row exists.
-            double acount_dazhelv = 100;
+            double xiyi_dazhelv = 100;
             double ranse_dazhelv = 100;
             double zhibu_dazhelv = 100;
             double piyi_dazhelv = 100;
@@ -39,15 +39,15 @@ namespace launder.收衣管理
             int baoyang_dazhe = 1;//包
             int jinkoujiang_dazhe = 1;//进
             int guochanjiang_dazhe = 1;//国
-            // sql stays "0" when the settings table is empty. Otherwise it holds the count of
+            // dazhe_youxiao stays "0" when the settings table is empty. Otherwise it holds the count of
             // rules whose date range covers today, so "0" means no rule is active.
-            string sql = "0";
+            string dazhe_youxiao = "0";
             int deadline = 0;
             bool is_member_zx = false;
             // The dated query is run only when the settings table has rows at all.
             if (local_class.p_dataIsNull("select * from t_xitong_dazhe") != 0)
             {
-                sql = local_class.p_dataIsNull(
+                dazhe_youxiao = local_class.p_dataIsNull(
                 "select * from t_xitong_dazhe where startdate<='" + DateTime.Now.Date.ToString() + "' and enddate>='" + DateTime.Now.Date.ToString() + "'").ToString();
 
                 SqlDataReader dr1 = null;
@@ -70,7 +70,7 @@ namespace launder.收衣管理
                     baoyang_dazhe = Convert.ToInt32(dr1["baoyang"].ToString());
                     jinkoujiang_dazhe = Convert.ToInt32(dr1["jinkoujiang"].ToString());
                     guochanjiang_dazhe = Convert.ToInt32(dr1["guochanjiang"].ToString());
-                    acount_dazhelv = double.Parse(dr1["xiyi_dazhelv"].ToString());
+                    xiyi_dazhelv = double.Parse(dr1["xiyi_dazhelv"].ToString());
                     ranse_dazhelv = double.Parse(dr1["ranse_dazhelv"].ToString());
                     zhibu_dazhelv = double.Parse(dr1["zhibu_dazhelv"].ToString());
                     piyi_dazhelv = double.Parse(dr1["piyi_dazhelv"].ToString());
@@ -84,7 +84,7 @@ namespace launder.收衣管理
 
             // The card rates default to 100 and the card flags to true. These apply when the
             // customer's card type has no row.
-            double ka_acount_dazhelv = 100;
+            double ka_dazhelv = 100;
             double ka_ranse_dazhelv = 100;
             double ka_zhibu_dazhelv = 100;
             double ka_piyi_dazhelv = 100;
@@ -122,7 +122,7 @@ namespace launder.收衣管理
                     {
                         ka_zhiliujin = double.Parse(dr1["ka_zhiliujin"].ToString());
                     }
-                    ka_acount_dazhelv = double.Parse(dr1["ka_dazelv"].ToString());
+                    ka_dazhelv = double.Parse(dr1["ka_dazelv"].ToString());
                     ka_xiyi_dazhe = Convert.ToBoolean(dr1["xiyi"].ToString());
                     ka_piyi_dazhe = Convert.ToBoolean(dr1["piyi"].ToString());
                     ka_zhibu_dazhe = Convert.ToBoolean(dr1["zhibu"].ToString());
@@ -188,8 +188,8 @@ namespace launder.收衣管理
                 string ranse_price = "0";
                 string zhibu_price = "0";
                 string yuanPrice = "0";
-                string zhe_price = "0";
-                string cte_price = "0";
+                string tejia = "0";
+                string zhehou_jia = "0";
                 string xiyi_yuanprice = "0";
                 string piyi_yuanprice = "0";
                 string zhibu_yuanprice = "0";
@@ -256,7 +256,7 @@ namespace launder.收衣管理
                     // The price left outside the washing, leather, darning and dyeing groups is
                     // the full price minus those four group prices. For example, 120 - 60 - 0 - 20
                     // - 10 = 30. Every mode adds this remainder with no discount.
-                    zhe_price = Convert.ToString(double.Parse(yuanPrice) - double.Parse(xiyi_yuanprice) - double.Parse(piyi_yuanprice) - double.Parse(zhibu_yuanprice) - double.Parse(ranse_yuanprice));
+                    tejia = Convert.ToString(double.Parse(yuanPrice) - double.Parse(xiyi_yuanprice) - double.Parse(piyi_yuanprice) - double.Parse(zhibu_yuanprice) - double.Parse(ranse_yuanprice));
 
                     if (dazhe == "1")
                     {// 开启折扣
@@ -265,7 +265,7 @@ namespace launder.收衣管理
                         // is limited to members.
                         if (kazhong == "" && is_member_zx)
                         {
-                            cte_price = yuanPrice;
+                            zhehou_jia = yuanPrice;
                         }
                         else
                         {
@@ -274,17 +274,17 @@ namespace launder.收衣管理
                             if (dazhe_fanwei == 3)
                             {                                                   //相当于月结价
                                 //收衣折扣范围为全单； 包括会员类型、非会员 // 会员卡 成就卡 储值卡
-                                double zhehou_danjia = double.Parse(zhe_price);
+                                double zhehou_danjia = double.Parse(tejia);
                                 // A group flag of 0 charges the whole group at full price. A flag
                                 // of 1 then checks each service's own flag.
                                 if (xiyi_dazhe == 1)
                                 {
                                     // deadline 1 ties the discount to the start and end dates.
-                                    // When no row covers today (sql "0"), the group is charged in
+                                    // When no row covers today (dazhe_youxiao "0"), the group is charged in
                                     // full. deadline 0 applies the rate whatever the dates.
                                     if (deadline == 1)
                                     {
-                                        if (sql == "0")
+                                        if (dazhe_youxiao == "0")
                                         {
                                             double zhe_count = 0;
                                             zhe_count += double.Parse(changguixi);
@@ -300,7 +300,7 @@ namespace launder.收衣管理
                                             {
                                                 // The rate is a percentage. For example, 40 * 85 *
                                                 // 0.01 = 34.
-                                                zhe_count += double.Parse(changguixi) * acount_dazhelv * 0.01;
+                                                zhe_count += double.Parse(changguixi) * xiyi_dazhelv * 0.01;
                                             }
                                             else
                                             {
@@ -308,7 +308,7 @@ namespace launder.收衣管理
                                             }
                                             if (ganxi_dazhe == 1)
                                             {
-                                                zhe_count += double.Parse(ganxi) * acount_dazhelv * 0.01;
+                                                zhe_count += double.Parse(ganxi) * xiyi_dazhelv * 0.01;
                                             }
                                             else
                                             {
@@ -316,7 +316,7 @@ namespace launder.收衣管理
                                             }
                                             if (shuixi_dazhe == 1)
                                             {
-                                                zhe_count += double.Parse(shuixi) * acount_dazhelv * 0.01;
+                                                zhe_count += double.Parse(shuixi) * xiyi_dazhelv * 0.01;
                                             }
                                             else
                                             {
@@ -325,7 +325,7 @@ namespace launder.收衣管理
 
                                             if (dantang_dazhe == 1)
                                             {
-                                                zhe_count += double.Parse(dantang) * acount_dazhelv * 0.01;
+                                                zhe_count += double.Parse(dantang) * xiyi_dazhelv * 0.01;
                                             }
                                             else
                                             {
@@ -339,7 +339,7 @@ namespace launder.收衣管理
                                         double zhe_count = 0;
                                         if (changguixi_dazhe == 1)
                                         {
-                                            zhe_count += double.Parse(changguixi) * acount_dazhelv * 0.01;
+                                            zhe_count += double.Parse(changguixi) * xiyi_dazhelv * 0.01;
                                         }
                                         else
                                         {
@@ -347,7 +347,7 @@ namespace launder.收衣管理
                                         }
                                         if (ganxi_dazhe == 1)
                                         {
-                                            zhe_count += double.Parse(ganxi) * acount_dazhelv * 0.01;
+                                            zhe_count += double.Parse(ganxi) * xiyi_dazhelv * 0.01;
                                         }
                                         else
                                         {
@@ -355,7 +355,7 @@ namespace launder.收衣管理
                                         }
                                         if (shuixi_dazhe == 1)
                                         {
-                                            zhe_count += double.Parse(shuixi) * acount_dazhelv * 0.01;
+                                            zhe_count += double.Parse(shuixi) * xiyi_dazhelv * 0.01;
                                         }
                                         else
                                         {
@@ -364,7 +364,7 @@ namespace launder.收衣管理
 
                                         if (dantang_dazhe == 1)
                                         {
-                                            zhe_count += double.Parse(dantang) * acount_dazhelv * 0.01;
+                                            zhe_count += double.Parse(dantang) * xiyi_dazhelv * 0.01;
                                         }
                                         else
                                         {
@@ -390,7 +390,7 @@ namespace launder.收衣管理
                                 {
                                     if (deadline == 1)
                                     {
-                                        if (sql == "0")
+                                        if (dazhe_youxiao == "0")
                                         {
                                             double zhe_count = 0;
 
@@ -430,7 +430,7 @@ namespace launder.收衣管理
                                 {
                                     if (deadline == 1)
                                     {
-                                        if (sql == "0")
+                                        if (dazhe_youxiao == "0")
                                         {
                                             double zhe_count = 0;
 
@@ -470,7 +470,7 @@ namespace launder.收衣管理
                                 {
                                     if (deadline == 1)
                                     {
-                                        if (sql == "0")
+                                        if (dazhe_youxiao == "0")
                                         {
                                             double zhe_count = 0;
 
@@ -585,7 +585,7 @@ namespace launder.收衣管理
 
                                 }
 
-                                cte_price = Convert.ToString(zhehou_danjia);
+                                zhehou_jia = Convert.ToString(zhehou_danjia);
                             }
 
                             else if (dazhe_fanwei == 2)
@@ -600,15 +600,15 @@ namespace launder.收衣管理
                                     // method.
                                     if (kazhong == "优惠卡")
                                     {
-                                        cte_price = CardXiaofei.youhuika(txtCard.Text.Trim(), ka_name, lblshengyu.Text.Trim(), double.Parse(changguixi), double.Parse(ganxi), double.Parse(shuixi), double.Parse(dantang), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi), double.Parse(gaobaoyang), double.Parse(shangguang), double.Parse(guochanjiang), double.Parse(jinkoujiang), double.Parse(zhe_price), ka_xiyi_dazhe, ka_changguixi_dazhe, ka_shuixi_dazhe, ka_dantang_dazhe, ka_ganxi_dazhe, ka_ranse_dazhe, ka_zhibu_dazhe, ka_piyi_dazhe, ka_qingxi_dazhe, ka_shangguang_dazhe, ka_baoyang_dazhe, ka_jinkoujiang_dazhe, ka_guochanjiang_dazhe, ka_acount_dazhelv, ka_xiyi_dazhelv, ka_ranse_dazhelv, ka_zhibu_dazhelv, ka_piyi_dazhelv).ToString();
+                                        zhehou_jia = CardXiaofei.youhuika(txtCard.Text.Trim(), ka_name, lblshengyu.Text.Trim(), double.Parse(changguixi), double.Parse(ganxi), double.Parse(shuixi), double.Parse(dantang), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi), double.Parse(gaobaoyang), double.Parse(shangguang), double.Parse(guochanjiang), double.Parse(jinkoujiang), double.Parse(tejia), ka_xiyi_dazhe, ka_changguixi_dazhe, ka_shuixi_dazhe, ka_dantang_dazhe, ka_ganxi_dazhe, ka_ranse_dazhe, ka_zhibu_dazhe, ka_piyi_dazhe, ka_qingxi_dazhe, ka_shangguang_dazhe, ka_baoyang_dazhe, ka_jinkoujiang_dazhe, ka_guochanjiang_dazhe, ka_dazhelv, ka_xiyi_dazhelv, ka_ranse_dazhelv, ka_zhibu_dazhelv, ka_piyi_dazhelv).ToString();
                                     }
                                     else                                                    //优惠卡计算方式与储值卡一样，如：8折优惠等
                                     {
-                                        String cte_price_str = CardXiaofei.chuzhika(txtCard.Text.Trim(), ka_name, lblshengyu.Text.Trim(), double.Parse(changguixi), double.Parse(ganxi), double.Parse(shuixi), double.Parse(dantang), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi), double.Parse(gaobaoyang), double.Parse(shangguang), double.Parse(guochanjiang), double.Parse(jinkoujiang), double.Parse(zhe_price), ka_xiyi_dazhe, ka_changguixi_dazhe, ka_shuixi_dazhe, ka_dantang_dazhe, ka_ganxi_dazhe, ka_ranse_dazhe, ka_zhibu_dazhe, ka_piyi_dazhe, ka_qingxi_dazhe, ka_shangguang_dazhe, ka_baoyang_dazhe, ka_jinkoujiang_dazhe, ka_guochanjiang_dazhe, ka_acount_dazhelv, ka_xiyi_dazhelv, ka_ranse_dazhelv, ka_zhibu_dazhelv, ka_piyi_dazhelv).ToString();
+                                        String chuzhi_jia = CardXiaofei.chuzhika(txtCard.Text.Trim(), ka_name, lblshengyu.Text.Trim(), double.Parse(changguixi), double.Parse(ganxi), double.Parse(shuixi), double.Parse(dantang), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi), double.Parse(gaobaoyang), double.Parse(shangguang), double.Parse(guochanjiang), double.Parse(jinkoujiang), double.Parse(tejia), ka_xiyi_dazhe, ka_changguixi_dazhe, ka_shuixi_dazhe, ka_dantang_dazhe, ka_ganxi_dazhe, ka_ranse_dazhe, ka_zhibu_dazhe, ka_piyi_dazhe, ka_qingxi_dazhe, ka_shangguang_dazhe, ka_baoyang_dazhe, ka_jinkoujiang_dazhe, ka_guochanjiang_dazhe, ka_dazhelv, ka_xiyi_dazhelv, ka_ranse_dazhelv, ka_zhibu_dazhelv, ka_piyi_dazhelv).ToString();
                                         // "-1" from the card-store helper ends pricing for all
                                         // remaining garments, not just this one.
-                                        if (cte_price_str == "-1") return;
-                                        cte_price = cte_price_str;
+                                        if (chuzhi_jia == "-1") return;
+                                        zhehou_jia = chuzhi_jia;
                                     }
                                 }
 
@@ -616,12 +616,12 @@ namespace launder.收衣管理
                                 {
                                     // Mode 2 with no card falls back to the same shop-wide
                                     // arithmetic as mode 3.
-                                    double zhehou_danjia = double.Parse(zhe_price);
+                                    double zhehou_danjia = double.Parse(tejia);
                                     if (xiyi_dazhe == 1)
                                     {
                                         if (deadline == 1)
                                         {
-                                            if (sql == "0")
+                                            if (dazhe_youxiao == "0")
                                             {
                                                 double zhe_count = 0;
                                                 zhe_count += double.Parse(changguixi);
@@ -635,7 +635,7 @@ namespace launder.收衣管理
                                                 double zhe_count = 0;
                                                 if (changguixi_dazhe == 1)
                                                 {
-                                                    zhe_count += double.Parse(changguixi) * acount_dazhelv * 0.01;
+                                                    zhe_count += double.Parse(changguixi) * xiyi_dazhelv * 0.01;
                                                 }
                                                 else
                                                 {
@@ -643,7 +643,7 @@ namespace launder.收衣管理
                                                 }
                                                 if (ganxi_dazhe == 1)
                                                 {
-                                                    zhe_count += double.Parse(ganxi) * acount_dazhelv * 0.01;
+                                                    zhe_count += double.Parse(ganxi) * xiyi_dazhelv * 0.01;
                                                 }
                                                 else
                                                 {
@@ -651,7 +651,7 @@ namespace launder.收衣管理
                                                 }
                                                 if (shuixi_dazhe == 1)
                                                 {
-                                                    zhe_count += double.Parse(shuixi) * acount_dazhelv * 0.01;
+                                                    zhe_count += double.Parse(shuixi) * xiyi_dazhelv * 0.01;
                                                 }
                                                 else
                                                 {
@@ -660,7 +660,7 @@ namespace launder.收衣管理
 
                                                 if (dantang_dazhe == 1)
                                                 {
-                                                    zhe_count += double.Parse(dantang) * acount_dazhelv * 0.01;
+                                                    zhe_count += double.Parse(dantang) * xiyi_dazhelv * 0.01;
                                                 }
                                                 else
                                                 {
@@ -674,7 +674,7 @@ namespace launder.收衣管理
                                             double zhe_count = 0;
                                             if (changguixi_dazhe == 1)
                                             {
-                                                zhe_count += double.Parse(changguixi) * acount_dazhelv * 0.01;
+                                                zhe_count += double.Parse(changguixi) * xiyi_dazhelv * 0.01;
                                             }
                                             else
                                             {
@@ -682,7 +682,7 @@ namespace launder.收衣管理
                                             }
                                             if (ganxi_dazhe == 1)
                                             {
-                                                zhe_count += double.Parse(ganxi) * acount_dazhelv * 0.01;
+                                                zhe_count += double.Parse(ganxi) * xiyi_dazhelv * 0.01;
                                             }
                                             else
                                             {
@@ -690,7 +690,7 @@ namespace launder.收衣管理
                                             }
                                             if (shuixi_dazhe == 1)
                                             {
-                                                zhe_count += double.Parse(shuixi) * acount_dazhelv * 0.01;
+                                                zhe_count += double.Parse(shuixi) * xiyi_dazhelv * 0.01;
                                             }
                                             else
                                             {
@@ -699,7 +699,7 @@ namespace launder.收衣管理
 
                                             if (dantang_dazhe == 1)
                                             {
-                                                zhe_count += double.Parse(dantang) * acount_dazhelv * 0.01;
+                                                zhe_count += double.Parse(dantang) * xiyi_dazhelv * 0.01;
                                             }
                                             else
                                             {
@@ -723,7 +723,7 @@ namespace launder.收衣管理
                                     {
                                         if (deadline == 1)
                                         {
-                                            if (sql == "0")
+                                            if (dazhe_youxiao == "0")
                                             {
                                                 double zhe_count = 0;
 
@@ -761,7 +761,7 @@ namespace launder.收衣管理
                                     {
                                         if (deadline == 1)
                                         {
-                                            if (sql == "0")
+                                            if (dazhe_youxiao == "0")
                                             {
                                                 double zhe_count = 0;
 
@@ -799,7 +799,7 @@ namespace launder.收衣管理
                                     {
                                         if (deadline == 1)
                                         {
-                                            if (sql == "0")
+                                            if (dazhe_youxiao == "0")
                                             {
                                                 double zhe_count = 0;
 
@@ -914,7 +914,7 @@ namespace launder.收衣管理
 
                                     }
 
-                                    cte_price = Convert.ToString(zhehou_danjia);
+                                    zhehou_jia = Convert.ToString(zhehou_danjia);
                                 }
                             }
                             else if (dazhe_fanwei == 1)
@@ -927,27 +927,27 @@ namespace launder.收衣管理
                                         // In this mode, when the window is enforced and no rule is
                                         // active today, the prices are left unchanged instead of
                                         // being summed into a full-price branch.
-                                        if (sql != "0")
+                                        if (dazhe_youxiao != "0")
                                         {   //超期未取衣   1 检查
                                             if (changguixi_dazhe == 1)
                                             {
                                                 // The reduced value is stored back as a string, so
                                                 // the card call and the sum below read the
                                                 // discounted figure.
-                                                changguixi = Convert.ToString(double.Parse(changguixi) * acount_dazhelv * 0.01);
+                                                changguixi = Convert.ToString(double.Parse(changguixi) * xiyi_dazhelv * 0.01);
                                             }
                                             if (ganxi_dazhe == 1)
                                             {
-                                                ganxi = Convert.ToString(double.Parse(ganxi) * acount_dazhelv * 0.01);
+                                                ganxi = Convert.ToString(double.Parse(ganxi) * xiyi_dazhelv * 0.01);
                                             }
                                             if (shuixi_dazhe == 1)
                                             {
-                                                shuixi = Convert.ToString(double.Parse(shuixi) * acount_dazhelv * 0.01);
+                                                shuixi = Convert.ToString(double.Parse(shuixi) * xiyi_dazhelv * 0.01);
                                             }
 
                                             if (dantang_dazhe == 1)
                                             {
-                                                dantang = Convert.ToString(double.Parse(dantang) * acount_dazhelv * 0.01);
+                                                dantang = Convert.ToString(double.Parse(dantang) * xiyi_dazhelv * 0.01);
                                             }
                                             double heji = double.Parse(changguixi) + double.Parse(ganxi) + double.Parse(shuixi) + double.Parse(dantang);
 
@@ -957,20 +957,20 @@ namespace launder.收衣管理
                                     {
                                         if (changguixi_dazhe == 1)
                                         {
-                                            changguixi = Convert.ToString(double.Parse(changguixi) * acount_dazhelv * 0.01);
+                                            changguixi = Convert.ToString(double.Parse(changguixi) * xiyi_dazhelv * 0.01);
                                         }
                                         if (ganxi_dazhe == 1)
                                         {
-                                            ganxi = Convert.ToString(double.Parse(ganxi) * acount_dazhelv * 0.01);
+                                            ganxi = Convert.ToString(double.Parse(ganxi) * xiyi_dazhelv * 0.01);
                                         }
                                         if (shuixi_dazhe == 1)
                                         {
-                                            shuixi = Convert.ToString(double.Parse(shuixi) * acount_dazhelv * 0.01);
+                                            shuixi = Convert.ToString(double.Parse(shuixi) * xiyi_dazhelv * 0.01);
                                         }
 
                                         if (dantang_dazhe == 1)
                                         {
-                                            dantang = Convert.ToString(double.Parse(dantang) * acount_dazhelv * 0.01);
+                                            dantang = Convert.ToString(double.Parse(dantang) * xiyi_dazhelv * 0.01);
                                         }
                                         double heji = double.Parse(changguixi) + double.Parse(ganxi) + double.Parse(shuixi) + double.Parse(dantang);
 
@@ -980,7 +980,7 @@ namespace launder.收衣管理
                                 {
                                     if (deadline == 1)
                                     {
-                                        if (sql != "0")
+                                        if (dazhe_youxiao != "0")
                                         {
                                             // The darning price is overwritten with its reduced
                                             // value, so later reads in this iteration see the
@@ -997,7 +997,7 @@ namespace launder.收衣管理
                                 {
                                     if (deadline == 1)
                                     {
-                                        if (sql != "0")
+                                        if (dazhe_youxiao != "0")
                                         {
                                             double del = 0;
                                             del += double.Parse(ranse_price) * ranse_dazhelv * 0.01;
@@ -1016,7 +1016,7 @@ namespace launder.收衣管理
                                 {
                                     if (deadline == 1)
                                     {
-                                        if (sql != "0")
+                                        if (dazhe_youxiao != "0")
                                         {
                                             if (qingxi_dazhe == 1)
                                             {
@@ -1072,20 +1072,20 @@ namespace launder.收衣管理
                                 {
                                     if (kazhong == "优惠卡")
                                     {
-                                        cte_price = CardXiaofei.youhuika(txtCard.Text.Trim(), ka_name, lblshengyu.Text.Trim(), double.Parse(changguixi), double.Parse(ganxi), double.Parse(shuixi), double.Parse(dantang), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi), double.Parse(gaobaoyang), double.Parse(shangguang), double.Parse(guochanjiang), double.Parse(jinkoujiang), double.Parse(zhe_price), ka_xiyi_dazhe, ka_changguixi_dazhe, ka_shuixi_dazhe, ka_dantang_dazhe, ka_ganxi_dazhe, ka_ranse_dazhe, ka_zhibu_dazhe, ka_piyi_dazhe, ka_qingxi_dazhe, ka_shangguang_dazhe, ka_baoyang_dazhe, ka_jinkoujiang_dazhe, ka_guochanjiang_dazhe, ka_acount_dazhelv, ka_xiyi_dazhelv, ka_ranse_dazhelv, ka_zhibu_dazhelv, ka_piyi_dazhelv).ToString();
+                                        zhehou_jia = CardXiaofei.youhuika(txtCard.Text.Trim(), ka_name, lblshengyu.Text.Trim(), double.Parse(changguixi), double.Parse(ganxi), double.Parse(shuixi), double.Parse(dantang), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi), double.Parse(gaobaoyang), double.Parse(shangguang), double.Parse(guochanjiang), double.Parse(jinkoujiang), double.Parse(tejia), ka_xiyi_dazhe, ka_changguixi_dazhe, ka_shuixi_dazhe, ka_dantang_dazhe, ka_ganxi_dazhe, ka_ranse_dazhe, ka_zhibu_dazhe, ka_piyi_dazhe, ka_qingxi_dazhe, ka_shangguang_dazhe, ka_baoyang_dazhe, ka_jinkoujiang_dazhe, ka_guochanjiang_dazhe, ka_dazhelv, ka_xiyi_dazhelv, ka_ranse_dazhelv, ka_zhibu_dazhelv, ka_piyi_dazhelv).ToString();
                                     }
                                     else
                                     {
-                                        String cte_price_str = CardXiaofei.chuzhika(txtCard.Text.Trim(), ka_name, lblshengyu.Text.Trim(), double.Parse(changguixi), double.Parse(ganxi), double.Parse(shuixi), double.Parse(dantang), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi), double.Parse(gaobaoyang), double.Parse(shangguang), double.Parse(guochanjiang), double.Parse(jinkoujiang), double.Parse(zhe_price), ka_xiyi_dazhe, ka_changguixi_dazhe, ka_shuixi_dazhe, ka_dantang_dazhe, ka_ganxi_dazhe, ka_ranse_dazhe, ka_zhibu_dazhe, ka_piyi_dazhe, ka_qingxi_dazhe, ka_shangguang_dazhe, ka_baoyang_dazhe, ka_jinkoujiang_dazhe, ka_guochanjiang_dazhe, ka_acount_dazhelv, ka_xiyi_dazhelv, ka_ranse_dazhelv, ka_zhibu_dazhelv, ka_piyi_dazhelv).ToString();
-                                        if (cte_price_str == "-1") return;
-                                        cte_price = cte_price_str;
+                                        String chuzhi_jia = CardXiaofei.chuzhika(txtCard.Text.Trim(), ka_name, lblshengyu.Text.Trim(), double.Parse(changguixi), double.Parse(ganxi), double.Parse(shuixi), double.Parse(dantang), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi), double.Parse(gaobaoyang), double.Parse(shangguang), double.Parse(guochanjiang), double.Parse(jinkoujiang), double.Parse(tejia), ka_xiyi_dazhe, ka_changguixi_dazhe, ka_shuixi_dazhe, ka_dantang_dazhe, ka_ganxi_dazhe, ka_ranse_dazhe, ka_zhibu_dazhe, ka_piyi_dazhe, ka_qingxi_dazhe, ka_shangguang_dazhe, ka_baoyang_dazhe, ka_jinkoujiang_dazhe, ka_guochanjiang_dazhe, ka_dazhelv, ka_xiyi_dazhelv, ka_ranse_dazhelv, ka_zhibu_dazhelv, ka_piyi_dazhelv).ToString();
+                                        if (chuzhi_jia == "-1") return;
+                                        zhehou_jia = chuzhi_jia;
                                     }
                                 }
                                 else
                                 {
                                     // With no card, the mode 1 price is the sum of the
                                     // system-adjusted group prices and the undiscounted remainder.
-                                    cte_price = Convert.ToString(double.Parse(changguixi) +
+                                    zhehou_jia = Convert.ToString(double.Parse(changguixi) +
                                         double.Parse(ganxi) +
                                         double.Parse(shuixi) +
                                         double.Parse(dantang) +
@@ -1096,7 +1096,7 @@ namespace launder.收衣管理
                                         double.Parse(shangguang) +
                                         double.Parse(guochanjiang) +
                                         double.Parse(jinkoujiang) +
-                                        double.Parse(zhe_price)
+                                        double.Parse(tejia)
                                     );
                                 }
                             }
@@ -1116,16 +1116,16 @@ namespace launder.收衣管理
                                     // loop.
                                     if (deadline == 1)
                                     {
-                                        if (sql == "0")
+                                        if (dazhe_youxiao == "0")
                                         {
-                                            acount_dazhelv = 100;
+                                            xiyi_dazhelv = 100;
                                         }
                                     }
                                     // A lower percentage is the larger discount. Card 80 against
                                     // system 90 takes the card path; card 90 against system 80
                                     // takes the system rates per service. When the two are equal,
                                     // the system rates are used.
-                                    if (ka_xiyi_dazhelv < acount_dazhelv)
+                                    if (ka_xiyi_dazhelv < xiyi_dazhelv)
                                     {                              //会员卡折扣 VS 系统折扣
                                         if (kazhong != "")
                                         {
@@ -1160,7 +1160,7 @@ namespace launder.收衣管理
                                         double dels = 0;
                                         if (changguixi_dazhe == 1)
                                         {
-                                            dels += double.Parse(changguixi) * acount_dazhelv * 0.01;
+                                            dels += double.Parse(changguixi) * xiyi_dazhelv * 0.01;
                                         }
                                         else
                                         {
@@ -1168,7 +1168,7 @@ namespace launder.收衣管理
                                         }
                                         if (ganxi_dazhe == 1)
                                         {
-                                            dels += double.Parse(ganxi) * acount_dazhelv * 0.01;
+                                            dels += double.Parse(ganxi) * xiyi_dazhelv * 0.01;
                                         }
                                         else
                                         {
@@ -1177,7 +1177,7 @@ namespace launder.收衣管理
                                         }
                                         if (shuixi_dazhe == 1)
                                         {
-                                            dels += double.Parse(shuixi) * acount_dazhelv * 0.01;
+                                            dels += double.Parse(shuixi) * xiyi_dazhelv * 0.01;
                                         }
                                         else
                                         {
@@ -1186,7 +1186,7 @@ namespace launder.收衣管理
 
                                         if (dantang_dazhe == 1)
                                         {
-                                            dels += double.Parse(dantang) * acount_dazhelv * 0.01;
+                                            dels += double.Parse(dantang) * xiyi_dazhelv * 0.01;
 
                                         }
                                         else
@@ -1230,7 +1230,7 @@ namespace launder.收衣管理
                                     {
                                         // The darning rate falls back to 100 under the same
                                         // date-window rule as washing.
-                                        if (sql == "0")
+                                        if (dazhe_youxiao == "0")
                                         {
                                             zhibu_dazhelv = 100;
                                         }
@@ -1282,7 +1282,7 @@ namespace launder.收衣管理
                                     {
                                         // The leather rate falls back to 100 under the same
                                         // date-window rule as washing.
-                                        if (sql == "0")
+                                        if (dazhe_youxiao == "0")
                                         {
                                             piyi_dazhelv = 100;
                                         }
@@ -1398,7 +1398,7 @@ namespace launder.收衣管理
                                     {
                                         // The dyeing rate falls back to 100 under the same
                                         // date-window rule as washing.
-                                        if (sql == "0")
+                                        if (dazhe_youxiao == "0")
                                         {
                                             ranse_dazhelv = 100;
                                         }
@@ -1440,12 +1440,12 @@ namespace launder.收衣管理
                                 }
 
                                 // For example, w1 45 + w2 0 + w3 18 + w4 30 + remainder 30 = 123.
-                                cte_price = Convert.ToString(w1 + w2 + w3 + w4 + double.Parse(zhe_price));
+                                zhehou_jia = Convert.ToString(w1 + w2 + w3 + w4 + double.Parse(tejia));
                             }
                             else
                             {
                                 // A mode value other than 0 to 3 charges the full price.
-                                cte_price = yuanPrice;
+                                zhehou_jia = yuanPrice;
                             }
                         }
                     }
@@ -1453,25 +1453,25 @@ namespace launder.收衣管理
                     {
                         // A garment whose own discount field is not "1" always pays the full
                         // price, whatever the shop or card settings.
-                        cte_price = yuanPrice;
+                        zhehou_jia = yuanPrice;
                     }
 
 
                     // zongyu is the part of the price outside the four service groups, not the
                     // discounted price. get_fujia_chongfu receives that leftover.
-                    double zongyu = double.Parse(zhe_price);
+                    double zongyu = double.Parse(tejia);
 
                     // The zhehou_* category prices were zeroed at the top of this iteration. They
-                    // must be filled here from cte_price before the fujia_zhuanqu checks below
+                    // must be filled here from zhehou_jia before the fujia_zhuanqu checks below
                     // read them.
-                    Set_zhehou_dalei_price(double.Parse(cte_price));
+                    Set_zhehou_dalei_price(double.Parse(zhehou_jia));
 
                     get_fujia_chongfu(zongyu);
 
                     // The running total lives only in the label text. Each garment parses it, adds
                     // its price and writes it back, so the text must stay a plain number.
                     double zong = double.Parse(lblYingshou.Text);
-                    double jine = zong + double.Parse(cte_price);
+                    double jine = zong + double.Parse(zhehou_jia);
                     lblYingshou.Text = jine.ToString();
 
 

@@ -154,25 +154,10 @@ namespace launder.收衣管理
             if (id_size != 0)
             {
 
-                string nowtime = dateTimePicker1.Value.ToShortDateString();
                 // yiwujianshu is taken from the piece-count label, so that label must hold an
                 // integer or int.Parse throws.
                 yiwujianshu = int.Parse(lbltotleNum.Text.Trim().ToString());
-                string id = "";
                 string cate_alias = "";
-                string yiwu_name = "";
-                string ye = "";
-                string danjia = "0";
-                string pinpai = "";
-                string server_type = "";
-                string servers_length = "";
-                string guige = "";
-                string zhuangtai = "";
-                string jiaji_shijian = "";
-                string baozhi_jine = "0";
-                string danhao = "";
-                string jianshu = "0";
-                string qtservers = "";
                 string changguixi = "0";
                 string shuixi = "0";
                 string dantang = "0";
@@ -180,7 +165,6 @@ namespace launder.收衣管理
                 string qingxi = "0";
                 string gaobaoyang = "0";
                 string dazhe = "0";
-                string yijia_hao = "";
 
                 string shangguang = "0";
                 string jinkoujiang = "0";
@@ -195,8 +179,6 @@ namespace launder.收衣管理
                 string zhibu_yuanprice = "0";
                 string ranse_yuanprice = "0";
 
-                string quyu_mingcheng = "";
-
                 // The total restarts at 0 because every garment in ids is repriced on each call.
                 lblYingshou.Text = "0";
                 // The per-garment fields are rewritten from that garment's record on every pass.
@@ -208,28 +190,10 @@ namespace launder.收衣管理
                     zhehou_qitaprice = 0;
                     zhehou_xieleiprice = 0;
                     zhehou_tejiaprice = 0;
-                    zhuangtai = "";
-                    danhao = "";
-                    jiaji_shijian = "";
-                    pinpai = "";
-                    string su = "";
-                    su = fieldvalues(ids[i].ToString(), "server_type", su);
-                    ye = lblYingshou.Text;
-                    id = fieldvalues(ids[i].ToString(), "yiwuhao", id);
                     cate_alias = fieldvalues(ids[i].ToString(), "yiwu_dalei", cate_alias);
                     // zhekou_dalei is set to this garment's category before the pricing calls
                     // below.
                     zhekou_dalei = cate_alias;
-                    yiwu_name = fieldvalues(ids[i].ToString(), "yiwu_name", yiwu_name);
-                    pinpai = fieldvalues(ids[i].ToString(), "yiwu_pinpai", pinpai);
-                    server_type = fieldvalues(ids[i].ToString(), "server_type", server_type);
-                    servers_length = fieldvalues(ids[i].ToString(), "yiwu_color", servers_length);
-                    guige = fieldvalues(ids[i].ToString(), "yiwu_wangge", guige);
-                    zhuangtai = fieldvalues(ids[i].ToString(), "yiwu_zhuangtai", zhuangtai);
-                    jiaji_shijian = fieldvalues(ids[i].ToString(), "jiaji_shijian", jiaji_shijian);
-                    baozhi_jine = fieldvalues(ids[i].ToString(), "baozhi_jine", baozhi_jine);
-                    danjia = fieldvalues(ids[i].ToString(), "yiwu_danjia", danjia);
-                    jianshu = fieldvalues(ids[i].ToString(), "jianshu", jianshu);
                     dazhe = fieldvalues(ids[i].ToString(), "dazhe", dazhe);
                     changguixi = fieldvalues(ids[i].ToString(), "changguixi", changguixi);
                     ganxi = fieldvalues(ids[i].ToString(), "ganxi", ganxi);
@@ -247,11 +211,6 @@ namespace launder.收衣管理
                     zhibu_yuanprice = fieldvalues(ids[i].ToString(), "zhibu_yuanprice", zhibu_yuanprice).ToString();
                     ranse_yuanprice = fieldvalues(ids[i].ToString(), "ranse_yuanprice", ranse_yuanprice).ToString();
                     yuanPrice = fieldvalues(ids[i].ToString(), "yuanPrice", yuanPrice).ToString();
-                    quyu_mingcheng = fieldvalues(ids[i].ToString(), "quyu_mingcheng", quyu_mingcheng).ToString();
-                    yijia_hao = fieldvalues(ids[i].ToString(), "yijia_hao", yijia_hao).ToString();
-                    // An empty yijia_hao is stored as "0".
-                    if (yijia_hao == "")
-                        yijia_hao = "0";
 
                     // The price left outside the washing, leather, darning and dyeing groups is
                     // the full price minus those four group prices. For example, 120 - 60 - 0 - 20

@@ -41,7 +41,7 @@ namespace launder.财务管理
             // Counts the days in the period, both ends included. 2024-01-30 to 2024-02-02 gives 3
             // + 1 = 4, so an amount of 300 is written as 75 per day. A one-day period gives 1, so
             // the divisor is never zero once btnAdd has checked the order of the dates.
-            yearjjchazhi = Convert.ToInt32(dateTimePicker2.Value.Date.Subtract(dateTimePicker1.Value.Date).Days.ToString()) + 1;
+            yearjjchazhi = dateTimePicker2.Value.Date.Subtract(dateTimePicker1.Value.Date).Days + 1;
             monthchazhi = monthchazhi-dateTimePicker1.Value.Month+1;
             kyear = dateTimePicker1.Value.Year;
             kmonth = dateTimePicker1.Value.Month;

@@ -39,7 +39,7 @@ namespace launder.财务管理
                 // Days counts whole days only, so a sale dated on the purchase day gives day 0 and
                 // a factor of exactly 1. A sale date before the buy date gives a negative day
                 // count and a factor below 1.
-                int day = System.Convert.ToInt32(sss.Days.ToString());
+                int day = sss.Days;
 
                 // Dividing by 36500 turns a yearly percent into a daily fraction, so 3.65 becomes
                 // 0.0001.

@@ -77,7 +77,7 @@ namespace launder.财务管理
 				string year = dtpdateGZMC.Value.Date.Year.ToString();
 				string month = dtpdateGZMC.Value.Date.Month.ToString();
 				TimeSpan ts =(dtpdateGZMC.Value.Date.Subtract(buydate)) ; 
-				int days= Convert.ToInt32(ts.Days.ToString());
+				int days= ts.Days;
 				double yuelv = Convert.ToDouble(zhelv) / 36500; 
 				double zhemoney = Convert.ToDouble (txtnummberGZMC.Text)* buymoney_one *Math.Pow(1+yuelv,days); 
 				double buymoney_salemoney = buymoney_one*Convert.ToDouble(txtnummberGZMC.Text); 
@@ -120,7 +120,7 @@ namespace launder.财务管理
 			if (zhelv != "")
 			{
 				TimeSpan ts =(dtpdateGZMC.Value.Date.Subtract(buydate)) ; 
-				int days= Convert.ToInt32(ts.Days.ToString());
+				int days= ts.Days;
 				double yuelv = Convert.ToDouble(zhelv) / 36500; 
 				double zhemoney = Convert.ToDouble (txtnummberGZMC.Text)* buymoney_one *Math.Pow(1+yuelv,days); 
 				double buymoney_salemoney = buymoney_one*Convert.ToDouble(txtnummberGZMC.Text);

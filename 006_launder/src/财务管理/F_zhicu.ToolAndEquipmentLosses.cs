@@ -472,7 +472,7 @@ namespace launder.财务管理
 				string addmonth = dtpsaleSBMC.Value.Date.Month.ToString();
 				double updateyear = Convert.ToDouble(zhelv);
 				TimeSpan na = dtpsaleSBMC.Value.Date.Subtract(update);
-				int day = Convert.ToInt32(na.Days.ToString());
+				int day = na.Days;
 				double z = Convert.ToDouble(zhelv) / 36500;
 				double shengji = Convert.ToDouble(txtnummberSBMC.Text) * onemoney * System.Math.Pow(1+z,day);
 				double onegongjumoney = onemoney * Convert.ToDouble(txtnummberSBMC.Text) ;

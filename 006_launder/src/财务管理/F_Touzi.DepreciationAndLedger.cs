@@ -25,12 +25,12 @@ namespace launder.财务管理
                 string zhelv = local_class.p_fieldvalue("select * from t_shebei where code='" + code + "'", "t_shebei", "zhelv");
 
                 double c = System.Convert.ToDouble(local_class.p_fieldvalue("select * from t_shebei where code='" + code + "'", "t_shebei", "buymoney"));//买入价
-                double nummber = System.Convert.ToDouble(local_class.p_fieldvalue("select * from t_shebei where code='" + code + "'", "t_shebei", "nownummber"));//数量
-                string buyyears = local_class.p_fieldvalue("select * from t_shebei where code='" + code + "'", "t_shebei", "nummber");
+                double nownummbers = System.Convert.ToDouble(local_class.p_fieldvalue("select * from t_shebei where code='" + code + "'", "t_shebei", "nownummber"));//数量
+                string nummbers = local_class.p_fieldvalue("select * from t_shebei where code='" + code + "'", "t_shebei", "nummber");
                 // Per-unit price scaled to the units still held. For example, buymoney 1200,
                 // nummber 4 and nownummber 3 give 900. A zero or empty nummber cannot produce a
                 // usable value here.
-                double buyquality = System.Convert.ToDouble(nummber) * c / System.Convert.ToDouble(buyyears);
+                double buyquality = nownummbers * c / System.Convert.ToDouble(nummbers);
                 double[] zhejiu=new double[12];
                 for(int i2=0;i2<12;i2++){
                     zhejiu[i2] = 0;
@@ -43,9 +43,9 @@ namespace launder.财务管理
                    // zhelv 12 gives l = 0.01.
                    l = System.Convert.ToDouble(zhelv)/1200;
                 }
-                int buyyear = System.Convert.ToInt32(buydate.Year);//购买年份
-                int buymonth = System.Convert.ToInt32(buydate.Month);//购买月份
-                int buymonth1 = System.Convert.ToInt32(buydate.Month);//购买月份
+                int buyyear = buydate.Year;//购买年份
+                int buymonth = buydate.Month;//购买月份
+                int buymonth1 = buydate.Month;//购买月份
                 int meiyue = 0;
                 int totleyear = luruyear - buyyear;
                 if(buyyear==luruyear){
@@ -163,9 +163,9 @@ namespace launder.财务管理
                 {
                     l = System.Convert.ToDouble(zhelv) / 1200;
                 }
-                int buyyear = System.Convert.ToInt32(buydate.Year);//购买年份
-                int buymonth = System.Convert.ToInt32(buydate.Month);//购买月份
-                int buymonth1 = System.Convert.ToInt32(buydate.Month);//购买月份
+                int buyyear = buydate.Year;//购买年份
+                int buymonth = buydate.Month;//购买月份
+                int buymonth1 = buydate.Month;//购买月份
                 int meiyue = 0;
                 int totleyear = luyear - buyyear;
                 if (buyyear == luyear)
@@ -273,9 +273,9 @@ namespace launder.财务管理
                 {
                     l = System.Convert.ToDouble(zhelv) / 1200;
                 }
-                int buyyear = System.Convert.ToInt32(buydate.Year);//购买年份
-                int buymonth = System.Convert.ToInt32(buydate.Month);//购买月份
-                int buymonth1 = System.Convert.ToInt32(buydate.Month);//购买月份
+                int buyyear = buydate.Year;//购买年份
+                int buymonth = buydate.Month;//购买月份
+                int buymonth1 = buydate.Month;//购买月份
                 int meiyue = 0;
                 int totleyear = luyear - buyyear;
                 if (buyyear == luyear)

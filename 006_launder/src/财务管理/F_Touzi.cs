@@ -568,15 +568,15 @@ namespace launder.财务管理
 				double zhelv;
 				string zhelv2;
 				int year1,year2,beginmonth,endmonth,jsmonth;
-				double buymoney,nownum,oldnum,zhejiu;
+				double buymoney,nummbers,nownummbers,zhejiu;
 				zhelv=0;
 				zhelv2=local_class.p_fieldvalue("select * from t_gudingzichan where code='"+code+"'","t_gudingzichan","zhelv");
 				buymoney=Convert.ToDouble(local_class.p_fieldvalue("select * from t_gudingzichan where code='"+code+"'","t_gudingzichan","buymoney"));
-				oldnum=Convert.ToDouble(local_class.p_fieldvalue("select * from t_gudingzichan where code='"+code+"'","t_gudingzichan","nownummber"));
-				nownum=Convert.ToDouble(local_class.p_fieldvalue("select * from t_gudingzichan where code='"+code+"'","t_gudingzichan","nummber"));
-				// Base value = oldnum * buymoney / nownum. For example, 2 of 4 units bought for
+				nownummbers=Convert.ToDouble(local_class.p_fieldvalue("select * from t_gudingzichan where code='"+code+"'","t_gudingzichan","nownummber"));
+				nummbers=Convert.ToDouble(local_class.p_fieldvalue("select * from t_gudingzichan where code='"+code+"'","t_gudingzichan","nummber"));
+				// Base value = nownummbers * buymoney / nummbers. For example, 2 of 4 units bought for
 				// 8000 give 4000.
-				zhejiu=oldnum*buymoney/nownum;
+				zhejiu=nownummbers*buymoney/nummbers;
 				double[] zhe=new double[12];
 				for(int k=0;k<12;k++)
 				{

@@ -465,13 +465,12 @@ namespace launder.财务管理
 			string nownummber = local_class.p_fieldvalue("select * from t_shebei where code='" + code + "'","t_shebei","nownummber");
 			string onenummber = dataSet1SBMC.Tables[0].Rows[dataGrid1SBMC.CurrentRowIndex]["nummber"].ToString();
 			string id = dataSet1SBMC.Tables[0].Rows[dataGrid1SBMC.CurrentRowIndex]["id"].ToString();
-			DateTime update = Convert.ToDateTime(local_class.p_fieldvalue("select * from t_shebei where code='" + code + "'","t_shebei","buydate"));
+			DateTime buydate = Convert.ToDateTime(local_class.p_fieldvalue("select * from t_shebei where code='" + code + "'","t_shebei","buydate"));
 			if(zhelv!="")
 			{
 				string addyear = dtpsaleSBMC.Value.Date.Year.ToString();
 				string addmonth = dtpsaleSBMC.Value.Date.Month.ToString();
-				double updateyear = Convert.ToDouble(zhelv);
-				TimeSpan na = dtpsaleSBMC.Value.Date.Subtract(update);
+				TimeSpan na = dtpsaleSBMC.Value.Date.Subtract(buydate);
 				int day = na.Days;
 				double z = Convert.ToDouble(zhelv) / 36500;
 				double shengji = Convert.ToDouble(txtnummberSBMC.Text) * onemoney * System.Math.Pow(1+z,day);

@@ -965,25 +965,23 @@ namespace launder.收衣管理
         /// 金额四舍五入
         /// </summary>
         /// <param name="money">金额</param>
-        private double MoneyRound(double money, int blog)
+        private double MoneyRound(double money, int mode)
         {
-            // blog selects the mode. 0 rounds half away from zero and any other value truncates.
+            // mode 0 rounds half away from zero and any other value truncates.
             // The unit comes from LoadRoundUnit, and 角 means one decimal place, otherwise whole
             // yuan.
-            if (blog == 0)
+            if (mode == 0)
             {
                 if (LoadRoundUnit(false) == "角")
                 {
                     // With AwayFromZero a midpoint goes up in magnitude, so 12.35 would give 12.4
                     // rather than the banker's 12.4/12.3 split. Binary doubles may sit just below
                     // the midpoint, though, so 12.35 can still come out 12.3.
-                    double roundValue1 = Math.Round(Convert.ToDouble(money), 1, MidpointRounding.AwayFromZero);
-                    return roundValue1;
+                    return Math.Round(money, 1, MidpointRounding.AwayFromZero);
                 }
                 else
                 {
-                    double roundValue1 = Math.Round(Convert.ToDouble(money), 0, MidpointRounding.AwayFromZero);
-                    return roundValue1;
+                    return Math.Round(money, 0, MidpointRounding.AwayFromZero);
                 }
             }
             else

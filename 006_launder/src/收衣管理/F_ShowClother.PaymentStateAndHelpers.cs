@@ -258,8 +258,7 @@ namespace launder.收衣管理
         /// <param name="jiage"></param>
         private void Set_zhehou_dalei_price(double jiage)
         {
-            string datacls =zhekou_dalei;
-            switch (datacls)
+            switch (zhekou_dalei)
             {
                 case "普通衣物":{
                     zhehou_xiyiprice = jiage;
@@ -594,13 +593,11 @@ namespace launder.收衣管理
             {
                 if (ismoling)
                 {
-                    string intvalue = Print_InI.IniReadValue("IntPart", "Value");
-                    return intvalue;
+                    return Print_InI.IniReadValue("IntPart", "Value");
                 }
                 else
                 {
-                    string zoshu = Print_InI.IniReadValue("RoundUnit", "Unit");
-                    return zoshu;
+                    return Print_InI.IniReadValue("RoundUnit", "Unit");
                 }
             }
             else

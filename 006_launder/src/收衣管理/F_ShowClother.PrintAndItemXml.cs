@@ -213,7 +213,6 @@ namespace launder.收衣管理
                         // values are left out.
                         if (bookE.InnerText.Trim() == "0")
                         {
-                            string value =rootNode.GetAttribute("id");
                             undazheids.Add(rootNode.GetAttribute("id"));
                         }
                     }

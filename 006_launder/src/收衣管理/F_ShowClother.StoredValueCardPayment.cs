@@ -1239,7 +1239,7 @@ namespace launder.收衣管理
                                     CardType = txtKalei.Text,
                                     CardNum = txtCard.Text,
                                     JinESpecified = true,
-                                    JinE = (decimal?)Convert.ToDecimal(money),
+                                    JinE = Convert.ToDecimal(money),
                                     Mobile = txtPhone.Text.Trim(),
                                     KaNJinE = kanei_yue2.ToString(),
                                     MenD = diandh

@@ -35,8 +35,9 @@ namespace launder.财务管理
             yearchazhi = dateTimePicker2.Value.Year - dateTimePicker1.Value.Year + 1;
             yearno = yearchazhi - 1;
             monthno = (yearchazhi-1) * 12;
-            // With line 39 this counts the months touched, both ends included. 2023-11 to 2024-02
-            // gives 12 + 2 - 11 + 1 = 4, so one row each for Nov, Dec, Jan and Feb.
+            // With the start month taken off after the day count, this counts the months touched,
+            // both ends included. 2023-11 to 2024-02 gives 12 + 2 - 11 + 1 = 4, so one row each for Nov,
+            // Dec, Jan and Feb.
             monthchazhi =monthno+dateTimePicker2.Value.Month;
             // Counts the days in the period, both ends included. 2024-01-30 to 2024-02-02 gives 3
             // + 1 = 4, so an amount of 300 is written as 75 per day. A one-day period gives 1, so

@@ -18,7 +18,7 @@ namespace launder.财务管理
 
             // A nummber of 0 makes this an infinity or NaN, and that value flows into zhe1 and
             // jishunamount2.
-            double zhemoneyyy = System.Convert.ToDouble(buymoney) / System.Convert.ToDouble(nummber1);
+            double onemoney = System.Convert.ToDouble(buymoney) / System.Convert.ToDouble(nummber1);
 
             string zhelv = dataSet2SBMC.Tables[0].Rows[dataGrid2SBMC.CurrentRowIndex]["zhelv"].ToString();
 
@@ -49,8 +49,8 @@ namespace launder.财务管理
                 // nummber, and the rate zhelv is treated as a yearly percent spread over 365 days.
                 // Example: buymoney 1000, nummber 10, zhelv 3.65, 100 days, selling 2 gives 2 *
                 // 100 * 1.0001^100, about 202.01.
-                double jishunamount2 = System.Convert.ToDouble(txtnummberSBMC.Text) * zhemoneyyy * Math.Pow(1 + benlv, day);
-                double zhe1 = zhemoneyyy * System.Convert.ToDouble(txtnummberSBMC.Text);
+                double jishunamount2 = System.Convert.ToDouble(txtnummberSBMC.Text) * onemoney * Math.Pow(1 + benlv, day);
+                double zhe1 = onemoney * System.Convert.ToDouble(txtnummberSBMC.Text);
 
                 // The stock decrement is written before the sale row is inserted and outside the
                 // try block. If the insert fails, the stock stays reduced with no matching record.
@@ -126,7 +126,6 @@ namespace launder.财务管理
             // The row is read again after sale(), and before the grid is reloaded, so
             // CurrentRowIndex still points to the same row.
             sale();
-            string ccc = dataSet2SBMC.Tables[0].Rows[dataGrid2SBMC.CurrentRowIndex]["code"].ToString();
 
             // mx reads the code from the field bigint, so bigint must be set before mx is called.
             bigint = dataSet2SBMC.Tables[0].Rows[dataGrid2SBMC.CurrentRowIndex]["code"].ToString();
@@ -180,12 +179,12 @@ namespace launder.财务管理
                 return;
             }
 
-            string ccc = local_class.p_fieldvalue("select * from t_shebei where code='" + dataSet1SBMC.Tables[0].Rows[dataGrid1SBMC.CurrentRowIndex]["code"].ToString() + "'", "t_shebei", "nownummber");
-            string ggg = dataSet1SBMC.Tables[0].Rows[dataGrid1SBMC.CurrentRowIndex]["nummber"].ToString();
+            string nownummber = local_class.p_fieldvalue("select * from t_shebei where code='" + dataSet1SBMC.Tables[0].Rows[dataGrid1SBMC.CurrentRowIndex]["code"].ToString() + "'", "t_shebei", "nownummber");
+            string nummber = dataSet1SBMC.Tables[0].Rows[dataGrid1SBMC.CurrentRowIndex]["nummber"].ToString();
             // An edit is allowed when the new quantity is no more than the current stock plus the
             // quantity this record already holds. Example: stock 3, old 2, new 5 gives 5 - 3 - 2 =
             // 0, which is allowed.
-            if (System.Convert.ToDouble(txtnummberSBMC.Text) - System.Convert.ToDouble(ccc) - System.Convert.ToDouble(ggg) > 0)
+            if (System.Convert.ToDouble(txtnummberSBMC.Text) - System.Convert.ToDouble(nownummber) - System.Convert.ToDouble(nummber) > 0)
             {
                 MessageBox.Show("请核对设备现有数量！", "系统提示");
                 txtnummberSBMC.ResetText();

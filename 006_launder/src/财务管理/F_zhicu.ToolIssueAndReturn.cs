@@ -470,8 +470,8 @@ namespace launder.财务管理
             
             string[] money = caiwu.convert(rumoney);
             //插入
-            string chatime, y, m, d, nowmoney, nownum;
-            chatime = "";
+            string cost2, y, m, d, nowmoney, nownum;
+            cost2 = "";
             y = "";
             m = "";
             d = "";
@@ -479,7 +479,7 @@ namespace launder.财务管理
             nownum = "";
             DateTime nownow = DateTime.Now;
             Caiwu.GetMingxidate(nownow.Date);
-            chatime = "";
+            cost2 = "";
             y = "";
             m = "";
             d = "";
@@ -487,20 +487,20 @@ namespace launder.财务管理
             {
                 
                    
-                    chatime = Caiwu.GetMoney();
+                    cost2 = Caiwu.GetMoney();
                     y = local_class.p_fieldvalue("select * from t_mingxitable where id=(select max(id) from t_mingxitable)", "t_mingxitable", "rudate");
-                    string[] rrr = new string[12];
-                    for (int iii = 0; iii < 12; iii++)
+                    string[] cost1 = new string[12];
+                    for (int i = 0; i < 12; i++)
                     {
-                        rrr[iii] = "";
+                        cost1[i] = "";
                     }
-                    rrr = caiwu.convert(chatime);
+                    cost1 = caiwu.convert(cost2);
 
                     if (y != DateTime.Now.Date.ToString())
                     {
                         string nnummber = local_class.p_fieldvalue("select max(id) as id from t_mingxitable where rudate='" + y + "'", "t_mingxitable", "id");
                         string aa = "update t_mingxitable set " +
-                           "y1='" + rrr[0] + "',y2='" + rrr[1] + "',y3='" + rrr[2] + "',y4='" + rrr[3] + "',y5='" + rrr[4] + "',y6='" + rrr[5] + "',y7='" + rrr[6] + "',y8='" + rrr[7] + "',y9='" + rrr[8] + "',y10='" + rrr[9] + "',y11='" + rrr[10] + "',y12='" + rrr[11] +
+                           "y1='" + cost1[0] + "',y2='" + cost1[1] + "',y3='" + cost1[2] + "',y4='" + cost1[3] + "',y5='" + cost1[4] + "',y6='" + cost1[5] + "',y7='" + cost1[6] + "',y8='" + cost1[7] + "',y9='" + cost1[8] + "',y10='" + cost1[9] + "',y11='" + cost1[10] + "',y12='" + cost1[11] +
                            "' where id=(select max(id) as id from t_mingxitable where rudate='" + y + "')";
 
                         try

@@ -466,7 +466,6 @@ namespace launder.收衣管理
                                                     this.fukuan_type = "储值+赠款+现金";
                                                     Card.vipLeaveMoney = Convert.ToString(Convert.ToDouble(Card.vipLeaveMoney) + fujia_zhuanqu);
 
-                                                    double xinjin = kayingxianjin;
                                                     kayingxianjin = fujia_zhuanqu;
                                                     F_kaxianjin k = new F_kaxianjin(this);
                                                     k.ShowDialog();
@@ -532,8 +531,7 @@ namespace launder.收衣管理
                                                 kashixianjin = 0;
                                                 this.fukuan_type = "储值+赠款+现金";
                                                 Card.vipLeaveMoney = Convert.ToString(Convert.ToDouble(Card.vipLeaveMoney) + fujia_zhuanqu);
-                                                double xinjin = kayingxianjin;
-                                                kayingxianjin = xinjin + fujia_zhuanqu;
+                                                kayingxianjin = kayingxianjin + fujia_zhuanqu;
                                                 kaxianjin = kaxianjin - fujia_zhuanqu;
                                             }
                                             F_kaxianjin f1 = new F_kaxianjin(this);

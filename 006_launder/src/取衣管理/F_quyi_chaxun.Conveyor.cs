@@ -498,7 +498,7 @@ namespace launder.取衣管理
             ss_port.ByteSize = 8;
             ss_port.Parity = 0;
             ss_port.StopBits = stopbit;
-            ss_port.ReadTimeout = POS_FONT_STYLE_CLOCKWISE_90;
+            ss_port.ReadTimeout = 1000;
             try
             {
                 if (ss_port.Opened)

@@ -45,21 +45,10 @@ namespace launder.取衣管理
         private string _sqlyiwushouyi_text = "select piaodanhao as 票单号,yiwu_dalei as 衣物大类,yiwu_name as 衣物名称 ,shouyi_date as 收衣时间,shouyinyuan as 收银员  ,yiwu_pinpai  as 衣物品牌,yiwu_color as 衣物颜色,jianshu as 衣物件数,yiwu_wangge as 衣物特征,yiwu_zhuangtai as 衣物状态,server_type as 服务项目,yiwu_fujian as 衣物附件,quyu_mingcheng as 区域名称,quyu_yijiahao as 区域衣架号,tiaoxingmahao as 衣物号,quyi_date as 取衣时间,xiyizhuangtai as 洗衣状态,shouyinyuan as 收银员,jiaojieyuan as 送洗员,jieshouyuan as 上挂员,quyiyuan as 取衣员,quyi_shijian as 取走时间 ,jieshou_date as 接收时间,jiaji_shijian as 加急时间,SongxiID as 送洗ID  from t_quzou_yiwu";
         private DcCardfei DcCardfei = new DcCardfei();
 
-        // 顾客显示屏（API_COM.DLL）与小票打印机常量：与收衣结账窗体共用
+        // 顾客显示屏（API_COM.DLL）：与收衣结账窗体共用
         private static bool com_init(short port, int baud) { return launder.收衣管理.F_ShowClother.com_init(port, baud); }
         private static bool com_rest() { return launder.收衣管理.F_ShowClother.com_rest(); }
         private static bool com_send(string buf, int leng) { return launder.收衣管理.F_ShowClother.com_send(buf, leng); }
-        internal const int POS_BARCODE_TYPE_CODE39 = launder.收衣管理.F_ShowClother.POS_BARCODE_TYPE_CODE39;
-        internal const int POS_BARCODE_TYPE_CODE93 = launder.收衣管理.F_ShowClother.POS_BARCODE_TYPE_CODE93;
-        internal const int POS_BARCODE_TYPE_CODEBAR = launder.收衣管理.F_ShowClother.POS_BARCODE_TYPE_CODEBAR;
-        internal const int POS_BARCODE_TYPE_JAN13 = launder.收衣管理.F_ShowClother.POS_BARCODE_TYPE_JAN13;
-        internal const int POS_BARCODE_TYPE_JAN8 = launder.收衣管理.F_ShowClother.POS_BARCODE_TYPE_JAN8;
-        internal const int POS_BITMAP_MODE_24SINGLE_DENSITY = launder.收衣管理.F_ShowClother.POS_BITMAP_MODE_24SINGLE_DENSITY;
-        internal const int POS_ERROR_BEYONG_AREA = launder.收衣管理.F_ShowClother.POS_ERROR_BEYONG_AREA;
-        internal const int POS_FONT_STYLE_CLOCKWISE_90 = launder.收衣管理.F_ShowClother.POS_FONT_STYLE_CLOCKWISE_90;
-        internal const int POS_FONT_STYLE_THICK_UNDERLINE = launder.收衣管理.F_ShowClother.POS_FONT_STYLE_THICK_UNDERLINE;
-        internal const int POS_FONT_STYLE_THIN_UNDERLINE = launder.收衣管理.F_ShowClother.POS_FONT_STYLE_THIN_UNDERLINE;
-        internal const int POS_FONT_STYLE_UPSIDEDOWN = launder.收衣管理.F_ShowClother.POS_FONT_STYLE_UPSIDEDOWN;
 
         public F_quyi_chaxun()
         {

@@ -458,7 +458,7 @@ namespace launder.取衣管理
                     Application.DoEvents();
                     if (!(i == PrintNumber))
                     {
-                        Thread.Sleep(POS_FONT_STYLE_CLOCKWISE_90);//延时打印  
+                        Thread.Sleep(1000);//延时打印  
                     }
                 }
                 //2012年1月14日添加打开钱箱功能
@@ -481,7 +481,7 @@ namespace launder.取衣管理
                     Application.DoEvents();
                     if (!(i == PrintNumber))
                     {
-                        Thread.Sleep(POS_FONT_STYLE_CLOCKWISE_90);//延时打印  
+                        Thread.Sleep(1000);//延时打印  
                     }
                 }
             }
@@ -1048,7 +1048,7 @@ namespace launder.取衣管理
             {
                 string interval = Print_InI.IniReadValue("HangerInterval", "Value");
                 if (interval == "") interval = "1";
-                int temp_interval = int.Parse(interval) * POS_FONT_STYLE_CLOCKWISE_90;
+                int temp_interval = int.Parse(interval) * 1000;
                 return temp_interval;
             }
             else

@@ -27,7 +27,7 @@ namespace launder.取衣管理
             sql1 = "";
             huiyuan_id = 0;
 
-            listview_chaxun.Columns[5].Width = POS_FONT_STYLE_THICK_UNDERLINE;
+            listview_chaxun.Columns[5].Width = 100;
             Is_danjian_jiezhang = false;
             string show_guadian = "";
             Is_weifukuan = false;

@@ -284,7 +284,7 @@ namespace launder.取衣管理
 			dataGridTextBoxColumn1.HeaderText = "票单号";
 			dataGridTextBoxColumn1.MappingName = "piaodanhao";
 			dataGridTextBoxColumn1.NullText = "";
-			dataGridTextBoxColumn1.Width = POS_FONT_STYLE_THIN_UNDERLINE;
+			dataGridTextBoxColumn1.Width = 80;
 			// 
 			// dataGridTextBoxColumn2
 			// 
@@ -293,7 +293,7 @@ namespace launder.取衣管理
 			dataGridTextBoxColumn2.HeaderText = "助记符";
 			dataGridTextBoxColumn2.MappingName = "zhujifu";
 			dataGridTextBoxColumn2.NullText = "";
-			dataGridTextBoxColumn2.Width = POS_BARCODE_TYPE_CODE39;
+			dataGridTextBoxColumn2.Width = 45;
 			// 
 			// dataGridTextBoxColumn3
 			// 
@@ -392,7 +392,7 @@ namespace launder.取衣管理
 			dataGridTextBoxColumn25.HeaderText = "票单号";
 			dataGridTextBoxColumn25.MappingName = "piaodanhao";
 			dataGridTextBoxColumn25.NullText = "";
-			dataGridTextBoxColumn25.Width = POS_FONT_STYLE_THIN_UNDERLINE;
+			dataGridTextBoxColumn25.Width = 80;
 			// 
 			// dataGridTextBoxColumn26
 			// 
@@ -482,7 +482,7 @@ namespace launder.取衣管理
 			dataGridTextBoxColumn35.HeaderText = "衣挂号";
 			dataGridTextBoxColumn35.MappingName = "quyu_yijiahao";
 			dataGridTextBoxColumn35.NullText = "";
-			dataGridTextBoxColumn35.Width = POS_BARCODE_TYPE_CODE39;
+			dataGridTextBoxColumn35.Width = 45;
 			// 
 			// dataGridTextBoxColumn36
 			// 
@@ -500,7 +500,7 @@ namespace launder.取衣管理
 			dataGridTextBoxColumn13.HeaderText = "票单号";
 			dataGridTextBoxColumn13.MappingName = "piaodanhao";
 			dataGridTextBoxColumn13.NullText = "";
-			dataGridTextBoxColumn13.Width = POS_FONT_STYLE_THIN_UNDERLINE;
+			dataGridTextBoxColumn13.Width = 80;
 			// 
 			// dataGridTextBoxColumn14
 			// 
@@ -618,12 +618,12 @@ namespace launder.取衣管理
 			// columnHeader13
 			// 
 			columnHeader13.Text = "区域";
-			columnHeader13.Width = POS_FONT_STYLE_THICK_UNDERLINE;
+			columnHeader13.Width = 100;
 			// 
 			// columnHeader12
 			// 
 			columnHeader12.Text = "挂点号";
-			columnHeader12.Width = POS_FONT_STYLE_THICK_UNDERLINE;
+			columnHeader12.Width = 100;
 			// 
 			// columnHeader3
 			// 
@@ -651,12 +651,12 @@ namespace launder.取衣管理
 			// 
 			columnHeader6.Text = "衣物颜色";
 			columnHeader6.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-			columnHeader6.Width = POS_FONT_STYLE_THICK_UNDERLINE;
+			columnHeader6.Width = 100;
 			// 
 			// columnHeader10
 			// 
 			columnHeader10.Text = "衣物品牌";
-			columnHeader10.Width = POS_FONT_STYLE_THICK_UNDERLINE;
+			columnHeader10.Width = 100;
 			// 
 			// columnHeader11
 			// 
@@ -666,7 +666,7 @@ namespace launder.取衣管理
 			// columnHeader8
 			// 
 			columnHeader8.Text = "衣物附件";
-			columnHeader8.Width = POS_FONT_STYLE_THICK_UNDERLINE;
+			columnHeader8.Width = 100;
 			// 
 			// columnHeader14
 			// 
@@ -1204,7 +1204,7 @@ namespace launder.取衣管理
 			// 
 			// radioButton4
 			// 
-			radioButton4.Location = new System.Drawing.Point(7, POS_BARCODE_TYPE_JAN13);
+			radioButton4.Location = new System.Drawing.Point(7, 43);
 			radioButton4.Name = "radioButton4";
 			radioButton4.Size = new System.Drawing.Size(92, 24);
 			radioButton4.TabIndex = 72;
@@ -1248,8 +1248,8 @@ namespace launder.取衣管理
 			// 
 			textBox6.BackColor = System.Drawing.Color.White;
 			textBox6.ImeMode = System.Windows.Forms.ImeMode.Disable;
-			textBox6.Location = new System.Drawing.Point(105, POS_BARCODE_TYPE_JAN8);
-			textBox6.MaxLength = POS_BITMAP_MODE_24SINGLE_DENSITY;
+			textBox6.Location = new System.Drawing.Point(105, 44);
+			textBox6.MaxLength = 20;
 			textBox6.Name = "textBox6";
 			textBox6.Size = new System.Drawing.Size(104, 26);
 			textBox6.TabIndex = 63;
@@ -1262,7 +1262,7 @@ namespace launder.取衣管理
 			textBox5.BackColor = System.Drawing.Color.White;
 			textBox5.ImeMode = System.Windows.Forms.ImeMode.Disable;
 			textBox5.Location = new System.Drawing.Point(105, 134);
-			textBox5.MaxLength = POS_BITMAP_MODE_24SINGLE_DENSITY;
+			textBox5.MaxLength = 20;
 			textBox5.Name = "textBox5";
 			textBox5.Size = new System.Drawing.Size(104, 26);
 			textBox5.TabIndex = 61;
@@ -1274,7 +1274,7 @@ namespace launder.取衣管理
 			// 
 			textBox4.BackColor = System.Drawing.Color.White;
 			textBox4.Location = new System.Drawing.Point(105, 104);
-			textBox4.MaxLength = POS_BITMAP_MODE_24SINGLE_DENSITY;
+			textBox4.MaxLength = 20;
 			textBox4.Name = "textBox4";
 			textBox4.Size = new System.Drawing.Size(104, 26);
 			textBox4.TabIndex = 59;
@@ -1286,7 +1286,7 @@ namespace launder.取衣管理
 			// 
 			textBox1.BackColor = System.Drawing.Color.White;
 			textBox1.Location = new System.Drawing.Point(105, 15);
-			textBox1.MaxLength = POS_BITMAP_MODE_24SINGLE_DENSITY;
+			textBox1.MaxLength = 20;
 			textBox1.Name = "textBox1";
 			textBox1.Size = new System.Drawing.Size(104, 26);
 			textBox1.TabIndex = 0;
@@ -1309,7 +1309,7 @@ namespace launder.取衣管理
 			textBox20.BackColor = System.Drawing.Color.White;
 			textBox20.ImeMode = System.Windows.Forms.ImeMode.Disable;
 			textBox20.Location = new System.Drawing.Point(136, 167);
-			textBox20.MaxLength = POS_BITMAP_MODE_24SINGLE_DENSITY;
+			textBox20.MaxLength = 20;
 			textBox20.Name = "textBox20";
 			textBox20.Size = new System.Drawing.Size(96, 26);
 			textBox20.TabIndex = 54;
@@ -1365,7 +1365,7 @@ namespace launder.取衣管理
 			dataGridTextBoxColumn57.HeaderText = "助记符";
 			dataGridTextBoxColumn57.MappingName = "zhujifu";
 			dataGridTextBoxColumn57.NullText = "";
-			dataGridTextBoxColumn57.Width = POS_BARCODE_TYPE_CODE39;
+			dataGridTextBoxColumn57.Width = 45;
 			// 
 			// dataGridTextBoxColumn59
 			// 
@@ -1438,7 +1438,7 @@ namespace launder.取衣管理
 			// 
 			// lab_piyi_price
 			// 
-			lab_piyi_price.Location = new System.Drawing.Point(POS_ERROR_BEYONG_AREA, 600);
+			lab_piyi_price.Location = new System.Drawing.Point(1105, 600);
 			lab_piyi_price.Name = "lab_piyi_price";
 			lab_piyi_price.Size = new System.Drawing.Size(56, 23);
 			lab_piyi_price.TabIndex = 90;
@@ -1471,7 +1471,7 @@ namespace launder.取衣管理
 			// 
 			textBox9.BackColor = System.Drawing.Color.White;
 			textBox9.Location = new System.Drawing.Point(105, 74);
-			textBox9.MaxLength = POS_BITMAP_MODE_24SINGLE_DENSITY;
+			textBox9.MaxLength = 20;
 			textBox9.Name = "textBox9";
 			textBox9.Size = new System.Drawing.Size(104, 26);
 			textBox9.TabIndex = 73;
@@ -1498,7 +1498,7 @@ namespace launder.取衣管理
 			// bt_Rfid
 			// 
 			bt_Rfid.ForeColor = System.Drawing.SystemColors.ControlText;
-			bt_Rfid.Location = new System.Drawing.Point(1031, POS_BARCODE_TYPE_CODEBAR);
+			bt_Rfid.Location = new System.Drawing.Point(1031, 47);
 			bt_Rfid.Name = "bt_Rfid";
 			bt_Rfid.Size = new System.Drawing.Size(24, 23);
 			bt_Rfid.TabIndex = 75;
@@ -1556,7 +1556,7 @@ namespace launder.取衣管理
 			ckQuZou.ForeColor = System.Drawing.Color.FromArgb(192, 0, 0);
 			ckQuZou.Location = new System.Drawing.Point(442, 135);
 			ckQuZou.Name = "ckQuZou";
-			ckQuZou.Size = new System.Drawing.Size(95, POS_BITMAP_MODE_24SINGLE_DENSITY);
+			ckQuZou.Size = new System.Drawing.Size(95, 20);
 			ckQuZou.TabIndex = 204;
 			ckQuZou.Text = "取走短信";
 			ckQuZou.UseVisualStyleBackColor = true;
@@ -1570,7 +1570,7 @@ namespace launder.取衣管理
 			issendinfo.ForeColor = System.Drawing.Color.FromArgb(192, 0, 0);
 			issendinfo.Location = new System.Drawing.Point(336, 136);
 			issendinfo.Name = "issendinfo";
-			issendinfo.Size = new System.Drawing.Size(95, POS_BITMAP_MODE_24SINGLE_DENSITY);
+			issendinfo.Size = new System.Drawing.Size(95, 20);
 			issendinfo.TabIndex = 204;
 			issendinfo.Text = "消费短信";
 			issendinfo.UseVisualStyleBackColor = true;
@@ -1599,7 +1599,7 @@ namespace launder.取衣管理
 			textBox2.BackColor = System.Drawing.Color.White;
 			textBox2.ImeMode = System.Windows.Forms.ImeMode.Disable;
 			textBox2.Location = new System.Drawing.Point(1024, 167);
-			textBox2.MaxLength = POS_BITMAP_MODE_24SINGLE_DENSITY;
+			textBox2.MaxLength = 20;
 			textBox2.Name = "textBox2";
 			textBox2.Size = new System.Drawing.Size(104, 26);
 			textBox2.TabIndex = 201;
@@ -1611,7 +1611,7 @@ namespace launder.取衣管理
 			// 
 			// label1
 			// 
-			label1.Location = new System.Drawing.Point(POS_BARCODE_TYPE_JAN13, 167);
+			label1.Location = new System.Drawing.Point(43, 167);
 			label1.Name = "label1";
 			label1.Size = new System.Drawing.Size(87, 23);
 			label1.TabIndex = 198;
@@ -1629,7 +1629,7 @@ namespace launder.取衣管理
 			// 
 			// label4
 			// 
-			label4.Location = new System.Drawing.Point(319, POS_BARCODE_TYPE_JAN13);
+			label4.Location = new System.Drawing.Point(319, 43);
 			label4.Name = "label4";
 			label4.Size = new System.Drawing.Size(96, 23);
 			label4.TabIndex = 196;
@@ -1683,7 +1683,7 @@ namespace launder.取衣管理
 			// tb_hejijine
 			// 
 			tb_hejijine.AutoSize = true;
-			tb_hejijine.Location = new System.Drawing.Point(439, POS_BARCODE_TYPE_CODE93);
+			tb_hejijine.Location = new System.Drawing.Point(439, 48);
 			tb_hejijine.Name = "tb_hejijine";
 			tb_hejijine.Size = new System.Drawing.Size(17, 16);
 			tb_hejijine.TabIndex = 192;
@@ -1716,7 +1716,7 @@ namespace launder.取衣管理
 			// txtphone
 			// 
 			txtphone.AutoSize = true;
-			txtphone.Location = new System.Drawing.Point(162, POS_BARCODE_TYPE_CODE93);
+			txtphone.Location = new System.Drawing.Point(162, 48);
 			txtphone.Name = "txtphone";
 			txtphone.Size = new System.Drawing.Size(0, 16);
 			txtphone.TabIndex = 188;
@@ -1763,7 +1763,7 @@ namespace launder.取衣管理
 			// 
 			// label22
 			// 
-			label22.Location = new System.Drawing.Point(POS_BARCODE_TYPE_JAN13, 133);
+			label22.Location = new System.Drawing.Point(43, 133);
 			label22.Name = "label22";
 			label22.Size = new System.Drawing.Size(87, 23);
 			label22.TabIndex = 11;
@@ -1790,7 +1790,7 @@ namespace launder.取衣管理
 			// 
 			// label17
 			// 
-			label17.Location = new System.Drawing.Point(POS_BARCODE_TYPE_JAN13, 102);
+			label17.Location = new System.Drawing.Point(43, 102);
 			label17.Name = "label17";
 			label17.Size = new System.Drawing.Size(87, 23);
 			label17.TabIndex = 3;
@@ -1799,7 +1799,7 @@ namespace launder.取衣管理
 			// 
 			// label16
 			// 
-			label16.Location = new System.Drawing.Point(POS_BARCODE_TYPE_JAN13, 73);
+			label16.Location = new System.Drawing.Point(43, 73);
 			label16.Name = "label16";
 			label16.Size = new System.Drawing.Size(87, 23);
 			label16.TabIndex = 2;
@@ -1808,7 +1808,7 @@ namespace launder.取衣管理
 			// 
 			// label15
 			// 
-			label15.Location = new System.Drawing.Point(POS_BARCODE_TYPE_JAN13, POS_BARCODE_TYPE_CODE39);
+			label15.Location = new System.Drawing.Point(43, 45);
 			label15.Name = "label15";
 			label15.Size = new System.Drawing.Size(87, 23);
 			label15.TabIndex = 1;
@@ -1817,7 +1817,7 @@ namespace launder.取衣管理
 			// 
 			// label9
 			// 
-			label9.Location = new System.Drawing.Point(POS_BARCODE_TYPE_JAN13, 16);
+			label9.Location = new System.Drawing.Point(43, 16);
 			label9.Name = "label9";
 			label9.Size = new System.Drawing.Size(87, 23);
 			label9.TabIndex = 0;
@@ -1826,7 +1826,7 @@ namespace launder.取衣管理
 			// 
 			// label26
 			// 
-			label26.Location = new System.Drawing.Point(522, POS_BARCODE_TYPE_CODE39);
+			label26.Location = new System.Drawing.Point(522, 45);
 			label26.Name = "label26";
 			label26.Size = new System.Drawing.Size(16, 23);
 			label26.TabIndex = 56;
@@ -1857,7 +1857,7 @@ namespace launder.取衣管理
 			gbmoney.ForeColor = System.Drawing.SystemColors.ControlText;
 			gbmoney.Location = new System.Drawing.Point(814, 229);
 			gbmoney.Name = "gbmoney";
-			gbmoney.Size = new System.Drawing.Size(POS_FONT_STYLE_UPSIDEDOWN, 201);
+			gbmoney.Size = new System.Drawing.Size(200, 201);
 			gbmoney.TabIndex = 98;
 			gbmoney.TabStop = false;
 			// 
@@ -1940,7 +1940,7 @@ namespace launder.取衣管理
 			// 
 			ckb_moling.Font = new System.Drawing.Font("幼圆", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
 			ckb_moling.ForeColor = System.Drawing.SystemColors.Highlight;
-			ckb_moling.Location = new System.Drawing.Point(6, POS_BARCODE_TYPE_CODE93);
+			ckb_moling.Location = new System.Drawing.Point(6, 48);
 			ckb_moling.Name = "ckb_moling";
 			ckb_moling.Size = new System.Drawing.Size(98, 22);
 			ckb_moling.TabIndex = 193;
@@ -2001,7 +2001,7 @@ namespace launder.取衣管理
 			gbyouhuika.ForeColor = System.Drawing.SystemColors.Highlight;
 			gbyouhuika.Location = new System.Drawing.Point(814, 229);
 			gbyouhuika.Name = "gbyouhuika";
-			gbyouhuika.Size = new System.Drawing.Size(POS_FONT_STYLE_UPSIDEDOWN, 201);
+			gbyouhuika.Size = new System.Drawing.Size(200, 201);
 			gbyouhuika.TabIndex = 177;
 			gbyouhuika.TabStop = false;
 			gbyouhuika.Visible = false;
@@ -2044,7 +2044,7 @@ namespace launder.取衣管理
 			gbclose.ForeColor = System.Drawing.SystemColors.ControlText;
 			gbclose.Location = new System.Drawing.Point(814, 229);
 			gbclose.Name = "gbclose";
-			gbclose.Size = new System.Drawing.Size(POS_FONT_STYLE_UPSIDEDOWN, 201);
+			gbclose.Size = new System.Drawing.Size(200, 201);
 			gbclose.TabIndex = 179;
 			gbclose.TabStop = false;
 			// 
@@ -2082,7 +2082,7 @@ namespace launder.取衣管理
 			// 
 			tb_saotiaoma.ImeMode = System.Windows.Forms.ImeMode.Disable;
 			tb_saotiaoma.Location = new System.Drawing.Point(299, 19);
-			tb_saotiaoma.MaxLength = POS_BITMAP_MODE_24SINGLE_DENSITY;
+			tb_saotiaoma.MaxLength = 20;
 			tb_saotiaoma.Name = "tb_saotiaoma";
 			tb_saotiaoma.Size = new System.Drawing.Size(112, 26);
 			tb_saotiaoma.TabIndex = 187;
@@ -2136,7 +2136,7 @@ namespace launder.取衣管理
 			groupBox1.Location = new System.Drawing.Point(6, 228);
 			groupBox1.Name = "groupBox1";
 			groupBox1.Size = new System.Drawing.Size(222, 201);
-			groupBox1.TabIndex = POS_FONT_STYLE_UPSIDEDOWN;
+			groupBox1.TabIndex = 200;
 			groupBox1.TabStop = false;
 			// 
 			// bt_seephoto
@@ -2272,7 +2272,7 @@ namespace launder.取衣管理
 			panel2.Controls.Add(txtCardCode);
 			panel2.Location = new System.Drawing.Point(1041, 187);
 			panel2.Name = "panel2";
-			panel2.Size = new System.Drawing.Size(POS_FONT_STYLE_UPSIDEDOWN, POS_FONT_STYLE_THICK_UNDERLINE);
+			panel2.Size = new System.Drawing.Size(200, 100);
 			panel2.TabIndex = 197;
 			// 
 			// F_quyi_chaxun

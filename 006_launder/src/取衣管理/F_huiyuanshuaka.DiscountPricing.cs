@@ -73,7 +73,7 @@ namespace launder.取衣管理
                         // The card rates default to 100, meaning no card discount, in case the
                         // card's type has no row in t_kazhong_leixing.
                         double ka_dazhelv_biao = 100, xiyi_dazhelv_biao = 100, ranse_dazhelv_biao = 100, zhibu_dazhelv_biao = 100, piyi_dazhelv_biao = 100;
-                        string kahao = "优惠卡", ka_name;
+                        string kazhong = "优惠卡", ka_name;
 
                         // The card number is trimmed and its quotes are doubled, so a card number
                         // containing a quote still matches.
@@ -424,12 +424,12 @@ namespace launder.取衣管理
                                     }
                                     else if (fanwei == 2)
                                     {
-                                        // kahao is fixed to "优惠卡" above, so this mode always hands
+                                        // kazhong is fixed to "优惠卡" above, so this mode always hands
                                         // the raw component prices and the card's flags and rates
                                         // to CardXiaofei.youhuika. No store rate is applied first.
-                                        if (kahao != "")
+                                        if (kazhong != "")
                                         {
-                                            if (kahao == "优惠卡")
+                                            if (kazhong == "优惠卡")
                                             {
                                                 zhehoujia = launder_class.CardXiaofei.youhuika(txtcard.Text.Trim(), ka_name, "0", Double.Parse(changguixi), Double.Parse(ganxi), Double.Parse(shuixi), Double.Parse(dantang), Double.Parse(ranse), Double.Parse(zhibu), Double.Parse(qingxi), Double.Parse(gaobaoyang), Double.Parse(shangguang), Double.Parse(guochanjiang), Double.Parse(jinkoujiang), Double.Parse(fujia), xiyi_dz_biao, changguixi_dz_biao, shuixi_dz_biao, dantang_dz_biao, ganxi_dz_biao, ranse_dz_biao, zhibu_dz_biao, piyi_dz_biao, qingxi_dz_biao, shangguang_dz_biao, baoyang_dz_biao, jinkoujiang_dz_biao, guochanjiang_dz_biao, ka_dazhelv_biao, xiyi_dazhelv_biao, ranse_dazhelv_biao, zhibu_dazhelv_biao, piyi_dazhelv_biao).ToString();
                                             }
@@ -841,9 +841,9 @@ namespace launder.取衣管理
 
                                         // The card routine receives the already store-discounted
                                         // components together with the undiscounted surcharge.
-                                        if (kahao != "")
+                                        if (kazhong != "")
                                         {
-                                            if (kahao == "优惠卡")
+                                            if (kazhong == "优惠卡")
                                             {
                                                 zhehoujia = launder_class.CardXiaofei.youhuika(txtcard.Text.Trim(), ka_name, "0", Double.Parse(changguixi), Double.Parse(ganxi), Double.Parse(shuixi), Double.Parse(dantang), Double.Parse(ranse), Double.Parse(zhibu), Double.Parse(qingxi), Double.Parse(gaobaoyang), Double.Parse(shangguang), Double.Parse(guochanjiang), Double.Parse(jinkoujiang), Double.Parse(fujia), xiyi_dz_biao, changguixi_dz_biao, shuixi_dz_biao, dantang_dz_biao, ganxi_dz_biao, ranse_dz_biao, zhibu_dz_biao, piyi_dz_biao, qingxi_dz_biao, shangguang_dz_biao, baoyang_dz_biao, jinkoujiang_dz_biao, guochanjiang_dz_biao, ka_dazhelv_biao, xiyi_dazhelv_biao, ranse_dazhelv_biao, zhibu_dazhelv_biao, piyi_dazhelv_biao).ToString();
                                             }
@@ -891,9 +891,9 @@ namespace launder.取衣管理
                                             // with the store's per-item flags.
                                             if (xiyi_dazhelv_biao < xiyi_zhelv)
                                             {
-                                                if (kahao != "")
+                                                if (kazhong != "")
                                                 {
-                                                    if (kahao == "优惠卡")
+                                                    if (kazhong == "优惠卡")
                                                     {
                                                         // Each service goes through the card routine
                                                         // separately, with its own card flag, and the four
@@ -966,9 +966,9 @@ namespace launder.取衣管理
                                         {
                                             // When the store does not discount washing at all,
                                             // washing always goes through the card's rates.
-                                            if (kahao != "")
+                                            if (kazhong != "")
                                             {
-                                                if (kahao == "优惠卡")
+                                                if (kazhong == "优惠卡")
                                                 {
                                                     double text11 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), changguixi_dz_biao, xiyi_dazhelv_biao, Double.Parse(changguixi));
                                                     double text12 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), shuixi_dz_biao, xiyi_dazhelv_biao, Double.Parse(shuixi));
@@ -997,9 +997,9 @@ namespace launder.取衣管理
                                             }
                                             if (zhibu_dazhelv_biao < zhibu_zhelv)
                                             {
-                                                if (kahao != "")
+                                                if (kazhong != "")
                                                 {
-                                                    if (kahao == "优惠卡")
+                                                    if (kazhong == "优惠卡")
                                                     {
                                                         double text11 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), zhibu_dz_biao, zhibu_dazhelv_biao, Double.Parse(zhibu));
                                                         heji2 = text11 + 0;
@@ -1021,9 +1021,9 @@ namespace launder.取衣管理
                                         }
                                         else
                                         {
-                                            if (kahao != "")
+                                            if (kazhong != "")
                                             {
-                                                if (kahao == "优惠卡")
+                                                if (kazhong == "优惠卡")
                                                 {
                                                     double text11 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), zhibu_dz_biao, zhibu_dazhelv_biao, Double.Parse(zhibu));
                                                     heji2 = text11 + 0;
@@ -1046,9 +1046,9 @@ namespace launder.取衣管理
                                             }
                                             if (piyi_dazhelv_biao < piyi_zhelv)
                                             {
-                                                if (kahao != "")
+                                                if (kazhong != "")
                                                 {
-                                                    if (kahao == "优惠卡")
+                                                    if (kazhong == "优惠卡")
                                                     {
                                                         double text11 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), qingxi_dz_biao, piyi_dazhelv_biao, Double.Parse(qingxi));
                                                         double text12 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), shangguang_dz_biao, piyi_dazhelv_biao, Double.Parse(shangguang));
@@ -1118,9 +1118,9 @@ namespace launder.取衣管理
                                         }
                                         else
                                         {
-                                            if (kahao != "")
+                                            if (kazhong != "")
                                             {
-                                                if (kahao == "优惠卡")
+                                                if (kazhong == "优惠卡")
                                                 {
                                                     double text11 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), qingxi_dz_biao, piyi_dazhelv_biao, Double.Parse(qingxi));
                                                     double text12 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), shangguang_dz_biao, piyi_dazhelv_biao, Double.Parse(shangguang));
@@ -1151,9 +1151,9 @@ namespace launder.取衣管理
                                             }
                                             if (ranse_dazhelv_biao < ranse_zhelv)
                                             {
-                                                if (kahao != "")
+                                                if (kazhong != "")
                                                 {
-                                                    if (kahao == "优惠卡")
+                                                    if (kazhong == "优惠卡")
                                                     {
                                                         heji3 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), ranse_dz_biao, ranse_dazhelv_biao, Double.Parse(ranse)) + 0;
                                                     }
@@ -1172,9 +1172,9 @@ namespace launder.取衣管理
                                         }
                                         else
                                         {
-                                            if (kahao != "")
+                                            if (kazhong != "")
                                             {
-                                                if (kahao == "优惠卡")
+                                                if (kazhong == "优惠卡")
                                                 {
                                                     heji3 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), ranse_dz_biao, ranse_dazhelv_biao, Double.Parse(ranse)) + 0;
                                                 }
@@ -1226,7 +1226,7 @@ namespace launder.取衣管理
             else
             {
                 // This is the stored-value card branch. It repeats the settings and card-type
-                // lookups above, but kahao is "储值卡", so the card routines used are chuzhika and
+                // lookups above, but kazhong is "储值卡", so the card routines used are chuzhika and
                 // chuzhika_type.
                 double xiyi_zhelv = 100, ranse_zhelv = 100, zhibu_zhelv = 100, piyi_zhelv = 100;
                 int xiyi_sf = 1, changguixi_sf = 1, ganxi_sf = 1, shuixi_sf = 1, dantang_sf = 1;
@@ -1265,9 +1265,9 @@ namespace launder.取衣管理
                 }
 
                 double ka_dazhelv_biao = 100, xiyi_dazhelv_biao = 100, ranse_dazhelv_biao = 100, zhibu_dazhelv_biao = 100, piyi_dazhelv_biao = 100;
-                // kahao is fixed here, so every card-routine choice below resolves to the chuzhika
+                // kazhong is fixed here, so every card-routine choice below resolves to the chuzhika
                 // routines.
-                string kahao = "储值卡", ka_name;
+                string kazhong = "储值卡", ka_name;
 
                 ka_name = local_class.p_fieldvalue("select * from t_huiyuan_faka where kahao='" + txtcard.Text.Trim().Replace("'", "''") + "'", "v_huiyuan_faka", "ka_name").ToString();
                 bool xiyi_dz_biao = true, changguixi_dz_biao = true, shuixi_dz_biao = true, dantang_dz_biao = true, ganxi_dz_biao = true;
@@ -1585,9 +1585,9 @@ namespace launder.取衣管理
                             }
                             else if (fanwei == 2)
                             {
-                                if (kahao != "")
+                                if (kazhong != "")
                                 {
-                                    if (kahao == "优惠卡")
+                                    if (kazhong == "优惠卡")
                                     {
                                         zhehoujia = launder_class.CardXiaofei.youhuika(txtcard.Text.Trim(), ka_name, "0", Double.Parse(changguixi), Double.Parse(ganxi), Double.Parse(shuixi), Double.Parse(dantang), Double.Parse(ranse), Double.Parse(zhibu), Double.Parse(qingxi), Double.Parse(gaobaoyang), Double.Parse(shangguang), Double.Parse(guochanjiang), Double.Parse(jinkoujiang), Double.Parse(fujia), xiyi_dz_biao, changguixi_dz_biao, shuixi_dz_biao, dantang_dz_biao, ganxi_dz_biao, ranse_dz_biao, zhibu_dz_biao, piyi_dz_biao, qingxi_dz_biao, shangguang_dz_biao, baoyang_dz_biao, jinkoujiang_dz_biao, guochanjiang_dz_biao, ka_dazhelv_biao, xiyi_dazhelv_biao, ranse_dazhelv_biao, zhibu_dazhelv_biao, piyi_dazhelv_biao).ToString();
                                     }
@@ -1990,9 +1990,9 @@ namespace launder.取衣管理
                                         }
                                     }
                                 }
-                                if (kahao != "")
+                                if (kazhong != "")
                                 {
-                                    if (kahao == "优惠卡")
+                                    if (kazhong == "优惠卡")
                                     {
                                         zhehoujia = launder_class.CardXiaofei.youhuika(txtcard.Text.Trim(), ka_name, "0", Double.Parse(changguixi), Double.Parse(ganxi), Double.Parse(shuixi), Double.Parse(dantang), Double.Parse(ranse), Double.Parse(zhibu), Double.Parse(qingxi), Double.Parse(gaobaoyang), Double.Parse(shangguang), Double.Parse(guochanjiang), Double.Parse(jinkoujiang), Double.Parse(fujia), xiyi_dz_biao, changguixi_dz_biao, shuixi_dz_biao, dantang_dz_biao, ganxi_dz_biao, ranse_dz_biao, zhibu_dz_biao, piyi_dz_biao, qingxi_dz_biao, shangguang_dz_biao, baoyang_dz_biao, jinkoujiang_dz_biao, guochanjiang_dz_biao, ka_dazhelv_biao, xiyi_dazhelv_biao, ranse_dazhelv_biao, zhibu_dazhelv_biao, piyi_dazhelv_biao).ToString();
                                     }
@@ -2032,9 +2032,9 @@ namespace launder.取衣管理
                                     // store rate.
                                     if (xiyi_dazhelv_biao < xiyi_zhelv)
                                     {
-                                        if (kahao != "")
+                                        if (kazhong != "")
                                         {
-                                            if (kahao == "优惠卡")
+                                            if (kazhong == "优惠卡")
                                             {
                                                 double text11 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), changguixi_dz_biao, xiyi_dazhelv_biao, Double.Parse(changguixi));
                                                 double text12 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), shuixi_dz_biao, xiyi_dazhelv_biao, Double.Parse(shuixi));
@@ -2100,9 +2100,9 @@ namespace launder.取衣管理
                                 }
                                 else
                                 {
-                                    if (kahao != "")
+                                    if (kazhong != "")
                                     {
-                                        if (kahao == "优惠卡")
+                                        if (kazhong == "优惠卡")
                                         {
                                             double text11 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), changguixi_dz_biao, xiyi_dazhelv_biao, Double.Parse(changguixi));
                                             double text12 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), shuixi_dz_biao, xiyi_dazhelv_biao, Double.Parse(shuixi));
@@ -2131,9 +2131,9 @@ namespace launder.取衣管理
                                     }
                                     if (zhibu_dazhelv_biao < zhibu_zhelv)
                                     {
-                                        if (kahao != "")
+                                        if (kazhong != "")
                                         {
-                                            if (kahao == "优惠卡")
+                                            if (kazhong == "优惠卡")
                                             {
                                                 double text11 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), zhibu_dz_biao, zhibu_dazhelv_biao, Double.Parse(zhibu));
                                                 heji2 = text11 + 0;
@@ -2152,9 +2152,9 @@ namespace launder.取衣管理
                                 }
                                 else
                                 {
-                                    if (kahao != "")
+                                    if (kazhong != "")
                                     {
-                                        if (kahao == "优惠卡")
+                                        if (kazhong == "优惠卡")
                                         {
                                             double text11 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), zhibu_dz_biao, zhibu_dazhelv_biao, Double.Parse(zhibu));
                                             heji2 = text11 + 0;
@@ -2179,9 +2179,9 @@ namespace launder.取衣管理
                                     // store's 皮衣 rate as one unit.
                                     if (piyi_dazhelv_biao < piyi_zhelv)
                                     {
-                                        if (kahao != "")
+                                        if (kazhong != "")
                                         {
-                                            if (kahao == "优惠卡")
+                                            if (kazhong == "优惠卡")
                                             {
                                                 double text11 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), qingxi_dz_biao, piyi_dazhelv_biao, Double.Parse(qingxi));
                                                 double text12 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), shangguang_dz_biao, piyi_dazhelv_biao, Double.Parse(shangguang));
@@ -2249,9 +2249,9 @@ namespace launder.取衣管理
                                 }
                                 else
                                 {
-                                    if (kahao != "")
+                                    if (kazhong != "")
                                     {
-                                        if (kahao == "优惠卡")
+                                        if (kazhong == "优惠卡")
                                         {
                                             double text11 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), qingxi_dz_biao, piyi_dazhelv_biao, Double.Parse(qingxi));
                                             double text12 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), shangguang_dz_biao, piyi_dazhelv_biao, Double.Parse(shangguang));
@@ -2282,9 +2282,9 @@ namespace launder.取衣管理
                                     }
                                     if (ranse_dazhelv_biao < ranse_zhelv)
                                     {
-                                        if (kahao != "")
+                                        if (kazhong != "")
                                         {
-                                            if (kahao == "优惠卡")
+                                            if (kazhong == "优惠卡")
                                             {
                                                 heji3 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), ranse_dz_biao, ranse_dazhelv_biao, Double.Parse(ranse)) + 0;
                                             }
@@ -2301,9 +2301,9 @@ namespace launder.取衣管理
                                 }
                                 else
                                 {
-                                    if (kahao != "")
+                                    if (kazhong != "")
                                     {
-                                        if (kahao == "优惠卡")
+                                        if (kazhong == "优惠卡")
                                         {
                                             heji3 = launder_class.CardXiaofei.youhuika_type(txtcard.Text.Trim(), ranse_dz_biao, ranse_dazhelv_biao, Double.Parse(ranse)) + 0;
                                         }

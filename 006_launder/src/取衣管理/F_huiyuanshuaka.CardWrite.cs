@@ -78,13 +78,13 @@ namespace launder.取衣管理
         private void button2_MouseLeave(object sender, EventArgs e)
         {
             Button bt = (Button)sender;
-            bt.BackgroundImage = (System.Drawing.Image)launder.Properties.Resources.批量背景1;
+            bt.BackgroundImage = launder.Properties.Resources.批量背景1;
         }
 
         private void button2_MouseMove(object sender, MouseEventArgs e)
         {
             Button bt = (Button)sender;
-            bt.BackgroundImage = (System.Drawing.Image)launder.Properties.Resources.檫试;
+            bt.BackgroundImage = launder.Properties.Resources.檫试;
         }
 
 

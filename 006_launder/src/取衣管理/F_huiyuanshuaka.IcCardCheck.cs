@@ -10,15 +10,14 @@ namespace launder.取衣管理
         public void button8_Click(object sender, EventArgs e)//IC卡验卡
         {
             string kahao = "";
-            string widthcard = "";
-            if (widthcard == "" || widthcard == " ")
+            if (kahao == "" || kahao == " ")
             {
                 if (local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "ic_read") != null)
                 {
-                    int time_interval = int.Parse(local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "ic_read").ToString());
+                    int reader_id = int.Parse(local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "ic_read").ToString());
                     try
                     {
-                        if (time_interval == 1)
+                        if (reader_id == 1)
                         {
                             Card n = new Card();
                             n.readCard();
@@ -109,15 +108,15 @@ namespace launder.取衣管理
                     if (Card.vipCardName == null || Card.vipCardName == "")
                         return;
                     string ka_name = Card.vipCardName.Trim();
-                    widthcard = Card.vipCard.Trim();
-                    if (local_class.p_dataIsNull("select * from t_huiyuan_faka where kahao='" + SqlText(widthcard.Trim()) + "'") == 0)
+                    kahao = Card.vipCard.Trim();
+                    if (local_class.p_dataIsNull("select * from t_huiyuan_faka where kahao='" + SqlText(kahao.Trim()) + "'") == 0)
                     {
                         string bdlr = "是";
                         if (local_class.p_dataIsNull("select * from chuansongdai") != 0)
                         {
                             bdlr = local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "other");
                         }
-                        string ss = "select * from t_huiyuan_faka where kahao='" + SqlText(widthcard.Trim()) + "'";
+                        string ss = "select * from t_huiyuan_faka where kahao='" + SqlText(kahao.Trim()) + "'";
                         if (Card.faka_luming.Trim() != F_main.luming)//外店卡
                         {
                             if (!Waidian_IS_yunxu(Card.faka_luming.Trim()))//不允许
@@ -135,11 +134,11 @@ namespace launder.取衣管理
                             string exen = "";
                             if (local_class.p_dataIsNull(ss) == 0)
                             {
-                                exen = "insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,huiyuan_shouji,kaneiyue,xiaofeicishu,dianming,ka_name,f_zhekou,xiaofeijine,chuzhika_type,faka_luming,f_zengkuan,kaneixiaofei) values('" + SqlText(widthcard) + "','" + SqlText(Card.vipName.Trim()) + "','储值卡','" + SqlText(Card.vipPhone.Trim()) + "'," + SqlNumber(Card.vipLeaveMoney.Trim()) + "," + SqlNumber(Card.vipNummber.Trim()) + ",'" + SqlText(Card.vipShop.Trim()) + "','" + SqlText(Card.vipCardName.Trim()) + "','" + SqlText(Card.vipZhekou.Trim()) + "','" + SqlText(Card.vipUseMoney.Trim()) + "','IC卡','" + SqlText(Card.faka_luming.Trim()) + "'," + SqlNumber(Card.vipLeaveZeng.Trim()) + ",'" + SqlText(Card.vipUseMoney.Trim()) + "')";
+                                exen = "insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,huiyuan_shouji,kaneiyue,xiaofeicishu,dianming,ka_name,f_zhekou,xiaofeijine,chuzhika_type,faka_luming,f_zengkuan,kaneixiaofei) values('" + SqlText(kahao) + "','" + SqlText(Card.vipName.Trim()) + "','储值卡','" + SqlText(Card.vipPhone.Trim()) + "'," + SqlNumber(Card.vipLeaveMoney.Trim()) + "," + SqlNumber(Card.vipNummber.Trim()) + ",'" + SqlText(Card.vipShop.Trim()) + "','" + SqlText(Card.vipCardName.Trim()) + "','" + SqlText(Card.vipZhekou.Trim()) + "','" + SqlText(Card.vipUseMoney.Trim()) + "','IC卡','" + SqlText(Card.faka_luming.Trim()) + "'," + SqlNumber(Card.vipLeaveZeng.Trim()) + ",'" + SqlText(Card.vipUseMoney.Trim()) + "')";
                             }
                             else
                             {
-                                exen = "update t_huiyuan_faka set huiyuan_name='" + SqlText(Card.vipName.Trim()) + "',kazhong='储值卡',huiyuan_shouji='" + SqlText(Card.vipPhone.Trim()) + "',kaneiyue=" + SqlNumber(Card.vipLeaveMoney.Trim()) + ",xiaofeicishu=" + SqlNumber(Card.vipNummber.Trim()) + ",dianming='" + SqlText(Card.vipShop.Trim()) + "',ka_name='" + SqlText(Card.vipCardName.Trim()) + "',f_zhekou='" + SqlText(Card.vipZhekou.Trim()) + "',xiaofeijine='" + SqlText(Card.vipUseMoney.Trim()) + "',faka_luming='" + SqlText(Card.faka_luming.Trim()) + "',f_zengkuan=" + SqlNumber(Card.vipLeaveZeng.Trim()) + ",kaneixiaofei='" + SqlText(Card.vipUseMoney.Trim()) + "' where kahao='" + SqlText(widthcard.Trim()) + "'";
+                                exen = "update t_huiyuan_faka set huiyuan_name='" + SqlText(Card.vipName.Trim()) + "',kazhong='储值卡',huiyuan_shouji='" + SqlText(Card.vipPhone.Trim()) + "',kaneiyue=" + SqlNumber(Card.vipLeaveMoney.Trim()) + ",xiaofeicishu=" + SqlNumber(Card.vipNummber.Trim()) + ",dianming='" + SqlText(Card.vipShop.Trim()) + "',ka_name='" + SqlText(Card.vipCardName.Trim()) + "',f_zhekou='" + SqlText(Card.vipZhekou.Trim()) + "',xiaofeijine='" + SqlText(Card.vipUseMoney.Trim()) + "',faka_luming='" + SqlText(Card.faka_luming.Trim()) + "',f_zengkuan=" + SqlNumber(Card.vipLeaveZeng.Trim()) + ",kaneixiaofei='" + SqlText(Card.vipUseMoney.Trim()) + "' where kahao='" + SqlText(kahao.Trim()) + "'";
                             }
                             local_class.p_exen(exen);
                         }

@@ -67,8 +67,8 @@ namespace launder.取衣管理
             if (shengyu < 0)
             {
                 // 赠款按未打折金额支付
-                double zhou = double.Parse(ka["f_zhekou"].ToString());
-                kazengkuan = Math.Round(-shengyu * 100 / zhou, 2);
+                double zhekou = double.Parse(ka["f_zhekou"].ToString());
+                kazengkuan = Math.Round(-shengyu * 100 / zhekou, 2);
                 if (zeng_limt_jine > 0 || zengkuan < kazengkuan)
                 {
                     local_class.message_erro(kazhong.IndexOf("信用") != -1 ? "你的信用卡余额不足，请用现金支付!" : "卡内金额不足！");

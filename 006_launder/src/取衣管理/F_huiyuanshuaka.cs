@@ -494,10 +494,10 @@ namespace launder.取衣管理
                         // huiyuan_kahao on local_class is set here so that the lost-card query and
                         // later forms use the number just read.
                         launder.launder_class.local_class.huiyuan_kahao = launder.launder_class.Card.vipCard;                      
-                        string text = local_class.p_fieldvalue("select guashi from t_huiyuan_faka where kahao='" + launder.launder_class.local_class.huiyuan_kahao.Replace("'", "''") + "'", "t_huiyuan_faka", "guashi");
+                        string guashi = local_class.p_fieldvalue("select guashi from t_huiyuan_faka where kahao='" + launder.launder_class.local_class.huiyuan_kahao.Replace("'", "''") + "'", "t_huiyuan_faka", "guashi");
                         // A guashi value of "1" in t_huiyuan_faka marks the card as lost, and the
                         // sale stops. Any other value, including empty, lets it through.
-                        if (text == "1")
+                        if (guashi == "1")
                         {
                             launder.launder_class.Card.vipCardName = "";
                             launder.launder_class.Card.vipZhekou = "";
@@ -563,7 +563,7 @@ namespace launder.取衣管理
                     lbldazhe.Text = launder.launder_class.Card.vipZhekou;
                     this.F_quyi_chaxun.txtbili.Text = launder.launder_class.Card.vipZhekou;
                     lbldianming.Text = launder.launder_class.Card.vipShop;
-                    double ka_leixing = 0;
+                    double zengkuan = 0;
                     // The card type is decided by whether vipKazhong contains "信用". A null
                     // vipKazhong would throw here.
                     if (launder.launder_class.Card.vipKazhong.IndexOf("信用") != -1)
@@ -573,13 +573,13 @@ namespace launder.取衣管理
                         // Credit cards carry no gift amount, so 0 is stored. Stored-value cards
                         // store their remaining gift amount, and double.Parse throws if that text
                         // is not numeric.
-                        ka_leixing = 0;
+                        zengkuan = 0;
                     }
                     else
                     {
                         launder.launder_class.Member.ka_leixing = "储值卡";
                         this.F_quyi_chaxun.kalei.Text = "储值卡";
-                        ka_leixing = double.Parse(launder.launder_class.Card.vipLeaveZeng);
+                        zengkuan = double.Parse(launder.launder_class.Card.vipLeaveZeng);
                     }
                     lblmoney.Text = launder.launder_class.Card.vipLeaveMoney;
                     textBox1.Text = launder.launder_class.Card.vipName;
@@ -587,7 +587,7 @@ namespace launder.取衣管理
                     textBox3.Text = launder.launder_class.Card.vipUseMoney;
                     textBox4.Text = launder.launder_class.Card.vipNummber;
                     textBox5.Text = launder.launder_class.Card.faka_luming;
-                    textBox7.Text = ka_leixing.ToString();
+                    textBox7.Text = zengkuan.ToString();
                     lblxiaofeicishu.Text = launder.launder_class.Card.vipNummber;
                     // The discount shown above and the one sent to txtbili come from the card.
                     // vipZhekou is then replaced with the f_zhekou value from t_huiyuan_faka for
@@ -700,8 +700,8 @@ namespace launder.取衣管理
                             return have_VipCard;
                         }
                         launder.launder_class.local_class.huiyuan_kahao = launder.launder_class.Card.vipCard;
-                        string text = local_class.p_fieldvalue("select guashi from t_huiyuan_faka where kahao='" + launder.launder_class.local_class.huiyuan_kahao.Replace("'", "''") + "'", "t_huiyuan_faka", "guashi");
-                        if (text == "1")
+                        string guashi = local_class.p_fieldvalue("select guashi from t_huiyuan_faka where kahao='" + launder.launder_class.local_class.huiyuan_kahao.Replace("'", "''") + "'", "t_huiyuan_faka", "guashi");
+                        if (guashi == "1")
                         {
                             launder.launder_class.Card.vipCardName = "";
                             launder.launder_class.Card.vipZhekou = "";

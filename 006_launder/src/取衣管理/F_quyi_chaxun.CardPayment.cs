@@ -239,7 +239,7 @@ namespace launder.取衣管理
                                 try
                                 {
                                     double youhui_money = 0;
-                                    // Each garment row is priced independently. eb becomes that
+                                    // Each garment row is priced independently. zhehoujia becomes that
                                     // garment's discounted unit price, saved as zhehou_danjia.
                                     for (int i = 0; i < dataSet1.Tables[0].Rows.Count; i++)
                                     {
@@ -265,8 +265,8 @@ namespace launder.取衣管理
                                         // unchanged when the row's dazhe flag is not "True" or the
                                         // mode is unknown.
                                         string danjia = "0";//材质价格
-                                        string xx = "0";
-                                        string eb = "0";
+                                        string fujia = "0";
+                                        string zhehoujia = "0";
 
 
                                         // Every price column is parsed with double.Parse further
@@ -289,11 +289,11 @@ namespace launder.取衣管理
                                         zhibu_jiage = dataSet1.Tables[0].Rows[i]["zhibu_price"].ToString();
                                         ranse_jiage = dataSet1.Tables[0].Rows[i]["ranse_price"].ToString();
                                         danjia = dataSet1.Tables[0].Rows[i]["yiwu_danjia"].ToString();
-                                        // xx is the part of the unit price that no itemised
+                                        // fujia is the part of the unit price that no itemised
                                         // service covers, so it is never discounted. Example:
                                         // danjia 50 with changguixi 20 and ranse 10, all others 0,
-                                        // gives xx = 50 - 20 - 10 = 20.
-                                        xx = Convert.ToString(double.Parse(danjia) - double.Parse(changguixi_price) - double.Parse(ganxi_price) - double.Parse(shuixi_price) - double.Parse(dantang_price) - 
+                                        // gives fujia = 50 - 20 - 10 = 20.
+                                        fujia = Convert.ToString(double.Parse(danjia) - double.Parse(changguixi_price) - double.Parse(ganxi_price) - double.Parse(shuixi_price) - double.Parse(dantang_price) - 
                                             double.Parse(qingxi_price) - double.Parse(gaobaoyang_price) - double.Parse(ranse_price) - double.Parse(zhibu_price) - double.Parse(jinkouijang_price) - 
                                             double.Parse(guochanjiang_price) - double.Parse(shangguang_price));
 
@@ -302,13 +302,13 @@ namespace launder.取衣管理
                                         if (dazhe == "True")//折扣标志位  折扣标志位为真时，系统有折扣
                                         {
                                             // Mode 3 applies store promotion rates only and
-                                            // ignores the card. The result starts from xx, so
+                                            // ignores the card. The result starts from fujia, so
                                             // uncovered price is kept.
                                             if (dazhe_fanwei == 3)
                                             {
-                                                // ss1 starts at xx and each service group is added
+                                                // ss1 starts at fujia and each service group is added
                                                 // to it, discounted or not.
-                                                double ss1 = double.Parse(xx);
+                                                double ss1 = double.Parse(fujia);
                                                 if (xiyi == 1)//系统会员单个项目优惠标准  1.洗衣优惠
                                                 {
                                                     if (deadline == 1)  //有截止时间，1为有
@@ -540,7 +540,7 @@ namespace launder.取衣管理
                                                 // youhui_money is overwritten per garment, not
                                                 // accumulated, and is not read after this.
                                                 youhui_money = ss1;
-                                                eb = Convert.ToString(youhui_money);
+                                                zhehoujia = Convert.ToString(youhui_money);
                                             }
                                             else if (dazhe_fanwei == 2)
                                             {
@@ -550,19 +550,19 @@ namespace launder.取衣管理
                                                 {
                                                     if (ka_type == "优惠卡")//客户的卡类型是优惠卡
                                                     {
-                                                        eb = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(xx), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        zhehoujia = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                     }
                                                     else
                                                     {
                                                         // The stored-value routine returns its result as
                                                         // text; "-1" is a special value.
-                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(xx), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                         // A "-1" result leaves the handler at once, inside
                                                         // the open transaction. Neither Commit, Rollback nor
                                                         // Close runs for it.
                                                         if (chiguic_lei == "-1") return;
                                                         else
-                                                            eb = chiguic_lei;
+                                                            zhehoujia = chiguic_lei;
                                                     }
                                                 }
                                                 else
@@ -780,9 +780,9 @@ namespace launder.取衣管理
                                                         ff += double.Parse(shangguang_price);
                                                         ss2 += ff;
                                                     }
-                                                    // This store-only path adds xx to the discounted
+                                                    // This store-only path adds fujia to the discounted
                                                     // services, like mode 3.
-                                                    eb = Convert.ToString(ss2 + double.Parse(xx));
+                                                    zhehoujia = Convert.ToString(ss2 + double.Parse(fujia));
                                                 }
 
                                             }
@@ -917,19 +917,19 @@ namespace launder.取衣管理
                                                     }
                                                 }
                                                 // In this branch ka_type is fixed, so the card
-                                                // routine always decides eb in mode 1.
+                                                // routine always decides zhehoujia in mode 1.
                                                 if (ka_type != "")
                                                 {
                                                     if (ka_type == "优惠卡")//客户的卡类型是优惠卡
                                                     {
-                                                        eb = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(xx), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        zhehoujia = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                     }
                                                     else//客户的卡类型是储值卡
                                                     {
-                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(xx), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                         if (chiguic_lei == "-1") return;
                                                         else
-                                                            eb = chiguic_lei;
+                                                            zhehoujia = chiguic_lei;
 
                                                     }
 
@@ -937,8 +937,8 @@ namespace launder.取衣管理
                                                 else
                                                 {
                                                     // This fallback sums the store-discounted services
-                                                    // plus xx.
-                                                    eb = Convert.ToString(double.Parse(changguixi_price) + double.Parse(ganxi_price) + double.Parse(shuixi_price) + double.Parse(dantang_price) + double.Parse(ranse_price) + double.Parse(zhibu_price) + double.Parse(qingxi_price) + double.Parse(gaobaoyang_price) + double.Parse(shangguang_price) + double.Parse(guochanjiang_price) + double.Parse(jinkouijang_price) + double.Parse(xx));
+                                                    // plus fujia.
+                                                    zhehoujia = Convert.ToString(double.Parse(changguixi_price) + double.Parse(ganxi_price) + double.Parse(shuixi_price) + double.Parse(dantang_price) + double.Parse(ranse_price) + double.Parse(zhibu_price) + double.Parse(qingxi_price) + double.Parse(gaobaoyang_price) + double.Parse(shangguang_price) + double.Parse(guochanjiang_price) + double.Parse(jinkouijang_price) + double.Parse(fujia));
                                                 }
                                             }
                                             else if (dazhe_fanwei == 0)
@@ -1220,29 +1220,29 @@ namespace launder.取衣管理
                                                         }
                                                     }
                                                 }
-                                                // Mode 0 total: the four groups plus xx.
-                                                eb = Convert.ToString(xiyi_money + zhibu_money + ranse_money + piyi_money + double.Parse(xx));
+                                                // Mode 0 total: the four groups plus fujia.
+                                                zhehoujia = Convert.ToString(xiyi_money + zhibu_money + ranse_money + piyi_money + double.Parse(fujia));
                                             }
                                             else
                                             {
                                                 // An unknown mode charges the full unit price.
-                                                eb = danjia;
+                                                zhehoujia = danjia;
                                             }
                                         }
                                         else
                                         {
-                                            eb = danjia;
+                                            zhehoujia = danjia;
                                         }
                                       
-                                        // Points are computed per garment from the final eb,
+                                        // Points are computed per garment from the final zhehoujia,
                                         // before the two row updates. Those updates write
                                         // Huiyuan_Cent, Huiyuan_DangeCent and Huiyuan_Cent_Type.
-                                        jifen_sheze(ka_type, eb, huiyuan.txtcard.Text.Trim());//计算会员积分
+                                        jifen_sheze(ka_type, zhehoujia, huiyuan.txtcard.Text.Trim());//计算会员积分
                                         // Received, receivable and change are written identically
                                         // on every garment row. Only zhehou_danjia differs per
                                         // garment. Numbers are concatenated as text, so they
                                         // follow the current culture's number format.
-                                        com.CommandText = "update t_shouyi_kaidan set yingshou_jine=" + float.Parse(textBox3.Text.Trim().ToString()) + ",zhaoling=" + zl + ",shishou_jine=" + float.Parse(textBox20.Text.Trim().ToString()) + ",fukuan_type=@fukuan_type,huiyuan_id='" + launder_class.local_class.huiyuan_id + "',zhehou_danjia=" + eb + ",huiyuan_name=@huiyuan_name,huiyuan_shouji=@huiyuan_shouji where tiaoxingmahao=@tiaoxingmahao";
+                                        com.CommandText = "update t_shouyi_kaidan set yingshou_jine=" + float.Parse(textBox3.Text.Trim().ToString()) + ",zhaoling=" + zl + ",shishou_jine=" + float.Parse(textBox20.Text.Trim().ToString()) + ",fukuan_type=@fukuan_type,huiyuan_id='" + launder_class.local_class.huiyuan_id + "',zhehou_danjia=" + zhehoujia + ",huiyuan_name=@huiyuan_name,huiyuan_shouji=@huiyuan_shouji where tiaoxingmahao=@tiaoxingmahao";
                                         // Parameters are cleared each pass because the same
                                         // command object is reused for every garment.
                                         com.Parameters.Clear();
@@ -1256,7 +1256,7 @@ namespace launder.取衣管理
 
                                         // t_quzou_yiwu also gets the points, points type, per-item
                                         // points and the checkout time for this garment.
-                                        com1.CommandText = "update t_quzou_yiwu set yingshou_jine=" + float.Parse(textBox3.Text.Trim().ToString()) + ", shishou_jine=" + float.Parse(textBox20.Text.Trim().ToString()) + ",fukuan_type=@fukuan_type,huiyuan_id='" + launder_class.local_class.huiyuan_id + "',zhehou_danjia=" + eb + ",huiyuan_name=@huiyuan_name,huiyuan_shouji=@huiyuan_shouji ,jifen='" + Huiyuan_Cent + "',jifen_type=@jifen_type,dange_jifen='" + Huiyuan_DangeCent + "',xiaofeidate='" + System.DateTime.Now + "'  where tiaoxingmahao=@tiaoxingmahao";
+                                        com1.CommandText = "update t_quzou_yiwu set yingshou_jine=" + float.Parse(textBox3.Text.Trim().ToString()) + ", shishou_jine=" + float.Parse(textBox20.Text.Trim().ToString()) + ",fukuan_type=@fukuan_type,huiyuan_id='" + launder_class.local_class.huiyuan_id + "',zhehou_danjia=" + zhehoujia + ",huiyuan_name=@huiyuan_name,huiyuan_shouji=@huiyuan_shouji ,jifen='" + Huiyuan_Cent + "',jifen_type=@jifen_type,dange_jifen='" + Huiyuan_DangeCent + "',xiaofeidate='" + System.DateTime.Now + "'  where tiaoxingmahao=@tiaoxingmahao";
                                         com1.Parameters.Clear();
                                         com1.Parameters.AddWithValue("@fukuan_type", fukuan_type ?? "");
                                         com1.Parameters.AddWithValue("@huiyuan_name", txtname.Text.Trim());
@@ -1304,12 +1304,12 @@ namespace launder.取衣管理
 
                                     // Two control strings go to the serial customer display in
                                     // this order. The first goes before the amount string.
-                                    string sirsir = Convert.ToChar(27).ToString() + Convert.ToChar(115).ToString() + "3";
-                                    com_send(sirsir, sirsir.Length);
+                                    string command_3cm = Convert.ToChar(27).ToString() + Convert.ToChar(115).ToString() + "3";
+                                    com_send(command_3cm, command_3cm.Length);
                                     // The amount shown is the received amount copied into
                                     // txtshimoney just above.
-                                    string xinmaybdfbdfb = '\u001b' + "Q" + "A" + txtshimoney.Text.Trim() + '\r';
-                                    com_send(xinmaybdfbdfb, xinmaybdfbdfb.Length);
+                                    string command_jine = '\u001b' + "Q" + "A" + txtshimoney.Text.Trim() + '\r';
+                                    com_send(command_jine, command_jine.Length);
 
                                     string xy = textBox20.Text.Trim();
                                     local_class.message_infor("结帐成功!");
@@ -1596,8 +1596,8 @@ namespace launder.取衣管理
                                         string ranse_price = "0";
                                         string zhibu_price = "0";
                                         string danjia = "0";//材质价格
-                                        string xx = "0";
-                                        string eb = "0";
+                                        string fujia = "0";
+                                        string zhehoujia = "0";
 
 
                                         dazhe = dataSet1.Tables[0].Rows[i]["dazhe"].ToString();
@@ -1617,15 +1617,15 @@ namespace launder.取衣管理
                                         zhibu_jiage = dataSet1.Tables[0].Rows[i]["zhibu_price"].ToString();
                                         ranse_jiage = dataSet1.Tables[0].Rows[i]["ranse_price"].ToString();
                                         danjia = dataSet1.Tables[0].Rows[i]["yiwu_danjia"].ToString();
-                                        xx = Convert.ToString(double.Parse(danjia) - double.Parse(changguixi_price) - double.Parse(ganxi_price) - double.Parse(shuixi_price) - double.Parse(dantang_price) - double.Parse(qingxi_price) - double.Parse(gaobaoyang_price) - double.Parse(ranse_price) - double.Parse(zhibu_price) - double.Parse(jinkouijang_price) -
+                                        fujia = Convert.ToString(double.Parse(danjia) - double.Parse(changguixi_price) - double.Parse(ganxi_price) - double.Parse(shuixi_price) - double.Parse(dantang_price) - double.Parse(qingxi_price) - double.Parse(gaobaoyang_price) - double.Parse(ranse_price) - double.Parse(zhibu_price) - double.Parse(jinkouijang_price) -
                                             double.Parse(guochanjiang_price) - double.Parse(shangguang_price));
                                         if (dazhe == "True")//折扣标志位  折扣标志位为真时，系统有折扣
                                         {
                                             if (dazhe_fanwei == 3)
                                             {
                                                 // Mode 3 here matches the discount-card branch:
-                                                // store rates only, starting from xx.
-                                                double ss1 = System.Convert.ToDouble(xx);
+                                                // store rates only, starting from fujia.
+                                                double ss1 = System.Convert.ToDouble(fujia);
                                                 if (xiyi == 1)//系统会员单个项目优惠标准  1.洗衣优惠
                                                 {
                                                     if (deadline == 1)  //有截止时间，1为有
@@ -1850,7 +1850,7 @@ namespace launder.取衣管理
                                                     ss4 += double.Parse(shangguang_price);
                                                     ss1 += ss4;
                                                 }
-                                                eb = Convert.ToString(ss1);
+                                                zhehoujia = Convert.ToString(ss1);
                                             }
                                             else if (dazhe_fanwei == 2)
                                             {
@@ -1858,23 +1858,23 @@ namespace launder.取衣管理
                                                 {
                                                     if (ka_type == "优惠卡")//客户的卡类型是优惠卡
                                                     {
-                                                        eb = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(xx), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        zhehoujia = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                     }
                                                     else
                                                     {
                                                         // A "-1" from the stored-value routine leaves the
                                                         // handler at once, with the transaction open and
                                                         // sql1 already saved.
-                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(xx), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                         if (chiguic_lei == "-1") return;
                                                         else
-                                                            eb = chiguic_lei;
+                                                            zhehoujia = chiguic_lei;
 
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    // Here the store-only sum is stored without xx,
+                                                    // Here the store-only sum is stored without fujia,
                                                     // unlike the same path in the discount-card branch.
                                                     double ss2 = 0;
                                                     if (xiyi == 1)//系统会员单个项目优惠标准  1.洗衣优惠
@@ -2090,8 +2090,8 @@ namespace launder.取衣管理
                                                         ss += double.Parse(shangguang_price);
                                                         ss2 += ss;
                                                     }
-                                                    // eb is the sum of the eleven service amounts only.
-                                                    eb = ss2.ToString();
+                                                    // zhehoujia is the sum of the eleven service amounts only.
+                                                    zhehoujia = ss2.ToString();
                                                 }
 
                                             }
@@ -2228,22 +2228,22 @@ namespace launder.取衣管理
                                                 {
                                                     if (ka_type == "优惠卡")//客户的卡类型是优惠卡
                                                     {
-                                                        eb = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(xx), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        zhehoujia = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                     }
                                                     else//客户的卡类型是储值卡
                                                     {
-                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(xx), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                         if (chiguic_lei == "-1") return;
                                                         else
-                                                            eb = chiguic_lei;
+                                                            zhehoujia = chiguic_lei;
 
                                                     }
 
                                                 }
                                                 else
                                                 {
-                                                    // The fallback sum here also leaves xx out.
-                                                    eb = Convert.ToString(double.Parse(changguixi_price) + double.Parse(ganxi_price) + double.Parse(shuixi_price) + double.Parse(dantang_price) + double.Parse(ranse_price) + double.Parse(zhibu_price) + double.Parse(qingxi_price) + double.Parse(gaobaoyang_price) + double.Parse(shangguang_price) + double.Parse(guochanjiang_price) + double.Parse(jinkouijang_price) + 0);
+                                                    // The fallback sum here also leaves fujia out.
+                                                    zhehoujia = Convert.ToString(double.Parse(changguixi_price) + double.Parse(ganxi_price) + double.Parse(shuixi_price) + double.Parse(dantang_price) + double.Parse(ranse_price) + double.Parse(zhibu_price) + double.Parse(qingxi_price) + double.Parse(gaobaoyang_price) + double.Parse(shangguang_price) + double.Parse(guochanjiang_price) + double.Parse(jinkouijang_price) + 0);
                                                 }
                                             }
                                             else if (dazhe_fanwei == 0)
@@ -2510,23 +2510,23 @@ namespace launder.取衣管理
                                                     }
                                                 }
                                                 // The mode 0 total here is the four groups without
-                                                // xx.
-                                                eb = Convert.ToString(xiyi_money + zhibu_money + ranse_money + piyi_money + 0);
+                                                // fujia.
+                                                zhehoujia = Convert.ToString(xiyi_money + zhibu_money + ranse_money + piyi_money + 0);
                                             }
                                             else
                                             {
-                                                eb = danjia;
+                                                zhehoujia = danjia;
                                             }
                                         }
                                         else
                                         {
-                                            eb = danjia;
+                                            zhehoujia = danjia;
                                         }
                                       
-                                        jifen_sheze(ka_type, eb, huiyuan.txtcard.Text.Trim());
+                                        jifen_sheze(ka_type, zhehoujia, huiyuan.txtcard.Text.Trim());
                                         // Besides the shared fields, each garment row receives the
                                         // three card money splits.
-                                        com.CommandText = "update t_shouyi_kaidan set yingshou_jine=" + float.Parse(textBox3.Text.Trim().ToString()) + ",shishou_jine=" + float.Parse(textBox20.Text.Trim().ToString()) + ",fukuan_type=@fukuan_type,huiyuan_id='" + launder_class.local_class.huiyuan_id + "',kaxianjin=" + kaxianjin + ",kazengkuan=" + kazengkuan + ",kafujiaxianjin=" + kafujiaxianjin + ",zhehou_danjia=" + eb + ",huiyuan_name=@huiyuan_name,huiyuan_shouji=@huiyuan_shouji where tiaoxingmahao=@tiaoxingmahao";
+                                        com.CommandText = "update t_shouyi_kaidan set yingshou_jine=" + float.Parse(textBox3.Text.Trim().ToString()) + ",shishou_jine=" + float.Parse(textBox20.Text.Trim().ToString()) + ",fukuan_type=@fukuan_type,huiyuan_id='" + launder_class.local_class.huiyuan_id + "',kaxianjin=" + kaxianjin + ",kazengkuan=" + kazengkuan + ",kafujiaxianjin=" + kafujiaxianjin + ",zhehou_danjia=" + zhehoujia + ",huiyuan_name=@huiyuan_name,huiyuan_shouji=@huiyuan_shouji where tiaoxingmahao=@tiaoxingmahao";
                                         com.Parameters.Clear();
                                         com.Parameters.AddWithValue("@fukuan_type", fukuan_type ?? "");
                                         com.Parameters.AddWithValue("@huiyuan_name", txtname.Text.Trim());
@@ -2536,7 +2536,7 @@ namespace launder.取衣管理
 
                                         // zhangdan_qishu is the billing period set above; it is 0
                                         // for non-credit cards.
-                                        com1.CommandText = "update t_quzou_yiwu set yingshou_jine=" + float.Parse(textBox3.Text.Trim().ToString()) + ", shishou_jine=" + float.Parse(textBox20.Text.Trim().ToString()) + ",fukuan_type=@fukuan_type,huiyuan_id='" + launder_class.local_class.huiyuan_id + "',kaxianjin=" + kaxianjin + ",kazengkuan=" + kazengkuan + ",kafujiaxianjin=" + kafujiaxianjin + ",zhehou_danjia=" + eb + ",huiyuan_name=@huiyuan_name,huiyuan_shouji=@huiyuan_shouji,zhangdanqishu=" + zhangdan_qishu + "  ,jifen='" + Huiyuan_Cent + "',jifen_type=@jifen_type,dange_jifen='" + Huiyuan_DangeCent + "',xiaofeidate='" + System.DateTime.Now + "'  where tiaoxingmahao=@tiaoxingmahao";
+                                        com1.CommandText = "update t_quzou_yiwu set yingshou_jine=" + float.Parse(textBox3.Text.Trim().ToString()) + ", shishou_jine=" + float.Parse(textBox20.Text.Trim().ToString()) + ",fukuan_type=@fukuan_type,huiyuan_id='" + launder_class.local_class.huiyuan_id + "',kaxianjin=" + kaxianjin + ",kazengkuan=" + kazengkuan + ",kafujiaxianjin=" + kafujiaxianjin + ",zhehou_danjia=" + zhehoujia + ",huiyuan_name=@huiyuan_name,huiyuan_shouji=@huiyuan_shouji,zhangdanqishu=" + zhangdan_qishu + "  ,jifen='" + Huiyuan_Cent + "',jifen_type=@jifen_type,dange_jifen='" + Huiyuan_DangeCent + "',xiaofeidate='" + System.DateTime.Now + "'  where tiaoxingmahao=@tiaoxingmahao";
                                         com1.Parameters.Clear();
                                         com1.Parameters.AddWithValue("@fukuan_type", fukuan_type ?? "");
                                         com1.Parameters.AddWithValue("@huiyuan_name", txtname.Text.Trim());
@@ -2563,10 +2563,10 @@ namespace launder.取衣管理
                                     local_class.p_con.Close();
                                     // The display is driven with the raw textBox20 text, not
                                     // txtshimoney, which this branch does not set.
-                                    string sirsir = Convert.ToChar(27).ToString() + Convert.ToChar(115).ToString() + "3";
-                                    com_send(sirsir, sirsir.Length);
-                                    string xinmaybdfbdfb = '\u001b' + "Q" + "A" + textBox20.Text.Trim() + '\r';
-                                    com_send(xinmaybdfbdfb, xinmaybdfbdfb.Length);
+                                    string command_3cm = Convert.ToChar(27).ToString() + Convert.ToChar(115).ToString() + "3";
+                                    com_send(command_3cm, command_3cm.Length);
+                                    string command_jine = '\u001b' + "Q" + "A" + textBox20.Text.Trim() + '\r';
+                                    com_send(command_jine, command_jine.Length);
 
                                     // yue and zengkuan come from the pre-payment balance fields.
                                     // Empty or null text is replaced by "0" before the reminder

@@ -382,10 +382,10 @@ namespace launder.取衣管理
 
                 // ESC s 3 followed by ESC Q A <amount> CR are sent to the customer display on the
                 // serial port. The amount shown is the paid amount copied into txtshimoney.
-                string aa = ((char)(27)).ToString() + "s" + "3";
-                com_send(aa, aa.Length);
-                string aa2 = ((char)(27)).ToString() + "Q" + ((char)(65)).ToString() + txtshimoney.Text.Trim() + ((char)(13)).ToString();
-                com_send(aa2, aa2.Length);
+                string command_3cm = ((char)(27)).ToString() + "s" + "3";
+                com_send(command_3cm, command_3cm.Length);
+                string command_jine = ((char)(27)).ToString() + "Q" + ((char)(65)).ToString() + txtshimoney.Text.Trim() + ((char)(13)).ToString();
+                com_send(command_jine, command_jine.Length);
 
                 string jine = textBox20.Text;
                 local_class.message_infor("结帐成功!");

@@ -38,8 +38,8 @@ namespace launder.取衣管理
         public string zeng_limit = "";
         private string yuan_yingshoujine = "0";
         private string yuan_heji_jine = "0";
-        private string a = "";
-        private string b = "";
+        private string quyu_yijiahao = "";
+        private string quyu_mingcheng = "";
 
         // 衣物列表的查询（与 Frm_zhiyuanjiezhang 的同名查询相同）
         private string _sqlyiwushouyi_text = "select piaodanhao as 票单号,yiwu_dalei as 衣物大类,yiwu_name as 衣物名称 ,shouyi_date as 收衣时间,shouyinyuan as 收银员  ,yiwu_pinpai  as 衣物品牌,yiwu_color as 衣物颜色,jianshu as 衣物件数,yiwu_wangge as 衣物特征,yiwu_zhuangtai as 衣物状态,server_type as 服务项目,yiwu_fujian as 衣物附件,quyu_mingcheng as 区域名称,quyu_yijiahao as 区域衣架号,tiaoxingmahao as 衣物号,quyi_date as 取衣时间,xiyizhuangtai as 洗衣状态,shouyinyuan as 收银员,jiaojieyuan as 送洗员,jieshouyuan as 上挂员,quyiyuan as 取衣员,quyi_shijian as 取走时间 ,jieshou_date as 接收时间,jiaji_shijian as 加急时间,SongxiID as 送洗ID  from t_quzou_yiwu";

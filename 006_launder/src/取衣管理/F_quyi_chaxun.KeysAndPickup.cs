@@ -384,12 +384,12 @@ namespace launder.取衣管理
                     for (int i = 0; i < yijiahao.Count; i++)
                     {
                         int d = Convert.ToInt32(yijiahao[i].ToString());
-                        a = local_class.p_fieldvalue("select * from t_quyu_yijiahao where id=" + d.ToString() + "", "t_quyu_yijiahao", "quyu_yijiahao");
-                        b = local_class.p_fieldvalue("select * from t_quyu_yijiahao where id=" + d.ToString() + "", "t_quyu_yijiahao", "quyu_mingcheng");
+                        quyu_yijiahao = local_class.p_fieldvalue("select * from t_quyu_yijiahao where id=" + d.ToString() + "", "t_quyu_yijiahao", "quyu_yijiahao");
+                        quyu_mingcheng = local_class.p_fieldvalue("select * from t_quyu_yijiahao where id=" + d.ToString() + "", "t_quyu_yijiahao", "quyu_mingcheng");
                         // A slot is marked free only when no remaining open line still points at
                         // the same area and slot number. This keeps a slot shared with another
                         // customer's ticket occupied.
-                        if (local_class.p_dataIsNull("select * from t_shouyi_kaidan where quyu_yijiahao='" + a.Replace("'", "''") + "' and quyu_mingcheng='" + b.Replace("'", "''") + "'") == 0)
+                        if (local_class.p_dataIsNull("select * from t_shouyi_kaidan where quyu_yijiahao='" + quyu_yijiahao.Replace("'", "''") + "' and quyu_mingcheng='" + quyu_mingcheng.Replace("'", "''") + "'") == 0)
                         {
                             string sql = "update t_quyu_yijiahao set zhanyong='未占用' where id=" + long.Parse(yijiahao[i].ToString()) + "";
                             local_class.p_exen(sql);

@@ -376,7 +376,7 @@ namespace launder.取衣管理
             double chuansongdai_cent = 0;
             // The points rate is read from chuansongdai only when that table has rows. With no
             // rows, the rate stays 0 and the stored points are written back unchanged.
-            if (Convert.ToDouble(local_class.p_dataIsNull("select * from chuansongdai")) != 0)
+            if (local_class.p_dataIsNull("select * from chuansongdai") != 0)
             {
                 chuansongdai_cent = Convert.ToDouble(local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "cent").ToString());
             }

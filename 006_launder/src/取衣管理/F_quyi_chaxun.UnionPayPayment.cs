@@ -318,7 +318,7 @@ namespace launder.取衣管理
                         dataSet2 = new DataSet();
                         new SqlDataAdapter(cmdi).Fill(dataSet2, "t_shouyi_kaidan");
                         dgv_huiyuan.DataSource = new System.Data.DataTable();
-                        this.dgv_huiyuan.DataSource = (object)dataSet2.Tables[0].DefaultView;
+                        this.dgv_huiyuan.DataSource = dataSet2.Tables[0].DefaultView;
                         #region 播报余额
 
                         String s = fukuan_type + "结账成功,";

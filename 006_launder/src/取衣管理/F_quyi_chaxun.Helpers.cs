@@ -203,14 +203,12 @@ namespace launder.取衣管理
 
                 if (LoadRoundUnit(false) == "角")
                 {
-                    double money_1 = Math.Round(Convert.ToDouble(money), 1, MidpointRounding.AwayFromZero);
-                    return money_1;
+                    return Math.Round(money, 1, MidpointRounding.AwayFromZero);
                     
                 }
                 else
                 {
-                    double money_2 = Math.Round(Convert.ToDouble(money), 0, MidpointRounding.AwayFromZero);
-                    return money_2;
+                    return Math.Round(money, 0, MidpointRounding.AwayFromZero);
                 }
             }
             else
@@ -308,8 +306,7 @@ namespace launder.取衣管理
              {
                  temp_Sql = temp_Sql + " where piaodanhao=@values ";
              }
-             DataSet temp_ds = QueryDataSet(temp_Sql, "t_shouyi_kaidan", new SqlParameter("@values", values ?? ""));
-             return temp_ds;        
+             return QueryDataSet(temp_Sql, "t_shouyi_kaidan", new SqlParameter("@values", values ?? ""));
         }
 
         /// <summary>
@@ -1048,8 +1045,7 @@ namespace launder.取衣管理
             {
                 string interval = Print_InI.IniReadValue("HangerInterval", "Value");
                 if (interval == "") interval = "1";
-                int temp_interval = int.Parse(interval) * 1000;
-                return temp_interval;
+                return int.Parse(interval) * 1000;
             }
             else
                 return 5000;

@@ -167,18 +167,18 @@ namespace launder.取衣管理
                     double xiyizhekoulv = 100, shuixizhekoulv = 100, zhibuzhekoulv = 100, ranselvzhekoulv = 100;
                     int iszhekou = 1, Changguixi = 1, Ganxi = 1, Shuixi = 1, Dantang = 1, Ranse = 1, Zhibu = 1,
                         Piyi = 1, Qingxi = 1, Shangguang = 1, Baoyang = 1, Jinkoujiang = 1, Guochanjiang = 1;
-                    String tempzhungcengtext = "0";
+                    String kaixiaofei = "0";
                     int deadline = 0;
                     SqlTransaction MyTransaction;
                     SqlCommand myCommand;
                     SqlCommand myCommand_2;
                     SqlCommand myCommands;
                     SqlDataReader dr;
-                    // A discount row is only read when t_xitong_dazhe has rows. tempzhungcengtext
+                    // A discount row is only read when t_xitong_dazhe has rows. kaixiaofei
                     // stays "0" unless some row's start and end dates include today.
                     if (local_class.p_dataIsNull("select * from t_xitong_dazhe") != 0)
                     {
-                        tempzhungcengtext = local_class.p_dataIsNull("select * from t_xitong_dazhe where startdate<='" + DateTime.Now.Date + "' and enddate>='" + DateTime.Now.Date + "'").ToString();
+                        kaixiaofei = local_class.p_dataIsNull("select * from t_xitong_dazhe where startdate<='" + DateTime.Now.Date + "' and enddate>='" + DateTime.Now.Date + "'").ToString();
                         dr = null;
                         dr = Member.GetXTZKInform();
                         // If the reader returns several rows, each one overwrites the previous, so
@@ -274,7 +274,7 @@ namespace launder.取衣管理
                                 // charged at full price.
                                 if (deadline == 1)//是否按订单时间来打折折扣
                                 {
-                                    if (tempzhungcengtext != "0")//在该卡的打折时间前完成的订单
+                                    if (kaixiaofei != "0")//在该卡的打折时间前完成的订单
                                     {
                                         Double jinkouchangu_price = 0;
 
@@ -351,7 +351,7 @@ namespace launder.取衣管理
                             {
                                 if (deadline == 1)
                                 {
-                                    if (tempzhungcengtext != "0")
+                                    if (kaixiaofei != "0")
                                         xiyi_price_d += zhibuzhekoulv * 0.01 * zhibu_price_d;
                                     else
                                         xiyi_price_d += zhibu_price_d;
@@ -367,7 +367,7 @@ namespace launder.取衣管理
                             {
                                 if (deadline == 1)
                                 {
-                                    if (tempzhungcengtext != "0")
+                                    if (kaixiaofei != "0")
                                         xiyi_price_d += ranselvzhekoulv * 0.01 * ranse_price_d;
                                     else
                                         xiyi_price_d += ranse_price_d;
@@ -385,7 +385,7 @@ namespace launder.取衣管理
                             {
                                 if (deadline == 1)
                                 {
-                                    if (tempzhungcengtext != "0")
+                                    if (kaixiaofei != "0")
                                     {
                                         Double writexiyijiage = 0;
                                         if (Qingxi == 1)
@@ -605,8 +605,8 @@ namespace launder.取衣管理
                     {
                         for (int i = 0; i < listview_chaxun.Items.Count; i++)
                         {
-                            string aa = listview_chaxun.Items[i].SubItems[1].Text;
-                            if (aa == tb_saotiaoma.Text.Trim())
+                            string tiaoma = listview_chaxun.Items[i].SubItems[1].Text;
+                            if (tiaoma == tb_saotiaoma.Text.Trim())
                             {
                                 if (listview_chaxun.Items[i].Checked)
                                 {

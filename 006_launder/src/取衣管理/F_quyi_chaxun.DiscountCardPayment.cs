@@ -687,28 +687,28 @@ namespace launder.取衣管理
 											{
 												if (fukuan_youhui_leixing == "优惠卡")
 												{
-													double xiyiprice = CardXiaofei.youhuika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), changguixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(changguixi_00));
-													double guorice = CardXiaofei.youhuika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), shuixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(shuixi_00));
-													double qingxiprice = CardXiaofei.youhuika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), ganxi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(ganxi_00));
+													double changguixiprice = CardXiaofei.youhuika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), changguixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(changguixi_00));
+													double shuixiprice = CardXiaofei.youhuika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), shuixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(shuixi_00));
+													double ganxiprice = CardXiaofei.youhuika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), ganxi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(ganxi_00));
 													double dantangprice = CardXiaofei.youhuika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), dantang_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(dantang_00));
-													num37 = xiyiprice + guorice + qingxiprice + dantangprice + 0.0;
+													num37 = changguixiprice + shuixiprice + ganxiprice + dantangprice + 0.0;
 												}
 												else
 												{
-													double xiyiprice2 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), changguixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(changguixi_00));
-													double guorice2 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), shuixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(shuixi_00));
-													double qingxiprice2 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), ganxi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(ganxi_00));
+													double changguixiprice2 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), changguixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(changguixi_00));
+													double shuixiprice2 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), shuixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(shuixi_00));
+													double ganxiprice2 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), ganxi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(ganxi_00));
 													double dantangprice2 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), dantang_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(dantang_00));
-													num37 = xiyiprice2 + guorice2 + qingxiprice2 + dantangprice2 + 0.0;
+													num37 = changguixiprice2 + shuixiprice2 + ganxiprice2 + dantangprice2 + 0.0;
 												}
 											}
 											else
 											{
-												double xiyiprice3 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), changguixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(changguixi_00));
-												double guorice3 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), shuixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(shuixi_00));
-												double qingxiprice3 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), ganxi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(ganxi_00));
+												double changguixiprice3 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), changguixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(changguixi_00));
+												double shuixiprice3 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), shuixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(shuixi_00));
+												double ganxiprice3 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), ganxi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(ganxi_00));
 												double dantangprice3 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), dantang_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(dantang_00));
-												num37 = xiyiprice3 + guorice3 + qingxiprice3 + dantangprice3 + 0.0;
+												num37 = changguixiprice3 + shuixiprice3 + ganxiprice3 + dantangprice3 + 0.0;
 											}
 										}
 										else
@@ -725,19 +725,19 @@ namespace launder.取衣管理
 									{
 										if (fukuan_youhui_leixing == "优惠卡")
 										{
-											double xiyiprice4 = CardXiaofei.youhuika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), changguixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(changguixi_00));
-											double guorice4 = CardXiaofei.youhuika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), shuixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(shuixi_00));
-											double qingxiprice4 = CardXiaofei.youhuika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), ganxi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(ganxi_00));
+											double changguixiprice4 = CardXiaofei.youhuika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), changguixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(changguixi_00));
+											double shuixiprice4 = CardXiaofei.youhuika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), shuixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(shuixi_00));
+											double ganxiprice4 = CardXiaofei.youhuika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), ganxi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(ganxi_00));
 											double dantangprice4 = CardXiaofei.youhuika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), dantang_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(dantang_00));
-											num37 = xiyiprice4 + guorice4 + qingxiprice4 + dantangprice4 + 0.0;
+											num37 = changguixiprice4 + shuixiprice4 + ganxiprice4 + dantangprice4 + 0.0;
 										}
 										else
 										{
-											double xiyiprice5 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), changguixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(changguixi_00));
-											double guorice5 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), shuixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(shuixi_00));
-											double qingxiprice5 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), ganxi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(ganxi_00));
+											double changguixiprice5 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), changguixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(changguixi_00));
+											double shuixiprice5 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), shuixi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(shuixi_00));
+											double ganxiprice5 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), ganxi_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(ganxi_00));
 											double dantangprice5 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), dantang_shifoudazhe, youhui_youhuika_xiyilv3, double.Parse(dantang_00));
-											num37 = xiyiprice5 + guorice5 + qingxiprice5 + dantangprice5 + 0.0;
+											num37 = changguixiprice5 + shuixiprice5 + ganxiprice5 + dantangprice5 + 0.0;
 										}
 									}
 									if (zhibu == "1")

@@ -258,7 +258,7 @@ namespace launder.取衣管理
                                         string gaobaoyang_price = "0";
                                         string shangguang_price = "0";
                                         string guochanjiang_price = "0";
-                                        string jinkouijang_price = "0";
+                                        string jinkoujiang_price = "0";
                                         string ranse_price = "0";
                                         string zhibu_price = "0";
                                         // danjia is the garment's full unit price. It is charged
@@ -281,7 +281,7 @@ namespace launder.取衣管理
                                         gaobaoyang_price = dataSet1.Tables[0].Rows[i]["gaobaoyang"].ToString();
                                         ranse_price = dataSet1.Tables[0].Rows[i]["ranse"].ToString();
                                         zhibu_price = dataSet1.Tables[0].Rows[i]["zhibu"].ToString();
-                                        jinkouijang_price = dataSet1.Tables[0].Rows[i]["jinkoujiang"].ToString();
+                                        jinkoujiang_price = dataSet1.Tables[0].Rows[i]["jinkoujiang"].ToString();
                                         guochanjiang_price = dataSet1.Tables[0].Rows[i]["guochanjiang"].ToString();
                                         shangguang_price = dataSet1.Tables[0].Rows[i]["shangguang"].ToString();
                                         xiyi_price = dataSet1.Tables[0].Rows[i]["xiyi_price"].ToString();
@@ -294,7 +294,7 @@ namespace launder.取衣管理
                                         // danjia 50 with changguixi 20 and ranse 10, all others 0,
                                         // gives fujia = 50 - 20 - 10 = 20.
                                         fujia = Convert.ToString(double.Parse(danjia) - double.Parse(changguixi_price) - double.Parse(ganxi_price) - double.Parse(shuixi_price) - double.Parse(dantang_price) - 
-                                            double.Parse(qingxi_price) - double.Parse(gaobaoyang_price) - double.Parse(ranse_price) - double.Parse(zhibu_price) - double.Parse(jinkouijang_price) - 
+                                            double.Parse(qingxi_price) - double.Parse(gaobaoyang_price) - double.Parse(ranse_price) - double.Parse(zhibu_price) - double.Parse(jinkoujiang_price) - 
                                             double.Parse(guochanjiang_price) - double.Parse(shangguang_price));
 
                                         // dazhe comes from a bit column rendered as text. Only
@@ -470,7 +470,7 @@ namespace launder.取衣管理
                                                             ff += double.Parse(qingxi_price);
                                                             ff += double.Parse(gaobaoyang_price);
                                                             ff += double.Parse(guochanjiang_price);
-                                                            ff += double.Parse(jinkouijang_price);
+                                                            ff += double.Parse(jinkoujiang_price);
                                                             ff += double.Parse(shangguang_price);
                                                             ss1 += ff;
                                                         }
@@ -490,9 +490,9 @@ namespace launder.取衣管理
                                                             else
                                                                 ff += double.Parse(guochanjiang_price);
                                                             if (jinkoujiang == 1)// (7轻洗类) 需打折
-                                                                ff += double.Parse(jinkouijang_price) * piyi_dazhelv * 0.01;
+                                                                ff += double.Parse(jinkoujiang_price) * piyi_dazhelv * 0.01;
                                                             else
-                                                                ff += double.Parse(jinkouijang_price);
+                                                                ff += double.Parse(jinkoujiang_price);
                                                             if (shangguang == 1)// (7轻洗类) 需打折
                                                                 ff += double.Parse(shangguang_price) * piyi_dazhelv * 0.01;
                                                             else
@@ -516,9 +516,9 @@ namespace launder.取衣管理
                                                         else
                                                             ff += double.Parse(guochanjiang_price);
                                                         if (jinkoujiang == 1)// (7轻洗类) 需打折
-                                                            ff += double.Parse(jinkouijang_price) * piyi_dazhelv * 0.01;
+                                                            ff += double.Parse(jinkoujiang_price) * piyi_dazhelv * 0.01;
                                                         else
-                                                            ff += double.Parse(jinkouijang_price);
+                                                            ff += double.Parse(jinkoujiang_price);
                                                         if (shangguang == 1)// (7轻洗类) 需打折
                                                             ff += double.Parse(shangguang_price) * piyi_dazhelv * 0.01;
                                                         else
@@ -533,7 +533,7 @@ namespace launder.取衣管理
                                                     ff += double.Parse(qingxi_price);
                                                     ff += double.Parse(gaobaoyang_price);
                                                     ff += double.Parse(guochanjiang_price);
-                                                    ff += double.Parse(jinkouijang_price);
+                                                    ff += double.Parse(jinkoujiang_price);
                                                     ff += double.Parse(shangguang_price);
                                                     ss1 += ff;
                                                 }
@@ -550,13 +550,13 @@ namespace launder.取衣管理
                                                 {
                                                     if (ka_type == "优惠卡")//客户的卡类型是优惠卡
                                                     {
-                                                        zhehoujia = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        zhehoujia = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkoujiang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                     }
                                                     else
                                                     {
                                                         // The stored-value routine returns its result as
                                                         // text; "-1" is a special value.
-                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkoujiang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                         // A "-1" result leaves the handler at once, inside
                                                         // the open transaction. Neither Commit, Rollback nor
                                                         // Close runs for it.
@@ -713,7 +713,7 @@ namespace launder.取衣管理
                                                                 ff += double.Parse(qingxi_price);
                                                                 ff += double.Parse(gaobaoyang_price);
                                                                 ff += double.Parse(guochanjiang_price);
-                                                                ff += double.Parse(jinkouijang_price);
+                                                                ff += double.Parse(jinkoujiang_price);
                                                                 ff += double.Parse(shangguang_price);
                                                                 ss2 += ff;
                                                             }
@@ -733,9 +733,9 @@ namespace launder.取衣管理
                                                                 else
                                                                     ff += double.Parse(guochanjiang_price);
                                                                 if (jinkoujiang == 1)// (7轻洗类) 需打折
-                                                                    ff += double.Parse(jinkouijang_price) * piyi_dazhelv * 0.01;
+                                                                    ff += double.Parse(jinkoujiang_price) * piyi_dazhelv * 0.01;
                                                                 else
-                                                                    ff += double.Parse(jinkouijang_price);
+                                                                    ff += double.Parse(jinkoujiang_price);
                                                                 if (shangguang == 1)// (7轻洗类) 需打折
                                                                     ff += double.Parse(shangguang_price) * piyi_dazhelv * 0.01;
                                                                 else
@@ -759,9 +759,9 @@ namespace launder.取衣管理
                                                             else
                                                                 ff += double.Parse(guochanjiang_price);
                                                             if (jinkoujiang == 1)// (7轻洗类) 需打折
-                                                                ff += double.Parse(jinkouijang_price) * piyi_dazhelv * 0.01;
+                                                                ff += double.Parse(jinkoujiang_price) * piyi_dazhelv * 0.01;
                                                             else
-                                                                ff += double.Parse(jinkouijang_price);
+                                                                ff += double.Parse(jinkoujiang_price);
                                                             if (shangguang == 1)// (7轻洗类) 需打折
                                                                 ff += double.Parse(shangguang_price) * piyi_dazhelv * 0.01;
                                                             else
@@ -776,7 +776,7 @@ namespace launder.取衣管理
                                                         ff += double.Parse(qingxi_price);
                                                         ff += double.Parse(gaobaoyang_price);
                                                         ff += double.Parse(guochanjiang_price);
-                                                        ff += double.Parse(jinkouijang_price);
+                                                        ff += double.Parse(jinkoujiang_price);
                                                         ff += double.Parse(shangguang_price);
                                                         ss2 += ff;
                                                     }
@@ -883,7 +883,7 @@ namespace launder.取衣管理
                                                             }
                                                             if (jinkoujiang == 1)// (7轻洗类) 需打折
                                                             {
-                                                                jinkouijang_price = Convert.ToString(double.Parse(jinkouijang_price) * piyi_dazhelv * 0.01);
+                                                                jinkoujiang_price = Convert.ToString(double.Parse(jinkoujiang_price) * piyi_dazhelv * 0.01);
                                                             }
                                                             if (shangguang == 1)// (7轻洗类) 需打折
                                                             {
@@ -908,7 +908,7 @@ namespace launder.取衣管理
                                                         }
                                                         if (jinkoujiang == 1)// (7轻洗类) 需打折
                                                         {
-                                                            jinkouijang_price = Convert.ToString(double.Parse(jinkouijang_price) * piyi_dazhelv * 0.01);
+                                                            jinkoujiang_price = Convert.ToString(double.Parse(jinkoujiang_price) * piyi_dazhelv * 0.01);
                                                         }
                                                         if (shangguang == 1)// (7轻洗类) 需打折
                                                         {
@@ -922,11 +922,11 @@ namespace launder.取衣管理
                                                 {
                                                     if (ka_type == "优惠卡")//客户的卡类型是优惠卡
                                                     {
-                                                        zhehoujia = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        zhehoujia = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkoujiang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                     }
                                                     else//客户的卡类型是储值卡
                                                     {
-                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkoujiang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                         if (chiguic_lei == "-1") return;
                                                         else
                                                             zhehoujia = chiguic_lei;
@@ -938,7 +938,7 @@ namespace launder.取衣管理
                                                 {
                                                     // This fallback sums the store-discounted services
                                                     // plus fujia.
-                                                    zhehoujia = Convert.ToString(double.Parse(changguixi_price) + double.Parse(ganxi_price) + double.Parse(shuixi_price) + double.Parse(dantang_price) + double.Parse(ranse_price) + double.Parse(zhibu_price) + double.Parse(qingxi_price) + double.Parse(gaobaoyang_price) + double.Parse(shangguang_price) + double.Parse(guochanjiang_price) + double.Parse(jinkouijang_price) + double.Parse(fujia));
+                                                    zhehoujia = Convert.ToString(double.Parse(changguixi_price) + double.Parse(ganxi_price) + double.Parse(shuixi_price) + double.Parse(dantang_price) + double.Parse(ranse_price) + double.Parse(zhibu_price) + double.Parse(qingxi_price) + double.Parse(gaobaoyang_price) + double.Parse(shangguang_price) + double.Parse(guochanjiang_price) + double.Parse(jinkoujiang_price) + double.Parse(fujia));
                                                 }
                                             }
                                             else if (dazhe_fanwei == 0)
@@ -971,28 +971,28 @@ namespace launder.取衣管理
                                                                 // youhuika_type is given the card's per-item flag
                                                                 // and group rate. Each of the four wash items is
                                                                 // priced separately and summed.
-                                                                double chagnuiqun_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
+                                                                double changguixi_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
                                                                 double shuixi_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_shuixi, xiyi_zhelv, double.Parse(shuixi_price));
                                                                 double ganxi_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_ganxi, xiyi_zhelv, double.Parse(ganxi_price));
                                                                 double dantang_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_dantang, xiyi_zhelv, double.Parse(dantang_price));
-                                                                xiyi_money = chagnuiqun_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
+                                                                xiyi_money = changguixi_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
                                                             }
                                                             else
                                                             {
-                                                                double chagnuiqun_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
+                                                                double changguixi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
                                                                 double shuixi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_shuixi, xiyi_zhelv, double.Parse(shuixi_price));
                                                                 double ganxi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_ganxi, xiyi_zhelv, double.Parse(ganxi_price));
                                                                 double dantang_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_dantang, xiyi_zhelv, double.Parse(dantang_price));
-                                                                xiyi_money = chagnuiqun_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
+                                                                xiyi_money = changguixi_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
                                                             }
                                                         }
                                                         else
                                                         {
-                                                            double chagnuiqun_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
+                                                            double changguixi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
                                                             double shuixi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_shuixi, xiyi_zhelv, double.Parse(shuixi_price));
                                                             double ganxi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_ganxi, xiyi_zhelv, double.Parse(ganxi_price));
                                                             double dantang_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_dantang, xiyi_zhelv, double.Parse(dantang_price));
-                                                            xiyi_money = chagnuiqun_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
+                                                            xiyi_money = changguixi_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
                                                         }
                                                     }
                                                     else
@@ -1025,19 +1025,19 @@ namespace launder.取衣管理
                                                     {
                                                         if (ka_type == "优惠卡")
                                                         {
-                                                            double chagnuiqun_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
+                                                            double changguixi_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
                                                             double shuixi_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_shuixi, xiyi_zhelv, double.Parse(shuixi_price));
                                                             double ganxi_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_ganxi, xiyi_zhelv, double.Parse(ganxi_price));
                                                             double dantang_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_dantang, xiyi_zhelv, double.Parse(dantang_price));
-                                                            xiyi_money = chagnuiqun_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
+                                                            xiyi_money = changguixi_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
                                                         }
                                                         else
                                                         {
-                                                            double chagnuiqun_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
+                                                            double changguixi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
                                                             double shuixi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_shuixi, xiyi_zhelv, double.Parse(shuixi_price));
                                                             double ganxi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_ganxi, xiyi_zhelv, double.Parse(ganxi_price));
                                                             double dantang_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_dantang, xiyi_zhelv, double.Parse(dantang_price));
-                                                            xiyi_money = chagnuiqun_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
+                                                            xiyi_money = changguixi_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
                                                         }
 
                                                     }
@@ -1154,19 +1154,19 @@ namespace launder.取衣管理
                                                             {
                                                                 double qingxi_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_qingxi, piyi_zhelv, double.Parse(qingxi_price));
                                                                 double shangguang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_shangguang, piyi_zhelv, double.Parse(shangguang_price));
-                                                                double jinkouijang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkouijang_price));
+                                                                double jinkoujiang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkoujiang_price));
                                                                 double guochanjiang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_guochanjiang, piyi_zhelv, double.Parse(guochanjiang_price));
                                                                 double baoyang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_baoyang, piyi_zhelv, double.Parse(gaobaoyang_price));
-                                                                piyi_money = qingxi_yihui + shangguang_yihui + guochanjiang_yihui + jinkouijang_yihui + baoyang_yihui + 0;
+                                                                piyi_money = qingxi_yihui + shangguang_yihui + guochanjiang_yihui + jinkoujiang_yihui + baoyang_yihui + 0;
                                                             }
                                                             else
                                                             {
                                                                 double qingxi_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_qingxi, piyi_zhelv, double.Parse(qingxi_price));
                                                                 double shangguang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_shangguang, piyi_zhelv, double.Parse(shangguang_price));
-                                                                double jinkouijang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkouijang_price));
+                                                                double jinkoujiang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkoujiang_price));
                                                                 double guochanjiang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_guochanjiang, piyi_zhelv, double.Parse(guochanjiang_price));
                                                                 double baoyang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_baoyang, piyi_zhelv, double.Parse(gaobaoyang_price));
-                                                                piyi_money = qingxi_chuzhi + shangguang_chuzhi + guochanjiang_chuzhi + jinkouijang_chuzhi + baoyang_chuzhi + 0;
+                                                                piyi_money = qingxi_chuzhi + shangguang_chuzhi + guochanjiang_chuzhi + jinkoujiang_chuzhi + baoyang_chuzhi + 0;
                                                             }
                                                         }
                                                     }
@@ -1186,9 +1186,9 @@ namespace launder.取衣管理
                                                         else
                                                             piyi_yihui += double.Parse(guochanjiang_price);
                                                         if (jinkoujiang == 1)// (7轻洗类) 需打折
-                                                            piyi_yihui += double.Parse(jinkouijang_price) * piyi_dazhelv * 0.01;
+                                                            piyi_yihui += double.Parse(jinkoujiang_price) * piyi_dazhelv * 0.01;
                                                         else
-                                                            piyi_yihui += double.Parse(jinkouijang_price);
+                                                            piyi_yihui += double.Parse(jinkoujiang_price);
                                                         if (shangguang == 1)// (7轻洗类) 需打折
                                                             piyi_yihui += double.Parse(shangguang_price) * piyi_dazhelv * 0.01;
                                                         else
@@ -1204,19 +1204,19 @@ namespace launder.取衣管理
                                                         {
                                                             double qingxi_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_qingxi, piyi_zhelv, double.Parse(qingxi_price));
                                                             double shangguang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_shangguang, piyi_zhelv, double.Parse(shangguang_price));
-                                                            double jinkouijang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkouijang_price));
+                                                            double jinkoujiang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkoujiang_price));
                                                             double guochanjiang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_guochanjiang, piyi_zhelv, double.Parse(guochanjiang_price));
                                                             double baoyang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_baoyang, piyi_zhelv, double.Parse(gaobaoyang_price));
-                                                            piyi_money = qingxi_yihui + shangguang_yihui + guochanjiang_yihui + jinkouijang_yihui + baoyang_yihui + 0;
+                                                            piyi_money = qingxi_yihui + shangguang_yihui + guochanjiang_yihui + jinkoujiang_yihui + baoyang_yihui + 0;
                                                         }
                                                         else
                                                         {
                                                             double qingxi_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_qingxi, piyi_zhelv, double.Parse(qingxi_price));
                                                             double shangguang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_shangguang, piyi_zhelv, double.Parse(shangguang_price));
-                                                            double jinkouijang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkouijang_price));
+                                                            double jinkoujiang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkoujiang_price));
                                                             double guochanjiang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_guochanjiang, piyi_zhelv, double.Parse(guochanjiang_price));
                                                             double baoyang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_baoyang, piyi_zhelv, double.Parse(gaobaoyang_price));
-                                                            piyi_money = qingxi_chuzhi + shangguang_chuzhi + guochanjiang_chuzhi + jinkouijang_chuzhi + baoyang_chuzhi + 0;
+                                                            piyi_money = qingxi_chuzhi + shangguang_chuzhi + guochanjiang_chuzhi + jinkoujiang_chuzhi + baoyang_chuzhi + 0;
                                                         }
                                                     }
                                                 }
@@ -1592,7 +1592,7 @@ namespace launder.取衣管理
                                         string gaobaoyang_price = "0";
                                         string shangguang_price = "0";
                                         string guochanjiang_price = "0";
-                                        string jinkouijang_price = "0";
+                                        string jinkoujiang_price = "0";
                                         string ranse_price = "0";
                                         string zhibu_price = "0";
                                         string danjia = "0";//材质价格
@@ -1609,7 +1609,7 @@ namespace launder.取衣管理
                                         gaobaoyang_price = dataSet1.Tables[0].Rows[i]["gaobaoyang"].ToString();
                                         ranse_price = dataSet1.Tables[0].Rows[i]["ranse"].ToString();
                                         zhibu_price = dataSet1.Tables[0].Rows[i]["zhibu"].ToString();
-                                        jinkouijang_price = dataSet1.Tables[0].Rows[i]["jinkoujiang"].ToString();
+                                        jinkoujiang_price = dataSet1.Tables[0].Rows[i]["jinkoujiang"].ToString();
                                         guochanjiang_price = dataSet1.Tables[0].Rows[i]["guochanjiang"].ToString();
                                         shangguang_price = dataSet1.Tables[0].Rows[i]["shangguang"].ToString();
                                         xiyi_price = dataSet1.Tables[0].Rows[i]["xiyi_price"].ToString();
@@ -1617,7 +1617,7 @@ namespace launder.取衣管理
                                         zhibu_jiage = dataSet1.Tables[0].Rows[i]["zhibu_price"].ToString();
                                         ranse_jiage = dataSet1.Tables[0].Rows[i]["ranse_price"].ToString();
                                         danjia = dataSet1.Tables[0].Rows[i]["yiwu_danjia"].ToString();
-                                        fujia = Convert.ToString(double.Parse(danjia) - double.Parse(changguixi_price) - double.Parse(ganxi_price) - double.Parse(shuixi_price) - double.Parse(dantang_price) - double.Parse(qingxi_price) - double.Parse(gaobaoyang_price) - double.Parse(ranse_price) - double.Parse(zhibu_price) - double.Parse(jinkouijang_price) -
+                                        fujia = Convert.ToString(double.Parse(danjia) - double.Parse(changguixi_price) - double.Parse(ganxi_price) - double.Parse(shuixi_price) - double.Parse(dantang_price) - double.Parse(qingxi_price) - double.Parse(gaobaoyang_price) - double.Parse(ranse_price) - double.Parse(zhibu_price) - double.Parse(jinkoujiang_price) -
                                             double.Parse(guochanjiang_price) - double.Parse(shangguang_price));
                                         if (dazhe == "True")//折扣标志位  折扣标志位为真时，系统有折扣
                                         {
@@ -1781,7 +1781,7 @@ namespace launder.取衣管理
                                                             ss4 += double.Parse(qingxi_price);
                                                             ss4 += double.Parse(gaobaoyang_price);
                                                             ss4 += double.Parse(guochanjiang_price);
-                                                            ss4 += double.Parse(jinkouijang_price);
+                                                            ss4 += double.Parse(jinkoujiang_price);
                                                             ss4 += double.Parse(shangguang_price);
                                                             ss1 += ss4;
                                                         }
@@ -1803,9 +1803,9 @@ namespace launder.取衣管理
                                                             else
                                                                 ss4 += double.Parse(guochanjiang_price);
                                                             if (jinkoujiang == 1)// (7轻洗类) 需打折
-                                                                ss4 += double.Parse(jinkouijang_price) * piyi_dazhelv * 0.01;
+                                                                ss4 += double.Parse(jinkoujiang_price) * piyi_dazhelv * 0.01;
                                                             else
-                                                                ss4 += double.Parse(jinkouijang_price);
+                                                                ss4 += double.Parse(jinkoujiang_price);
                                                             if (shangguang == 1)// (7轻洗类) 需打折
                                                                 ss4 += double.Parse(shangguang_price) * piyi_dazhelv * 0.01;
                                                             else
@@ -1829,9 +1829,9 @@ namespace launder.取衣管理
                                                         else
                                                             ss4 += double.Parse(guochanjiang_price);
                                                         if (jinkoujiang == 1)// (7轻洗类) 需打折
-                                                            ss4 += double.Parse(jinkouijang_price) * piyi_dazhelv * 0.01;
+                                                            ss4 += double.Parse(jinkoujiang_price) * piyi_dazhelv * 0.01;
                                                         else
-                                                            ss4 += double.Parse(jinkouijang_price);
+                                                            ss4 += double.Parse(jinkoujiang_price);
                                                         if (shangguang == 1)// (7轻洗类) 需打折
                                                             ss4 += double.Parse(shangguang_price) * piyi_dazhelv * 0.01;
                                                         else
@@ -1846,7 +1846,7 @@ namespace launder.取衣管理
                                                     ss4 += double.Parse(qingxi_price);
                                                     ss4 += double.Parse(gaobaoyang_price);
                                                     ss4 += double.Parse(guochanjiang_price);
-                                                    ss4 += double.Parse(jinkouijang_price);
+                                                    ss4 += double.Parse(jinkoujiang_price);
                                                     ss4 += double.Parse(shangguang_price);
                                                     ss1 += ss4;
                                                 }
@@ -1858,14 +1858,14 @@ namespace launder.取衣管理
                                                 {
                                                     if (ka_type == "优惠卡")//客户的卡类型是优惠卡
                                                     {
-                                                        zhehoujia = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        zhehoujia = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkoujiang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                     }
                                                     else
                                                     {
                                                         // A "-1" from the stored-value routine leaves the
                                                         // handler at once, with the transaction open and
                                                         // sql1 already saved.
-                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkoujiang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                         if (chiguic_lei == "-1") return;
                                                         else
                                                             zhehoujia = chiguic_lei;
@@ -2022,7 +2022,7 @@ namespace launder.取衣管理
                                                                 ss += double.Parse(qingxi_price);
                                                                 ss += double.Parse(gaobaoyang_price);
                                                                 ss += double.Parse(guochanjiang_price);
-                                                                ss += double.Parse(jinkouijang_price);
+                                                                ss += double.Parse(jinkoujiang_price);
                                                                 ss += double.Parse(shangguang_price);
                                                                 ss2 += ss;
                                                             }
@@ -2042,9 +2042,9 @@ namespace launder.取衣管理
                                                                 else
                                                                     ss += double.Parse(guochanjiang_price);
                                                                 if (jinkoujiang == 1)// (7轻洗类) 需打折
-                                                                    ss += double.Parse(jinkouijang_price) * piyi_dazhelv * 0.01;
+                                                                    ss += double.Parse(jinkoujiang_price) * piyi_dazhelv * 0.01;
                                                                 else
-                                                                    ss += double.Parse(jinkouijang_price);
+                                                                    ss += double.Parse(jinkoujiang_price);
                                                                 if (shangguang == 1)// (7轻洗类) 需打折
                                                                     ss += double.Parse(shangguang_price) * piyi_dazhelv * 0.01;
                                                                 else
@@ -2069,9 +2069,9 @@ namespace launder.取衣管理
                                                             else
                                                                 ss += double.Parse(guochanjiang_price);
                                                             if (jinkoujiang == 1)// (7轻洗类) 需打折
-                                                                ss += double.Parse(jinkouijang_price) * piyi_dazhelv * 0.01;
+                                                                ss += double.Parse(jinkoujiang_price) * piyi_dazhelv * 0.01;
                                                             else
-                                                                ss += double.Parse(jinkouijang_price);
+                                                                ss += double.Parse(jinkoujiang_price);
                                                             if (shangguang == 1)// (7轻洗类) 需打折
                                                                 ss += double.Parse(shangguang_price) * piyi_dazhelv * 0.01;
                                                             else
@@ -2086,7 +2086,7 @@ namespace launder.取衣管理
                                                         ss += double.Parse(qingxi_price);
                                                         ss += double.Parse(gaobaoyang_price);
                                                         ss += double.Parse(guochanjiang_price);
-                                                        ss += double.Parse(jinkouijang_price);
+                                                        ss += double.Parse(jinkoujiang_price);
                                                         ss += double.Parse(shangguang_price);
                                                         ss2 += ss;
                                                     }
@@ -2190,7 +2190,7 @@ namespace launder.取衣管理
                                                             }
                                                             if (jinkoujiang == 1)// (7轻洗类) 需打折
                                                             {
-                                                                jinkouijang_price = Convert.ToString(double.Parse(jinkouijang_price) * piyi_dazhelv * 0.01);
+                                                                jinkoujiang_price = Convert.ToString(double.Parse(jinkoujiang_price) * piyi_dazhelv * 0.01);
                                                             }
                                                             if (shangguang == 1)// (7轻洗类) 需打折
                                                             {
@@ -2215,7 +2215,7 @@ namespace launder.取衣管理
                                                         }
                                                         if (jinkoujiang == 1)// (7轻洗类) 需打折
                                                         {
-                                                            jinkouijang_price = Convert.ToString(double.Parse(jinkouijang_price) * piyi_dazhelv * 0.01);
+                                                            jinkoujiang_price = Convert.ToString(double.Parse(jinkoujiang_price) * piyi_dazhelv * 0.01);
                                                         }
                                                         if (shangguang == 1)// (7轻洗类) 需打折
                                                         {
@@ -2228,11 +2228,11 @@ namespace launder.取衣管理
                                                 {
                                                     if (ka_type == "优惠卡")//客户的卡类型是优惠卡
                                                     {
-                                                        zhehoujia = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        zhehoujia = launder_class.CardXiaofei.youhuika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkoujiang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                     }
                                                     else//客户的卡类型是储值卡
                                                     {
-                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkouijang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
+                                                        string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkoujiang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
                                                         if (chiguic_lei == "-1") return;
                                                         else
                                                             zhehoujia = chiguic_lei;
@@ -2243,7 +2243,7 @@ namespace launder.取衣管理
                                                 else
                                                 {
                                                     // The fallback sum here also leaves fujia out.
-                                                    zhehoujia = Convert.ToString(double.Parse(changguixi_price) + double.Parse(ganxi_price) + double.Parse(shuixi_price) + double.Parse(dantang_price) + double.Parse(ranse_price) + double.Parse(zhibu_price) + double.Parse(qingxi_price) + double.Parse(gaobaoyang_price) + double.Parse(shangguang_price) + double.Parse(guochanjiang_price) + double.Parse(jinkouijang_price) + 0);
+                                                    zhehoujia = Convert.ToString(double.Parse(changguixi_price) + double.Parse(ganxi_price) + double.Parse(shuixi_price) + double.Parse(dantang_price) + double.Parse(ranse_price) + double.Parse(zhibu_price) + double.Parse(qingxi_price) + double.Parse(gaobaoyang_price) + double.Parse(shangguang_price) + double.Parse(guochanjiang_price) + double.Parse(jinkoujiang_price) + 0);
                                                 }
                                             }
                                             else if (dazhe_fanwei == 0)
@@ -2267,30 +2267,30 @@ namespace launder.取衣管理
                                                         {
                                                             if (ka_type == "优惠卡")
                                                             {
-                                                                double chagnuiqun_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
+                                                                double changguixi_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
                                                                 double shuixi_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_shuixi, xiyi_zhelv, double.Parse(shuixi_price));
                                                                 double ganxi_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_ganxi, xiyi_zhelv, double.Parse(ganxi_price));
                                                                 double dantang_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_dantang, xiyi_zhelv, double.Parse(dantang_price));
-                                                                xiyi_money = chagnuiqun_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
+                                                                xiyi_money = changguixi_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
                                                             }
                                                             else
                                                             {
-                                                                double chagnuiqun_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
+                                                                double changguixi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
                                                                 double shuixi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_shuixi, xiyi_zhelv, double.Parse(shuixi_price));
                                                                 double ganxi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_ganxi, xiyi_zhelv, double.Parse(ganxi_price));
                                                                 double dantang_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_dantang, xiyi_zhelv, double.Parse(dantang_price));
-                                                                xiyi_money = chagnuiqun_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
+                                                                xiyi_money = changguixi_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
                                                             }
 
 
                                                         }
                                                         else
                                                         {
-                                                            double chagnuiqun_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
+                                                            double changguixi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
                                                             double shuixi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_shuixi, xiyi_zhelv, double.Parse(shuixi_price));
                                                             double ganxi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_ganxi, xiyi_zhelv, double.Parse(ganxi_price));
                                                             double dantang_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_dantang, xiyi_zhelv, double.Parse(dantang_price));
-                                                            xiyi_money = chagnuiqun_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
+                                                            xiyi_money = changguixi_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
                                                         }
                                                     }
                                                     else
@@ -2322,19 +2322,19 @@ namespace launder.取衣管理
                                                     {
                                                         if (ka_type == "优惠卡")
                                                         {
-                                                            double chagnuiqun_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
+                                                            double changguixi_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
                                                             double shuixi_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_shuixi, xiyi_zhelv, double.Parse(shuixi_price));
                                                             double ganxi_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_ganxi, xiyi_zhelv, double.Parse(ganxi_price));
                                                             double dantang_xiyi = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_dantang, xiyi_zhelv, double.Parse(dantang_price));
-                                                            xiyi_money = chagnuiqun_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
+                                                            xiyi_money = changguixi_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
                                                         }
                                                         else
                                                         {
-                                                            double chagnuiqun_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
+                                                            double changguixi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_changguixi, xiyi_zhelv, double.Parse(changguixi_price));
                                                             double shuixi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_shuixi, xiyi_zhelv, double.Parse(shuixi_price));
                                                             double ganxi_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_ganxi, xiyi_zhelv, double.Parse(ganxi_price));
                                                             double dantang_xiyi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_dantang, xiyi_zhelv, double.Parse(dantang_price));
-                                                            xiyi_money = chagnuiqun_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
+                                                            xiyi_money = changguixi_xiyi + shuixi_xiyi + ganxi_xiyi + dantang_xiyi + 0;
                                                         }
 
                                                     }
@@ -2443,19 +2443,19 @@ namespace launder.取衣管理
                                                             {
                                                                 double qingxi_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_qingxi, piyi_zhelv, double.Parse(qingxi_price));
                                                                 double shangguang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_shangguang, piyi_zhelv, double.Parse(shangguang_price));
-                                                                double jinkouijang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkouijang_price));
+                                                                double jinkoujiang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkoujiang_price));
                                                                 double guochanjiang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_guochanjiang, piyi_zhelv, double.Parse(guochanjiang_price));
                                                                 double baoyang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_baoyang, piyi_zhelv, double.Parse(gaobaoyang_price));
-                                                                piyi_money = qingxi_yihui + shangguang_yihui + guochanjiang_yihui + jinkouijang_yihui + baoyang_yihui + 0;
+                                                                piyi_money = qingxi_yihui + shangguang_yihui + guochanjiang_yihui + jinkoujiang_yihui + baoyang_yihui + 0;
                                                             }
                                                             else
                                                             {
                                                                 double qingxi_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_qingxi, piyi_zhelv, double.Parse(qingxi_price));
                                                                 double shangguang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_shangguang, piyi_zhelv, double.Parse(shangguang_price));
-                                                                double jinkouijang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkouijang_price));
+                                                                double jinkoujiang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkoujiang_price));
                                                                 double guochanjiang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_guochanjiang, piyi_zhelv, double.Parse(guochanjiang_price));
                                                                 double baoyang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_baoyang, piyi_zhelv, double.Parse(gaobaoyang_price));
-                                                                piyi_money = qingxi_chuzhi + shangguang_chuzhi + guochanjiang_chuzhi + jinkouijang_chuzhi + baoyang_chuzhi + 0;
+                                                                piyi_money = qingxi_chuzhi + shangguang_chuzhi + guochanjiang_chuzhi + jinkoujiang_chuzhi + baoyang_chuzhi + 0;
                                                             }
                                                         }
                                                     }
@@ -2475,9 +2475,9 @@ namespace launder.取衣管理
                                                         else
                                                             piyi_yihui += double.Parse(guochanjiang_price);
                                                         if (jinkoujiang == 1)// (7轻洗类) 需打折
-                                                            piyi_yihui += double.Parse(jinkouijang_price) * piyi_dazhelv * 0.01;
+                                                            piyi_yihui += double.Parse(jinkoujiang_price) * piyi_dazhelv * 0.01;
                                                         else
-                                                            piyi_yihui += double.Parse(jinkouijang_price);
+                                                            piyi_yihui += double.Parse(jinkoujiang_price);
                                                         if (shangguang == 1)// (7轻洗类) 需打折
                                                             piyi_yihui += double.Parse(shangguang_price) * piyi_dazhelv * 0.01;
                                                         else
@@ -2493,19 +2493,19 @@ namespace launder.取衣管理
                                                         {
                                                             double qingxi_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_qingxi, piyi_zhelv, double.Parse(qingxi_price));
                                                             double shangguang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_shangguang, piyi_zhelv, double.Parse(shangguang_price));
-                                                            double jinkouijang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkouijang_price));
+                                                            double jinkoujiang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkoujiang_price));
                                                             double guochanjiang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_guochanjiang, piyi_zhelv, double.Parse(guochanjiang_price));
                                                             double baoyang_yihui = launder_class.CardXiaofei.youhuika_type(huiyuan.txtcard.Text.Trim(), a_baoyang, piyi_zhelv, double.Parse(gaobaoyang_price));
-                                                            piyi_money = qingxi_yihui + shangguang_yihui + guochanjiang_yihui + jinkouijang_yihui + baoyang_yihui + 0;
+                                                            piyi_money = qingxi_yihui + shangguang_yihui + guochanjiang_yihui + jinkoujiang_yihui + baoyang_yihui + 0;
                                                         }
                                                         else
                                                         {
                                                             double qingxi_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_qingxi, piyi_zhelv, double.Parse(qingxi_price));
                                                             double shangguang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_shangguang, piyi_zhelv, double.Parse(shangguang_price));
-                                                            double jinkouijang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkouijang_price));
+                                                            double jinkoujiang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_jinkoujiang, piyi_zhelv, double.Parse(jinkoujiang_price));
                                                             double guochanjiang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_guochanjiang, piyi_zhelv, double.Parse(guochanjiang_price));
                                                             double baoyang_chuzhi = launder_class.CardXiaofei.chuzhika_type(huiyuan.txtcard.Text.Trim(), a_baoyang, piyi_zhelv, double.Parse(gaobaoyang_price));
-                                                            piyi_money = qingxi_chuzhi + shangguang_chuzhi + guochanjiang_chuzhi + jinkouijang_chuzhi + baoyang_chuzhi + 0;
+                                                            piyi_money = qingxi_chuzhi + shangguang_chuzhi + guochanjiang_chuzhi + jinkoujiang_chuzhi + baoyang_chuzhi + 0;
                                                         }
                                                     }
                                                 }

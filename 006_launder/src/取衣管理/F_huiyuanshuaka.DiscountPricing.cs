@@ -123,7 +123,7 @@ namespace launder.取衣管理
                             {
                                 // Every component defaults to "0", so a column that is missing
                                 // from the row's pricing counts as free rather than unparsable.
-                                string xiyideyuan = "0", piyideyuan = "0", zhibudeyuan = "0", ranisedeyuan = "0", dazhe = "0", changguixi = "0", ganxi = "0", shuixi = "0", dantang = "0", qingxi = "0", gaobaoyang = "0", shangguang = "0", guochanjiang = "0", jinkoujiang = "0", ranse = "0", zhibu = "0", yiwudanjia = "0", fujia = "0", zhehoujia = "0";
+                                string xiyideyuan = "0", piyideyuan = "0", zhibudeyuan = "0", ransedeyuan = "0", dazhe = "0", changguixi = "0", ganxi = "0", shuixi = "0", dantang = "0", qingxi = "0", gaobaoyang = "0", shangguang = "0", guochanjiang = "0", jinkoujiang = "0", ranse = "0", zhibu = "0", yiwudanjia = "0", fujia = "0", zhehoujia = "0";
                                 dazhe = dataSet1.Tables[0].Rows[i]["dazhe"].ToString();
                                 yiwu_dalei = dataSet1.Tables[0].Rows[i]["yiwu_dalei"].ToString();
                                 changguixi = dataSet1.Tables[0].Rows[i]["changguixi"].ToString();
@@ -140,7 +140,7 @@ namespace launder.取衣管理
                                 xiyideyuan = dataSet1.Tables[0].Rows[i]["xiyi_price"].ToString();
                                 piyideyuan = dataSet1.Tables[0].Rows[i]["piyi_price"].ToString();
                                 zhibudeyuan = dataSet1.Tables[0].Rows[i]["zhibu_price"].ToString();
-                                ranisedeyuan = dataSet1.Tables[0].Rows[i]["ranse_price"].ToString();
+                                ransedeyuan = dataSet1.Tables[0].Rows[i]["ranse_price"].ToString();
 
                                 yiwudanjia = dataSet1.Tables[0].Rows[i]["yiwu_danjia"].ToString();
                                 // The surcharge is whatever part of the unit price is not one of
@@ -1305,7 +1305,7 @@ namespace launder.取衣管理
                 {
                     for (int i = 0; i < dataSet1.Tables[0].Rows.Count; i++)
                     {
-                        string xiyideyuan = "0", piyideyuan = "0", zhibudeyuan = "0", ranisedeyuan = "0", dazhe = "0", changguixi = "0", ganxi = "0", shuixi = "0", dantang = "0", qingxi = "0", gaobaoyang = "0", shangguang = "0", guochanjiang = "0", jinkoujiang = "0", ranse = "0", zhibu = "0", yiwudanjia = "0", fujia = "0", zhehoujia = "0";
+                        string xiyideyuan = "0", piyideyuan = "0", zhibudeyuan = "0", ransedeyuan = "0", dazhe = "0", changguixi = "0", ganxi = "0", shuixi = "0", dantang = "0", qingxi = "0", gaobaoyang = "0", shangguang = "0", guochanjiang = "0", jinkoujiang = "0", ranse = "0", zhibu = "0", yiwudanjia = "0", fujia = "0", zhehoujia = "0";
                         dazhe = dataSet1.Tables[0].Rows[i]["dazhe"].ToString();
                         yiwu_dalei = dataSet1.Tables[0].Rows[i]["yiwu_dalei"].ToString();
                         changguixi = dataSet1.Tables[0].Rows[i]["changguixi"].ToString();
@@ -1322,7 +1322,7 @@ namespace launder.取衣管理
                         xiyideyuan = dataSet1.Tables[0].Rows[i]["xiyi_price"].ToString();
                         piyideyuan = dataSet1.Tables[0].Rows[i]["piyi_price"].ToString();
                         zhibudeyuan = dataSet1.Tables[0].Rows[i]["zhibu_price"].ToString();
-                        ranisedeyuan = dataSet1.Tables[0].Rows[i]["ranse_price"].ToString();
+                        ransedeyuan = dataSet1.Tables[0].Rows[i]["ranse_price"].ToString();
 
                         yiwudanjia = dataSet1.Tables[0].Rows[i]["yiwu_danjia"].ToString();
                         fujia = Convert.ToString(Double.Parse(yiwudanjia) - Double.Parse(changguixi) - Double.Parse(ganxi) - Double.Parse(shuixi) - Double.Parse(dantang) - Double.Parse(qingxi) - Double.Parse(gaobaoyang) - Double.Parse(ranse) - Double.Parse(zhibu) - Double.Parse(jinkoujiang) - Double.Parse(guochanjiang) - Double.Parse(shangguang));

@@ -113,7 +113,7 @@ BEGIN
 END
 GO
 
--- The program re-creates this procedure with ALTER PROC at every start (F_main.2.cs); the body
+-- The program re-creates this procedure with ALTER PROC at every start (F_main.Lifecycle.cs); the body
 -- below is that same text, so the ALTER has a procedure to replace.
 CREATE PROCEDURE [dbo].[L_YiWu_tongji]
 @date1 varchar(50),

@@ -1,5 +1,5 @@
 // Stand-in for the USB caller-ID box ActiveX control (AxPHONIC_USBLib.AxPhonic_usb), for its
-// callers (F_main, F_main.4 and PhoneShow, the caller-ID window). There is no box here: the control
+// callers (F_main, F_main.MenuActions and PhoneShow, the caller-ID window). There is no box here: the control
 // simulates one box on handle 1. OpenDevice reports it plugged in (PLugIn, on the first tick of its
 // poll timer, after OpenDevice has returned); a number "arrives"
 // when a caller calls SimulateCall(number) or when lines appear in the caller file

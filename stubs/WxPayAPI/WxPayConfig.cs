@@ -1,4 +1,4 @@
-// Stand-in for the WeChat Pay SDK (namespace WxPayAPI), for its callers (F_main.2,
+// Stand-in for the WeChat Pay SDK (namespace WxPayAPI), for its callers (F_main.Lifecycle,
 // Frmzhifu): only the static WxPayConfig with APPID, MCHID and KEY, which the program sets and
 // reads back. No payment host is reached. Not part of the program.
 namespace WxPayAPI

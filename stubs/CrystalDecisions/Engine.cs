@@ -89,6 +89,13 @@ namespace CrystalDecisions.CrystalReports.Engine
                 StubPaths.WriteSpoolText("crystal-" + Safe(ReportName), sb.ToString());
         }
 
+        /// <summary>Lets go of the bound data and the subreports; the report can be bound again.</summary>
+        public void Close()
+        {
+            tables.Clear();
+            subreports.Clear();
+        }
+
         private void AppendData(StringBuilder sb, string indent)
         {
             foreach (DataTable t in tables)

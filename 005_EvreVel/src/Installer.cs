@@ -16,7 +16,7 @@ namespace EvreVel
             BatchProcess(Path);
             LogWrite("批处理执行结束！");
             LogWrite("开始注册表！");
-            LogWrite(Path.Substring(0, Path.Length-1) + "洗衣系统.exe");
+            LogWrite(Path + "洗衣系统.exe");
             LogWrite("注册结束！");
             LogWrite("安装数据库！");
             SetSql(Path);
@@ -31,9 +31,9 @@ namespace EvreVel
             {
                 System.Diagnostics.Process process = new System.Diagnostics.Process();
                 process.StartInfo.RedirectStandardOutput = false;
-                // Removes the last character of the base directory before the folder name is
-                // appended.
-                process.StartInfo.FileName = Path.Substring(0, Path.Length - 1).ToString() + "MSDE\\setup.exe";
+                // Appends the folder name to the base directory, which already ends with a
+                // separator.
+                process.StartInfo.FileName = Path + "MSDE\\setup.exe";
                 // Shell execute is what starts the program here, and output redirection stays off
                 // because this mode does not allow it.
                 process.StartInfo.UseShellExecute = true;
@@ -59,8 +59,8 @@ namespace EvreVel
             LogWrite("开始安装报表工具！");
             System.Diagnostics.Process process = new System.Diagnostics.Process();
             process.StartInfo.RedirectStandardOutput = false;
-            LogWrite(Path.Substring(0, Path.Length - 1).ToString() + "TelReport\\RegTel.bat");
-            process.StartInfo.FileName = Path.Substring(0, Path.Length - 1).ToString() + "TelReport\\RegTel.bat";
+            LogWrite(Path + "TelReport\\RegTel.bat");
+            process.StartInfo.FileName = Path + "TelReport\\RegTel.bat";
             // A .bat file is launched through the shell rather than run directly.
             process.StartInfo.UseShellExecute = true;
             process.Start();
@@ -78,8 +78,8 @@ namespace EvreVel
             LogWrite("开始安装数据库工具！");
             System.Diagnostics.Process process = new System.Diagnostics.Process();
             process.StartInfo.RedirectStandardOutput = false;
-            LogWrite(Path.Substring(0, Path.Length - 1).ToString() + "MSDE\\st.bat");
-            process.StartInfo.FileName = Path.Substring(0, Path.Length - 1).ToString() + "MSDE\\st.bat";
+            LogWrite(Path + "MSDE\\st.bat");
+            process.StartInfo.FileName = Path + "MSDE\\st.bat";
             process.StartInfo.UseShellExecute = true;
             process.Start();
             process.WaitForExit();

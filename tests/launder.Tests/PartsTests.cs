@@ -62,13 +62,12 @@ namespace launder.Tests
         public void Installer_runs_its_setup_steps_in_order_and_logs_them()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            string stem = dir.Substring(0, dir.Length - 1);
             string steps = Path.Combine(NewFolder("steps"), "steps.txt");
             foreach (string step in new[] { "MSDE/st.bat", "TelReport/RegTel.bat", "MSDE/setup.exe" })
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(stem + step));
-                File.WriteAllText(stem + step, "#!/bin/sh\necho " + step + " >> '" + steps + "'\n");
-                Process.Start("chmod", "+x '" + stem + step + "'").WaitForExit();
+                Directory.CreateDirectory(Path.GetDirectoryName(dir + step));
+                File.WriteAllText(dir + step, "#!/bin/sh\necho " + step + " >> '" + steps + "'\n");
+                Process.Start("chmod", "+x '" + dir + step + "'").WaitForExit();
             }
             string log = Path.Combine(dir, "Log.txt");
             File.Delete(log);

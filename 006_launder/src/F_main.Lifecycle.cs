@@ -33,6 +33,7 @@ namespace launder {
             // The mutex name is also the window title searched for below, so both must change
             // together. A second instance sees ERROR_ALREADY_EXISTS.
             IntPtr mutex = CreateMutex(null, false, "洗衣管理专家（2010版）");
+            bool alreadyRunning = GetLastError() == ERROR_ALREADY_EXISTS;
             try
             {
                 DataTable dt = Maticsoft.DBUtility.DbHelperSQL.Query("select * from BackupData").Tables[0];
@@ -53,7 +54,7 @@ namespace launder {
             {
                 
             }
-            if (GetLastError() != ERROR_ALREADY_EXISTS)
+            if (!alreadyRunning)
             {
                 // Set before the form is created, because F_main_Load looks up the store row by
                 // this name.
@@ -305,7 +306,7 @@ select* from  v_xiaofei_jilu where  left(shouyi_date, charindex(' ', shouyi_date
    end
 if (@xiyizhuangtai = '返洗衣物')
                 begin
-select* from  v_xiaofei_jilu where   left(shouyi_date, charindex(' ', shouyi_date)) >= @date1 and left(shouyi_date, charindex(' ',shouyi_date)) <= @date2 and yiwu_dalei like @yiwu_dalei and yiwu_name like @yiwu_name and server_type like @server_type  and(fanxiyuan <> null   or fanxi_date <> null) order by piaodanhao desc
+select* from  v_xiaofei_jilu where   left(shouyi_date, charindex(' ', shouyi_date)) >= @date1 and left(shouyi_date, charindex(' ',shouyi_date)) <= @date2 and yiwu_dalei like @yiwu_dalei and yiwu_name like @yiwu_name and server_type like @server_type  and(fanxiyuan is not null   or fanxi_date is not null) order by piaodanhao desc
    end
 if (@xiyizhuangtai = '')
                 begin
@@ -365,12 +366,12 @@ select* from  t_shouyi_kaidan where   left(shouyi_date, charindex(' ', shouyi_da
             }
             while (true)
             {
-                string sql1 = "select top 1 * from Xiadanyuyue where Isablive = '1'";
+                string sql1 = "select * from Xiadanyuyue where Isablive = '1'";
                 DataTable dt = Maticsoft.DBUtility.DbHelperSQL.Query(sql1).Tables[0];
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    // The update clears the flag on every row, not only the row read. So one pass
-                    // shows at most one booking and marks the rest as seen.
+                    // The update clears the flag on every row, so one pass shows every pending
+                    // booking and marks them all as seen.
                     string sql2 = "update Xiadanyuyue set Isablive = '0'";
                     Maticsoft.DBUtility.DbHelperSQL.ExecuteSql(sql2);
                     FrmYuyue frm = new FrmYuyue();

@@ -105,13 +105,16 @@ namespace launder
                         }
                         else
                         {
-                            // A phone-only key always inserts a new row with an empty card number,
-                            // even when the phone already exists in the table. The id is then read
-                            // back by phone.
+                            // A phone-only key reuses a card-less row with the same phone. An empty
+                            // phone, or a phone not yet in the table, inserts a new row with an
+                            // empty card number. The newest matching id is then read back.
                             string sql = "insert into t_huiyuan_faka(kahao,huiyuan_shouji) values('" + EscapeSql(CardNumber) + "','" + EscapeSql(MemberPhone) + "')";
-                            p_exen(sql);
+                            if (MemberPhone.Trim() == "" || p_dataIsNull("select * from t_huiyuan_faka where kahao='' and huiyuan_shouji='" + EscapeSql(MemberPhone) + "'") == 0)
+                            {
+                                p_exen(sql);
+                            }
                             memberid =
-                                p_fieldvalue("select id from t_huiyuan_faka where huiyuan_shouji='" + EscapeSql(MemberPhone) + "'", "t_huiyuan_faka",
+                                p_fieldvalue("select max(id) as id from t_huiyuan_faka where kahao='' and huiyuan_shouji='" + EscapeSql(MemberPhone) + "'", "t_huiyuan_faka",
                                     "id").ToString();
                             kaneipiaodanhao = MemberPhone.Trim();
                             shuliang = "0";

@@ -97,20 +97,20 @@ namespace launder
                                         if (p_dataIsNull("select * from t_huiyuan_faka where kahao='" + newkahao + "' and faka_luming='" + luming + "'") == 0)
                                         {
                                             kapandaun = "无此会员";
-                                            return;
+                                            goto fasong;
                                         }
                                         else
                                         {
                                             if (p_fieldvalue("select * from t_huiyuan_faka where  kahao='" + newkahao + "'", "t_huiyuan_faka", "chuzhika_type") == "IC卡")
                                             {
                                                 kapandaun = "IC卡";
-                                                return;
+                                                goto fasong;
                                             }
 
                                             if (p_fieldvalue("select guashi from t_huiyuan_faka where kahao='" + newkahao.Trim() + "'", "t_huiyuan_faka", "guashi") == "1")
                                             {
                                                 kapandaun = "挂失卡";
-                                                return;
+                                                goto fasong;
                                             }
                                            
                                             kaming = p_fieldvalue("select ka_name from t_huiyuan_faka where kahao='" + newkahao.Trim() + "'", "t_huiyuan_faka", "ka_name");
@@ -123,7 +123,7 @@ namespace launder
                                                 if(guoqitime<DateTime.Now.Date)
                                                 {
                                                     kapandaun = "过期";
-                                                    return;
+                                                    goto fasong;
                                                 }
                                             }
                                            
@@ -167,6 +167,9 @@ namespace launder
                                 }
                             }
 
+                            fasong:
+                            if (kapandaun.Trim() != "")
+                                fankuairesult = kapandaun.Trim();
                             if (fankuairesult.Trim() != "")
                             {
 

@@ -211,7 +211,17 @@ namespace launder
                     // as sent and the rest of the loop is abandoned.
                     string shuju_sql = "update t_shouyi_kaidan set fasong=1,xiyizhuangtai='未洗完',jiaojieyuan=@jiaojieyuan,fasong_date=@fasong_date,songxiID=@songxiID where tiaoxingmahao=@tiaoxingmahao";
 
-                    local_class.p_con.Open();
+                    try
+                    {
+                        if (local_class.p_con.State != ConnectionState.Open)
+                            local_class.p_con.Open();
+                    }
+                    catch
+                    {
+                        this.local_class.message_erro("System is error!");
+                        timer2.Enabled = true;
+                        return;
+                    }
                     // 开始事务
                     SqlTransaction tran = local_class.p_con.BeginTransaction();
                     SqlCommand myCommand = new SqlCommand();
@@ -251,6 +261,7 @@ namespace launder
                         tran.Rollback();
                         local_class.p_con.Close();
                         this.local_class.message_erro("System is error!");
+                        timer2.Enabled = true;
                         return;
                     }
                 }

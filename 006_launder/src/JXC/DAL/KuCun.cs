@@ -30,7 +30,7 @@ namespace JXC.DAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from KuCun");
-			strSql.Append(" where ");
+			strSql.Append(" where 1=1 ");
 			return DALSQL.Exists(strSql.ToString());
 		}
 		/// <summary>

@@ -1,7 +1,7 @@
 // Stand-in for the FastReport report engine (namespace FastReport; FastReport.Data, .Utils,
 // .Export.Pdf and .Export.RichText are only imported by the program), for its callers
 // (PrintComment.FastPrint and the XSPrint printing class): Load a template, RegisterData,
-// Design, PrintSettings.ShowDialog, Print. It lays nothing out: Print prepares the report from the
+// Prepare, PrintSettings.ShowDialog, Print. It lays nothing out: Print prepares the report from the
 // registered data and writes the template's name and those rows to the spool folder
 // (LAUNDER_SPOOL, see stubs/README.md). Not part of the program.
 using System;
@@ -55,9 +55,11 @@ namespace FastReport
             this.data.Add(new KeyValuePair<string, IEnumerable>(name, data));
         }
 
-        /// <summary>Opens the report designer in the engine; there is no designer here, so nothing happens.</summary>
-        public void Design()
+        /// <summary>Prepares the report from the registered data; Print lays out nothing here, so only a template is needed.</summary>
+        public bool Prepare()
         {
+            if (fileName == null) throw new InvalidOperationException("No report template loaded");
+            return true;
         }
 
         /// <summary>Prepares the report from the registered data and writes it to the spool folder.</summary>

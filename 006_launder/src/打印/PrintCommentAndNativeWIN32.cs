@@ -25,7 +25,7 @@ namespace launder.打印
             rpt.Load(FilePath);
             // The template's data source must be named BanCard to bind to this list.
             rpt.RegisterData(list, "BanCard");
-            rpt.Design();
+            rpt.Prepare();
             // Suppressing the print dialog lets every copy print without user input.
             rpt.PrintSettings.ShowDialog = false;
 

@@ -38,9 +38,9 @@ namespace launder.业务管理
                     dgpiaodan.DataSource = dspiaodan.Tables[0].DefaultView;
 
                     SqlDataReader mingxi = null;
-                    // .Date is taken before ToString, so both bounds are sent as midnight. A start
-                    // of 3 March 15:20 becomes 3 March 00:00.
-                    mingxi = zhangmu.ZhangmuPiaodan_mingxi(dtpkaishi.Value.Date.ToString(), dtpjiezhi.Value.AddDays(+1).Date.ToString());
+                    // The same picker values as the grid query are passed, so the item count
+                    // covers the same range as the rows shown.
+                    mingxi = zhangmu.ZhangmuPiaodan_mingxi(dtpkaishi.Value.ToString(), dtpjiezhi.Value.AddDays(+1).ToString());
                     // The loop keeps overwriting the label, so if the query returns several rows,
                     // only the last one shows. If it returns no rows, the label keeps whatever it
                     // showed before.

@@ -164,6 +164,19 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void The_keypad_takes_one_decimal_point()
+        {
+            Ui.Run(() =>
+            {
+                var f = Open<launder.字典数据.F_DigitalInput>();
+                foreach (string key in new[] { "bt_1", "bt_point", "bt_point", "bt_2" }) Ui.Get<Button>(f, key).PerformClick();
+                Ui.Get<Button>(f, "bt_ok").PerformClick();
+                Assert.Equal("1.2", f.str_content);
+                f.Dispose();
+            });
+        }
+
+        [Fact]
         public void A_right_set_by_the_rights_button_of_员工权限_lets_the_operator_open_that_tile_only()
         {
             Scalar("insert into pub_login_user(login_code,login_name,login_pass,IsRememberPwd,quanxian) values('S02','权员','s2',0,'')");

@@ -362,7 +362,7 @@ namespace launder.字典数据
 				// Once a point has been typed, at most two digits may follow it. For "12.34" the
 				// point is at 2 and 2+2 < 5, so the tap is ignored; for "12.3", 4 < 4 is false and
 				// one more digit is appended.
-				if(site+2<tb_content.Text.Length)
+				if(bt.Text=="." || site+2<tb_content.Text.Length)
 				{
 					return;
 				}

@@ -86,7 +86,7 @@ namespace launder.业务管理
             {
                 // The end date gets one extra day so the range covers that whole day. The dates
                 // are embedded with culture-dependent ToString.
-                sql = "select * from t_fendian_zhangdan where jiezhang_date >='" + this.F_jiezhang_tongji.dateTimePicker3.Value.ToString() + "' and jiezhang_date <='" + this.F_jiezhang_tongji.dateTimePicker2.Value.AddDays(1).ToString() + "'";
+                sql = "select * from t_fendian_zhangdan where jiezhang_date >='" + this.F_jiezhang_tongji.dateTimePicker3.Value.Date.ToString() + "' and jiezhang_date <'" + this.F_jiezhang_tongji.dateTimePicker2.Value.Date.AddDays(1).ToString() + "'";
             }
             if (this.F_jiezhang_tongji.radioButton2.Checked)
             {
@@ -105,30 +105,62 @@ namespace launder.业务管理
                 if (local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "paper") == "58")
                 {
                     Crphuiyuan58 mmm = new Crphuiyuan58();
-                    mmm.SetDataSource(this.dataSet1);
-                    // Prints one copy, collated, pages 1 to 99999, so all pages come out.
-                    mmm.PrintToPrinter(1, true, 1, 99999);
+                    try
+                    {
+                        mmm.SetDataSource(this.dataSet1);
+                        // Prints one copy, collated, pages 1 to 99999, so all pages come out.
+                        mmm.PrintToPrinter(1, true, 1, 99999);
+                    }
+                    finally
+                    {
+                        mmm.Close();
+                        mmm.Dispose();
+                    }
                 }
                 // The paper value is queried again for every comparison, so each check makes a
                 // separate database call.
                 if (local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "paper") == "76" || local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "paper") == "80")
                 {
                     Crphuiyuan76 mmm = new Crphuiyuan76();
-                    mmm.SetDataSource(this.dataSet1);
-                    mmm.PrintToPrinter(1, true, 1, 99999);
+                    try
+                    {
+                        mmm.SetDataSource(this.dataSet1);
+                        mmm.PrintToPrinter(1, true, 1, 99999);
+                    }
+                    finally
+                    {
+                        mmm.Close();
+                        mmm.Dispose();
+                    }
                 }
                 if (local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "paper") == "A4")
                 {
                     CrphuiyuanA4 mmm = new CrphuiyuanA4();
-                    mmm.SetDataSource(this.dataSet1);
-                    mmm.PrintToPrinter(1, true, 1, 99999);
+                    try
+                    {
+                        mmm.SetDataSource(this.dataSet1);
+                        mmm.PrintToPrinter(1, true, 1, 99999);
+                    }
+                    finally
+                    {
+                        mmm.Close();
+                        mmm.Dispose();
+                    }
                 }
             }
             else
             {
                 CrphuiyuanA4 mmm = new CrphuiyuanA4();
-                mmm.SetDataSource(this.dataSet1);
-                mmm.PrintToPrinter(1, true, 1, 99999);
+                try
+                {
+                    mmm.SetDataSource(this.dataSet1);
+                    mmm.PrintToPrinter(1, true, 1, 99999);
+                }
+                finally
+                {
+                    mmm.Close();
+                    mmm.Dispose();
+                }
             }
 			this.Close();
 		}

@@ -102,24 +102,24 @@ namespace launder.业务管理
             // checked radio button decides which single box is used.
             if (this.F_gukexiaofei_chaxun.textBox1.Text.Trim() == "" && this.F_gukexiaofei_chaxun.textBox4.Text.Trim() == "" && this.F_gukexiaofei_chaxun.textBox5.Text.Trim()=="")
             {
-                // The upper bound is the end picker's value plus one day, so records later on the
-                // end day still fall inside. For example, an end of the 5th gives "<= the 6th".
-                sql_chaxun = "select * from v_xiaofei_jilu where (xiaofeidate >='" + this.F_gukexiaofei_chaxun.dateTimePicker3.Value.ToString() + "' and xiaofeidate <='" + this.F_gukexiaofei_chaxun.dateTimePicker2.Value.AddDays(1).ToString() + "') order by tiaoxingmahao";
+                // The upper bound is the start of the day after the end picker's date, exclusive, so records later on the
+                // end day still fall inside. For example, an end of the 5th gives "< the 6th".
+                sql_chaxun = "select * from v_xiaofei_jilu where (xiaofeidate >='" + this.F_gukexiaofei_chaxun.dateTimePicker3.Value.Date.ToString() + "' and xiaofeidate <'" + this.F_gukexiaofei_chaxun.dateTimePicker2.Value.Date.AddDays(1).ToString() + "') order by tiaoxingmahao";
             }
             else
             {
                 if (this.F_gukexiaofei_chaxun.radioButton1.Checked)
                 {
                     // Doubling single quotes keeps a typed quote inside the SQL string literal.
-                    sql_chaxun = "select * from v_xiaofei_jilu where kahao = '" + this.F_gukexiaofei_chaxun.textBox1.Text.Trim().Replace("'", "''") + "' and (xiaofeidate >='" + this.F_gukexiaofei_chaxun.dateTimePicker3.Value.ToString() + "' and xiaofeidate <='" + this.F_gukexiaofei_chaxun.dateTimePicker2.Value.AddDays(1).ToString() + "') order by tiaoxingmahao";
+                    sql_chaxun = "select * from v_xiaofei_jilu where kahao = '" + this.F_gukexiaofei_chaxun.textBox1.Text.Trim().Replace("'", "''") + "' and (xiaofeidate >='" + this.F_gukexiaofei_chaxun.dateTimePicker3.Value.Date.ToString() + "' and xiaofeidate <'" + this.F_gukexiaofei_chaxun.dateTimePicker2.Value.Date.AddDays(1).ToString() + "') order by tiaoxingmahao";
                 }
                 else if (this.F_gukexiaofei_chaxun.radioButton2.Checked)
                 {
-                    sql_chaxun = "select * from v_xiaofei_jilu where huiyuan_name = '" + this.F_gukexiaofei_chaxun.textBox4.Text.Trim().Replace("'", "''") + "' and (xiaofeidate >='" + this.F_gukexiaofei_chaxun.dateTimePicker3.Value.ToString() + "' and xiaofeidate <='" + this.F_gukexiaofei_chaxun.dateTimePicker2.Value.AddDays(1).ToString() + "') order by tiaoxingmahao";
+                    sql_chaxun = "select * from v_xiaofei_jilu where huiyuan_name = '" + this.F_gukexiaofei_chaxun.textBox4.Text.Trim().Replace("'", "''") + "' and (xiaofeidate >='" + this.F_gukexiaofei_chaxun.dateTimePicker3.Value.Date.ToString() + "' and xiaofeidate <'" + this.F_gukexiaofei_chaxun.dateTimePicker2.Value.Date.AddDays(1).ToString() + "') order by tiaoxingmahao";
                 }
                 else if (this.F_gukexiaofei_chaxun.radioButton3.Checked)
                 {
-                    sql_chaxun = "select * from v_xiaofei_jilu where huiyuan_shouji = '" + this.F_gukexiaofei_chaxun.textBox5.Text.Trim().Replace("'", "''") + "' and (xiaofeidate >='" + this.F_gukexiaofei_chaxun.dateTimePicker3.Value.ToString() + "' and xiaofeidate <='" + this.F_gukexiaofei_chaxun.dateTimePicker2.Value.AddDays(1).ToString() + "') order by tiaoxingmahao";
+                    sql_chaxun = "select * from v_xiaofei_jilu where huiyuan_shouji = '" + this.F_gukexiaofei_chaxun.textBox5.Text.Trim().Replace("'", "''") + "' and (xiaofeidate >='" + this.F_gukexiaofei_chaxun.dateTimePicker3.Value.Date.ToString() + "' and xiaofeidate <'" + this.F_gukexiaofei_chaxun.dateTimePicker2.Value.Date.AddDays(1).ToString() + "') order by tiaoxingmahao";
                 }
             }
             this.dataSet1 = local_class.p_dataset(sql_chaxun, "v_xiaofei_jilu"); 
@@ -132,36 +132,68 @@ namespace launder.业务管理
 				{
 					//------------------58小票-----------------
 					CrpXiaoFeiJiLu58  rpt = new CrpXiaoFeiJiLu58();					
-					rpt.SetDataSource(this.dataSet1);
+					try
+					{
+						rpt.SetDataSource(this.dataSet1);
 					
-					// One copy, collated, pages 1 to 99999, so every page of the report is
-					// printed.
-					rpt.PrintToPrinter(1,true,1,99999);                          
+						// One copy, collated, pages 1 to 99999, so every page of the report is
+						// printed.
+						rpt.PrintToPrinter(1,true,1,99999);                          
+					}
+					finally
+					{
+						rpt.Close();
+						rpt.Dispose();
+					}
 				}
 				if (local_class.p_fieldvalue("select * from chuansongdai","chuansongdai","paper")=="76"||local_class.p_fieldvalue("select * from chuansongdai","chuansongdai","paper")=="80")
 				{
 					//------------------76小票-----------------
 					CrpXiaoFeiJiLu76  rpt = new CrpXiaoFeiJiLu76();					
-					rpt.SetDataSource(this.dataSet1);
+					try
+					{
+						rpt.SetDataSource(this.dataSet1);
 					
-					rpt.PrintToPrinter(1,true,1,99999);                          
+						rpt.PrintToPrinter(1,true,1,99999);                          
+					}
+					finally
+					{
+						rpt.Close();
+						rpt.Dispose();
+					}
 				}
                 if (local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "paper") == "A4")
                 {
                     //------------------A4打印-----------------
                     CrpXiaoFeiJiLu rpt = new CrpXiaoFeiJiLu();
-                    rpt.SetDataSource(this.dataSet1);
+                    try
+                    {
+                        rpt.SetDataSource(this.dataSet1);
 
-                    rpt.PrintToPrinter(1, true, 1, 99999);
+                        rpt.PrintToPrinter(1, true, 1, 99999);
+                    }
+                    finally
+                    {
+                        rpt.Close();
+                        rpt.Dispose();
+                    }
                 }
 		
 			}
 			else
 			{
                 CrpXiaoFeiJiLu rpt = new CrpXiaoFeiJiLu();
-				rpt.SetDataSource(this.dataSet1);
+                try
+                {
+                    rpt.SetDataSource(this.dataSet1);
 
-				rpt.PrintToPrinter(1,true,1,99999);   
+                    rpt.PrintToPrinter(1,true,1,99999);   
+                }
+                finally
+                {
+                    rpt.Close();
+                    rpt.Dispose();
+                }
 			}
             this.Close();
 		}

@@ -201,6 +201,23 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void Switching_the_account_in_the_rights_form_saves_none_of_the_previous_accounts_message_right()
+        {
+            Scalar("insert into pub_login_user(login_code,login_name,login_pass,IsRememberPwd,quanxian) values('S03','短员','s3',0,'短信发送')");
+            Scalar("insert into pub_login_user(login_code,login_name,login_pass,IsRememberPwd,quanxian) values('S04','空员','s4',0,'')");
+            Ui.Run(() =>
+            {
+                Login("001", "888");
+                var q = Open<launder.字典数据.F_Quanxian>();
+                Ui.Get<ComboBox>(q, "comboBox1").SelectedItem = "S03";
+                Assert.True(Ui.Get<CheckBox>(q, "yw_ckb_messagesend").Checked);
+                Ui.Get<ComboBox>(q, "comboBox1").SelectedItem = "S04";
+                Ui.Raise(q, "button1_Click");
+            });
+            Assert.Equal("", Scalar("select quanxian from pub_login_user where login_code='S04'"));
+        }
+
+        [Fact]
         public void Intake_steps_ticked_in_the_service_settings_are_kept()
         {
             Ui.Run(() =>

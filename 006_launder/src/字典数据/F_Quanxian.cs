@@ -2594,6 +2594,16 @@ namespace launder.字典数据
                     yw_ckb_quanxian.Checked = true;
                 else
                     yw_ckb_quanxian.Checked = false;
+
+                if (quanxian.IndexOf(yw_ckb_messagesend.Text.Trim().ToString()) != -1)
+                    yw_ckb_messagesend.Checked = true;
+                else
+                    yw_ckb_messagesend.Checked = false;
+
+                if (quanxian.IndexOf(ckbdianyuanjiaob.Text.Trim().ToString()) != -1)
+                    ckbdianyuanjiaob.Checked = true;
+                else
+                    ckbdianyuanjiaob.Checked = false;
             }
         }
 

@@ -199,6 +199,8 @@ namespace launder.收衣管理
             // Every write below shares this one transaction, so an early exit or exception leaves
             // none of the rows saved.
             local_class.p_con.Open();
+            try
+            {
             SqlTransaction tran = local_class.p_con.BeginTransaction();
             SqlCommand cmd_kaidan = new SqlCommand("", local_class.p_con, tran);
             SqlCommand cmd_liushuihao = new SqlCommand("", local_class.p_con, tran);
@@ -379,11 +381,11 @@ namespace launder.收衣管理
                         }
                         else
                         {
-                            // Without a card, scope 1 is just the sum of the system-discounted
-                            // prices, and tejia is not added.
+                            // Without a card, scope 1 is the sum of the system-discounted
+                            // prices plus tejia.
                             zhehou_jia = (double.Parse(jg_changguixi) + double.Parse(jg_ganxi) + double.Parse(jg_shuixi) + double.Parse(jg_dantang)
                                 + double.Parse(jg_ranse) + double.Parse(jg_zhibu) + double.Parse(jg_qingxi) + double.Parse(jg_gaobaoyang)
-                                + double.Parse(jg_shangguang) + double.Parse(jg_guochanjiang) + double.Parse(jg_jinkoujiang)).ToString();
+                                + double.Parse(jg_shangguang) + double.Parse(jg_guochanjiang) + double.Parse(jg_jinkoujiang) + double.Parse(tejia)).ToString();
                         }
                     }
                     else if (dazhe_fanwei == 0)
@@ -431,6 +433,10 @@ namespace launder.收衣管理
                         {
                             zhibu_jia = suan_kazhekou(ka_zhibu, ka_zhibu_zhelv, jg_zhibu);
                         }
+                        else
+                        {
+                            zhibu_jia = double.Parse(jg_zhibu);
+                        }
 
                         if (xt_piyi == 1)
                         {
@@ -472,6 +478,10 @@ namespace launder.收衣管理
                         else if (kazhong != "")
                         {
                             ranse_jia = suan_kazhekou(ka_ranse, ka_ranse_zhelv, jg_ranse);
+                        }
+                        else
+                        {
+                            ranse_jia = double.Parse(jg_ranse);
                         }
 
                         // The scope 0 price is the sum of the four categories plus the full-price
@@ -649,9 +659,9 @@ namespace launder.收衣管理
                 canshu["@id"] = launder.launder_class.Member.huiyuan_id.ToString();
                 tianchong_canshu(cmd_huiyuan);
             }
-            // Without that update, the method returns before the spending record and the commit.
-            if (cmd_huiyuan.CommandText.Trim() == "") return;
-            cmd_huiyuan.ExecuteNonQuery();
+            // Without that update, the spending record and the commit still follow.
+            if (cmd_huiyuan.CommandText.Trim() != "")
+                cmd_huiyuan.ExecuteNonQuery();
 
             //消费记录
             cmd_jilu.CommandText = "insert into t_xiaofei_jilu(huiyuan_id,piaodanhao,xiaofei_jine,xiaofeidate,dianming,yiwujianshu,fukuan_type,yingshou_jine,huiyuan_kahao,huiyuan_name,huiyuan_shouji,shouyinyuan,roadname,xiyiquan,quanxianjin,kaxianjin,kazengkuan,kafujiaxianjin,xfh_kaneiyue,xfh_zengkuanyue,jifen,jifen_type)"
@@ -686,6 +696,11 @@ namespace launder.收衣管理
             // updated, so those steps run only after the data is saved.
             tran.Commit();
             local_class.p_con.Close();
+            }
+            finally
+            {
+                local_class.p_con.Close();
+            }
 
             // The held item data is cleared only after a successful commit, so a rollback keeps it
             // for another try.

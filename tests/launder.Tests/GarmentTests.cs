@@ -34,14 +34,14 @@ namespace launder.Tests
             Ui.Login(main, "001", "888");
         }
 
-        /// <summary>A member's card given to the intake screen, which adds one suit for dry cleaning at this price from the price list.</summary>
-        static long NewOrder(string kahao, string ticket, double price)
+        /// <summary>A member's card given to the intake screen, which adds one suit for this service (dry cleaning unless named) at this price from the price list.</summary>
+        static long NewOrder(string kahao, string ticket, double price, string fuwu = "干洗")
         {
             LoginOnce();
             Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,huiyuan_shouji,kazhong,ka_name,kaneiyue,f_zengkuan,xiaofeijine,kaneixiaofei,zengkuanxiaofei,xianjinxiaofei,xiaofeicishu) values(@p0,@p1,'13900000000','','',0,0,0,0,0,0,0)", kahao, "客" + kahao);
             long id = Convert.ToInt64(Scalar("select huiyuan_id from t_huiyuan_faka where kahao=@p0", kahao));
             Scalar("delete from t_xiyi where yw_name='西服'");
-            Scalar("insert into t_xiyi(dalei,yw_name,puxi,changguixi,jingxi,dantang,puran,dazhe,order_id) values('普通衣物','西服',@p0,0,0,0,0,1,1)", price);
+            Scalar("insert into t_xiyi(dalei,yw_name,puxi,changguixi,jingxi,dantang,puran,dazhe,order_id) values('普通衣物','西服',@p0,0,0,0,@p0,1,1)", price);
             foreach (var f in new[] { "shouyi_kaidan.xml", "putong_yiwu.xml", "pizhi_yiwu.xml", "qita_yiwu.xml", "xie_yiwu.xml", "xiugai_yiwu.xml" })
                 File.WriteAllText(Path.Combine(Application.StartupPath, f), "<?xml version=\"1.0\" encoding=\"utf-8\"?><piaodan></piaodan>");
             F_shouyi_yiwuxinxi.pub_huiyuan_kahao = kahao;
@@ -53,7 +53,7 @@ namespace launder.Tests
             F_shouyi_yiwuxinxi.p_piaodanhao = ticket;
             F_shouyi_yiwuxinxi.piaohao = ticket.Substring(ticket.Length - 6);
             Ui.Get<ComboBox>(form, "cb_yiwu").SelectedItem = "西服";
-            Ui.Get<ComboBox>(form, "cb_fuwu").SelectedItem = "干洗 " + price;
+            Ui.Get<ComboBox>(form, "cb_fuwu").SelectedItem = fuwu + " " + price;
             Ui.Raise(form, "bt_tianjia_Click");
             Assert.Equal(1, Ui.Get<ListView>(form, "listView1").Items.Count);
             Assert.Equal(id, Member.huiyuan_id);
@@ -233,6 +233,27 @@ namespace launder.Tests
                 Assert.Equal(24m, Convert.ToDecimal(Scalar("select shishou_jine from t_shouyi_kaidan where piaodanhao='GT0000100006'")));
                 Assert.Equal(24m, Convert.ToDecimal(Scalar("select xiaofei_jine from t_xiaofei_jilu where piaodanhao='GT0000100006' and fukuan_type='优惠卡付款'")));
                 Assert.Contains(File.ReadAllLines(Path.Combine(Environment.GetEnvironmentVariable("LAUNDER_SPOOL"), "display.txt")), l => l.EndsWith("\\x1BQA24\\x0D"));
+            });
+        }
+
+        [Fact]
+        public void A_dyed_garment_of_a_customer_without_a_card_is_charged_its_dyeing_price()
+        {
+            Ui.Run(() =>
+            {
+                // the shop's discount as laid at install: garment by garment, dyeing not discounted
+                Scalar("update t_xitong_dazhe set dazhe_fanwei=0,ranse=0");
+                NewOrder("GT1008", "GT0000100008", 40, "染色");
+                var f = new F_ShowClother();
+                f.Show();
+                Ui.Pump();
+                Assert.Equal(40m, decimal.Parse(Ui.Get<Label>(f, "lblYingshou").Text));
+                Ui.Get<TextBox>(f, "txtfukuan").Text = "40";
+                Ui.Raise(f, "btnMoney_Click");
+                Ui.Pump();
+                if (!f.IsDisposed) f.Dispose();
+                Assert.Equal(40m, Convert.ToDecimal(Scalar("select shishou_jine from t_shouyi_kaidan where piaodanhao='GT0000100008'")));
+                Assert.Equal(40m, Convert.ToDecimal(Scalar("select zhehou_danjia from t_shouyi_kaidan where piaodanhao='GT0000100008'")));
             });
         }
 

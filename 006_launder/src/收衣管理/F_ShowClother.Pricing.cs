@@ -114,7 +114,7 @@ namespace launder.收衣管理
                 // If several rows come back, the values of the last row read are the ones kept.
                 while (dr1.Read())
                 {
-                    if (dr1["ka_zhiliujin"].ToString() == null)
+                    if (string.IsNullOrEmpty(dr1["ka_zhiliujin"].ToString()))
                     {
                         ka_zhiliujin = 0;
                     }
@@ -1234,6 +1234,10 @@ namespace launder.收衣管理
                                             w2 = del + 0;
                                         }
                                     }
+                                    else
+                                    {
+                                        w2 = double.Parse(zhibu_price);
+                                    }
                                 }
                                 if (piyi_dazhe == 1)
                                 {
@@ -1395,6 +1399,10 @@ namespace launder.收衣管理
                                         {
                                             w3 = CardXiaofei.chuzhika_type(txtCard.Text.Trim(), ka_ranse_dazhe, ka_ranse_dazhelv, double.Parse(ranse_price)) + 0;
                                         }
+                                    }
+                                    else
+                                    {
+                                        w3 = double.Parse(ranse_price);
                                     }
                                 }
 

@@ -458,8 +458,8 @@ namespace launder.收衣管理
             {
                 if (MessageBox.Show("确定要删除这条记录？", "注意", MessageBoxButtons.OKCancel, MessageBoxIcon.Question).Equals(DialogResult.Cancel))
                 {
-                    Button btn_deletes = (Button)sender;
-                    btn_deletes.Focus();
+                    Button btn_deletes = sender as Button;
+                    if (btn_deletes != null) btn_deletes.Focus();
                 }
                 else
                 {
@@ -472,8 +472,8 @@ namespace launder.收衣管理
                     xmlclass.read_listview(listView1, "shouyi_kaidan.xml");
                     XmlClass.zidingyi = false;
                     button4.Focus();
-                    Button btndelete = (Button)sender;
-                    btndelete.Focus();
+                    Button btndelete = sender as Button;
+                    if (btndelete != null) btndelete.Focus();
                 }
             }
         }

@@ -493,7 +493,7 @@ namespace launder.收衣管理
                                                     zengkuan_yue = double.Parse(Card.vipLeaveZeng);
                                                     kazengkuan = 0;
                                                     money = kaxianjin + kafujiaxianjin + kazengkuan;
-                                                    Card.vipUseMoney = Convert.ToString(Convert.ToDouble(Card.vipUseMoney) + kaxianjin + kafujiaxianjin + kazengkuan);
+                                                    Card.vipUseMoney = Convert.ToString(Convert.ToDouble(Card.vipUseMoney) + kafujiaxianjin + kazengkuan);
                                                     if (!UpdateCardMemberInfo()) return;
                                                 }
                                             }
@@ -701,6 +701,9 @@ namespace launder.收衣管理
 
                                 launder.launder_class.Card.vipLeaveMoney = (Convert.ToDouble(launder.launder_class.Card.vipLeaveMoney) - double.Parse(lblYingshou.Text.Trim())).ToString("0.00");
                                 launder.launder_class.Card.vipNummber = Convert.ToString(Convert.ToDouble(launder.launder_class.Card.vipNummber) + 1);
+                                kaxianjin = Convert.ToDouble(lblYingshou.Text.Trim());
+                                kafujiaxianjin = 0;
+                                kazengkuan = 0;
                                 if (fujia_zhuanqu > 0)
                                 {
                                     kashixianjin = 0;
@@ -1040,7 +1043,7 @@ namespace launder.收衣管理
                                     kaxianjin = kaneiye;
                                     kazengkuan = cur_cika;
                                     kanei_yue = ka_zhiliujin;
-                                    zengkuan_yue = double.Parse(GetCardField("f_zengkuan", txtCard.Text));
+                                    zengkuan_yue = kazengkuan3;
                                     money = kaxianjin + kafujiaxianjin + kazengkuan;
                                     UpdateCardBalance(txtCard.Text, ka_zhiliujin, kazengkuan3);
                                     kanei_yue2 = kanei_yue;
@@ -1192,10 +1195,10 @@ namespace launder.收衣管理
                             }
                             money = kaxianjin + kafujiaxianjin + kazengkuan;
                             zengkuan_yue = double.Parse(GetCardField("f_zengkuan", txtCard.Text));
-                            // Written even when cash is declined, so the credit balance is reduced
-                            // by the card's share either way.
-                            UpdateCardBalance(txtCard.Text, shengyu.ToString(), null);
-                            kanei_yue2 = shengyu;
+                            // kanei_yue holds the stored balance again when cash is declined, so
+                            // the credit balance is reduced only for a paid sale.
+                            UpdateCardBalance(txtCard.Text, kanei_yue.ToString(), null);
+                            kanei_yue2 = kanei_yue;
                         }
 
                     }

@@ -585,7 +585,7 @@ namespace launder.收衣管理
                     }
                 }
 
-                if (txtfukuan.ReadOnly == false)
+                else if (txtfukuan.ReadOnly == false)
                 {
                     if (e.KeyData == Keys.Return)
                     {

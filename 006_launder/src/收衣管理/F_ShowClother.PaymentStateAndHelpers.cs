@@ -500,6 +500,10 @@ namespace launder.收衣管理
                 
                 DataSet dsq = new DataSet();
                 dsq = NewPaiXuWay();
+                if (dsq != null)
+                {
+                    ds.Tables["t_quyu_yijiahao"].Clear();
+                }
                 if (dsq == null)
                 {
                     dsq = new DataSet();
@@ -855,6 +859,11 @@ namespace launder.收衣管理
                 frm.InfoUi = new ModalUI { Gukename = txtName.Text.Trim(), GukePhone = txtPhone.Text.Trim(), Vipkahao = txtCard.Text.Trim(), Ygname = launder_class.local_class.login_name };
                 frm.Yinlianfu = new DqWeituo(Yinlianfukuai);
                 frm.ShowDialog();
+                if (!this.IsDisposed)
+                {
+                    txtfukuan.ReadOnly = false;
+                    btn_unionpay.Enabled = true;
+                }
             }
         }
 
@@ -927,6 +936,11 @@ namespace launder.收衣管理
                 
                 frm.Yinlianfu =new DqWeituo(Youhuika);
                 frm.ShowDialog();
+                if (!this.IsDisposed)
+                {
+                    txtfukuan.ReadOnly = false;
+                    btn_unionpay.Enabled = true;
+                }
             }
         }
 

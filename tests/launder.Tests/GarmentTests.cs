@@ -347,6 +347,51 @@ namespace launder.Tests
             });
         }
 
+        [Fact]
+        public void A_new_status_typed_in_the_status_picker_is_saved_and_counted_once()
+        {
+            Ui.Run(() =>
+            {
+                LoginOnce();
+                XmlClass.zhuangtai = "";
+                var z = new F_Status();
+                try
+                {
+                    z.Show();
+                    Ui.Pump();
+                    Ui.Get<TextBox>(z, "tb_zhujifu").Text = "GT掉扣子";
+                    Assert.Empty(Ui.Get<ListView>(z, "listView1").Items);
+                    Ui.Raise(z, "btnEnter_Click");
+                }
+                finally { z.Dispose(); }
+                Assert.Equal("GT掉扣子", XmlClass.zhuangtai);
+            });
+            Assert.Equal(1, Convert.ToInt32(Scalar("select cishu from t_yiwu_zhuangtai where yiwu_zhuangtai='GT掉扣子'")));
+        }
+
+        [Fact]
+        public void A_custom_status_is_saved_apart_from_the_statuses_ticked_before_it()
+        {
+            Ui.Run(() =>
+            {
+                LoginOnce();
+                Scalar("insert into t_yiwu_zhuangtai(yiwu_zhuangtai,order_id) values('GT起球',1)");
+                Scalar("insert into t_yiwu_zhuangtai(yiwu_zhuangtai,order_id) values('GT褪色',1)");
+                XmlClass.zhuangtai = "";
+                var z = new F_Status();
+                try
+                {
+                    z.Show();
+                    Ui.Pump();
+                    foreach (ListViewItem it in Ui.Get<ListView>(z, "listView1").Items) it.Checked = it.Text.StartsWith("GT起球\n") || it.Text.StartsWith("GT褪色\n");
+                    Ui.Dialog<F_shuoming_zidingyi>(() => Ui.Raise(z, "button1_Click_1"), d => { Ui.Get<TextBox>(d, "tb_zidingyi").Text = "GT破洞"; Ui.Raise(d, "bt_ok_Click"); });
+                    Ui.Raise(z, "btnEnter_Click");
+                }
+                finally { z.Dispose(); }
+                Assert.Equal(new[] { "GT破洞", "GT起球", "GT褪色" }.OrderBy(x => x), XmlClass.zhuangtai.Split('-').OrderBy(x => x));
+            });
+        }
+
         /// <summary>Opens the card dialog of the pickup's card payment (button12) and confirms it with this card number.</summary>
         static void PayByCardAtPickup(string ticket, string kahao)
         {

@@ -671,11 +671,19 @@ namespace launder.收衣管理
                     UpdateYiWuZhuangTai(tb_zhujifu.Text.Trim());
                 }
             }
+            foreach (ListViewItem item in listView1.Items)
+            {
+                if (!item.Checked && item.Text.IndexOf("\n") != -1)
+                {
+                    string n = item.Text.Substring(0, item.Text.IndexOf("\n"));
+                    zhuang_tai[pages - 1] = ("-" + zhuang_tai[pages - 1]).Replace("-" + n + "-", "-").Substring(1);
+                }
+            }
             // With nothing checked in any of the three lists, the typed text is used as the status
             // instead.
             if (listView1.CheckedItems.Count <= 0 && lv_default.CheckedItems.Count <= 0 && lv_changyong.CheckedItems.Count <= 0)
             {
-                if (tb_zhujifu.Text.Trim().Length > 2)
+                if (tb_zhujifu.Text.Trim().Length > 2 && listView1.Items.Count > 0)
                 {
                     zhuang_tai.Add(tb_zhujifu.Text.Trim());
                     XmlClass.stateself = true;
@@ -827,10 +835,9 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            // Maps a global number to a row on the current page. With 84 rows per
-                            // page, page 2 row i = 0 is number 85. Numbers on other pages match no
+                            // Finds the row showing this number. Numbers on other pages match no
                             // row and are simply cleared.
-                            if ((page * (pages - 1)) + (i + 1) == int.Parse(Number))
+                            if (zhuangtaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 // Typing a number toggles that item, so typing it again unchecks
                                 // it.
@@ -865,7 +872,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1)) + (i + 1) == int.Parse(Number))
+                            if (zhuangtaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Checked == false)
                                 {
@@ -900,7 +907,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1)) + (i + 1) == int.Parse(Number))
+                            if (zhuangtaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Checked == false)
                                 {
@@ -934,7 +941,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1)) + (i + 1) == int.Parse(Number))
+                            if (zhuangtaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Checked == false)
                                 {
@@ -967,7 +974,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1)) + (i + 1) == int.Parse(Number))
+                            if (zhuangtaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Checked == false)
                                 {
@@ -1000,7 +1007,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1)) + (i + 1) == int.Parse(Number))
+                            if (zhuangtaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Checked == false)
                                 {
@@ -1034,7 +1041,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1)) + (i + 1) == int.Parse(Number))
+                            if (zhuangtaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Checked == false)
                                 {
@@ -1068,7 +1075,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1)) + (i + 1) == int.Parse(Number))
+                            if (zhuangtaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Checked == false)
                                 {
@@ -1101,7 +1108,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1)) + (i + 1) == int.Parse(Number))
+                            if (zhuangtaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Checked == false)
                                 {
@@ -1134,7 +1141,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1)) + (i + 1) == int.Parse(Number))
+                            if (zhuangtaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Checked == false)
                                 {
@@ -1179,7 +1186,7 @@ namespace launder.收衣管理
                 string zhuangtai = listView1.CheckedItems[i].Text.Trim();
                 int b = zhuangtai.IndexOf("\n") + 1;
                 string s = zhuangtai.Substring(0, b - 1);
-                zhuang_tai[pages - 1] = zhuang_tai[pages - 1] + s;
+                zhuang_tai[pages - 1] = zhuang_tai[pages - 1] + s + "-";
             }
             listView1.Items.Clear();
             // Jumps to the last page, where a newly added status appears under order_id ordering.
@@ -1454,6 +1461,8 @@ namespace launder.收衣管理
             loadedzhuangtai(lv);
             if (jianpin != "")
             {
+                DataSet dsf = member.GetClothesztfy("t_yiwu_zhuangtai", pages, ckb_rate.Checked ? "cishu" : (ckb_time.Checked ? "zuihou_date" : "order_id"));
+                LoadListViewNumber(dsf);
                 foreach (ListViewItem item in lv.Items)
                 {
                     string s1 = item.Text;
@@ -1462,7 +1471,7 @@ namespace launder.收衣管理
                         continue;
                     string s2 = item.Tag.ToString();
                     // Matches the upper-cased query against either the display text or the Tag.
-                    if (s1.IndexOf(jianpin.ToUpper()) == -1 && s2.IndexOf(jianpin.ToUpper()) == -1)
+                    if (s1.ToUpper().IndexOf(jianpin.ToUpper()) == -1 && s2.IndexOf(jianpin.ToUpper()) == -1)
                     {
                         item.Remove();
                     }
@@ -1637,8 +1646,17 @@ namespace launder.收衣管理
             }
         }
 
+        private int zhuangtaihao(ListViewItem item)
+        {
+            string str = item.Text;
+            int start = str.LastIndexOf("[") + 1;
+            int end = str.LastIndexOf("]");
+            return int.Parse(str.Substring(start, end - start));
+        }
+
         private void ckb_time_CheckedChanged(object sender, EventArgs e)
         {
+            loadedzhuangtai(listView1);
             // The two sort boxes are kept exclusive. Unchecking the other box fires its own
             // handler, which also reloads page 1.
             if (ckb_time.Checked)
@@ -1649,12 +1667,13 @@ namespace launder.收衣管理
             pages = 1;
             listView1.Items.Clear();
             DataSet ds = new DataSet();
-            ds = member.GetClothesztfy("t_yiwu_zhuangtai", pages, "zuihou_date");
+            ds = member.GetClothesztfy("t_yiwu_zhuangtai", pages, ckb_time.Checked ? "zuihou_date" : (ckb_rate.Checked ? "cishu" : "order_id"));
             LoadListViewNumber(ds);
         }
 
         private void ckb_rate_CheckedChanged(object sender, EventArgs e)
         {
+            loadedzhuangtai(listView1);
             if (ckb_rate.Checked)
             {
                 ckb_time.Checked = false;
@@ -1662,7 +1681,7 @@ namespace launder.收衣管理
             pages = 1;
             listView1.Items.Clear();
             DataSet ds = new DataSet();
-            ds = member.GetClothesztfy("t_yiwu_zhuangtai", pages, "cishu");
+            ds = member.GetClothesztfy("t_yiwu_zhuangtai", pages, ckb_rate.Checked ? "cishu" : (ckb_time.Checked ? "zuihou_date" : "order_id"));
             LoadListViewNumber(ds);
         }
 

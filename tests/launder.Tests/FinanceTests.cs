@@ -298,6 +298,29 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void Deleting_a_row_of_the_sorted_F_Touzi_grid_deletes_that_entry()
+        {
+            Ui.Run(() =>
+            {
+                var form = Open<launder.财务管理.F_Touzi>();
+                foreach (var who in new[] { "FIN先投", "FIN后投" })
+                {
+                    Ui.Get<RadioButton>(form, "radioButton1").Checked = true;
+                    Ui.Get<TextBox>(form, "txttouzi").Text = "10";
+                    Ui.Get<TextBox>(form, "txttoupeople").Text = who;
+                    Ui.Raise(form, "btnAdd_Click");
+                }
+                // as a click on the id header sorts the grid, newest first
+                Grid(form, "dataGrid1").Sort = "id desc";
+                Ui.Get<DataGrid>(form, "dataGrid1").CurrentRowIndex = 0;
+                Ui.Raise(form, "btnDelete_Click");
+                Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from t_zhangmu where z_touzip='FIN后投'")));
+                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_zhangmu where z_touzip='FIN先投'")));
+                form.Dispose();
+            });
+        }
+
+        [Fact]
         public void The_yearly_ledger_of_F_Touzi_totals_the_investments_and_withdrawals_written_through_the_program()
         {
             Ui.Run(() =>

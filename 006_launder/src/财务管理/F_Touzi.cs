@@ -191,8 +191,8 @@ namespace launder.财务管理
 				return;
 			}
 			string deletesql = "";
-			deletesql = "delete from t_zhangmu where id='"+sqlText(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["id"].ToString())+"'";
-			local_class.p_exen("delete from t_mingxitable where code='"+sqlText(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["code"].ToString())+"'");
+			deletesql = "delete from t_zhangmu where id='"+sqlText(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["id"].ToString())+"'";
+			local_class.p_exen("delete from t_mingxitable where code='"+sqlText(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["code"].ToString())+"'");
 			local_class.p_exen(deletesql);
 			clear();
 			dataSet1=local_class.p_dataset("select * from t_zhangmu","t_zhangmu");
@@ -346,23 +346,27 @@ namespace launder.财务管理
 			}
 			// The rdb value ("touzi" or anything else) decides which pair of fields the selected
 			// row fills and which pair is locked.
-			if(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["rdb"].ToString() == "touzi")
+			if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["rdb"].ToString() == "touzi")
 			{
 				radioButton1.Checked = true;
 				txttizi.ReadOnly = true;
 				txttipeople.ReadOnly = true;
-				txttouzi.Text = dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["z_touzi"].ToString();
-				txttoupeople.Text = dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["z_touzip"].ToString();
+				txttouzi.ReadOnly = false;
+				txttoupeople.ReadOnly = false;
+				txttouzi.Text = dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["z_touzi"].ToString();
+				txttoupeople.Text = dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["z_touzip"].ToString();
 			}
 			else
 			{
 				radioButton2.Checked = true;
 				txttouzi.ReadOnly = true;
 				txttoupeople.ReadOnly = true;
-				txttipeople.Text = dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["z_tizoup"].ToString();
-				txttizi.Text = dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["z_tizou"].ToString();
+				txttizi.ReadOnly = false;
+				txttipeople.ReadOnly = false;
+				txttipeople.Text = dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["z_tizoup"].ToString();
+				txttizi.Text = dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["z_tizou"].ToString();
 			}
-			txtremark.Text = dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["z_remark"].ToString();
+			txtremark.Text = dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["z_remark"].ToString();
 		}
 
 		private void txttouzi_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -476,7 +480,7 @@ namespace launder.财务管理
 			this.bigint = System.DateTime.Now.Year.ToString()+System.DateTime.Now.Month.ToString()+
 				System.DateTime.Now.Day.ToString()+System.DateTime.Now.Hour.ToString()+System.DateTime.Now.Minute.ToString()+System.DateTime.Now.Second.ToString();
 			//对于投资进行修改
-			if(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["rdb"].ToString() == "touzi")
+			if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["rdb"].ToString() == "touzi")
 			{
 				if(radioButton2.Checked == true)
 				{
@@ -487,16 +491,22 @@ namespace launder.财务管理
 				// Only the amount difference is applied to this row's own total. For example, a
 				// stored total of 1250 with an old amount of 250 and a new amount of 300 gives
 				// 1300. The totals of later rows are not touched.
-				zhongjiner = Convert.ToDouble(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["z_totle"].ToString());
-				double zhongjiner_one = Convert.ToDouble(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["z_touzi"].ToString());
+				if(txttouzi.Text == "")
+				{
+					MessageBox.Show("请填写投资金额！","系统提示");
+					txttouzi.Focus();
+					return;
+				}
+				zhongjiner = Convert.ToDouble(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["z_totle"].ToString());
+				double zhongjiner_one = Convert.ToDouble(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["z_touzi"].ToString());
 				zhongjiner = zhongjiner + Convert.ToDouble(txttouzi.Text) - zhongjiner_one;
 				string updatesql = "update t_zhangmu set z_touzi='"+sqlText(txttouzi.Text)+"',code='"+bigint+"',z_touzip='"+sqlText(txttoupeople.Text.Trim())+
-					"',z_remark='"+sqlText(txtremark.Text.Trim())+"',z_totle='"+zhongjiner.ToString()+"' where id='"+sqlText(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["id"].ToString())+"'";
+					"',z_remark='"+sqlText(txtremark.Text.Trim())+"',z_totle='"+zhongjiner.ToString()+"' where id='"+sqlText(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["id"].ToString())+"'";
 				try
 				{
 					// The old ledger lines are deleted by the old code before mx or mxtz write new
 					// ones under the new bigint; the update then stores that new code on the row.
-					local_class.p_exen("delete from t_mingxitable where code='"+ sqlText(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["code"].ToString()) +"'");
+					local_class.p_exen("delete from t_mingxitable where code='"+ sqlText(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["code"].ToString()) +"'");
 					this.mxtz("投资",txttouzi.Text);
 					local_class.p_exen(updatesql);
 					MessageBox.Show("修改成功！","系统提示");
@@ -508,7 +518,7 @@ namespace launder.财务管理
 				}
 			}
 			//对于提资进行修改
-			if(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["rdb"].ToString() == "tizi")
+			if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["rdb"].ToString() == "tizi")
 			{
 				if(radioButton1.Checked == true)
 				{
@@ -516,16 +526,22 @@ namespace launder.财务管理
 					return;
 				}
 				double zhongjiner = 0;
-				zhongjiner = Convert.ToDouble(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["z_totle"].ToString());
-				double zhongjiner_one = Convert.ToDouble(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["z_tizou"].ToString());
+				if(txttizi.Text == "")
+				{
+					MessageBox.Show("请填写提走金额！","系统提示");
+					txttizi.Focus();
+					return;
+				}
+				zhongjiner = Convert.ToDouble(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["z_totle"].ToString());
+				double zhongjiner_one = Convert.ToDouble(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["z_tizou"].ToString());
 				// For a withdrawal the difference runs the other way. For example, a total of 950
 				// with an old amount of 300 and a new amount of 200 gives 1050.
 				zhongjiner = zhongjiner - Convert.ToDouble(txttizi.Text) + zhongjiner_one;
 				string updatesql = "update t_zhangmu set z_tizou='"+sqlText(txttizi.Text)+"',code='"+bigint+"',z_tizoup='"+sqlText(txttipeople.Text.Trim())+
-					"',z_remark='"+sqlText(txtremark.Text.Trim())+"',z_totle='"+zhongjiner.ToString()+"' where id='"+sqlText(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["id"].ToString())+"'";
+					"',z_remark='"+sqlText(txtremark.Text.Trim())+"',z_totle='"+zhongjiner.ToString()+"' where id='"+sqlText(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["id"].ToString())+"'";
 				try
 				{
-					local_class.p_exen("delete from t_mingxitable where code='"+ sqlText(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["code"].ToString()) +"'");
+					local_class.p_exen("delete from t_mingxitable where code='"+ sqlText(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["code"].ToString()) +"'");
 					this.mx("提资",txttizi.Text);
 					local_class.p_exen(updatesql);
 					MessageBox.Show("修改成功！","系统提示");

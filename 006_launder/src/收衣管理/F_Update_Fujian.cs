@@ -439,6 +439,10 @@ namespace launder.收衣管理
                 string p = a.Substring(0, pp - 1);
                 fu_jian[pages - 1] = fu_jian[pages - 1] + p;
             }
+            if (bb > 0 && pages == totalpages)
+            {
+                fu_jian[pages - 1] = fu_jian[pages - 1] + XmlClass.fujian_zidingyi;
+            }
             for (int y = 0; y < fu_jian.Count; y++)
             {
                 // Pages are joined with one space after each slot, so empty pages add extra
@@ -652,6 +656,10 @@ namespace launder.收衣管理
                 fu_jian[pages - 1] = fu_jian[pages - 1] + p;
             }
             
+            if (pages == totalpages)
+            {
+                fu_jian[pages - 1] = fu_jian[pages - 1] + XmlClass.fujian_zidingyi;
+            }
             // The previous button is disabled on page 1, so pages does not drop below 1 through
             // the button.
             pages--;
@@ -730,6 +738,7 @@ namespace launder.收衣管理
         private void button1_Click(object sender, EventArgs e)
         {
             //在最后一页中添加自定义按钮
+            if (fu_jian.Count == 0) return;
             XmlClass.accessoryself = true;
             // This call is modal, so fujian_zidingyi has been filled in by the time the code below
             // runs.

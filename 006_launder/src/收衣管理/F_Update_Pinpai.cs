@@ -646,7 +646,7 @@ namespace launder.收衣管理
             }
             if (Member.pzbool)
             {
-                if (local_class.qtfujian)
+                if (local_class.pyfujian)
                 {
                     F_main.fujian = true;
                 }
@@ -1206,10 +1206,10 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            // Only items on the current page are matched. For example, on page 2,
-                            // "060" maps to row index 3. A valid number that belongs to another
+                            // Only items on the current page are matched, by the number shown on
+                            // each item. A valid number that belongs to another
                             // page finds no row, and the typed digits are simply cleared.
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1244,7 +1244,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1277,7 +1277,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1310,7 +1310,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1344,7 +1344,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1377,7 +1377,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1410,7 +1410,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1443,7 +1443,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1476,7 +1476,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1509,7 +1509,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1531,6 +1531,14 @@ namespace launder.收衣管理
         }
         #endregion
 
+        private int pinpaihao(ListViewItem item)
+        {
+            string str = item.Text;
+            int start = str.LastIndexOf("[") + 1;
+            int end = str.LastIndexOf("]");
+            return int.Parse(str.Substring(start, end - start));
+        }
+
         private void F_Update_Pinpai_Closed(object sender, EventArgs e)
         {
             // This static flag tells the rest of the program that this window has closed.
@@ -1542,8 +1550,8 @@ namespace launder.收衣管理
         private void bt_find_Click(object sender, EventArgs e)
         {
             ListView listview1 = listView1;
-            // The search term is upper-cased and trimmed before matching. Item text is compared
-            // case-sensitively against it.
+            // The search term is upper-cased and trimmed before matching. Item text is upper-cased
+            // as well before it is compared.
             getfind(listview1, tb_zhujifu.Text.ToUpper().Trim());
         }
         public delegate void mydlt();
@@ -1557,14 +1565,14 @@ namespace launder.收衣管理
                 // term.
                 foreach (ListViewItem item in lv.Items)
                 {
-                    string l1 = item.Text;
+                    string l1 = item.Text.ToUpper();
                     if (l1.IndexOf(jianpin.ToUpper()) == -1)
                     {
                         item.Remove();
                     }
                     if (item.Tag != null)
                     {
-                        string l2 = item.Tag.ToString();
+                        string l2 = item.Tag.ToString().ToUpper();
                         if (l2.IndexOf(jianpin.ToUpper()) == -1)
                         {
                             item.Remove();

@@ -308,10 +308,9 @@ namespace launder.收衣管理
         /// </summary>
         public void zhuangtaiss()
         {
-            // The number of pieces kept equals the number of '-' characters, so text after the
-            // last '-' is dropped. For example, "a-b-" keeps "a" and "b", while "a-b" keeps only
-            // "a".
-            int count = System.Text.RegularExpressions.Regex.Matches(launder.launder_class.XmlClass.zhuangtai, "-").Count;
+            // Every non-empty piece between '-' is kept, so "a-b-" and "a-b" both keep "a" and "b".
+            // "无", saved for no condition, is not a condition.
+            int count = System.Text.RegularExpressions.Regex.Matches(launder.launder_class.XmlClass.zhuangtai, "-").Count + 1;
             string[] ss = new string[count];
             if(count>0)
             {
@@ -325,7 +324,7 @@ namespace launder.收衣管理
 
                     for (int i = 0; i < count; i++)
                     {
-                        zhuangss.Add(ss[i]);
+                        if (ss[i] != "" && ss[i] != "无") zhuangss.Add(ss[i]);
                     }
                 }
 
@@ -336,6 +335,23 @@ namespace launder.收衣管理
 
 
         private ArrayList zhuang_tai = new ArrayList();
+
+        /// <summary>
+        /// Removes the names of the rows shown on the current page from zhuangss, once the page
+        /// slot holds that page's checks.
+        /// </summary>
+        private void quchu_zhuangss()
+        {
+            for (int i = 0; i < this.listView1.Items.Count; i++)
+            {
+                string a1 = this.listView1.Items[i].Text.Trim();
+                string id = a1.Substring(0, a1.IndexOf("\n"));
+                while (zhuangss.Contains(id))
+                {
+                    zhuangss.Remove(id);
+                }
+            }
+        }
         private void F_Update_Status_Load(object sender, System.EventArgs e)
         {
             zhuangtaiss();
@@ -462,8 +478,18 @@ namespace launder.收衣管理
                 string id = a1.Substring(0, position1 - 1);
                 zhuang_tai[pages - 1] += id + "-";
             }
-            // All page slots are joined in page order and appended to whatever XmlClass.zhuangtai
-            // already holds.
+            if (pages == totalpages)
+            {
+                zhuang_tai[pages - 1] += launder.launder_class.XmlClass.zhuangtai_zidingyi;
+            }
+            quchu_zhuangss();
+            // Stored names from pages not yet visited are kept, then all page slots are joined in
+            // page order.
+            launder.launder_class.XmlClass.zhuangtai = "";
+            for (int i = 0; i < zhuangss.Count; i++)
+            {
+                launder.launder_class.XmlClass.zhuangtai += zhuangss[i].ToString() + "-";
+            }
             for (int i = 0; i < zhuang_tai.Count; i++)
             {
                
@@ -909,7 +935,7 @@ namespace launder.收衣管理
             launder.launder_class.XmlClass.stateself = true;
             F_shuoming_zidingyi f = new F_shuoming_zidingyi();
             f.ShowDialog();//弹出自定义状态窗口
-            // Names are joined here without the "-" separator that the paging and save paths use.
+            // Names are joined here with the "-" separator that the paging and save paths use.
             zhuang_tai[pages - 1] = "";//将原来list的数据清空，重新赋值。
             for (int i = 0; i < this.listView1.CheckedItems.Count; i++)
             {
@@ -917,8 +943,9 @@ namespace launder.收衣管理
                 string a1 = this.listView1.CheckedItems[i].Text.Trim();//获取当前listview单选择的数据并赋值到A`变量上
                 int position1 = a1.IndexOf("\n") + 1;  //换行符的位置，之前为状态名称
                 string id = a1.Substring(0, position1 - 1);
-                zhuang_tai[pages - 1] += id;
+                zhuang_tai[pages - 1] += id + "-";
             }
+            quchu_zhuangss();
 
             this.listView1.Items.Clear();//将listview的选项设置为空，为了快速获取最后一页的数据
             // pages jumps to the last page, so the custom text always goes into the last slot.
@@ -983,14 +1010,12 @@ namespace launder.收衣管理
                     }
                     this.listView1.Items.Add(d.Tables[0].Rows[i]["yiwu_zhuangtai"].ToString() + "\n[" + code + "]");
 
-                    // Matching uses a substring search on the slot, so a name that appears inside
-                    // another checked name is also checked.
-                    if (zhuang_tai[pages - 1].ToString().IndexOf(d.Tables[0].Rows[i]["yiwu_zhuangtai"].ToString()) != -1)
+                    // Matching looks for the whole name between "-" separators in the slot.
+                    if (("-" + zhuang_tai[pages - 1].ToString()).IndexOf("-" + d.Tables[0].Rows[i]["yiwu_zhuangtai"].ToString() + "-") != -1)
                     {
                         listView1.Items[i].Checked = true;
                     }
-                    // Rows already stored on the garment are re-checked on every page display,
-                    // even after being unchecked on an earlier visit.
+                    // Rows already stored on the garment are checked on pages not yet visited.
                     if (zhuangss.Contains(d.Tables[0].Rows[i]["yiwu_zhuangtai"].ToString()))
                     {
                         listView1.Items[i].Checked = true;
@@ -1065,6 +1090,11 @@ namespace launder.收衣管理
                 string id = a1.Substring(0, position1 - 1);
                 zhuang_tai[pages - 1] += id + "-";
             }
+            if (pages == totalpages)
+            {
+                zhuang_tai[pages - 1] += launder.launder_class.XmlClass.zhuangtai_zidingyi;
+            }
+            quchu_zhuangss();
             // The Down key only calls this while xiaye is enabled, which keeps pages within
             // totalpages.
             pages++;
@@ -1124,7 +1154,7 @@ namespace launder.收衣管理
                     this.listView1.Items.Add(d.Tables[0].Rows[i]["yiwu_zhuangtai"].ToString() + "\n[" + code + "]");
                     // The slot for the new page was filled on an earlier visit. On a first visit
                     // it is empty, so only zhuangss decides which rows are checked.
-                    if (zhuang_tai[pages - 1].ToString().IndexOf(d.Tables[0].Rows[i]["yiwu_zhuangtai"].ToString()) != -1)
+                    if (("-" + zhuang_tai[pages - 1].ToString()).IndexOf("-" + d.Tables[0].Rows[i]["yiwu_zhuangtai"].ToString() + "-") != -1)
                     {
                         listView1.Items[i].Checked = true;
                     }
@@ -1154,6 +1184,11 @@ namespace launder.收衣管理
                 string id = a1.Substring(0, position1 - 1);
                 zhuang_tai[pages - 1] += id + "-";
             }
+            if (pages == totalpages)
+            {
+                zhuang_tai[pages - 1] += launder.launder_class.XmlClass.zhuangtai_zidingyi;
+            }
+            quchu_zhuangss();
             // The Up key only calls this while shangye is enabled, so pages never drops below 1.
             pages--;
             if (pages - 1 == 0)//当页数为零时向上不可用
@@ -1209,7 +1244,7 @@ namespace launder.收衣管理
                         }
                     }
                     this.listView1.Items.Add(d.Tables[0].Rows[i]["yiwu_zhuangtai"].ToString() + "\n[" + code + "]");
-                    if (zhuang_tai[pages - 1].ToString().IndexOf(d.Tables[0].Rows[i]["yiwu_zhuangtai"].ToString()) != -1)
+                    if (("-" + zhuang_tai[pages - 1].ToString()).IndexOf("-" + d.Tables[0].Rows[i]["yiwu_zhuangtai"].ToString() + "-") != -1)
                     {
                         listView1.Items[i].Checked = true;
                     }

@@ -392,6 +392,27 @@ namespace launder.Tests
             });
         }
 
+        [Fact]
+        public void The_custom_accessory_key_works_with_a_stored_accessory_and_more_than_a_page_of_accessories()
+        {
+            Ui.Run(() =>
+            {
+                LoginOnce();
+                for (int i = Convert.ToInt32(Scalar("select count(*) from t_yiwu_fujiafuwu")); i <= 56; i++)
+                    Scalar("insert into t_yiwu_fujiafuwu(yiwu_fujian,order_id) values(@p0,@p1)", "GT附件" + i, 100 + i);
+                XmlClass.fujian = "GT腰带";
+                var y = new F_Yiwufujian();
+                try
+                {
+                    y.Show();
+                    Ui.Pump();
+                    Ui.Dialog<F_shuoming_zidingyi>(() => Ui.Raise(y, "button1_Click"), d => { Ui.Get<TextBox>(d, "tb_zidingyi").Text = "GT胸针"; Ui.Raise(d, "bt_ok_Click"); });
+                    Assert.False(y.IsDisposed);
+                }
+                finally { y.Dispose(); }
+            });
+        }
+
         /// <summary>Opens the card dialog of the pickup's card payment (button12) and confirms it with this card number.</summary>
         static void PayByCardAtPickup(string ticket, string kahao)
         {

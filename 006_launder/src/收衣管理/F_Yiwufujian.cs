@@ -677,6 +677,7 @@ namespace launder.收衣管理
                 fu_jian[pages - 1] += valume;
             }
                 pages = totalpages;
+            while (fu_jian.Count < pages) fu_jian.Add("");
             fu_jian[pages - 1] += XmlClass.fujian_zidingyi;
 
                 long pagesize = page * (pages - 1);

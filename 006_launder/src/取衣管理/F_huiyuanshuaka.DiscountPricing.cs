@@ -2011,7 +2011,7 @@ namespace launder.取衣管理
                                 }
                                 else
                                 {
-                                    zhehoujia = Convert.ToString(Double.Parse(changguixi) + Double.Parse(ganxi) + Double.Parse(shuixi) + Double.Parse(dantang) + Double.Parse(ranse) + Double.Parse(zhibu) + Double.Parse(qingxi) + Double.Parse(gaobaoyang) + Double.Parse(shangguang) + Double.Parse(guochanjiang) + Double.Parse(jinkoujiang) + 0);
+                                    zhehoujia = Convert.ToString(Double.Parse(changguixi) + Double.Parse(ganxi) + Double.Parse(shuixi) + Double.Parse(dantang) + Double.Parse(ranse) + Double.Parse(zhibu) + Double.Parse(qingxi) + Double.Parse(gaobaoyang) + Double.Parse(shangguang) + Double.Parse(guochanjiang) + Double.Parse(jinkoujiang) + Double.Parse(fujia));
                                 }
                             }
                             else if (fanwei == 0)
@@ -2313,8 +2313,8 @@ namespace launder.取衣管理
                                         }
                                     }
                                 }//染衣
-                                // Adds the four category subtotals.
-                                zhehoujia = Convert.ToString(heji1 + heji2 + heji3 + heji4 + 0);
+                                // Adds the four category subtotals and the surcharge.
+                                zhehoujia = Convert.ToString(heji1 + heji2 + heji3 + heji4 + Double.Parse(fujia));
                             }
                             else
                             {

@@ -456,6 +456,35 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void An_IC_stored_value_card_paid_at_pickup_on_reader_1_is_written_and_the_balance_stored()
+        {
+            if (F_main.fendian_name == "") F_main.fendian_name = "试用门店";
+            var mem = new byte[256];
+            var at = new object[] { 30, F_main.fendian_name, 8, "GT1015", 130, "0", 145, "100", 165, "0", 243, "0" };
+            for (int k = 0; k < at.Length; k += 2)
+            {
+                byte[] b = System.Text.Encoding.Default.GetBytes((string)at[k + 1]);
+                Array.Copy(b, 0, mem, (int)at[k], b.Length);
+            }
+            File.WriteAllText(Environment.GetEnvironmentVariable("LAUNDER_CARD"), "psc=66BBEE\nsle4442=" + BitConverter.ToString(mem).Replace("-", "") + "\n");
+            Scalar("update chuansongdai set ic_read=1");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    long id = NewOrder("GT1015", "GT0000100015", 30);
+                    CardOfKind(id, "储值卡", "GT储值卡15", 100, 100);
+                    Scalar("update t_huiyuan_faka set chuzhika_type='IC卡' where kahao='GT1015'");
+                    Intake("0");
+                    PayByCardAtPickup("GT0000100015", "GT1015");
+                    Assert.Contains("结帐成功!", Ui.Messages);
+                });
+            }
+            finally { Scalar("update chuansongdai set ic_read=0"); }
+            Assert.Equal(70m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where kahao='GT1015'")));
+        }
+
+        [Fact]
         public void A_card_balance_too_small_is_refused_at_pickup_and_the_ticket_stays_unpaid()
         {
             Ui.Run(() =>

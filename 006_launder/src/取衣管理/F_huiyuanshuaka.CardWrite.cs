@@ -103,14 +103,26 @@ namespace launder.取衣管理
             {
                 int icRead = int.Parse(local_class.p_fieldvalue("select ic_read from chuansongdai", "chuansongdai", "ic_read").ToString());
 
-                // When ic_read is 1, the card is written through Card and its result is not
-                // checked; the method still returns true and the database is not updated on this
-                // path.
+                // When ic_read is 1, the card is written through Card and read back, as on the
+                // other readers; the database is updated only when the card holds what was written.
                 if (icRead == 1)
                 {
                     Card c = new Card();
 
                     c.writeCard(); //写卡
+                    // Blanked first, so a read-back that fails or finds no card cannot pass with
+                    // the values that were to be written.
+                    Card.vipLeaveMoney = Card.vipLeaveZeng = "";
+                    c.readCardJiezhang();
+                    if (Card.vipLeaveMoney != "" && Card.vipLeaveZeng != "" && double.Parse(Card.vipLeaveMoney) == leftMoney0 && double.Parse(Card.vipLeaveZeng) == zengKuanMoeny0)
+                    {
+                        UpdateDataBaseMemberInfo();//更新数据库会员信息
+                    }
+                    else
+                    {
+                        local_class.message_infor("卡介质金额和数据库金额不匹配,请重收衣服");
+                        return false;
+                    }
                 }
                 else
                 {

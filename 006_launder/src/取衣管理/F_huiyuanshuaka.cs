@@ -433,8 +433,8 @@ namespace launder.取衣管理
 
 
           
-            // This stays false on the ic_read == 1 path. There the incomplete-card check below
-            // never fires, and the card is shown whatever it holds.
+            // On the ic_read == 1 path this is true when a card number was read, so the
+            // incomplete-card check below applies there as well.
             bool have_VipCard = false;//储值卡存值失败时加此判断        
             //检测存值卡
             if (local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "ic_read") != null)
@@ -447,6 +447,7 @@ namespace launder.取衣管理
                 {
                     launder.launder_class.Card c = new launder.launder_class.Card();
                     c.readCardJiezhang();
+                    have_VipCard = launder.launder_class.Card.vipCard != "";
                 }
                 else
                 {

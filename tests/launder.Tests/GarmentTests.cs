@@ -413,6 +413,26 @@ namespace launder.Tests
             });
         }
 
+        [Fact]
+        public void A_brand_typed_in_the_brand_picker_that_already_exists_is_not_added_again()
+        {
+            Ui.Run(() =>
+            {
+                LoginOnce();
+                Scalar("insert into t_yiwu_pingpai(yiwu_pingpai,order_id) values('GT罗蒙',1)");
+                var p = new F_pinpai();
+                try
+                {
+                    p.Show();
+                    Ui.Pump();
+                    Ui.Get<TextBox>(p, "tb_zhujifu").Text = "GT罗蒙";
+                    Ui.Raise(p, "btnEnter_Click");
+                }
+                finally { p.Dispose(); }
+            });
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from t_yiwu_pingpai where yiwu_pingpai='GT罗蒙'")));
+        }
+
         /// <summary>Opens the card dialog of the pickup's card payment (button12) and confirms it with this card number.</summary>
         static void PayByCardAtPickup(string ticket, string kahao)
         {

@@ -317,11 +317,9 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            // Keypad numbers run across pages, so the first item on page N is
-                            // number page * (N - 1) + 1. With 108 per page, item index 4 on page 2
-                            // is 108 * 1 + 5 = 113. The number typed must equal that global value,
-                            // not the position on the current page.
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            // Keypad numbers run across pages. The number typed must equal the
+                            // number shown on the item, not its position on the current page.
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 SelectItem(listView1.Items[i]);
                                 Number = "";
@@ -350,7 +348,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 SelectItem(listView1.Items[i]);
                                 Number = "";
@@ -376,7 +374,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 SelectItem(listView1.Items[i]);
                                 Number = "";
@@ -402,7 +400,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 SelectItem(listView1.Items[i]);
                                 Number = "";
@@ -428,7 +426,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 SelectItem(listView1.Items[i]);
                                 Number = "";
@@ -454,7 +452,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 SelectItem(listView1.Items[i]);
                                 Number = "";
@@ -480,7 +478,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 SelectItem(listView1.Items[i]);
                                 Number = "";
@@ -506,7 +504,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 SelectItem(listView1.Items[i]);
                                 Number = "";
@@ -532,7 +530,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 SelectItem(listView1.Items[i]);
                                 Number = "";
@@ -558,7 +556,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if ((page * (pages - 1) + (i + 1)) == int.Parse(Number))
+                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 SelectItem(listView1.Items[i]);
                                 Number = "";
@@ -615,9 +613,7 @@ namespace launder.收衣管理
             }
             if (Member.pzbool)
             {
-                // In pz mode the attachment step is decided by qtfujian, while the grid and colour
-                // steps use the py flags.
-                if (local_class.qtfujian)
+                if (local_class.pyfujian)
                 {
                     F_main.fujian = true;
                 }
@@ -891,10 +887,9 @@ namespace launder.收衣管理
                 {
                     string s = lvi.Text;
                     string p = lvi.Tag.ToString();
-                    // An item stays when the upper-cased input appears in either the display text
-                    // or the Tag. The comparison is case-sensitive, so only text that is already
-                    // upper case matches the upper-cased input.
-                    if ((s.IndexOf(jianpin.ToUpper()) == -1) && (p.IndexOf(jianpin.ToUpper()) == -1))
+                    // An item stays when the upper-cased input appears in either the upper-cased
+                    // display text or the Tag.
+                    if ((s.ToUpper().IndexOf(jianpin.ToUpper()) == -1) && (p.IndexOf(jianpin.ToUpper()) == -1))
                     {
                         lvi.Remove();
                         continue;
@@ -908,6 +903,14 @@ namespace launder.收衣管理
                 F_pinpai_Load(null, null);
             }
             lv.Refresh();
+        }
+
+        private int pinpaihao(ListViewItem item)
+        {
+            string str = item.Text;
+            int start = str.LastIndexOf("[") + 1;
+            int end = str.LastIndexOf("]");
+            return int.Parse(str.Substring(start, end - start));
         }
 
         private void Ckb_Checked(object sender, System.EventArgs e)
@@ -941,7 +944,7 @@ namespace launder.收衣管理
             pages = 1;
             listView1.Items.Clear();
             DataSet ds = new DataSet();
-            ds = member.GetClothesztfy("t_yiwu_pingpai", pages, "cishu");
+            ds = member.GetClothesztfy("t_yiwu_pingpai", pages, ckb_rate.Checked ? "cishu" : (ckb_time.Checked ? "zuihou_date" : "order_id"));
             LoadListViewNumber(ds);
         }
 
@@ -954,7 +957,7 @@ namespace launder.收衣管理
             pages = 1;
             listView1.Items.Clear();
             DataSet ds = new DataSet();
-            ds = member.GetClothesztfy("t_yiwu_pingpai", pages, "zuihou_date");
+            ds = member.GetClothesztfy("t_yiwu_pingpai", pages, ckb_time.Checked ? "zuihou_date" : (ckb_rate.Checked ? "cishu" : "order_id"));
             LoadListViewNumber(ds);
         }
 
@@ -964,7 +967,7 @@ namespace launder.收衣管理
             XmlClass.pinpai_zidingyi = tb_zhujifu.Text.Trim().ToString();
 
             // A new brand row is inserted only when this query finds no rows.
-            int count = local_class.p_dataIsNull("select * from t_yiwu_fujiafuwu where  yiwu_fujian='" + SqlText(tb_zhujifu.Text.Trim()) + "'");
+            int count = local_class.p_dataIsNull("select * from t_yiwu_pingpai where  yiwu_pingpai='" + SqlText(tb_zhujifu.Text.Trim()) + "'");
             if (count == 0)
             {
                 int new_order_id = 0;

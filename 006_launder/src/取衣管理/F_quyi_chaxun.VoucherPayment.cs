@@ -254,11 +254,11 @@ namespace launder.取衣管理
                             // extra. Each extra is then added back, either discounted or at full
                             // price. For example, a unit price of 50 with changguixi 10 and a rate
                             // of 80 gives 40 + 8 = 48.
-                            string xiyi_price = Convert.ToString(Double.Parse(shouxifei_price) - Double.Parse(changguixi) - Double.Parse(ganxi) - Double.Parse(shuixi) - Double.Parse(dantang) - Double.Parse(qingxi) - Double.Parse(gaobaoyang) - Double.Parse(ranse_price) - Double.Parse(zhibu_price) - Double.Parse(jinkoujiang_price) - Double.Parse(guochanjiang_price) - Double.Parse(shangguang_price));
                             if (shuixi_price == "") shuixi_price = "0";
                             if (zhibu_price == "") zhibu_price = "0";
                             if (ranse_price == "") ranse_price = "0";
                             if (piyi_price == "") piyi_price = "0";
+                            string xiyi_price = Convert.ToString(Double.Parse(shouxifei_price) - Double.Parse(changguixi) - Double.Parse(ganxi) - Double.Parse(shuixi) - Double.Parse(dantang) - Double.Parse(qingxi) - Double.Parse(gaobaoyang) - Double.Parse(ranse_price) - Double.Parse(zhibu_price) - Double.Parse(jinkoujiang_price) - Double.Parse(guochanjiang_price) - Double.Parse(shangguang_price));
                             if (xiyi_price == "") xiyi_price = "0";
                             Double zhibu_price_d = Double.Parse(zhibu_price);
                             Double ranse_price_d = Double.Parse(ranse_price);
@@ -468,7 +468,7 @@ namespace launder.取衣管理
                             // yingshou_jine takes the discounted total.
                             if (Is_danjian_jiezhang)
                             {
-                                myCommand.CommandText = "update t_shouyi_kaidan set shishou_jine=(select xiaofei_jine from t_xiaofei_jilu where piaodanhao=@piaodanhao)+" + xiaofei_jine.ToString() + ",fukuan_type=@fukuan_type,zhaoling=" + quan_zhaoling.ToString() + ",zhehou_danjia=" + xiyi_price_d.ToString() + ",xiyiquan=" + xiyiquan.ToString() + ",quanxianjin=" + quanxianjin.ToString() + ",huiyuan_name=@huiyuan_name,huiyuan_shouji=@huiyuan_shouji, huiyuan_id=" + huiyuan_id.ToString() + ",danjian_shishou_jine ='" + xiaofei_jine.ToString() + "' where tiaoxingmahao=@tiaoxingmahao";
+                                myCommand.CommandText = "update t_shouyi_kaidan set shishou_jine=(select xiaofei_jine from t_xiaofei_jilu where piaodanhao=@piaodanhao)+" + float.Parse(textBox20.Text.Trim().ToString()) + ",fukuan_type=@fukuan_type,zhaoling=" + quan_zhaoling.ToString() + ",zhehou_danjia=" + xiyi_price_d.ToString() + ",xiyiquan=" + xiyiquan.ToString() + ",quanxianjin=" + quanxianjin.ToString() + ",huiyuan_name=@huiyuan_name,huiyuan_shouji=@huiyuan_shouji, huiyuan_id=" + huiyuan_id.ToString() + ",danjian_shishou_jine ='" + xiaofei_jine.ToString() + "' where tiaoxingmahao=@tiaoxingmahao";
                                 myCommand.ExecuteNonQuery();
                                 myCommands.CommandText = @"update t_quzou_yiwu set shishou_jine=(select xiaofei_jine from t_xiaofei_jilu where piaodanhao=@piaodanhao)+" + float.Parse(textBox20.Text.Trim().ToString()) + @",fukuan_type=@fukuan_type,zhehou_danjia=" + xiyi_price_d.ToString() + ",xiyiquan=" + xiyiquan.ToString() + ",quanxianjin=" + quanxianjin.ToString() + ",huiyuan_name=@huiyuan_name,huiyuan_shouji=@huiyuan_shouji, huiyuan_id=" + huiyuan_id.ToString() + " ,danjian_shishou_jine ='" + xiaofei_jine.ToString() + "',xiaofeidate='" + DateTime.Now + @"'   where tiaoxingmahao=@tiaoxingmahao";
                                 myCommands.ExecuteNonQuery();
@@ -502,9 +502,8 @@ namespace launder.取衣管理
                         // consumption total as its amount received. Rows still marked unpaid are
                         // left alone.
                         local_class.p_exen("update t_shouyi_kaidan set  shishou_jine=(select xiaofei_jine from t_xiaofei_jilu where piaodanhao='" + ToSqlText(piaodanhao) + "') where piaodanhao='" + ToSqlText(piaodanhao) + "' and fukuan_type not like '%未付款%'");
-                        // The figure shown and announced is the stored consumption total plus the
-                        // amount in textBox20.
-                        string xiyi_i = Convert.ToString(Double.Parse(local_class.p_fieldvalue("select xiaofei_jine from t_xiaofei_jilu where piaodanhao='" + ToSqlText(piaodanhao) + "'", "t_xiaofei_jilu", "xiaofei_jine")) + float.Parse(textBox20.Text.Trim().ToString()));
+                        // The figure shown and announced is the stored consumption total.
+                        string xiyi_i = Convert.ToString(Double.Parse(local_class.p_fieldvalue("select xiaofei_jine from t_xiaofei_jilu where piaodanhao='" + ToSqlText(piaodanhao) + "'", "t_xiaofei_jilu", "xiaofei_jine")));
                         // Two command strings go to the customer display through com_send. The
                         // second carries the total and ends with a carriage return.
                         string str_1 = '\x1b'.ToString() + 's'.ToString() + '3';
@@ -539,8 +538,7 @@ namespace launder.取衣管理
                             jiezhang = jiezhang + "赠款余额为" + zengkuan_yue.ToString() + "元";
                         }
                         // Speech errors are swallowed here. Otherwise they would reach the outer
-                        // catch, which calls Rollback on a transaction that has already been
-                        // committed.
+                        // catch and report a checkout that has already been committed as failed.
                         try
                         {
                             voiceclass voice = new voiceclass();
@@ -550,7 +548,7 @@ namespace launder.取衣管理
                     }
                     catch
                     {
-                        MyTransaction.Rollback();
+                        if (MyTransaction.Connection != null) MyTransaction.Rollback();
                         local_class.message_erro("System is error!");
                         local_class.p_con.Close();
                     }

@@ -250,7 +250,7 @@ namespace launder.取衣管理
                         {
                             double xiaofeijine = double.Parse(xiaofei_jine);
                             double youhui = double.Parse(youhui_dazhe);
-                            if (yingshoujine >= xiaofeijine)
+                            if (youhui != 0 && yingshoujine >= xiaofeijine)
                             {
                                 return (youhui * yingshoujine) / 100;
                             }
@@ -433,7 +433,7 @@ namespace launder.取衣管理
             if (textBox1.Text == "") return;
             if (dataSet1.Tables[0].Rows.Count == 0) return;
              
-            if ((this.txttype.Text.Trim().ToString().IndexOf("储值卡") == -1 || this.txttype.Text.Trim().ToString().IndexOf("信用卡") == -1))
+            if ((this.txttype.Text.Trim().ToString().IndexOf("储值卡") == -1 && this.txttype.Text.Trim().ToString().IndexOf("信用卡") == -1))
             {
                 for (int i = 0; i < PrintNumber; i++)
                 {
@@ -694,7 +694,10 @@ namespace launder.取衣管理
                             cmdupdate.Parameters.AddWithValue("@tiaoxingmahao", tiaoxing);
                             cmdupdate.ExecuteNonQuery();
                             huPhoneMsg += (name + "，");
-                            jianTotal += Convert.ToInt32(ds.Tables[0].Rows[i]["jianshu"]);
+                            if (ds.Tables[0].Rows[i]["jianshu"].ToString() != "")
+                            {
+                                jianTotal += Convert.ToInt32(ds.Tables[0].Rows[i]["jianshu"]);
+                            }
                         }
                         sqlTran.Commit();
                         //Push处理
@@ -749,10 +752,18 @@ namespace launder.取衣管理
                     }
                      catch
                      {
-                         sqlTran.Rollback();
+                         if (sqlTran.Connection != null) sqlTran.Rollback();
                          local_class.message_erro("System is error!");
                          local_class.p_con.Close();
                          return;
+                     }
+                     finally
+                     {
+                         cmdinsert.Dispose();
+                         cmdupdate.Dispose();
+                         cmdyijiahao.Dispose();
+                         sqlTran.Dispose();
+                         local_class.p_con.Close();
                      }
                      try
                      {

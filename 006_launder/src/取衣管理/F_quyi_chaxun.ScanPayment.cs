@@ -55,10 +55,15 @@ namespace launder.取衣管理
                 return;
             }
 
-            // float.Parse throws on empty or non-numeric text, and nothing catches it in this
-            // handler.
-            float shishou_jine = float.Parse(txtshimoney.Text.Trim());
-            double yingfu_jine = float.Parse(textBox3.Text.Trim()) - shishou_jine;
+            // Empty or non-numeric amounts are reported to the operator before anything is
+            // charged.
+            float shishou_jine, yingfu_zong, fukuan_shu;
+            if (!float.TryParse(txtshimoney.Text.Trim(), out shishou_jine) || !float.TryParse(textBox3.Text.Trim(), out yingfu_zong) || !float.TryParse(textBox20.Text.Trim(), out fukuan_shu))
+            {
+                local_class.message_erro("请输入正确的金额！");
+                return;
+            }
+            double yingfu_jine = yingfu_zong - shishou_jine;
             // Nothing is charged when the tendered amount is "0" or no orders are loaded.
             if (textBox20.Text.Trim().ToString() != "0" && dataSet1.Tables[0].Rows.Count != 0)
             {
@@ -231,6 +236,7 @@ namespace launder.取衣管理
             scd3.Transaction = sat;
             scd3.Connection = local_class.p_con;
 
+            bool yitijiao = false;
             try
             {
                 for (int i = 0; i < dataSet1.Tables[0].Rows.Count; i++)
@@ -370,12 +376,13 @@ namespace launder.取衣管理
                 // The connection has to be closed before p_exen runs, because that helper uses
                 // local_class on its own.
                 sat.Commit();
+                yitijiao = true;
                 local_class.p_con.Close();
                 //修改账单的实收金额 
                 string piaodanhao_zhi = (piaodanhao ?? "").ToString().Replace("'", "''");
                 // This sync runs outside the transaction. Once the commit has succeeded, a failure
-                // here still reaches the catch below and calls Rollback on a transaction that is
-                // already committed.
+                // here still reaches the catch below, which then leaves the committed transaction
+                // alone.
                 local_class.p_exen("update t_shouyi_kaidan set  shishou_jine=(select xiaofei_jine from t_xiaofei_jilu where piaodanhao='" + piaodanhao_zhi + "') where piaodanhao='" + piaodanhao_zhi + "' and fukuan_type not like '%未付款%'");
 
                 txtshimoney.Text = textBox20.Text;
@@ -424,8 +431,11 @@ namespace launder.取衣管理
             }
             catch
             {
-                sat.Rollback();
-                local_class.message_erro("System is error!");
+                if (!yitijiao)
+                {
+                    sat.Rollback();
+                    local_class.message_erro("System is error!");
+                }
                 local_class.p_con.Close();
             }
         }

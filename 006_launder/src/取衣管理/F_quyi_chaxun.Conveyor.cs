@@ -105,8 +105,8 @@ namespace launder.取衣管理
                                         if (cha < 0) cha = -cha;                                     
                                         // zongshu is the distance going the other way round the
                                         // loop. With 100 slots, target 90 and current 10, cha is
-                                        // 80 and zongshu is 100 - 90 + 10 - 1 = 19.
-                                        int zongshu = int.Parse(maxyijia) - int.Parse(temp) + int.Parse(initialpoint) - int.Parse(jiezou);//求得总格数
+                                        // 80 and zongshu is 100 - 80 - 1 = 19.
+                                        int zongshu = int.Parse(maxyijia) - cha - int.Parse(jiezou);//求得总格数
                                         // zuijindiff starts at "0", so the first slot is taken by
                                         // one of the "== 0" branches below. After that, a slot
                                         // replaces the choice when its shorter direction is
@@ -302,13 +302,13 @@ namespace launder.取衣管理
                                     string initialpoint = initialpoint1;
                                     heshi_hao = "0";
                                     string zuijindiff = "0";
-                                    if (initialpoint == "0") { return; }
+                                    if (initialpoint == "0") { _serialPort.Close(); return; }
                                     for (int n = 0; n < yijia_hao.Count; n++)
                                     {
                                         string temp = yijia_hao[n].ToString();
                                         int cha = int.Parse(temp) - int.Parse(initialpoint);
                                         if (cha < 0) cha = -cha;
-                                        int zongshu = int.Parse(maxyijia) - int.Parse(temp) + int.Parse(initialpoint) - int.Parse(jiezou);
+                                        int zongshu = int.Parse(maxyijia) - cha - int.Parse(jiezou);
                                         if (cha < zongshu && cha < int.Parse(zuijindiff))
                                         {
                                             zuijindiff = cha.ToString();
@@ -673,7 +673,7 @@ namespace launder.取衣管理
             String rcv = ToHexString(ss_port.Read(128));
             String rc0="";
             // If a 7E frame is already waiting, frames are read until one whose status byte is not
-            // 4D, so a stale acknowledgement is not taken for the new one.
+            // 4D or until no frame comes, so a stale acknowledgement is not taken for the new one.
             if (rcv.IndexOf("7E") != -1)
             {
                 if (rcv.Length > 0)
@@ -682,6 +682,7 @@ namespace launder.取衣管理
                     while (true)
                     {
                         rcv = ToHexString(ss_port.Read(128));
+                        if (rcv.IndexOf("7E") == -1) { break; }
                         rc0 = rcv.Substring(rcv.IndexOf("7E"), 12);
                         if (rc0.Substring(2, 2).IndexOf("4D") == -1)
                         {
@@ -809,7 +810,7 @@ namespace launder.取衣管理
                                         string temp = yijia_hao[n].ToString();                       //挂号
                                         int cha = int.Parse(temp) - int.Parse(initialpoint);         //求得差值
                                         if (cha < 0) cha = -cha;
-                                        int zongshu = int.Parse(maxyijia) - int.Parse(temp) + int.Parse(initialpoint) - int.Parse(jiezou);//求得总格数
+                                        int zongshu = int.Parse(maxyijia) - cha - int.Parse(jiezou);//求得总格数
                                         if (cha < zongshu && cha < int.Parse(zuijindiff))
                                         {
                                             zuijindiff = cha.ToString();

@@ -222,6 +222,18 @@ namespace launder.取衣管理
                         guochanjiang_jiagongfei = dataSet1.Tables[0].Rows[i]["guochanjiang"].ToString();
                         shangguang_jiagongfei = dataSet1.Tables[0].Rows[i]["shangguang"].ToString();
 
+                        if (jiagongfei == "") jiagongfei = "0";
+                        if (zhibu == "") zhibu = "0";
+                        if (ranse == "") ranse = "0";
+                        if (changguixi_jiagongfei == "") changguixi_jiagongfei = "0";
+                        if (ganxi_jiagongfei == "") ganxi_jiagongfei = "0";
+                        if (shuixi_jiagongfei == "") shuixi_jiagongfei = "0";
+                        if (dantang_jiagongfei == "") dantang_jiagongfei = "0";
+                        if (qingxi_jiagongfei == "") qingxi_jiagongfei = "0";
+                        if (gaobaoyang_jiagongfei == "") gaobaoyang_jiagongfei = "0";
+                        if (jinkoujiang_jiagongfei == "") jinkoujiang_jiagongfei = "0";
+                        if (guochanjiang_jiagongfei == "") guochanjiang_jiagongfei = "0";
+                        if (shangguang_jiagongfei == "") shangguang_jiagongfei = "0";
                         jiagongfei = System.Convert.ToString(double.Parse(jiagongfei) - double.Parse(changguixi_jiagongfei) - double.Parse(ganxi_jiagongfei) - double.Parse(shuixi_jiagongfei) - double.Parse(dantang_jiagongfei) - double.Parse(qingxi_jiagongfei) - double.Parse(gaobaoyang_jiagongfei) - double.Parse(ranse) - double.Parse(zhibu) - double.Parse(jinkoujiang_jiagongfei) - double.Parse(guochanjiang_jiagongfei) - double.Parse(shangguang_jiagongfei));
                         if (xiyi == "")
                         {
@@ -678,7 +690,7 @@ namespace launder.取衣管理
                 }
                 catch (Exception)
                 {
-                    sqlTran.Rollback();
+                    if (sqlTran.Connection != null) sqlTran.Rollback();
                     local_class.message_erro("System is error!");
                     local_class.p_con.Close();	//关闭对象
                 }

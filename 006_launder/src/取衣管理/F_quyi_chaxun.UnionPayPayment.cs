@@ -128,22 +128,22 @@ namespace launder.取衣管理
                         string jine_xiyi = "0"; string jine_shuixi = "0"; string jine_ganxi = "0"; string jine_dantang = "0"; string jine_changgui = "0"; string jine_gaobao = "0"; string jine_piyi = "0";
                         string jine_guochanjiang = "0"; string jine_jinkoujiang = "0"; string jine_qingxi = "0"; string jine_shangguang = "0";
                         string jine_yiwu = "0"; string jine_zhibu = "0"; string jine_ranse = "0"; string jine_qita = "0";
-                        jine_changgui = dataSet1.Tables[0].Rows[i]["changguixi"].ToString();
-                        jine_ganxi = dataSet1.Tables[0].Rows[i]["ganxi"].ToString();
-                        jine_shuixi = dataSet1.Tables[0].Rows[i]["shuixi"].ToString();
-                        jine_dantang = dataSet1.Tables[0].Rows[i]["dantang"].ToString();
-                        jine_qingxi = dataSet1.Tables[0].Rows[i]["qingxi"].ToString();
-                        jine_gaobao = dataSet1.Tables[0].Rows[i]["gaobaoyang"].ToString();
+                        jine_changgui = LingIfBlank(dataSet1.Tables[0].Rows[i]["changguixi"]);
+                        jine_ganxi = LingIfBlank(dataSet1.Tables[0].Rows[i]["ganxi"]);
+                        jine_shuixi = LingIfBlank(dataSet1.Tables[0].Rows[i]["shuixi"]);
+                        jine_dantang = LingIfBlank(dataSet1.Tables[0].Rows[i]["dantang"]);
+                        jine_qingxi = LingIfBlank(dataSet1.Tables[0].Rows[i]["qingxi"]);
+                        jine_gaobao = LingIfBlank(dataSet1.Tables[0].Rows[i]["gaobaoyang"]);
                         jine_ranse = dataSet1.Tables[0].Rows[i]["ranse_price"].ToString();
                         jine_zhibu = dataSet1.Tables[0].Rows[i]["zhibu_price"].ToString();
-                        jine_jinkoujiang = dataSet1.Tables[0].Rows[i]["jinkoujiang"].ToString();
-                        jine_guochanjiang = dataSet1.Tables[0].Rows[i]["guochanjiang"].ToString();
-                        jine_shangguang = dataSet1.Tables[0].Rows[i]["shangguang"].ToString();
+                        jine_jinkoujiang = LingIfBlank(dataSet1.Tables[0].Rows[i]["jinkoujiang"]);
+                        jine_guochanjiang = LingIfBlank(dataSet1.Tables[0].Rows[i]["guochanjiang"]);
+                        jine_shangguang = LingIfBlank(dataSet1.Tables[0].Rows[i]["shangguang"]);
                         jine_xiyi = dataSet1.Tables[0].Rows[i]["xiyi_price"].ToString();
-                        jine_zhibu = dataSet1.Tables[0].Rows[i]["zhibu"].ToString();
-                        jine_ranse = dataSet1.Tables[0].Rows[i]["ranse"].ToString();
+                        jine_zhibu = LingIfBlank(dataSet1.Tables[0].Rows[i]["zhibu"]);
+                        jine_ranse = LingIfBlank(dataSet1.Tables[0].Rows[i]["ranse"]);
                         jine_piyi = dataSet1.Tables[0].Rows[i]["piyi_price"].ToString();
-                        jine_yiwu = dataSet1.Tables[0].Rows[i]["yiwu_danjia"].ToString();
+                        jine_yiwu = LingIfBlank(dataSet1.Tables[0].Rows[i]["yiwu_danjia"]);
 
                         jine_qita = Convert.ToString(double.Parse(jine_yiwu) - double.Parse(jine_changgui) - double.Parse(jine_ganxi) - double.Parse(jine_shuixi)
                             - double.Parse(jine_dantang) - double.Parse(jine_qingxi) - double.Parse(jine_gaobao) - double.Parse(jine_ranse) - double.Parse(jine_zhibu) - double.Parse(jine_jinkoujiang)
@@ -344,7 +344,7 @@ namespace launder.取衣管理
                 }
                 catch
                 {
-                   str.Rollback();
+                   if (str.Connection != null) str.Rollback();
                    local_class.message_erro("System is error!");
                    local_class.p_con.Close();
                 }
@@ -370,6 +370,11 @@ namespace launder.取衣管理
             button1_Click(sender, e);
         }
         #endregion
+        private static string LingIfBlank(object v)
+        {
+            string s = Convert.ToString(v);
+            return s == "" ? "0" : s;
+        }
         #region 退出
         private void exit_Click(object sender, EventArgs e)
         {

@@ -895,8 +895,8 @@ namespace launder.取衣管理
 											num39 = CardXiaofei.chuzhika_type(f_youhuika_xiaofei.textBox1.Text.Trim(), ranse_shifoudazhe, youhui_youhuika_ranselv3, double.Parse(ranse_00)) + 0.0;
 										}
 									}
-									// For example, wash 24 + zhibu 0 + ranse 9 + piyi 15 = 48.
-									zhehou_danjia = Convert.ToString(num37 + num38 + num39 + num40 + 0.0);
+									// For example, other 20 + wash 24 + zhibu 0 + ranse 9 + piyi 15 = 68.
+									zhehou_danjia = Convert.ToString(double.Parse(orther_price_00) + num37 + num38 + num39 + num40 + 0.0);
 								}
 								else
 								{
@@ -991,7 +991,7 @@ namespace launder.取衣管理
 					{
 						// A failure in pricing or in any UPDATE inside the try rolls back the
 						// order, pickup and log changes together, and the connection is closed.
-						sqlTransaction.Rollback();
+						if (sqlTransaction.Connection != null) sqlTransaction.Rollback();
 						local_class.message_erro("System is error!");
 						local_class.p_con.Close();
 					}

@@ -402,8 +402,8 @@ namespace launder.取衣管理
                 catch
                 {
                     // This catch also covers the slot loop, which runs after Commit. A failure
-                    // there calls Rollback on a transaction that has already been committed.
-                    trans.Rollback();
+                    // there skips Rollback, since the transaction has already been committed.
+                    if (trans.Connection != null) trans.Rollback();
                     local_class.message_erro("System is error!");
                     local_class.p_con.Close();
                     return;

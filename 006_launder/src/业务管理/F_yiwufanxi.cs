@@ -252,6 +252,7 @@ namespace launder.业务管理
             // date on the 4th.
             int max_hour = 3;
             bool isauto = false;
+            bool xuanding = false;
             if (local_class.p_dataIsNull("select * from t_jiange_tianshu") != 0)
             {
                 max_hour = int.Parse(local_class.p_fieldvalue("select * from t_jiange_tianshu", "t_jiange_tianshu", "t_jiange_tianshu").ToString());
@@ -327,6 +328,7 @@ namespace launder.业务管理
                                     if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                     {
                                         this.XiuGaiGuanDian(frm.FanKunData);
+                                        xuanding = true;
                                     }
                                     else
                                     {
@@ -348,7 +350,8 @@ namespace launder.业务管理
                     }
                 }
                 // Items hung automatically keep their slot and go straight back to finished. Other
-                // items are reset to "not sent", and their area and slot are cleared to '0'.
+                // items are reset to "not sent", and their area and slot are cleared to '0' unless
+                // a new slot was chosen in the dialog.
                 isauto = Is_AutoShanggua(textBox1.Text.Trim(), false);
                 if (isauto)
                 {
@@ -361,7 +364,7 @@ namespace launder.业务管理
                 else
                 {
                     strs = "update t_shouyi_kaidan set fasong=0,xiyizhuangtai='未送洗',fanxi=1,tuiyi=0,quzou=0,"
-                        + "quyu_mingcheng='0',quyu_yijiahao='0',jieshouyuan='',jiaojieyuan='',shouyi_date='"
+                        + (xuanding ? "" : "quyu_mingcheng='0',quyu_yijiahao='0',") + "jieshouyuan='',jiaojieyuan='',shouyi_date='"
                         + DateTime.Now.ToString() + "',quyi_date='" + riqi + "',quyi_shijian='" + riqi
                         + "'  where tiaoxingmahao='" + EscapeSql(textBox1.Text.Trim()) + "'";
                     strs1 = "update t_quzou_yiwu set fanxi='返洗',xiyizhuangtai='未送洗',fanxiyuan='"
@@ -410,9 +413,9 @@ namespace launder.业务管理
                 else
                 {
                     int hour = int.Parse(TotalHours);
-                    // In ticket mode the collected branch is chosen whenever any row has this
-                    // ticket number, with no check on quzou.
-                    if (local_class.p_dataIsNull("select * from t_shouyi_kaidan where   piaodanhao='" + EscapeSql(textBox1.Text.Trim()) + "'  ") > 0)
+                    // In ticket mode the collected branch is chosen when a row with this ticket
+                    // number has quzou = 1.
+                    if (local_class.p_dataIsNull("select * from t_shouyi_kaidan where quzou = 1 and  piaodanhao='" + EscapeSql(textBox1.Text.Trim()) + "'  ") > 0)
                     {
                         DateTime ad = DateTime.Now;
                         string dd = ad.ToString();
@@ -443,6 +446,7 @@ namespace launder.业务管理
                                     if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                     {
                                         this.XiuGaiGuanDian(frm.FanKunData);
+                                        xuanding = true;
                                     }
                                     else
                                     {
@@ -472,7 +476,8 @@ namespace launder.业务管理
                 }
                 else
                 {
-                    strs = "update t_shouyi_kaidan set fasong=0,xiyizhuangtai='未送洗',tuiyi=0,quzou=0,fanxi=1,quyu_mingcheng='0',quyu_yijiahao='0',jieshouyuan='',jiaojieyuan='',quyi_date='"
+                    strs = "update t_shouyi_kaidan set fasong=0,xiyizhuangtai='未送洗',tuiyi=0,quzou=0,fanxi=1,"
+                       + (xuanding ? "" : "quyu_mingcheng='0',quyu_yijiahao='0',") + "jieshouyuan='',jiaojieyuan='',quyi_date='"
                        + riqi + "',quyi_shijian='" + riqi + "' where piaodanhao='" + EscapeSql(textBox1.Text.Trim()) + "'";
 
                     strs1 = "update t_quzou_yiwu set fanxi='返洗',fanxiyuan='" + EscapeSql(launder.launder_class.local_class.login_name.ToString())

@@ -21,6 +21,7 @@ namespace launder.取衣管理
         public static double xiaofei;
         public static double dazhelv;
         public static string huiyuan_kahao;
+        private double[] xmlyuanjia;
         /// <summary>
         /// 必需的设计器变量。
         /// </summary>
@@ -458,6 +459,7 @@ namespace launder.取衣管理
                         //折扣范围 （0：全部不打折；1独立折率；2各自卡折率）
                         else if (dazhefanwei == 1)    //独立打折
                         {
+                            xmlyuanjia = new double[] { XmlClass.changguixi, XmlClass.ganxi, XmlClass.shuixi, XmlClass.dantang, XmlClass.zhibu, XmlClass.ranse, XmlClass.qingxi, XmlClass.gaobaoyang, XmlClass.guochanjiang, XmlClass.jinkoujiang, XmlClass.shangguang };
                             if (local_class.p_dataIsNull("select * from t_xitong_dazhe") != 0)
                             {
                                 if (local_class.p_fieldvalue("select * from t_xitong_dazhe", "t_xitong_dazhe", "xiyi") == "1")
@@ -589,7 +591,10 @@ namespace launder.取衣管理
                                 {
                                     string YOUHUI_PRICE = CardXiaofei.chuzhika(textBox1.Text.Trim(), kname, "0", XmlClass.changguixi, XmlClass.ganxi, XmlClass.shuixi, XmlClass.dantang, XmlClass.ranse, XmlClass.zhibu, XmlClass.qingxi, XmlClass.gaobaoyang, XmlClass.shangguang, XmlClass.guochanjiang, XmlClass.jinkoujiang, F_quyi_chaxun.undazhejine, xiyi, changguixi, shuixi, dantang, ganxi, ranse, zhibu, piyi, qingxi, shangguang, baoyang, jinkoujiang, guochanjiang, dazhelv, xiyi_dazhelv, ranse_dazhelv, zhibu_dazhelv, piyi_dazhelv).ToString();
                                     if (YOUHUI_PRICE == "-1")
+                                    {
+                                        HuanyuanJiage();
                                         return;
+                                    }
                                     this.F_quyi_chaxun.textBox20.Text = YOUHUI_PRICE;
                                 }
                             }
@@ -881,15 +886,17 @@ namespace launder.取衣管理
                     else
                     {
                         // A card whose end date is today or earlier lands here. It is charged the
-                        // raw amounts from the order screen, added to the 0 set in Load, with no
-                        // card or promotion rate applied.
-                        xiaofei = xiaofei + xiyi_undazhe + zhibu_undazhe + ranse_undazhe + piyi_undazhe;
+                        // raw amounts from the order screen, with no card or promotion rate applied.
+                        xiaofei = xiyi_undazhe + zhibu_undazhe + ranse_undazhe + piyi_undazhe + fujia_undazhe;
                     }
                 }
                 //***************************************
 
                 if (MessageBox.Show("你用的是优惠卡\n你应支付" + Math.Round(xiaofei, 2) + "元!", "支付提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
+                {
+                    HuanyuanJiage();
                     return;
+                }
 
                 F_youhuika_fukuan f_youhui = new F_youhuika_fukuan(this);
                 f_youhui.ShowDialog();
@@ -910,6 +917,24 @@ namespace launder.取衣管理
                 this.Close();
                 return;
             }
+        }
+
+        private void HuanyuanJiage()
+        {
+            if (xmlyuanjia == null)
+                return;
+            XmlClass.changguixi = xmlyuanjia[0];
+            XmlClass.ganxi = xmlyuanjia[1];
+            XmlClass.shuixi = xmlyuanjia[2];
+            XmlClass.dantang = xmlyuanjia[3];
+            XmlClass.zhibu = xmlyuanjia[4];
+            XmlClass.ranse = xmlyuanjia[5];
+            XmlClass.qingxi = xmlyuanjia[6];
+            XmlClass.gaobaoyang = xmlyuanjia[7];
+            XmlClass.guochanjiang = xmlyuanjia[8];
+            XmlClass.jinkoujiang = xmlyuanjia[9];
+            XmlClass.shangguang = xmlyuanjia[10];
+            xmlyuanjia = null;
         }
 
         private void textBox1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)

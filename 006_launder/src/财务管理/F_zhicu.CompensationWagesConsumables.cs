@@ -44,7 +44,7 @@ namespace launder.财务管理
                     // The old ledger entry is found through the record's current code and removed
                     // first; mx then writes a fresh entry under the new code, and the update
                     // stores that same code so the record and its ledger entry stay linked.
-                    local_class.p_exen("delete from t_mingxitable where code='" + dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["code"].ToString() + "' ");
+                    local_class.p_exen("delete from t_mingxitable where code='" + dsyiwu.Tables[0].DefaultView[dgyiwu.CurrentRowIndex]["code"].ToString() + "' ");
                     int year = dtpyiwudate.Value.Year; int month = dtpyiwudate.Value.Month;
                     string sql = "";
                     //生成新编号
@@ -54,7 +54,7 @@ namespace launder.财务管理
                     mx(txtName.Text + "衣物赔偿", txtyiwumoney.Text);
                     sql = "update t_yiwupeichang set peidate='" + dtpyiwudate.Value.Date + "',name='" + EscapeSqlText(txtName.Text.Trim()) +
                         "',phone='" + EscapeSqlText(txtphone.Text.Trim()) + "',card='" + EscapeSqlText(txtcard.Text.Trim()) + "',fangshi='" + EscapeSqlText(txtfangshi.Text.Trim()) + "',money='" + EscapeSqlText(txtyiwumoney.Text.Trim()) + "',yuanyin='" + EscapeSqlText(txtyuanyin.Text.Trim()) +
-                        "',people='" + EscapeSqlText(txtyiwupeople.Text.Trim()) + "',addyear=" + year.ToString() + ",addmonth=" + month.ToString() + " ,code='" + bigint + "' where id='" + dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["id"].ToString() + "'";
+                        "',people='" + EscapeSqlText(txtyiwupeople.Text.Trim()) + "',addyear=" + year.ToString() + ",addmonth=" + month.ToString() + " ,code='" + bigint + "' where id='" + dsyiwu.Tables[0].DefaultView[dgyiwu.CurrentRowIndex]["id"].ToString() + "'";
                     try
                     {
                         local_class.p_exen(sql);
@@ -98,8 +98,8 @@ namespace launder.财务管理
 
             // The delete is restricted to this shop as well as the id, so a row from another shop
             // is never removed here.
-            string sql = "delete from t_yiwupeichang where id='" + dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["id"].ToString() + "' and dianming='" + dianming + "'";
-          string sql1="delete from t_mingxitable where code='" + dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["code"].ToString() + "'";
+            string sql = "delete from t_yiwupeichang where id='" + dsyiwu.Tables[0].DefaultView[dgyiwu.CurrentRowIndex]["id"].ToString() + "' and dianming='" + dianming + "'";
+          string sql1="delete from t_mingxitable where code='" + dsyiwu.Tables[0].DefaultView[dgyiwu.CurrentRowIndex]["code"].ToString() + "'";
             try
             {
                 // The record is deleted before its ledger entry; if the second statement fails,
@@ -138,14 +138,14 @@ namespace launder.财务管理
         {
             if (dsyiwu.Tables[0].Rows.Count == 0) { return; }
             if (dgyiwu.CurrentRowIndex < 0) return;
-            dtpyiwudate.Value = Convert.ToDateTime(dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["peidate"].ToString());
-            txtName.Text = dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["name"].ToString();
-            txtphone.Text = dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["phone"].ToString();
-            txtyiwupeople.Text = dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["people"].ToString();
-            txtcard.Text = dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["card"].ToString();
-            txtyuanyin.Text = dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["yuanyin"].ToString();
-            txtyiwumoney.Text = dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["money"].ToString();
-            txtfangshi.Text = dsyiwu.Tables[0].Rows[dgyiwu.CurrentRowIndex]["fangshi"].ToString();
+            dtpyiwudate.Value = Convert.ToDateTime(dsyiwu.Tables[0].DefaultView[dgyiwu.CurrentRowIndex]["peidate"].ToString());
+            txtName.Text = dsyiwu.Tables[0].DefaultView[dgyiwu.CurrentRowIndex]["name"].ToString();
+            txtphone.Text = dsyiwu.Tables[0].DefaultView[dgyiwu.CurrentRowIndex]["phone"].ToString();
+            txtyiwupeople.Text = dsyiwu.Tables[0].DefaultView[dgyiwu.CurrentRowIndex]["people"].ToString();
+            txtcard.Text = dsyiwu.Tables[0].DefaultView[dgyiwu.CurrentRowIndex]["card"].ToString();
+            txtyuanyin.Text = dsyiwu.Tables[0].DefaultView[dgyiwu.CurrentRowIndex]["yuanyin"].ToString();
+            txtyiwumoney.Text = dsyiwu.Tables[0].DefaultView[dgyiwu.CurrentRowIndex]["money"].ToString();
+            txtfangshi.Text = dsyiwu.Tables[0].DefaultView[dgyiwu.CurrentRowIndex]["fangshi"].ToString();
         }
         #endregion
 
@@ -326,11 +326,11 @@ namespace launder.财务管理
                 if (txtkouchu.Text == "") { txtkouchu.Text = "0"; }
                 // The old ledger entry is removed outside the try, so it is gone even when the
                 // later update fails.
-                local_class.p_exen("delete from t_mingxitable where code='" + dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["code"].ToString() + "'");
+                local_class.p_exen("delete from t_mingxitable where code='" + dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["code"].ToString() + "'");
                 bigint = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
                 // The id is read before the grid is rebound, while CurrentRowIndex still points at
                 // the edited row.
-                string id = dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["id"].ToString();
+                string id = dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["id"].ToString();
                 txtfafang.Text = Convert.ToString(Convert.ToDouble(txtjinben.Text.Trim()) + Convert.ToDouble(txtjintie.Text.Trim()) + Convert.ToDouble(txtjiangjin.Text.Trim()) + Convert.ToDouble(txtticheng.Text.Trim()) + Convert.ToDouble(txtbuzhu.Text.Trim()) + Convert.ToDouble(txtjiaban.Text.Trim()) - Convert.ToDouble(txtkouchu.Text.Trim()));
                 try
                 {
@@ -366,11 +366,11 @@ namespace launder.财务管理
             {
                 return;
             }
-            string id = dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["id"].ToString();
+            string id = dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["id"].ToString();
             string sql = "delete from t_gongzi where id='" + id + "' and dianming='" + dianming + "'";
             // Here the ledger entry is removed before the salary row, the reverse of the
             // compensation delete, and neither call is guarded by a try.
-            local_class.p_exen("delete from t_mingxitable where code='" + dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["code"].ToString() + "' ");
+            local_class.p_exen("delete from t_mingxitable where code='" + dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["code"].ToString() + "' ");
             local_class.p_exen(sql);
             dggongzi.DataSource = new DataTable();
             dsgongzi = local_class.p_dataset("select * from t_gongzi where  dianming='" + dianming + "' and roadname='" + roadname + "'  ", "t_gongzi");
@@ -395,18 +395,18 @@ namespace launder.财务管理
         {
             if (dsgongzi.Tables[0].Rows.Count == 0) { return; }
             if (dggongzi.CurrentRowIndex < 0) return;
-            cbbYear.Text = dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["nian"].ToString();
-            cbbmouth.Text = dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["mouth"].ToString();
-            cbbname.Text = dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["name"].ToString();
-            txtjinben.Text = dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["jiben"].ToString();
-            txtjintie.Text = dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["jintie"].ToString();
-            txtjiangjin.Text = dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["jiangjin"].ToString();
-            txtticheng.Text = dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["ticheng"].ToString();
-            txtbuzhu.Text = dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["buzhu"].ToString();
-            txtjiaban.Text = dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["jiaban"].ToString();
-            txtkouchu.Text = dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["kouchu"].ToString();
-            txtfafang.Text = dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["shifa"].ToString();
-            txtgongzipeople.Text = dsgongzi.Tables[0].Rows[dggongzi.CurrentRowIndex]["people"].ToString();
+            cbbYear.Text = dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["nian"].ToString();
+            cbbmouth.Text = dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["mouth"].ToString();
+            cbbname.Text = dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["name"].ToString();
+            txtjinben.Text = dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["jiben"].ToString();
+            txtjintie.Text = dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["jintie"].ToString();
+            txtjiangjin.Text = dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["jiangjin"].ToString();
+            txtticheng.Text = dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["ticheng"].ToString();
+            txtbuzhu.Text = dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["buzhu"].ToString();
+            txtjiaban.Text = dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["jiaban"].ToString();
+            txtkouchu.Text = dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["kouchu"].ToString();
+            txtfafang.Text = dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["shifa"].ToString();
+            txtgongzipeople.Text = dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["people"].ToString();
         }
         #endregion
 
@@ -490,7 +490,8 @@ namespace launder.财务管理
             else
             {
                 int year = dtpdate.Value.Year; int month = dtpdate.Value.Month;
-                local_class.p_exen("delete from t_mingxitable where code='" + dshaocai.Tables[0].Rows[dghaocai.CurrentRowIndex]["code"].ToString() + "'");
+                if (txthaocaimoney.Text.Trim() == "") { MessageBox.Show("购买金额不能为空！", "系统提示"); txthaocaimoney.Focus(); return; }
+                local_class.p_exen("delete from t_mingxitable where code='" + dshaocai.Tables[0].DefaultView[dghaocai.CurrentRowIndex]["code"].ToString() + "'");
                 bigint = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
                 //生成编号
                 mx(cbbhaocai.Text + "购买", txthaocaimoney.Text);
@@ -503,7 +504,7 @@ namespace launder.财务管理
                 string sql = "update t_haocai set itemname='" + EscapeSqlText(cbbhaocai.Text.Trim()) + "',danwei='" + EscapeSqlText(txtDanwei.Text.Trim()) + "',money='" + EscapeSqlText(txthaocaimoney.Text.Trim()) +
                     "',permoney='" + salemoney.ToString() + "',salepeople='" + EscapeSqlText(txtXiaoshouDanwei.Text.Trim()) + "',people='" + EscapeSqlText(txthaocaipeople.Text.Trim()) + "',nownummber=nownummber+ cast('" + EscapeSqlText(txthaocainummber.Text.Trim()) +
                     "' as decimal)-nummber ,nummber='" + EscapeSqlText(txthaocainummber.Text.Trim()) + "',nowmoney='" + EscapeSqlText(txthaocaimoney.Text.Trim()) + "',buydate='" + dtpdate.Value.Date + "',addyear=" + year.ToString() + ",addmonth=" +
-                    month.ToString() + ",code='" + bigint + "' where id='" + dshaocai.Tables[0].Rows[dghaocai.CurrentRowIndex]["id"].ToString() + "'";
+                    month.ToString() + ",code='" + bigint + "' where id='" + dshaocai.Tables[0].DefaultView[dghaocai.CurrentRowIndex]["id"].ToString() + "'";
                 try
                 {
                     // The draw table is touched only when it holds any row at all; otherwise only
@@ -514,7 +515,7 @@ namespace launder.财务管理
                         // at the new unit cost and moved onto the new code, so this must run
                         // before the t_haocai row takes the new code and before the grid row is
                         // reread.
-                        string sql1 = "update t_haocai_lingqu set  lingmoney=lingnummber * cast( '" + salemoney.ToString() + "'as decimal(18,2)),  itemname='" + EscapeSqlText(cbbhaocai.Text.Trim()) + "',code='" + bigint + "' where code='" + dshaocai.Tables[0].Rows[dghaocai.CurrentRowIndex]["code"].ToString() + "'";
+                        string sql1 = "update t_haocai_lingqu set  lingmoney=lingnummber * cast( '" + salemoney.ToString() + "'as decimal(18,2)),  itemname='" + EscapeSqlText(cbbhaocai.Text.Trim()) + "',code='" + bigint + "' where code='" + dshaocai.Tables[0].DefaultView[dghaocai.CurrentRowIndex]["code"].ToString() + "'";
                         local_class.p_exen(sql1);
                     }
                    

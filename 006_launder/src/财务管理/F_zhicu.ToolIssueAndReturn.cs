@@ -109,11 +109,11 @@ namespace launder.财务管理
                 return;
             }
 
-            dataSet1 = local_class.p_dataset("select * from t_gongju where itemname='" + cbbnamegjlq.Text.Trim() + "' and dianming='" + F_main.fendian_name+"' and roadname='"+F_main.luming+"' and nownummber<>0", "t_gongju");
+            dataSet1 = local_class.p_dataset("select * from t_gongju where itemname='" + cbbnamegjlq.Text.Trim().Replace("'", "''") + "' and dianming='" + F_main.fendian_name+"' and roadname='"+F_main.luming+"' and nownummber<>0", "t_gongju");
             dggongjulingqu.DataSource = new System.Data.DataTable();
             dggongjulingqu.DataSource = dataSet1.Tables[0].DefaultView;
 
-            dataSet2 = local_class.p_dataset("select * from t_gongju_lingqu where dianming='" + F_main.fendian_name + "' and lingnummber>0 and  itemname='" + cbbnamegjlq.Text.Trim() + "' and roadname='" + F_main.luming + "'", "t_gongju_lingqu");
+            dataSet2 = local_class.p_dataset("select * from t_gongju_lingqu where dianming='" + F_main.fendian_name + "' and lingnummber>0 and  itemname='" + cbbnamegjlq.Text.Trim().Replace("'", "''") + "' and roadname='" + F_main.luming + "'", "t_gongju_lingqu");
             dataGrid2gjlq.DataSource = new System.Data.DataTable();
             dataGrid2gjlq.DataSource = dataSet2.Tables[0].DefaultView;
         }
@@ -135,7 +135,8 @@ namespace launder.财务管理
                 txtpeoplegjlq.Focus();
                 return;
             }
-            if (txtlingqunummbergjlq.Text == "" || Convert.ToDouble(txtlingqunummbergjlq.Text) == 0)
+            int n;
+            if (!int.TryParse(txtlingqunummbergjlq.Text, out n) || n == 0)
             {
                 System.Windows.Forms.MessageBox.Show("请填写领取数量！", "系统提示");
                 txtlingqunummbergjlq.Focus();
@@ -157,8 +158,8 @@ namespace launder.财务管理
             string code = dataSet1.Tables[0].Rows[dggongjulingqu.CurrentRowIndex]["code"].ToString();
            
             string b = "insert into t_gongju_lingqu(code,lingdate,name,itemname,danwei,lingnummber,people,remark,dianming,biaoji,roadname)" +
-            "values('" + code + "','" + DateTime.Now.ToString() + "','" + txtpeoplegjlq.Text.Trim() + "','" + itemnamegjlq + "','" + danwei +
-            "','" + txtlingqunummbergjlq.Text + "','" + launder.launder_class.local_class.login_name + "','" + txtremarkgjlq.Text.Trim() + "','" + F_main.fendian_name + "','1','"+F_main.luming+"')";
+            "values('" + code + "','" + DateTime.Now.ToString() + "','" + txtpeoplegjlq.Text.Trim().Replace("'", "''") + "','" + itemnamegjlq + "','" + danwei +
+            "','" + txtlingqunummbergjlq.Text + "','" + launder.launder_class.local_class.login_name + "','" + txtremarkgjlq.Text.Trim().Replace("'", "''") + "','" + F_main.fendian_name + "','1','"+F_main.luming+"')";
             int dd = Convert.ToInt32(lblnummbergjlq.Text) - Convert.ToInt32(txtlingqunummbergjlq.Text);
             string c = "update t_gongju set nownummber=" + dd + " where id='" + dataSet1.Tables[0].Rows[dggongjulingqu.CurrentRowIndex]["id"].ToString() + "'";
             try
@@ -173,11 +174,11 @@ namespace launder.财务管理
             }
 
 
-            dataSet1 = local_class.p_dataset("select * from t_gongju where itemname='" + cbbnamegjlq.Text.Trim() + "' and dianming='" + F_main.fendian_name + "' and roadname='" + F_main.luming + "' and nownummber<>0", "t_gongju");
+            dataSet1 = local_class.p_dataset("select * from t_gongju where itemname='" + cbbnamegjlq.Text.Trim().Replace("'", "''") + "' and dianming='" + F_main.fendian_name + "' and roadname='" + F_main.luming + "' and nownummber<>0", "t_gongju");
             dggongjulingqu.DataSource = new System.Data.DataTable();
             dggongjulingqu.DataSource = dataSet1.Tables[0].DefaultView;
 
-            dataSet2 = local_class.p_dataset("select * from t_gongju_lingqu where dianming='" + F_main.fendian_name + "' and   lingnummber>0 and  itemname='" + cbbnamegjlq.Text.Trim() + "' and roadname='"+F_main.luming+"'", "t_gongju_lingqu");
+            dataSet2 = local_class.p_dataset("select * from t_gongju_lingqu where dianming='" + F_main.fendian_name + "' and   lingnummber>0 and  itemname='" + cbbnamegjlq.Text.Trim().Replace("'", "''") + "' and roadname='"+F_main.luming+"'", "t_gongju_lingqu");
             dataGrid2gjlq.DataSource = new System.Data.DataTable();
             dataGrid2gjlq.DataSource = dataSet2.Tables[0].DefaultView;
 
@@ -227,7 +228,7 @@ namespace launder.财务管理
 
             string b = "update t_gongju set nownummber='" + (dd) + "' where code='" + code + "'";
 
-            string c = "update t_gongju_lingqu set lingnummber='" + txtlingqunummbergjlq.Text + "',name='" + txtpeoplegjlq.Text + "',remark='" + txtremarkgjlq.Text + "' where id='" + dataSet2.Tables[0].Rows[dataGrid2gjlq.CurrentRowIndex]["id"].ToString() + "'";
+            string c = "update t_gongju_lingqu set lingnummber='" + txtlingqunummbergjlq.Text + "',name='" + txtpeoplegjlq.Text.Replace("'", "''") + "',remark='" + txtremarkgjlq.Text.Replace("'", "''") + "' where id='" + dataSet2.Tables[0].Rows[dataGrid2gjlq.CurrentRowIndex]["id"].ToString() + "'";
             try
             {
                 local_class.p_exen(b);
@@ -243,10 +244,10 @@ namespace launder.财务管理
             txtpeoplegjlq.ResetText();
             txtremarkgjlq.ResetText();
             lblnummbergjlq.ResetText();
-            dataSet1 = local_class.p_dataset("select * from t_gongju where itemname='" + cbbnamegjlq.Text.Trim() + "'  and  dianming='" + F_main.fendian_name + "'  and roadname='"+F_main.luming+"' and nownummber<>0", "t_gongju");
+            dataSet1 = local_class.p_dataset("select * from t_gongju where itemname='" + cbbnamegjlq.Text.Trim().Replace("'", "''") + "'  and  dianming='" + F_main.fendian_name + "'  and roadname='"+F_main.luming+"' and nownummber<>0", "t_gongju");
             dggongjulingqu.DataSource = dataSet1.Tables[0].DefaultView;
             dataSet2.Clear();
-            dataSet2 = local_class.p_dataset("select * from t_gongju_lingqu where  dianming='" + F_main.fendian_name + "'    and lingnummber>0  and roadname='"+F_main.luming+"' and  itemname='" + cbbnamegjlq.Text.Trim() + "'", "t_gongju_lingqu");
+            dataSet2 = local_class.p_dataset("select * from t_gongju_lingqu where  dianming='" + F_main.fendian_name + "'    and lingnummber>0  and roadname='"+F_main.luming+"' and  itemname='" + cbbnamegjlq.Text.Trim().Replace("'", "''") + "'", "t_gongju_lingqu");
             dataGrid2gjlq.DataSource = new System.Data.DataTable();
             dataGrid2gjlq.DataSource = dataSet2.Tables[0].DefaultView;
 
@@ -293,11 +294,11 @@ namespace launder.财务管理
             txtremarkgjlq.ResetText();
             txtpeoplegjlq.ResetText();
 
-            dataSet1 = local_class.p_dataset("select * from t_gongju where itemname='" + cbbnamegjlq.Text.Trim() + "' and  dianming='" + F_main.fendian_name + "'  and roadname='"+F_main.luming+"' and nownummber<>0", "t_gongju");
+            dataSet1 = local_class.p_dataset("select * from t_gongju where itemname='" + cbbnamegjlq.Text.Trim().Replace("'", "''") + "' and  dianming='" + F_main.fendian_name + "'  and roadname='"+F_main.luming+"' and nownummber<>0", "t_gongju");
             dggongjulingqu.DataSource = new System.Data.DataTable();
             dggongjulingqu.DataSource = dataSet1.Tables[0].DefaultView;
 
-            dataSet2 = local_class.p_dataset("select * from t_gongju_lingqu where   dianming='" + F_main.fendian_name + "'  and lingnummber>0  and roadname='"+F_main.luming+"' and  itemname='" + cbbnamegjlq.Text.Trim() + "'", "t_gongju_lingqu");
+            dataSet2 = local_class.p_dataset("select * from t_gongju_lingqu where   dianming='" + F_main.fendian_name + "'  and lingnummber>0  and roadname='"+F_main.luming+"' and  itemname='" + cbbnamegjlq.Text.Trim().Replace("'", "''") + "'", "t_gongju_lingqu");
             dataGrid2gjlq.DataSource = new System.Data.DataTable();
             dataGrid2gjlq.DataSource = dataSet2.Tables[0].DefaultView;
         }
@@ -317,6 +318,7 @@ namespace launder.财务管理
 
         private void dataGrid2gjlq_CurrentCellChanged(object sender, EventArgs e)
         {
+            if (dataSet2.Tables[0].Rows.Count == 0 || dataGrid2gjlq.CurrentRowIndex < 0) return;
             string code = dataSet2.Tables[0].Rows[dataGrid2gjlq.CurrentRowIndex]["code"].ToString();
             lblnummbergjlq.Text = local_class.p_fieldvalue("select * from t_gongju where code='" + code + "'", "t_gongju", "nownummber");
             txtpeoplegjlq.Text = dataSet2.Tables[0].Rows[dataGrid2gjlq.CurrentRowIndex]["name"].ToString();
@@ -368,7 +370,8 @@ namespace launder.财务管理
                 txtnummberGJGH.Focus();
                 return;
             }
-            if (txtnummberGJGH.Text == "" || Convert.ToDouble(txtnummberGJGH.Text) == 0)
+            int n;
+            if (!int.TryParse(txtnummberGJGH.Text, out n) || n == 0)
             {
                 System.Windows.Forms.MessageBox.Show("请填写归还数量！", "系统提示");
                 txtnummberGJGH.Focus();

@@ -100,6 +100,12 @@ namespace launder.财务管理
 			}
 			int year = DateTime.Now.Year;
 			int month = DateTime.Now.Month;
+			if(txtnummberGJBS.Text =="")
+			{
+				MessageBox.Show("损失数量不能为空！","系统提示");
+				txtnummberGJBS.Focus();
+				return;
+			}
 			string permoney = local_class.p_fieldvalue("select * from t_gongju where code='"+dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["code"].ToString()+"'","t_gongju","permoney");
 			double sunmoney = Convert.ToDouble(permoney) * Convert.ToDouble(txtnummberGJBS.Text);
 			string sql = "update t_gongju_sunshi set itemname='" + SqlText(txtItemNameGJBS.Text) + "',nummber='" + SqlText(txtnummberGJBS.Text) +"',yuanyin='" + SqlText(txtyuanyinGJBS.Text) + "',bumen='" + SqlText(txtbumenGJBS.Text) + "',yuangong='" + SqlText(txtyuangongGJBS.Text) + "',fangshi='"+SqlText(cbbfangshiGJBS.Text)+"',peimoney='" + SqlText(txtmoneyGJBS.Text) + "',sunmoney='" + sunmoney.ToString() + "',people='" + SqlText(txtpeopleGJBS.Text) + "' where id='" + SqlText(dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["id"].ToString()) + "'";
@@ -197,6 +203,10 @@ namespace launder.财务管理
 
 		private void dataGrid1GJBS_CurrentCellChanged(object sender, System.EventArgs e)
 		{
+			if(dataSet1.Tables[0].Rows.Count == 0)
+			{
+				return;
+			}
 			txtItemNameGJBS.Text = dataSet1.Tables[0].Rows[dataGrid1GJBS.CurrentRowIndex]["itemname"].ToString();
 		}
 
@@ -292,6 +302,11 @@ namespace launder.财务管理
 			{
 				int year = dtpdateSBBS.Value.Year;
 				int month = dtpdateSBBS.Value.Month;
+				if(dataSet2SBBS.Tables[0].Rows.Count == 0)
+				{
+					MessageBox.Show("请选择损坏的设备！","系统提示");
+					return;
+				}
 				string sbcode = dataSet2SBBS.Tables[0].Rows[dataGrid2SBBS.CurrentRowIndex]["code"].ToString();
 				bigint = sbcode;
 				string sql = "insert into t_shebei_sunhuai(itemname,yuanyin,chuliafangshi,peichang,people,remark,sundate,addyear,addmonth,dianming,biaoji,code,roadname)values('" + SqlText(itemnameSBBS.Text.Trim()) + "','" + SqlText(txtyuanyinSBBS.Text.Trim()) + "','" + SqlText(cbbfangshiSBBS.Text.Trim())+"','" + SqlText(txtmoneySBBS.Text.Trim()) + "','" + SqlText(txtpeopleSBBS.Text.Trim()) + "','" + SqlText(txtremarkSBBS.Text.Trim()) + "','" + dtpdateSBBS.Value.ToString() + "'," + year.ToString() + "," + month.ToString() + ",'" + dianming + "','1','" + SqlText(sbcode) + "','"+roadname+"')";
@@ -476,11 +491,11 @@ namespace launder.财务管理
 				double shengji = Convert.ToDouble(txtnummberSBMC.Text) * onemoney * System.Math.Pow(1+z,day);
 				double onegongjumoney = onemoney * Convert.ToDouble(txtnummberSBMC.Text) ;
 				nownummber = Convert.ToString(Convert.ToDouble(nownummber) + Convert.ToDouble(onenummber) - Convert.ToDouble(txtnummberSBMC.Text));
-				local_class.p_exen("update t_shebei set nownummber='"+nownummber+"' where code='"+code+"'");
 				string sql = "update t_shebei_maichu set saledate='"+dtpsaleSBMC.Value.Date.ToString()+"',itemname='"+SqlText(txtitemnameSBMC.Text)+"',buymoney='"+onegongjumoney.ToString()+"',zhemoney='"+shengji.ToString()+"',nummber='"+SqlText(txtnummberSBMC.Text)+"',salemoney='"+SqlText(txthuimoneySBMC.Text)+"',yuanyin='"+SqlText(txtyuanyinSBMC.Text)+"',buypartment='"+SqlText(txtjieshouSBMC.Text)+"',people='"+SqlText(txtpeopleSBMC.Text)+"',addyear='"+addyear+"',addmonth='"+addmonth+"' where id='" + SqlText(id) + "'";
 				try
 				{
 					local_class.p_exen(sql);
+					local_class.p_exen("update t_shebei set nownummber='"+nownummber+"' where code='"+code+"'");
 					MessageBox.Show ("修改成功！","系统提示");
 				}
 				catch

@@ -26,7 +26,7 @@ namespace launder.财务管理
 
             DateTime buytime = System.Convert.ToDateTime(dataSet2SBMC.Tables[0].Rows[dataGrid2SBMC.CurrentRowIndex]["buydate"].ToString());
             // With an empty rate nothing is written at all: stock stays the same and no sale row
-            // is added, yet the caller still rebuilds the ledger and clears the form.
+            // is added, so the caller checks the rate before calling this.
             if (zhelv != "")
             {
                 string year = dtpsaleSBMC.Value.Date.Year.ToString();
@@ -120,6 +120,12 @@ namespace launder.财务管理
                 MessageBox.Show("请核对设备现有数量！", "系统提示");
                 txtnummberSBMC.ResetText();
                 txtnummberSBMC.Focus();
+                return;
+            }
+
+            if (dataSet2SBMC.Tables[0].Rows[dataGrid2SBMC.CurrentRowIndex]["zhelv"].ToString() == "")
+            {
+                MessageBox.Show("该设备折旧率为空，无法卖出！", "系统提示");
                 return;
             }
 
@@ -440,15 +446,15 @@ namespace launder.财务管理
 
             if (txtlingqunummberHCLQ.Text == "")
             {
-                // An empty quantity is treated as 0 so the conversions below do not throw. In that
-                // case the stock goes back up by nothing.
+                // An empty quantity is treated as 0 so the conversions below do not throw. The
+                // stock still goes back up by the record's stored quantity.
                 txtlingqunummberHCLQ.Text = "0";
             }
 
             string shengyu = local_class.p_fieldvalue("select * from t_haocai where code='" + dataSet2HCLQ.Tables[0].Rows[dataGrid2HCLQ.CurrentRowIndex]["code"].ToString() + "'", "t_haocai", "nownummber");
-            // The amount returned to stock is the value in the quantity box, which was filled from
-            // the selected row and may have been changed by hand since.
-            string zongshu = Convert.ToString(Convert.ToDouble(txtlingqunummberHCLQ.Text) + Convert.ToDouble(shengyu));
+            // The amount returned to stock is the quantity stored in the selected record, not the
+            // value in the quantity box, which may have been changed by hand.
+            string zongshu = Convert.ToString(Convert.ToDouble(dataSet2HCLQ.Tables[0].Rows[dataGrid2HCLQ.CurrentRowIndex]["lingnummber"].ToString()) + Convert.ToDouble(shengyu));
             string yuannummber = dataSet2HCLQ.Tables[0].Rows[dataGrid2HCLQ.CurrentRowIndex]["lingnummber"].ToString();
 
 

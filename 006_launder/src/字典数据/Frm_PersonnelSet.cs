@@ -163,7 +163,7 @@ namespace launder.字典数据
 					cbb_Person.SelectedIndex = num;
 				}
 			}
-			else
+			else if (cbb_Person.Items.Count > 0)
 			{
 				cbb_Person.SelectedIndex = 0;
 			}

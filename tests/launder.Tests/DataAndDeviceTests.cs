@@ -191,5 +191,25 @@ namespace launder.Tests
             });
             box.CloseDevice();
         }
+
+        [Fact]
+        public void The_caller_window_counts_the_member_s_pieces_in_the_shop()
+        {
+            var lc = new local_class();
+            string tel = "136" + (DateTime.Now.Ticks % 100000000).ToString("00000000");
+            lc.p_exen("insert into t_huiyuan_faka(kahao,huiyuan_name,huiyuan_shouji) values('" + Tag + "M','钱七','" + tel + "')");
+            string id = lc.p_fieldvalue("select id from t_huiyuan_faka where huiyuan_shouji='" + tel + "'", "t", "id");
+            lc.p_exen("insert into t_shouyi_kaidan(piaodanhao,yiwu_name,jianshu,huiyuan_id) values('" + Tag + "M1','西服',3," + id + ")");
+            lc.p_exen("insert into t_shouyi_kaidan(piaodanhao,yiwu_name,jianshu,huiyuan_id) values('" + Tag + "M2','大衣',2," + id + ")");
+            Ui.Run(() =>
+            {
+                using (var f = new launder.来电显示.Frm_PhoneShow(tel))
+                {
+                    f.Show();
+                    Ui.Pump();
+                    Assert.Equal(5m, decimal.Parse(Ui.Get<Label>(f, "lab_dianneiyiwu").Text));
+                }
+            });
+        }
     }
 }

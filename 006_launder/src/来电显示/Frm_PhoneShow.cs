@@ -82,9 +82,8 @@ namespace launder.来电显示
                 lab_kaneiyue.Text = _dataset.Tables[0].Rows[0]["kaneiyue"].ToString();
                 lab_zengkuanyue.Text = _dataset.Tables[0].Rows[0]["f_zengkuan"].ToString();
                 lab_zuihouxiaofeishijian.Text = _dataset.Tables[0].Rows[0]["zuihou_xiaofeishijian"].ToString();
-                // count(jianshu) counts this member's rows with a non-null jianshu; it does not
-                // add up the values.
-                lab_dianneiyiwu.Text = local_class.p_fieldvalue("select isnull(count(jianshu),0)as jianshu from t_shouyi_kaidan where huiyuan_id='" + SqlText(memberid) + "'", "t_shouyi_kaidan", "jianshu");
+                // sum(jianshu) adds up the pieces on this member's rows; with no rows it shows zero.
+                lab_dianneiyiwu.Text = local_class.p_fieldvalue("select isnull(sum(jianshu),0)as jianshu from t_shouyi_kaidan where huiyuan_id='" + SqlText(memberid) + "'", "t_shouyi_kaidan", "jianshu");
                 // Falls back to the number that rang when the member record holds no phone.
                 if (lab_tel.Text.Trim() == "")
                  lab_tel.Text = tel;

@@ -351,9 +351,9 @@ namespace launder.Tests
             Ui.Run(() =>
             {
                 long before = Convert.ToInt64(Scalar("select count(*) from t_fendian_zhangdan"));
-                var settle = Open<launder.业务管理.Frm_zhiyuanjiezhang>();
-                // the income list keeps what was entered in the settlement's own second
+                // the income list keeps what was entered in the second the settled period ends
                 System.Threading.Thread.Sleep(1000);
+                var settle = Open<launder.业务管理.Frm_zhiyuanjiezhang>();
                 Ui.Raise(settle, "bt_jiezhang_Click");
                 Ui.Pump();
                 Assert.Equal(before + 1, Convert.ToInt64(Scalar("select count(*) from t_fendian_zhangdan")));

@@ -422,8 +422,8 @@ namespace launder.业务管理
             // The flag must be cleared before any other loader runs, or their consumption sums
             // would be forced to 0.
             is_tuikuan = false;
-        // Refunds paid in cash, by discount card or by bank card all reduce cash on hand here.
-        xianzjin_zonge=xianzjin_zonge-money10-money2-money9;
+        // Refunds paid in cash or by discount card reduce cash on hand here.
+        xianzjin_zonge=xianzjin_zonge-money10-money2;
             sum = money1 + money2 + money3 + money9 + money4 + money10 + money8;
             
             string cmdtext = " update t_treeview  set jine='" + money1.ToString() + "' where id=" + (int)t_zhangmu.总额.退款储值卡 + "";
@@ -848,9 +848,8 @@ namespace launder.业务管理
             string all2 = System.Convert.ToString(double.Parse(y9) + double.Parse(qy7));
             ///银联卡合计
             string all3 = System.Convert.ToString(double.Parse(y1011) + double.Parse(qy5) + double.Parse(hy34) + double.Parse(hy35) + double.Parse(hy36));
-            // The settlement time is taken again at save time. It can be later than lab_end, which
-            // is the period end shown to the user.
-            string jiezhang_date = DateTime.Now.ToString();
+            // The settlement time is lab_end, which is the period end shown to the user.
+            string jiezhang_date = lab_end.Text;
             //现金总额
             string hj17 = lab_xianjinzonge.Text.Trim();
 
@@ -876,12 +875,13 @@ namespace launder.业务管理
             // t_huiyuan_faka are zeroed for every row.
             string sql_0226 = "update t_huiyuan_faka set buka_shoufei=0";
             string sql_2 = "update t_huiyuan_faka set chongzhi_jine=0";
+            SqlTransaction tran = null;
             try
             {
                 // The insert and both zeroing updates share one transaction on p_con, so they
                 // commit together or not at all.
                 local_class.p_con.Open();
-                SqlTransaction tran = local_class.p_con.BeginTransaction();
+                tran = local_class.p_con.BeginTransaction();
                 SqlCommand sqlcommand1 = new SqlCommand();
                  sqlcommand1.Transaction = tran;
                  sqlcommand1.Connection = local_class.p_con;
@@ -917,6 +917,9 @@ namespace launder.业务管理
             }
             catch
             {
+                if (tran != null && tran.Connection != null)
+                    tran.Rollback();
+                local_class.p_con.Close();
                 // On any failure the message is shown and printing is skipped. The caller still
                 // closes the form.
                 local_class.message_erro("系统出错!");
@@ -1008,18 +1011,17 @@ namespace launder.业务管理
             {
                // treeview_kainfo holds one row per settlement number and group, with one column
                // per card name. The first card seen for a group inserts that row with its column.
+               // A card name with no column yet gets a new decimal(18,2) column with default
+               // 0.
+               if (local_class.p_dataIsNull("select 1 from syscolumns where id=object_id('treeview_kainfo') and name='" + SqlLiteral(ka_name) + "'") == 0)
+                   local_class.p_exen("  alter table treeview_kainfo add  " + SqlName(ka_name) + " decimal(18,2)  default(0) ");
                if (local_class.p_dataIsNull("select  *  from  treeview_kainfo where piaodanhao='" + jiezhang_danhao + "'  and tree_name='" + SqlLiteral(tree_name) + "' ") == 0)
                 {
                     local_class.p_exen("insert into treeview_kainfo(tree_name," + SqlName(ka_name) + ",piaodanhao)values('" + SqlLiteral(tree_name) + "','" + SqlLiteral(jine) + "','" + jiezhang_danhao + "')");
                 }
                 else
                 {
-                    // A card name with no column yet gets a new decimal(18,2) column with default
-                    // 0.
-                    if (local_class.p_dataIsNull("select 1 from syscolumns where id=object_id('treeview_kainfo') and name='" + SqlLiteral(ka_name) + "'") == 0)
-                        local_class.p_exen("  alter table treeview_kainfo add  " + SqlName(ka_name) + " decimal(18,2)  default(0) ");
-                    else
-                        local_class.p_exen(" update  treeview_kainfo  set " + SqlName(ka_name) + "='" + SqlLiteral(jine) + "' where piaodanhao='" + jiezhang_danhao + "'  and tree_name='" + SqlLiteral(tree_name) + "'");
+                    local_class.p_exen(" update  treeview_kainfo  set " + SqlName(ka_name) + "='" + SqlLiteral(jine) + "' where piaodanhao='" + jiezhang_danhao + "'  and tree_name='" + SqlLiteral(tree_name) + "'");
                 }
             }
         }
@@ -1198,12 +1200,12 @@ namespace launder.业务管理
                     else if (path.IndexOf("赠款") != -1)
                     {
                         // Four levels, root\account\group\card, means a card-name node. Its label
-                        // ends in " amount 元", and the last space-separated piece is cut off to
-                        // get the name.
+                        // ends in " amount 元", and the last two space-separated pieces are cut off
+                        // to get the name.
                         if (path.Split('\\').Length == 4)
                         {
                             string kafukuan = path.Substring(path.LastIndexOf("\\") + 1);
-                            kafukuan = kafukuan.Substring(0, kafukuan.LastIndexOf(" "));
+                            kafukuan = kafukuan.Substring(0, kafukuan.Substring(0, kafukuan.LastIndexOf(" ")).LastIndexOf(" "));
 
                             textstr3 += "  and fukuan_type   like '%赠款%'  and ka_name = '" + SqlLiteral(kafukuan) + "'";
                         }
@@ -1239,10 +1241,10 @@ namespace launder.业务管理
                         }
                     }
                     // The other-branch card consumption has its own view. It keeps rows with a
-                    // card number and a card-issuing shop code different from this shop's name.
+                    // card number and a card-issuing shop code different from this shop's code.
                     if (path.IndexOf("外店消费") != -1)
                     {
-                        textstr3 = "  where  xiaofeidate between  cast('" + time_start + "' as datetime)  and   cast('" + time_end + "' as datetime) and  huiyuan_kahao<>''and faka_luming<>'" + F_main.fendian_name+"'  ";
+                        textstr3 = "  where  xiaofeidate between  cast('" + time_start + "' as datetime)  and   cast('" + time_end + "' as datetime) and  huiyuan_kahao<>''and faka_luming<>'" + F_main.luming+"'  ";
 
                         select_text = _sqlv_waidiankajilu + textstr3;
                         DataSet dswaidianka = local_class.p_dataset(select_text, "v_waidianka_xiaofei");

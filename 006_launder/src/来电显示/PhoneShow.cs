@@ -264,8 +264,8 @@ namespace launder.来电显示
             Channel channel = GetChannel(e.uboxHandle);
             if (channel != null)
             {
-                // Digits build up across keypresses and are cleared only when a step completes: 8
-                // digits end account entry and 6 end the password.
+                // Digits build up across keypresses and are cleared when a step completes or the
+                // call ends: 8 digits end account entry and 6 end the password.
                 channel._strDTMF = channel._strDTMF + ((char)e.dtmfCode).ToString();
                 switch (channel._step)
                 {
@@ -330,7 +330,13 @@ namespace launder.来电显示
                         break;
                     case (long)EnumStep.STEP_GOODBY:
                         // 播放再见声音
+                        channel._step = (long)EnumStep.STEP_HANGUP;
                         Phonic_usb.PlayFile(channel._handle, "voice\\再见.wav");
+                        break;
+                    case (long)EnumStep.STEP_HANGUP:
+                        channel._step = (long)EnumStep.STEP_IDLE;
+                        channel._strDTMF = "";
+                        Phonic_usb.SoftHookon(channel._handle);
                         break;
                 }
             }
@@ -338,8 +344,8 @@ namespace launder.来电显示
         }
 
         /// <summary>
-        /// Clears the row and the ring count so the next call counts rings from zero, and empties
-        /// phonecallid.
+        /// Clears the row, the ring count, the digits and the step so the next call starts afresh,
+        /// and empties phonecallid.
         /// </summary>
         private void OnHangup(object sender, _DPhonic_usbEvents_HangUpEvent e)
         {
@@ -350,6 +356,8 @@ namespace launder.来电显示
                 Linelist.Items[channel._lineID].SubItems[(int)eColums.COL_CALLER].Text = "";
                 Linelist.Items[channel._lineID].SubItems[(int)eColums.COL_DTMF].Text = "";
                 channel._ringCount = 0;
+                channel._strDTMF = "";
+                channel._step = (long)EnumStep.STEP_IDLE;
                 phonecallid = "";
                 phone_state = "挂机";
             }
@@ -376,6 +384,8 @@ namespace launder.来电显示
             {
                 Phonic_usb.StopPlay(channel._handle);
                 Phonic_usb.SoftHookon(channel._handle);
+                channel._strDTMF = "";
+                channel._step = (long)EnumStep.STEP_IDLE;
                 Linelist.Items[channel._lineID].SubItems[(int)eColums.COL_STATE].Text = "";
                 Linelist.Items[channel._lineID].SubItems[(int)eColums.COL_CALLER].Text = "";
                 Linelist.Items[channel._lineID].SubItems[(int)eColums.COL_DTMF].Text = "";
@@ -395,7 +405,8 @@ namespace launder.来电显示
             STEP_INPUT_COUNT,
             STEP_INPUT_PASS,
             STEP_CONSULT_DETAIL,
-            STEP_GOODBY
+            STEP_GOODBY,
+            STEP_HANGUP
         }
         //列定义
         private enum eColums

@@ -14,6 +14,8 @@ namespace launder.收衣管理
         public void Piaojuprint(DataSet ds)
         {
             shouyijiezhangA5 rp = new shouyijiezhangA5();
+            try
+            {
 
 
             PrintDocument pd = new PrintDocument();//创建一个PrintDocument对象
@@ -39,6 +41,12 @@ namespace launder.收衣管理
             rp.SetDataSource(ds.Tables["v_shouyi_kaidan"]);
             // One copy, collated, pages 1 to 99999, so every page of the ticket prints.
             rp.PrintToPrinter(1, true, 1, 99999);
+            }
+            finally
+            {
+                rp.Close();
+                rp.Dispose();
+            }
 
 
         }
@@ -48,10 +56,18 @@ namespace launder.收衣管理
         public void Kuandidan(DataSet ds)
         {
             kljdz rp = new kljdz();
+            try
+            {
             // Both layouts read the same "v_shouyi_kaidan" table, so the DataSet must contain it
             // under that exact name.
             rp.SetDataSource(ds.Tables["v_shouyi_kaidan"]);
             rp.PrintToPrinter(1, true, 1, 99999);
+            }
+            finally
+            {
+                rp.Close();
+                rp.Dispose();
+            }
         }
            
     }

@@ -550,10 +550,10 @@ namespace launder.财务管理
 			}
 			else
 			{
-			// The row code is the picked date followed by the current time, with no zero padding.
-			// For example, 2014-8-21 picked at 9:37:05 gives "20148219375". The same code keys
+			// The row code is the picked date followed by the current time, each part zero padded.
+			// For example, 2014-8-21 picked at 9:37:05 gives "20140821093705". The same code keys
 			// both the income row and its ledger line.
-			this.bigint=shourudate.Value.Year.ToString()+shourudate.Value.Month.ToString()+shourudate.Value.Day.ToString()+System.DateTime.Now.Hour.ToString()+System.DateTime.Now.Minute.ToString()+System.DateTime.Now.Second.ToString();
+			this.bigint=shourudate.Value.Year.ToString()+shourudate.Value.Month.ToString("00")+shourudate.Value.Day.ToString("00")+System.DateTime.Now.Hour.ToString("00")+System.DateTime.Now.Minute.ToString("00")+System.DateTime.Now.Second.ToString("00");
 			string year=shourudate.Value.Year.ToString();
 			string month=shourudate.Value.Month.ToString();
 			string day=shourudate.Value.Day.ToString();

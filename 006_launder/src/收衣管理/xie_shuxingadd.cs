@@ -171,8 +171,7 @@ public class xie_shuxingadd : System.Windows.Forms.Form{
             else if (AttributeCategoryComboBox.Text.ToString() == "品牌")
             {
                 tp = "pinpai";
-                // 品牌 and 附件 append the text to the stored string as it is, while 状态 replaces the
-                // stored value.
+                // 品牌 and 附件 append the text to the stored string as it is, 状态 after a "-".
                 XmlClass.pinpai += tb_xiezdy.Text.Trim();
                 XmlClass.updatepinpai();
             }
@@ -184,7 +183,7 @@ public class xie_shuxingadd : System.Windows.Forms.Form{
             else if (AttributeCategoryComboBox.Text.ToString() == "状态")
             {
                 tp = "zhuangtai";
-                XmlClass.zhuangtai = tb_xiezdy.Text.Trim();
+                XmlClass.zhuangtai += (string.IsNullOrEmpty(XmlClass.zhuangtai) || tb_xiezdy.Text.Trim() == "" ? "" : "-") + tb_xiezdy.Text.Trim();
                 XmlClass.updatezhuangtai();
             }
             else if (AttributeCategoryComboBox.Text.ToString() == "附件")

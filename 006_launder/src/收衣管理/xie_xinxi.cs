@@ -85,7 +85,7 @@ namespace launder.收衣管理
             else if (leixing == "擦拭")
             {
                 string value = "擦拭(" + lv_xie_info.CheckedItems[0].Text + ")";
-                XmlClass.servertype = lv_xie_info.CheckedItems[0].Text;
+                XmlClass.servertype = GetCheckItemsString(lv_xie_info);
                 XmlClass.server_type += XmlClass.servertype;
             }
             else if (leixing == "护理")
@@ -206,11 +206,11 @@ namespace launder.收衣管理
             }
             ListView xie = (ListView)sender;
             int mylength = xie.Items.Count;
-            // Minimum digits before a match is tried: 1 for fewer than 9 items, 2 for fewer than
+            // Minimum digits before a match is tried: 1 for 9 or fewer items, 2 for fewer than
             // 99, 3 for fewer than 999. For example, with 12 items, typing "0" then "5" checks the
             // item shown as "05".
             int foo = 0;
-            if (mylength >= 0 && mylength < 9)
+            if (mylength >= 0 && mylength <= 9)
             {
                 foo = 1;
             }
@@ -265,9 +265,9 @@ namespace launder.收衣管理
                 }
             }
 
-            // Clears the buffer once it grows longer than the item count, so stray digits do not
+            // Clears the buffer once it holds enough digits without a match, so stray digits do not
             // pile up.
-            if (xlNumber.Length > mylength)
+            if (xlNumber.Length >= foo)
                 xlNumber = "";
         }
         /// <summary>

@@ -167,6 +167,41 @@ namespace launder.Tests
             Assert.Equal(80m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where kahao=@p0 and guashi=0", "M4002")));
         }
 
+        [Fact]
+        public void A_phone_search_loads_the_member_with_that_exact_number()
+        {
+            Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,ka_name,huiyuan_shouji) values(@p0,'会员卯','储值卡','普通储值卡','13911112222')", "M9202");
+            Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,ka_name,huiyuan_shouji) values(@p0,'会员辰','储值卡','普通储值卡','1391111222')", "M9201");
+            Ui.Run(() =>
+            {
+                var form = new F_guashi_jiegua();
+                form.Show();
+                Ui.Pump();
+                Ui.Get<RadioButton>(form, "rdbphone").Checked = true;
+                Ui.Get<TextBox>(form, "txtphone").Text = "1391111222";
+                Ui.Raise(form, "button3_Click");
+                Assert.Equal("M9201", Ui.Get<TextBox>(form, "txtcard").Text);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void A_row_picked_in_the_sorted_lost_card_list_selects_that_card()
+        {
+            foreach (string kahao in new[] { "M9901", "M9902" })
+                Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,ka_name,guashi) values(@p0,'会员巳','储值卡','普通储值卡',1)", kahao);
+            Ui.Run(() =>
+            {
+                var form = LossForm("M9901");
+                var grid = Ui.Get<DataGrid>(form, "dataGrid1");
+                ((System.Data.DataView)grid.DataSource).Sort = "kahao DESC";
+                grid.CurrentRowIndex = 0;
+                Ui.Raise(form, "dataGrid1_CurrentCellChanged");
+                Assert.Equal("M9902", Ui.Get<TextBox>(form, "txtcard").Text);
+                form.Close();
+            });
+        }
+
         /// <summary>Puts an SLE4442 card with the program's security code on the virtual reader.</summary>
         static void PutCard(params object[] offsetsAndTexts)
         {

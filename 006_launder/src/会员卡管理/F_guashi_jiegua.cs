@@ -1193,7 +1193,7 @@ namespace launder.会员卡管理
 						}
 						else
 						{
-							huiyuanid = long.Parse(local_class.p_fieldvalue("select * from t_huiyuan_faka where huiyuan_shouji like '%" + SqlText(txtphone.Text.Trim().ToString()) + "%' and  kahao <> ''", "t_huiyuan_faka", "id").ToString());
+							huiyuanid = long.Parse(local_class.p_fieldvalue("select * from t_huiyuan_faka where huiyuan_shouji = '" + SqlText(txtphone.Text.Trim().ToString()) + "' and  kahao <> ''", "t_huiyuan_faka", "id").ToString());
 						}
 						sql="select * from t_huiyuan_faka where id=" + huiyuanid.ToString();
 						F_zhiyuan.huiyuan = false;
@@ -1345,12 +1345,12 @@ namespace launder.会员卡管理
 			// With no rows there is no current row to index.
 			if(dataSet1.Tables[0].Rows.Count!=0)
 			{
-				// The grid's row index is applied straight to Rows. This relies on the view
-				// showing rows in table order.
-				if(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["kahao"].ToString() !="")
+				// The grid's row index is applied to the table's default view, which the grid is
+				// bound to, so it follows the order the grid shows.
+				if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["kahao"].ToString() !="")
 				{
-					kahao=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["kahao"].ToString();
-					txtcard.Text=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["kahao"].ToString();
+					kahao=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["kahao"].ToString();
+					txtcard.Text=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["kahao"].ToString();
 				}
 				else
 				{
@@ -1358,10 +1358,10 @@ namespace launder.会员卡管理
 					txtcard.Text=textBox4.Text;
 				}
 
-				if(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["huiyuan_name"].ToString() !="")
+				if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["huiyuan_name"].ToString() !="")
 				{
-					lname.Text=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["huiyuan_name"].ToString();
-					txtname.Text=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["huiyuan_name"].ToString();
+					lname.Text=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["huiyuan_name"].ToString();
+					txtname.Text=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["huiyuan_name"].ToString();
 				}
 				else
 				{
@@ -1370,10 +1370,10 @@ namespace launder.会员卡管理
 				}
 
 
-				if(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["huiyuan_shouji"].ToString() !="")
+				if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["huiyuan_shouji"].ToString() !="")
 				{
-					txtphone.Text=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["huiyuan_shouji"].ToString();
-					ltel.Text=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["huiyuan_shouji"].ToString();
+					txtphone.Text=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["huiyuan_shouji"].ToString();
+					ltel.Text=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["huiyuan_shouji"].ToString();
 				}
 				else
 				{
@@ -1381,81 +1381,81 @@ namespace launder.会员卡管理
 					ltel.Text=textBox4.Text;
 				}
 
-				if(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["huiyuan_dizhi"].ToString()!="")
+				if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["huiyuan_dizhi"].ToString()!="")
 				{
-					laddress.Text=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["huiyuan_dizhi"].ToString();
+					laddress.Text=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["huiyuan_dizhi"].ToString();
 				}
 				else
 				{
 					laddress.Text=textBox4.Text;
 				}
-				if(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["f_beizhu2"].ToString() !="")
+				if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["f_beizhu2"].ToString() !="")
 				{
-					lbirth.Text=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["f_beizhu2"].ToString();
+					lbirth.Text=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["f_beizhu2"].ToString();
 				}
 				else
 				{
 					lbirth.Text=textBox4.Text;
 				}
-				if(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["ka_name"].ToString() !="")
+				if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["ka_name"].ToString() !="")
 				{
-					lkaname.Text=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["ka_name"].ToString();
+					lkaname.Text=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["ka_name"].ToString();
 				}
 				else
 				{
 					lkaname.Text=textBox4.Text;
 				}
-				if(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["shenfenzhenghao"].ToString() !="")
+				if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["shenfenzhenghao"].ToString() !="")
 				{
-					lshenfenzhenghao.Text=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["shenfenzhenghao"].ToString();
+					lshenfenzhenghao.Text=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["shenfenzhenghao"].ToString();
 				}
 				else
 				{
 					lshenfenzhenghao.Text=textBox4.Text;
 				}
-				if(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["kazhong"].ToString() !="")
+				if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["kazhong"].ToString() !="")
 				{
-					lkalei.Text=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["kazhong"].ToString();
+					lkalei.Text=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["kazhong"].ToString();
 				}
 				else
 				{
 					lkalei.Text=textBox4.Text;
 				}
-				if(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["xiaofeicishu"].ToString() !="")
+				if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["xiaofeicishu"].ToString() !="")
 				{
-					lxiaofeicishu.Text=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["xiaofeicishu"].ToString();
+					lxiaofeicishu.Text=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["xiaofeicishu"].ToString();
 				}
 				else
 				{
 					lxiaofeicishu.Text=textBox4.Text;
 				}
-				if(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["xiaofeijine"].ToString() !="")
+				if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["xiaofeijine"].ToString() !="")
 				{
-					lxiaofeijine.Text=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["xiaofeijine"].ToString();
+					lxiaofeijine.Text=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["xiaofeijine"].ToString();
 				}
 				else
 				{
 					lxiaofeijine.Text=textBox4.Text;
 				}
-				if(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["kaneiyue"].ToString() !="")
+				if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["kaneiyue"].ToString() !="")
 				{
-					lkaneiyue.Text=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["kaneiyue"].ToString();
+					lkaneiyue.Text=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["kaneiyue"].ToString();
 				}
 				else
 				{
 					lkaneiyue.Text=textBox4.Text;
 				}
-				if(dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["f_zhekou"].ToString() !="")
+				if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["f_zhekou"].ToString() !="")
 				{
-					lkazhekou.Text=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["f_zhekou"].ToString();
+					lkazhekou.Text=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["f_zhekou"].ToString();
 				}
 				else
 				{
 					lkazhekou.Text=textBox4.Text;
 				}
-                if (dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["f_zengkuan"].ToString() != "")
+                if (dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["f_zengkuan"].ToString() != "")
 				{
-                    lblzengkuan.Text=dataSet1.Tables[0].Rows[dataGrid1.CurrentRowIndex]["f_zengkuan"].ToString();
+                    lblzengkuan.Text=dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["f_zengkuan"].ToString();
 				}
 				else
 				{

@@ -267,6 +267,8 @@ namespace launder.会员卡管理
                     //执行同时保存数据
                     local_class.p_con.Open();
                     System.Data.SqlClient.SqlTransaction tran = local_class.p_con.BeginTransaction();
+                    try
+                    {
                     SqlCommand cmd = new SqlCommand();
                     cmd.Transaction = tran;
                     cmd.Connection = local_class.p_con;
@@ -311,7 +313,7 @@ namespace launder.会员卡管理
                     cmd.Parameters.AddWithValue("@bankazengkuan", leavezeng);
                     cmd.Parameters.AddWithValue("@jiezhiriqi", dateTimeqixian.Text);
                     cmd.Parameters.AddWithValue("@cent", chongz);
-                    cmd.Parameters.AddWithValue("@quyu_mingcheng", cbb_chuzhiquyu.SelectedItem.ToString());
+                    cmd.Parameters.AddWithValue("@quyu_mingcheng", Convert.ToString(cbb_chuzhiquyu.SelectedItem));
                     cmdchongzhi.Parameters.AddWithValue("@kahao", chukahao.Text);
                     cmdchongzhi.Parameters.AddWithValue("@huiyuan_name", chuname.Text);
                     cmdchongzhi.Parameters.AddWithValue("@phone", chutel.Text);
@@ -327,7 +329,16 @@ namespace launder.会员卡管理
                     cmdchongzhi.ExecuteNonQuery();
                     cmdyuding.ExecuteNonQuery();
                     tran.Commit();
-                    local_class.p_con.Close();
+                    }
+                    catch
+                    {
+                        tran.Rollback();
+                        throw;
+                    }
+                    finally
+                    {
+                        local_class.p_con.Close();
+                    }
                     huiyuan_id = 0;
                     //需要会员卡号
                     huiyuan_kahao = chukahao.Text.Trim().ToString();

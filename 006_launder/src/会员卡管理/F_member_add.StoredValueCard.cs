@@ -285,7 +285,7 @@ namespace launder.会员卡管理
             }
             // ka_chengbenfei and ka_yingshoufei go in as parameters bound further down. The other
             // values are inlined, and text values pass through SqlText.
-            sql_huiyuan = "insert into t_huiyuan_faka(kahao,huiyuan_name,ka_name,kazhong,huiyuan_shouji,huiyuan_shengri,huiyuan_sex,huiyuan_dizhi,ka_chengbenfei,ka_shishoufei,ka_yingshoufei,ka_keyongfei,kaneiyue,kaihu_date,shenfenzhenghao,dianming,banka_jine,f_month,f_day,f_beizhu2,f_zengkuan,cheap,chongzhi_date,password,f_zhekou,banka_fukuan_type,chuzhika_type,faka_luming,banka_dianyuan,f_leijizeng,bankazengkuan,jiezhiriqi,cent,quyu_mingcheng) values('" + SqlText(chukahao.Text.Trim()) + "','" + SqlText(chuname.Text.Trim()) + "','" + SqlText(chukaming.Text.Trim()) + "','储值卡','" + SqlText(chutel.Text.Trim()) + "','" + DateTime.Now.Date.ToString() + "','" + SqlText(chusex.Text.Trim()) + "','" + SqlText(chuadress.Text.Trim()) + "',@ka_chengbenfei," + chengbenfei + ",@ka_yingshoufei," + keyongjine.ToString() + "," + keyongjine.ToString() + ",'" + System.DateTime.Now.ToString() + "','" + SqlText(chushenfenzhenghao.Text.Trim()) + "','" + SqlText(F_main.fendian_name) + "'," + shoufeijine + ",'" + SqlText(chuyue.Text.Trim()) + "','" + SqlText(churi.Text.Trim()) + "','" + SqlText(borth2.ToString()) + "'," + zenkuan + ",'" + SqlText(cheap) + "','" + DateTime.Now.ToString() + "','" + SqlText(chumima.Text.Trim()) + "','" + SqlText(chuyouhuibilv.Text.Trim()) + "','" + fukufangshi + "','" + chuzhika_type + "','" + SqlText(F_main.luming) + "','" + SqlText(launder_class.local_class.login_name) + "'," + zenkuan + "," + zenkuan + ",'" + SqlText(dateTimeqixian.Text) + "'," + cherishCard_money + ",'" + SqlText(cbb_chuzhiquyu.SelectedItem.ToString()) + "')";
+            sql_huiyuan = "insert into t_huiyuan_faka(kahao,huiyuan_name,ka_name,kazhong,huiyuan_shouji,huiyuan_shengri,huiyuan_sex,huiyuan_dizhi,ka_chengbenfei,ka_shishoufei,ka_yingshoufei,ka_keyongfei,kaneiyue,kaihu_date,shenfenzhenghao,dianming,banka_jine,f_month,f_day,f_beizhu2,f_zengkuan,cheap,chongzhi_date,password,f_zhekou,banka_fukuan_type,chuzhika_type,faka_luming,banka_dianyuan,f_leijizeng,bankazengkuan,jiezhiriqi,cent,quyu_mingcheng) values('" + SqlText(chukahao.Text.Trim()) + "','" + SqlText(chuname.Text.Trim()) + "','" + SqlText(chukaming.Text.Trim()) + "','储值卡','" + SqlText(chutel.Text.Trim()) + "','" + DateTime.Now.Date.ToString() + "','" + SqlText(chusex.Text.Trim()) + "','" + SqlText(chuadress.Text.Trim()) + "',@ka_chengbenfei," + chengbenfei + ",@ka_yingshoufei," + keyongjine.ToString() + "," + keyongjine.ToString() + ",'" + System.DateTime.Now.ToString() + "','" + SqlText(chushenfenzhenghao.Text.Trim()) + "','" + SqlText(F_main.fendian_name) + "'," + shoufeijine + ",'" + SqlText(chuyue.Text.Trim()) + "','" + SqlText(churi.Text.Trim()) + "','" + SqlText(borth2.ToString()) + "'," + zenkuan + ",'" + SqlText(cheap) + "','" + DateTime.Now.ToString() + "','" + SqlText(chumima.Text.Trim()) + "','" + SqlText(chuyouhuibilv.Text.Trim()) + "','" + fukufangshi + "','" + chuzhika_type + "','" + SqlText(F_main.luming) + "','" + SqlText(launder_class.local_class.login_name) + "'," + zenkuan + "," + zenkuan + ",'" + SqlText(dateTimeqixian.Text) + "'," + cherishCard_money + ",'" + SqlText(Convert.ToString(cbb_chuzhiquyu.SelectedItem)) + "')";
 
             string saveSql = "insert into t_banka(kahao,huiyuan_name,phone,ka_name,ka_type,banka,zengkuan,zuishaochongzhi,banka_date,dianyuan,banka_fukuan_type)values('" + SqlText(chukahao.Text) + "','" + SqlText(chuname.Text) + "','" + SqlText(chutel.Text) + "','" + SqlText(chukaming.Text) + "','储值卡','" + shoufeijine + "','" + zenkuan + "','" + SqlText(zuishaochongzhi.Text) + "','" + System.DateTime.Now.ToString() + "','" + SqlText(launder_class.local_class.login_name) + "','" + fukufangshi + "')";
             string delSql = "delete from t_huiyuan_yibuka where kahao='" + SqlText(chukahao.Text) + "'";
@@ -312,11 +312,22 @@ namespace launder.会员卡管理
             com1.Parameters.AddWithValue("@ka_chengbenfei", chuchengbenfei.Text.Trim());
             com1.Parameters.AddWithValue("@ka_yingshoufei", chushoufeijine.Text.Trim());
             com2.CommandText = delSql;
-            com1.ExecuteNonQuery();
-            com3.ExecuteNonQuery();
-            com2.ExecuteNonQuery();
-            mysqlTransaction.Commit();
-            local_class.p_con.Close();
+            try
+            {
+                com1.ExecuteNonQuery();
+                com3.ExecuteNonQuery();
+                com2.ExecuteNonQuery();
+                mysqlTransaction.Commit();
+            }
+            catch
+            {
+                mysqlTransaction.Rollback();
+                throw;
+            }
+            finally
+            {
+                local_class.p_con.Close();
+            }
             // A newly issued card has no member key yet, so 0 is used as the comment says.
             huiyuan_id = 0;//发行新卡没有主键连接信息，默认赋值0即可，不影响原有功能
             huiyuan_kahao = chukahao.Text.Trim().ToString();//发行新卡存储会员卡号
@@ -572,6 +583,7 @@ namespace launder.会员卡管理
             string icreadkahao = "";
             // The card number is 12 bytes starting at offset 8. The text before the first NUL is
             // the value.
+            Array.Clear(rDatabuf, 0, rDatabuf.Length);
             icdev = Cls_IC4442.IC_Read(m_Device, 8, 12, rDatabuf); //12字节，读卡号
             if (icdev != 0)
             {
@@ -581,8 +593,8 @@ namespace launder.会员卡管理
                 return false;
             }
             icreadkahao = System.Text.Encoding.Default.GetString(rDatabuf);//结束符前为有用信息
-            // Substring needs a NUL inside the read bytes. A buffer with no NUL gives IndexOf -1
-            // and throws.
+            // Substring needs a NUL in the buffer. The buffer is cleared before the read, so a NUL
+            // follows the 12 read bytes.
             icreadkahao = icreadkahao.Substring(0, icreadkahao.Trim().IndexOf("\0")).Trim();
             //卡号读出乱码须捡空格
             icreadkahao = icreadkahao.Replace("\uF8F5", "");

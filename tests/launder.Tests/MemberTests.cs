@@ -69,6 +69,23 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void A_top_up_that_is_not_a_number_is_refused_with_a_message()
+        {
+            Ui.Run(() =>
+            {
+                var form = new F_member_add();
+                form.Show();
+                Ui.Pump();
+                Ui.Get<ComboBox>(form, "chukaming").SelectedItem = "普通储值卡";
+                Ui.Get<TextBox>(form, "chuchongzhijine").Text = "100元";
+                Ui.Raise(form, "chuchongzhijine_Leave");
+                Ui.Raise(form, "txtAddMoney_Leave");
+                Assert.Contains("请输入正确的金额！", Ui.Messages);
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void Recharging_a_card_raises_its_balance_and_records_the_top_up()
         {
             Ui.Run(() =>

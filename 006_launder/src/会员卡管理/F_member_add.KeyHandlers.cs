@@ -340,7 +340,7 @@ namespace launder.会员卡管理
 
         /// <summary>
         /// The available balance equals the top-up amount. The total fee adds the card cost, so a
-        /// 100 top-up with a 10 cost fee gives a fee of 110. Parse throws if either box holds
+        /// 100 top-up with a 10 cost fee gives a fee of 110. A message is shown if either box holds
         /// non-numeric text or if the cost fee box is empty.
         /// </summary>
         private void chuchongzhijine_Leave(object sender, EventArgs e)
@@ -349,8 +349,15 @@ namespace launder.会员卡管理
             {
                 // The available balance goes through float and the fee through double, so the two
                 // can format the same input differently.
-                this.chukeyongjine.Text = Convert.ToString(float.Parse(chuchongzhijine.Text.Trim().ToString()));
-                this.chushoufeijine.Text = Convert.ToString(double.Parse(this.chuchongzhijine.Text.Trim().ToString()) + double.Parse(this.chuchengbenfei.Text.Trim().ToString()));
+                float keyong;
+                double chongzhi, chengben;
+                if (!float.TryParse(chuchongzhijine.Text.Trim(), out keyong) || !double.TryParse(this.chuchongzhijine.Text.Trim(), out chongzhi) || !double.TryParse(this.chuchengbenfei.Text.Trim(), out chengben))
+                {
+                    local_class.message_infor("请输入正确的金额！");
+                    return;
+                }
+                this.chukeyongjine.Text = Convert.ToString(keyong);
+                this.chushoufeijine.Text = Convert.ToString(chongzhi + chengben);
                 // The fee is copied into the cash or bank card payment box, depending on which
                 // payment option is checked. If neither is checked, neither box is filled.
                 if (radioButton1.Checked)
@@ -368,13 +375,16 @@ namespace launder.会员卡管理
         /// <summary>
         /// This handler only tests that the added-money box is non-empty, but it recomputes the
         /// balance and fee from the top-up and cost fee boxes rather than from the added-money box.
+        /// Boxes that do not hold a number leave both as they are.
         /// </summary>
         private void txtAddMoney_Leave(object sender, EventArgs e)
         {
-            if (txtAddMoney.Text.Trim() != "")
+            float keyong;
+            double chongzhi, chengben;
+            if (txtAddMoney.Text.Trim() != "" && float.TryParse(chuchongzhijine.Text.Trim(), out keyong) && double.TryParse(this.chuchongzhijine.Text.Trim(), out chongzhi) && double.TryParse(this.chuchengbenfei.Text.Trim(), out chengben))
             {
-                this.chukeyongjine.Text = Convert.ToString(float.Parse(chuchongzhijine.Text.Trim().ToString()));
-                this.chushoufeijine.Text = Convert.ToString(double.Parse(this.chuchongzhijine.Text.Trim().ToString()) + double.Parse(this.chuchengbenfei.Text.Trim().ToString()));
+                this.chukeyongjine.Text = Convert.ToString(keyong);
+                this.chushoufeijine.Text = Convert.ToString(chongzhi + chengben);
             }
         }
 

@@ -455,6 +455,7 @@ namespace launder.会员卡管理
                                 }
                             }
                             string ss2 = "";
+                            Array.Clear(PIN, 0, PIN.Length);
                             ret = Cls_IC4442.IC_Read(iDev, 8, 12, PIN);   //读8~19共12字节数据 卡号
                             if (ret != 0)
                             {
@@ -617,7 +618,7 @@ namespace launder.会员卡管理
                 comxincardtype.Focus();
                 return;
             }
-            string quyu_mingcheng = cbb_xinyongkaquyu.SelectedItem.ToString();
+            string quyu_mingcheng = Convert.ToString(cbb_xinyongkaquyu.SelectedItem);
             sql = "insert into t_huiyuan_faka(kahao,huiyuan_name,ka_name,kazhong," +
                     "huiyuan_shouji,huiyuan_shengri,huiyuan_sex,huiyuan_dizhi,ka_chengbenfei," +
                     "ka_shishoufei,ka_yingshoufei,ka_keyongfei,kaneiyue,kaihu_date," +
@@ -755,11 +756,22 @@ namespace launder.会员卡管理
 
             cooo2.Parameters.AddWithValue("@kahao", txtxincardId.Text);
 
-            mycom.ExecuteNonQuery();
-            cooo.ExecuteNonQuery();
-            cooo2.ExecuteNonQuery();
-            Trans.Commit();
-            local_class.p_con.Close();
+            try
+            {
+                mycom.ExecuteNonQuery();
+                cooo.ExecuteNonQuery();
+                cooo2.ExecuteNonQuery();
+                Trans.Commit();
+            }
+            catch
+            {
+                Trans.Rollback();
+                throw;
+            }
+            finally
+            {
+                local_class.p_con.Close();
+            }
 
             huiyuan_id = 0;
             huiyuan_kahao = txtxincardId.Text.Trim().ToString();

@@ -491,6 +491,8 @@ namespace launder.会员卡管理
             // together.
             this.local_class.p_con.Open();
             SqlTransaction sqltran = this.local_class.p_con.BeginTransaction();
+            try
+            {
             SqlCommand mycom = new SqlCommand();
             mycom.Transaction = sqltran;
             mycom.Connection = this.local_class.p_con;
@@ -535,9 +537,8 @@ namespace launder.会员卡管理
             mycom.Parameters.AddWithValue("@f_leijizeng", k_zeng.ToString());
             mycom.Parameters.AddWithValue("@bankazengkuan", k_zeng.ToString());
             mycom.Parameters.AddWithValue("@jiezhiriqi", dateTimeqixian.Text);
-            // SelectedItem is always set by LoadQuYu ("无" at least), so ToString has an item to
-            // work on.
-            mycom.Parameters.AddWithValue("@quyu_mingcheng", cbb_chuzhiquyu.SelectedItem.ToString());
+            // LoadQuYu selects "无"; an area box left with no item gives an empty area.
+            mycom.Parameters.AddWithValue("@quyu_mingcheng", Convert.ToString(cbb_chuzhiquyu.SelectedItem));
 
             mycom2.Parameters.AddWithValue("@kahao", kahao);
             mycom2.Parameters.AddWithValue("@huiyuan_name", chuname.Text);
@@ -550,7 +551,7 @@ namespace launder.会员卡管理
             mycom2.Parameters.AddWithValue("@dianyuan", local_class.login_name ?? "");
             mycom2.Parameters.AddWithValue("@banka_fukuan_type", banka_fukuan_type);
 
-            mycom1.Parameters.AddWithValue("@kahao", chukahao.Text);
+            mycom1.Parameters.AddWithValue("@kahao", kahao);
 
             // Order: issue record first, then card-opening record, then delete the matching
             // reissue entry, then commit.
@@ -558,7 +559,16 @@ namespace launder.会员卡管理
             mycom2.ExecuteNonQuery();
             mycom1.ExecuteNonQuery();
             sqltran.Commit();
-            this.local_class.p_con.Close();
+            }
+            catch
+            {
+                sqltran.Rollback();
+                throw;
+            }
+            finally
+            {
+                this.local_class.p_con.Close();
+            }
             // Resets the member id after every issued card so the next card does not reuse it.
             huiyuan_id = 0;
             #endregion

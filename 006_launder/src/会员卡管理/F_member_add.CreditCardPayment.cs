@@ -170,6 +170,14 @@ namespace launder.会员卡管理
                                                 {
 
                                                     string card_huiyuanbianhao = txtxincardId.Text.Trim();//卡号
+                                                    if (card_huiyuanbianhao == "")
+                                                    {
+                                                        NativeWIN32.SLE4442_CloseCard();
+                                                        NativeWIN32.MCS_ExitComm();
+                                                        MessageBox.Show("请输入卡号！");
+                                                        txtxincardId.Focus();
+                                                        return;
+                                                    }
 
 
                                                     NativeWIN32.MCS_SetStringMode(0);//设置正确
@@ -184,7 +192,7 @@ namespace launder.会员卡管理
                                                         return;
                                                     }
 
-                                                    string card_xinyongkaming = comxincardname.Text.Trim();//卡名
+                                                    string card_xinyongkaming = txtxinname.Text.Trim();//姓名
                                                     NativeWIN32.MCS_SetStringMode(0);
                                                     pDatabuf_xinyongka_name = Encoding.Default.GetBytes(card_xinyongkaming);
                                                     i = NativeWIN32.SLE4442_WriteChar(80, 20, pDatabuf_xinyongka_name);
@@ -494,6 +502,7 @@ namespace launder.会员卡管理
                                             }
                                         }
                                         string zhenghao = "";
+                                        Array.Clear(Data, 0, Data.Length);
                                         Status = Cls_IC4442.IC_Read(PortNumber, 8, 12, Data);
                                         if (Status != 0)
                                         {
@@ -687,6 +696,8 @@ namespace launder.会员卡管理
                     string str_delete = "delete from t_huiyuan_yibuka where kahao=@kahao";
                     local_class.p_con.Open();
                     SqlTransaction a = local_class.p_con.BeginTransaction();  //事务开始
+                    try
+                    {
                     SqlCommand cmd = new SqlCommand(); cmd.Transaction = a;
                     cmd.Connection = local_class.p_con;
 
@@ -729,7 +740,7 @@ namespace launder.会员卡管理
                     cmd.Parameters.AddWithValue("@xin_zdhk_bilv", txtxinzuidihuankuanbilv.Text.Trim());
                     cmd.Parameters.AddWithValue("@xin_hkzn_bilv", txtxinhkzhinanbilv.Text.Trim());
                     cmd.Parameters.AddWithValue("@xin_xinyonged", txtxinxinedu.Text.Trim());
-                    cmd.Parameters.AddWithValue("@quyu_mingcheng", cbb_xinyongkaquyu.SelectedItem.ToString());
+                    cmd.Parameters.AddWithValue("@quyu_mingcheng", Convert.ToString(cbb_xinyongkaquyu.SelectedItem));
                     cmd12.Parameters.AddWithValue("@kahao", txtxincardId.Text.Trim());
                     cmd12.Parameters.AddWithValue("@huiyuan_name", txtxinname.Text.Trim());
                     cmd12.Parameters.AddWithValue("@phone", txtxintel.Text.Trim());
@@ -748,7 +759,16 @@ namespace launder.会员卡管理
                     cmd12.ExecuteNonQuery();
                     cmd13.ExecuteNonQuery();
                     a.Commit();//提交
-                    local_class.p_con.Close();
+                    }
+                    catch
+                    {
+                        a.Rollback();
+                        throw;
+                    }
+                    finally
+                    {
+                        local_class.p_con.Close();
+                    }
                     //把新输入或是已有会员信息打印出来
              
                     huiyuan_id = 0;//因为会员都用卡号去查 所以编号一律为0

@@ -167,13 +167,14 @@ namespace launder.会员卡管理
 
                 borth = youyue.Text.Trim() + "月" + youri.Text.Trim() + "日";
                 string insert_chufake_info = "insert into t_huiyuan_faka(kahao,huiyuan_name,ka_name,kazhong,huiyuan_shouji,huiyuan_shengri,huiyuan_sex,huiyuan_dizhi,ka_chengbenfei,ka_shishoufei,kaihu_date,shenfenzhenghao,dianming,banka_jine,f_month,f_day,f_beizhu2,password,jiezhiriqi,banka_fukuan_type,faka_luming,banka_dianyuan,f_zhekou,quyu_mingcheng) values(@kahao,@huiyuan_name,@ka_name,'优惠卡',@huiyuan_shouji,@huiyuan_shengri,@huiyuan_sex,@huiyuan_dizhi,@ka_chengbenfei,@ka_shishoufei,@kaihu_date,@shenfenzhenghao,@dianming,@banka_jine,@f_month,@f_day,@f_beizhu2,@password,@jiezhiriqi,@banka_fukuan_type,@faka_luming,@banka_dianyuan,@f_zhekou,@quyu_mingcheng)";
-                string quyu_mingcheng = cbb_youhuikaquyu.SelectedItem.ToString();
+                string quyu_mingcheng = Convert.ToString(cbb_youhuikaquyu.SelectedItem);
                 string insert_banka_jilu = "insert into t_banka(kahao,huiyuan_name,phone,ka_name,ka_type,banka,zengkuan,zuishaochongzhi,banka_date,dianyuan,banka_fukuan_type)values(@kahao,@huiyuan_name,@phone,@ka_name,'优惠卡',@banka,0,0,@banka_date,@dianyuan,@banka_fukuan_type)";
                 string delete_sql = "delete from t_huiyuan_yibuka where kahao=@kahao";
+                SqlTransaction mytrasaction = null;
                 try
                 {
                     local_class.p_con.Open();
-                    SqlTransaction mytrasaction = local_class.p_con.BeginTransaction();
+                    mytrasaction = local_class.p_con.BeginTransaction();
                     SqlCommand cmd1 = new SqlCommand();
                     cmd1.Transaction = mytrasaction;
                     cmd1.Connection = local_class.p_con;
@@ -232,6 +233,11 @@ namespace launder.会员卡管理
                 }
                 catch
                 {
+                    if (local_class.p_con.State != ConnectionState.Closed)
+                    {
+                        try { if (mytrasaction != null) mytrasaction.Rollback(); } catch { }
+                        local_class.p_con.Close();
+                    }
                     local_class.message_erro("系统出错！");
                     return;
                 }

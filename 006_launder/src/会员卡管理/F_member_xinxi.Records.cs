@@ -128,6 +128,7 @@ namespace launder.会员卡管理
                     label31.Text = sdr["kaxianjin"].ToString();
                     label34.Text = sdr["kafujiaxianjin"].ToString();
                 }
+                sdr.Close();
                 if (label95.Text == "")
                     label95.Text = "0";
                 if (label8.Text == "")
@@ -165,6 +166,7 @@ namespace launder.会员卡管理
                     lhuankuancishu.Text = sdr["count"].ToString();
                     lhuankuansum.Text = sdr["shihuan__jine"].ToString();
                 }
+                sdr.Close();
                 if (lhuankuansum.Text == "")
                     this.lhuankuansum.Text = "0";
                 if (lhuankuancishu.Text == "")
@@ -213,6 +215,7 @@ namespace launder.会员卡管理
                     label20.Text = sdr["kaxianjin"].ToString();
                     label26.Text = sdr["kafujiaxianjin"].ToString();
                 }
+                sdr.Close();
                 if (label10.Text == "")
                     label10.Text = "0";
                 if (label12.Text == "")
@@ -263,6 +266,7 @@ namespace launder.会员卡管理
                     label62.Text = sdr["jianshu"].ToString();
                     label65.Text = sdr["xiaofei_jine"].ToString();
                 }
+                sdr.Close();
                 if (label62.Text == "")
                     label62.Text = "0";
                 if (label65.Text == "")
@@ -282,6 +286,7 @@ namespace launder.会员卡管理
                     lip_shuliang.Text = sdr["goods_nums"].ToString();
                     lipjf.Text = sdr["xiaofei_cent"].ToString();
                 }
+                sdr.Close();
                 if (lip_shuliang.Text == "")
                     lip_shuliang.Text = "0";
                 if(lipjf.Text=="")

@@ -952,8 +952,27 @@ namespace launder.会员卡管理
             #region
             if (local_class.p_dataIsNull("select cent from t_huiyuan_faka where kahao='" + chukahao.Text.Trim() + "'") == 0)
             {
-                string sql_insert_huiyuan = "insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,huiyuan_shouji,kaneiyue,xiaofeicishu,dianming,ka_name,f_zhekou,xiaofeijine,chuzhika_type,faka_luming,f_zengkuan,kaneixiaofei) values('" + chukahao.Text.Trim() + "','" + chuname.Text + "','" + launder.launder_class.Member.ka_leixing + "','" + chutel.Text + "'," + chukaneiyue.Text + ",1,'" + F_main.fendian_name + "','" + chukaming.Text.Trim() + "','" + chuyouhuibilv.Text.Trim() + "',' 0','IC卡','" + ICka_fendianname + "','" + txtknzk.Text.Trim() + "','0')";
-                this.local_class.p_exen(sql_insert_huiyuan);
+                string sql_insert_huiyuan = "insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,huiyuan_shouji,kaneiyue,xiaofeicishu,dianming,ka_name,f_zhekou,xiaofeijine,chuzhika_type,faka_luming,f_zengkuan,kaneixiaofei) values(@kahao,@huiyuan_name,@kazhong,@huiyuan_shouji,@kaneiyue,1,@dianming,@ka_name,@f_zhekou,' 0','IC卡',@faka_luming,@f_zengkuan,'0')";
+                SqlCommand cmd_insert = new SqlCommand(sql_insert_huiyuan, local_class.p_con);
+                cmd_insert.Parameters.AddWithValue("@kahao", chukahao.Text.Trim());
+                cmd_insert.Parameters.AddWithValue("@huiyuan_name", chuname.Text);
+                cmd_insert.Parameters.AddWithValue("@kazhong", launder.launder_class.Member.ka_leixing);
+                cmd_insert.Parameters.AddWithValue("@huiyuan_shouji", chutel.Text);
+                cmd_insert.Parameters.AddWithValue("@kaneiyue", chukaneiyue.Text.Trim());
+                cmd_insert.Parameters.AddWithValue("@dianming", F_main.fendian_name);
+                cmd_insert.Parameters.AddWithValue("@ka_name", chukaming.Text.Trim());
+                cmd_insert.Parameters.AddWithValue("@f_zhekou", chuyouhuibilv.Text.Trim());
+                cmd_insert.Parameters.AddWithValue("@faka_luming", ICka_fendianname);
+                cmd_insert.Parameters.AddWithValue("@f_zengkuan", txtknzk.Text.Trim());
+                local_class.p_con.Open();
+                try
+                {
+                    cmd_insert.ExecuteNonQuery();
+                }
+                finally
+                {
+                    local_class.p_con.Close();
+                }
             }
             double jifen = 0;
             if (jifen_yuanzhe != 0)
@@ -1037,20 +1056,31 @@ namespace launder.会员卡管理
             #region 事务
             local_class.p_con.Open();
             SqlTransaction tran = local_class.p_con.BeginTransaction();
-            SqlCommand cmd_ka = new SqlCommand();
-            cmd_ka.Transaction = tran;
-            cmd_ka.Connection = local_class.p_con;
-            SqlCommand cmd_huiyuan = new SqlCommand();
-            cmd_huiyuan.Transaction = tran;
-            cmd_huiyuan.Connection = local_class.p_con;
-            cmd_ka.CommandText = sql_insert_hykaixiao;
-            cmd_ka.Parameters.AddRange(insert_params);
-            cmd_huiyuan.CommandText = sql_update_huiyuan;
-            cmd_huiyuan.Parameters.AddRange(update_params);
-            cmd_ka.ExecuteNonQuery();
-            cmd_huiyuan.ExecuteNonQuery();
-            tran.Commit();
-            local_class.p_con.Close();
+            try
+            {
+                SqlCommand cmd_ka = new SqlCommand();
+                cmd_ka.Transaction = tran;
+                cmd_ka.Connection = local_class.p_con;
+                SqlCommand cmd_huiyuan = new SqlCommand();
+                cmd_huiyuan.Transaction = tran;
+                cmd_huiyuan.Connection = local_class.p_con;
+                cmd_ka.CommandText = sql_insert_hykaixiao;
+                cmd_ka.Parameters.AddRange(insert_params);
+                cmd_huiyuan.CommandText = sql_update_huiyuan;
+                cmd_huiyuan.Parameters.AddRange(update_params);
+                cmd_ka.ExecuteNonQuery();
+                cmd_huiyuan.ExecuteNonQuery();
+                tran.Commit();
+            }
+            catch
+            {
+                tran.Rollback();
+                throw;
+            }
+            finally
+            {
+                local_class.p_con.Close();
+            }
             #endregion
             #region 打开钱箱
             string DriverOpenKeyOneTimes = '\u001B'.ToString() + 's'.ToString() + "2";
@@ -1359,12 +1389,16 @@ namespace launder.会员卡管理
             if (icdev <= 0)
             {
                 System.Windows.Forms.MessageBox.Show("请检查读卡器连接！");
+                Cls_IC4442.IC_Down(icdev);
+                Cls_IC4442.IC_ExitComm(icdev);
                 return false;
             }
             st = Cls_IC4442.IC_InitType(icdev, 16);
             if (st != 0)
             {
                 System.Windows.Forms.MessageBox.Show("不是SLE4442卡");
+                Cls_IC4442.IC_Down(icdev);
+                Cls_IC4442.IC_ExitComm(icdev);
                 return false;
             }
             st = Cls_IC4442.IC_DevBeep(icdev, 10);
@@ -1372,11 +1406,15 @@ namespace launder.会员卡管理
             if (st == 1)
             {
                 System.Windows.Forms.MessageBox.Show("连接正确，但读写器内没有插卡！");
+                Cls_IC4442.IC_Down(icdev);
+                Cls_IC4442.IC_ExitComm(icdev);
                 return false;
             }
             if (st != 0)
             {
                 System.Windows.Forms.MessageBox.Show("读写器连接错误！");
+                Cls_IC4442.IC_Down(icdev);
+                Cls_IC4442.IC_ExitComm(icdev);
                 return false;
             }
             st = Cls_IC4442.IC_CheckPass_4442hex(icdev, "66BBEE");
@@ -1565,6 +1603,7 @@ namespace launder.会员卡管理
                 return false;
             }
 
+            Array.Clear(receiveBuff, 0, receiveBuff.Length);
             st = Cls_IC4442.IC_Read(icdev, 8, 12, receiveBuff);
             if (st != 0)
             {
@@ -1602,12 +1641,16 @@ namespace launder.会员卡管理
             if (st != 0)
             {
                 System.Windows.Forms.MessageBox.Show("写折扣错误！");
+                Cls_IC4442.IC_Down(icdev);
+                Cls_IC4442.IC_ExitComm(icdev);
                 return false;
             }
             st = Cls_IC4442.IC_Write(icdev, 195, 15, chukaming.Text.Trim().ToString());
             if (st != 0)
             {
                 System.Windows.Forms.MessageBox.Show("写卡名错误！");
+                Cls_IC4442.IC_Down(icdev);
+                Cls_IC4442.IC_ExitComm(icdev);
                 return false;
             }
             if (txtLuName.Text.Trim() == F_main.luming)
@@ -1621,6 +1664,8 @@ namespace launder.会员卡管理
                 if (st != 0)
                 {
                     System.Windows.Forms.MessageBox.Show("写允许充值错误！");
+                    Cls_IC4442.IC_Down(icdev);
+                    Cls_IC4442.IC_ExitComm(icdev);
                     return false;
                 }
             }
@@ -1628,12 +1673,16 @@ namespace launder.会员卡管理
             if (st != 0)
             {
                 System.Windows.Forms.MessageBox.Show("写赠款金额错误！");
+                Cls_IC4442.IC_Down(icdev);
+                Cls_IC4442.IC_ExitComm(icdev);
                 return false;
             }
             st = Cls_IC4442.IC_Write(icdev, 145, 15, chuchongzhihoujine.Text.Trim());
             if (st != 0)
             {
                 System.Windows.Forms.MessageBox.Show("写剩余金额错误！");
+                Cls_IC4442.IC_Down(icdev);
+                Cls_IC4442.IC_ExitComm(icdev);
                 return false;
             }
             txtLuName.Text = textBox3.Text;
@@ -1722,6 +1771,7 @@ namespace launder.会员卡管理
             {
                 return;
             }
+            chukahao.Text = ToDBC(chukahao.Text.Trim()).Replace("?", "").Replace(";", "").Replace("'", "").Replace("/", "").Replace(",", "");
             if (chukahao.Text.Trim() != "")
             {
                 if (local_class.p_dataIsNull("select * from t_huiyuan_faka where kahao='" + chukahao.Text.Trim() + "' and faka_luming='" + F_main.luming + "'") == 0)
@@ -2363,8 +2413,27 @@ namespace launder.会员卡管理
             #region
             if (local_class.p_dataIsNull("select cent from t_huiyuan_faka where kahao='" + chukahao.Text.Trim() + "'") == 0)
             {
-                string sql_insert_huiyuan = "insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,huiyuan_shouji,kaneiyue,xiaofeicishu,dianming,ka_name,f_zhekou,xiaofeijine,chuzhika_type,faka_luming,f_zengkuan,kaneixiaofei) values('" + chukahao.Text.Trim() + "','" + chuname.Text + "','" + launder.launder_class.Member.ka_leixing + "','" + chutel.Text + "'," + chukaneiyue.Text + ",1,'" + F_main.fendian_name + "','" + chukaming.Text.Trim() + "','" + chuyouhuibilv.Text.Trim() + "',' 0','IC卡','" + this.ICka_fendianname + "','" + txtknzk.Text.Trim() + "','0')";
-                this.local_class.p_exen(sql_insert_huiyuan);
+                string sql_insert_huiyuan = "insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,huiyuan_shouji,kaneiyue,xiaofeicishu,dianming,ka_name,f_zhekou,xiaofeijine,chuzhika_type,faka_luming,f_zengkuan,kaneixiaofei) values(@kahao,@huiyuan_name,@kazhong,@huiyuan_shouji,@kaneiyue,1,@dianming,@ka_name,@f_zhekou,' 0','IC卡',@faka_luming,@f_zengkuan,'0')";
+                SqlCommand cmd_insert = new SqlCommand(sql_insert_huiyuan, local_class.p_con);
+                cmd_insert.Parameters.AddWithValue("@kahao", chukahao.Text.Trim());
+                cmd_insert.Parameters.AddWithValue("@huiyuan_name", chuname.Text);
+                cmd_insert.Parameters.AddWithValue("@kazhong", launder.launder_class.Member.ka_leixing);
+                cmd_insert.Parameters.AddWithValue("@huiyuan_shouji", chutel.Text);
+                cmd_insert.Parameters.AddWithValue("@kaneiyue", chukaneiyue.Text.Trim());
+                cmd_insert.Parameters.AddWithValue("@dianming", F_main.fendian_name);
+                cmd_insert.Parameters.AddWithValue("@ka_name", chukaming.Text.Trim());
+                cmd_insert.Parameters.AddWithValue("@f_zhekou", chuyouhuibilv.Text.Trim());
+                cmd_insert.Parameters.AddWithValue("@faka_luming", this.ICka_fendianname);
+                cmd_insert.Parameters.AddWithValue("@f_zengkuan", txtknzk.Text.Trim());
+                local_class.p_con.Open();
+                try
+                {
+                    cmd_insert.ExecuteNonQuery();
+                }
+                finally
+                {
+                    local_class.p_con.Close();
+                }
             }
             double jifen = 0;
             if (jifen_yuanzhe != 0)
@@ -2448,6 +2517,8 @@ namespace launder.会员卡管理
             #region 事务
             local_class.p_con.Open();
             SqlTransaction tran = local_class.p_con.BeginTransaction();
+            try
+            {
             SqlCommand cmd_ka = new SqlCommand();
             cmd_ka.Transaction = tran;
             cmd_ka.Connection = local_class.p_con;
@@ -2464,7 +2535,16 @@ namespace launder.会员卡管理
             cmd_ka.ExecuteNonQuery();
             cmd_huiyuan.ExecuteNonQuery();
             tran.Commit();
-            local_class.p_con.Close();
+            }
+            catch
+            {
+                tran.Rollback();
+                throw;
+            }
+            finally
+            {
+                local_class.p_con.Close();
+            }
             #endregion
             #region 打开钱箱
             string DriverOpenKeyOneTimes = '\u001B'.ToString() + 's'.ToString() + "2";

@@ -48,9 +48,8 @@ namespace launder.短信发送模块
                 url = string.Format(url, content);
 
                 string res = GetHtmlFromUrl(url);
-                // Any response containing the character 0 counts as success, so a reply whose text
-                // merely includes a 0 somewhere is logged and reported as sent.
-                if (res.Contains("0"))
+                // A response whose first comma-separated field is exactly 0 counts as success.
+                if (res.Trim().Split(',')[0].Trim() == "0")
                 {
                     // The single quotes are doubled so the text can sit inside a SQL string
                     // literal; a null InfoType is stored as an empty string.

@@ -110,21 +110,22 @@ namespace launder.衣物价格设置
                     sqlDataAdapter1.UpdateCommand = this.sqlUpdateCommand1;
                     sqlDataAdapter1.DeleteCommand = this.sqlDeleteCommand1;
 
-                    // The adapter writes the change copy, not dataset11 itself. Update returns the
-                    // number of rows affected.
-                    int myrow = sqlDataAdapter1.Update(my_dataset);
+                    // The adapter writes dataset11 itself, so generated ids reach the bound rows.
+                    // Update returns the number of rows affected.
+                    int myrow = sqlDataAdapter1.Update(dataset11);
                     // AcceptChanges clears the pending state on the bound dataset, so the next
                     // save does not resend rows that this Update already wrote.
                     dataset11.AcceptChanges();
 
 
-                    // This walks every changed row, including inserts whose order_id the user just
+                    // This walks every changed row but deleted ones, including inserts whose order_id the user just
                     // typed. Each changed row is mapped back to its database id through the pair
                     // (regular list, order_id), which assumes that pair is unique within the list.
                     // Rows still lacking a picture (f_name_image NULL reads as "0") get the
                     // default regular picture from the folder under the program's startup path.
                     for (int i = 0; i < my_dataset.Tables["t_xiyi"].Rows.Count; i++)
                     {
+                        if (my_dataset.Tables["t_xiyi"].Rows[i].RowState == DataRowState.Deleted) continue;
                         // Convert.ToInt32 then ToString turns the cell into plain integer text
                         // before it is spliced into the SQL. A blank or non-numeric order_id
                         // throws here.
@@ -280,13 +281,14 @@ namespace launder.衣物价格设置
 
                     // sqlDataAdapter2 runs the deletes, inserts and updates for each changed row
                     // according to its RowState.
-                    int myrow = sqlDataAdapter2.Update(my_dataset2);
+                    int myrow = sqlDataAdapter2.Update(dataset21);
                     // This clears pending changes on dataset21 once they are written, for the same
                     // reason as dataset11 above.
                     dataset21.AcceptChanges();
 
                     for (int i = 0; i < my_dataset2.Tables["t_xiyi"].Rows.Count; i++)
                     {
+                        if (my_dataset2.Tables["t_xiyi"].Rows[i].RowState == DataRowState.Deleted) continue;
                         // Other items are matched by list name plus order_id, with the same rule
                         // as the regular list: the pair must identify a single row.
                         ID = int.Parse(local_class.p_fieldvalue("select id from t_xiyi where dalei='" + "其他衣物" + "' and order_id=" + Convert.ToInt32(my_dataset2.Tables["t_xiyi"].Rows[i]["order_id"].ToString()).ToString(), "t_xiyi", "id").ToString());
@@ -426,15 +428,16 @@ namespace launder.衣物价格设置
                     sqlDataAdapter3.InsertCommand = this.sqlInsertCommand3;
                     sqlDataAdapter3.UpdateCommand = this.sqlUpdateCommand3;
 
-                    // The leather change copy is written here, before the pictures and
+                    // The leather list is written here, before the pictures and
                     // renumbering, which query rows that this Update creates.
-                    int myrow = sqlDataAdapter3.Update(my_dataset3);
+                    int myrow = sqlDataAdapter3.Update(dataset31);
                     // This marks dataset31 as saved so its rows are not written again on the next
                     // click.
                     dataset31.AcceptChanges();
 
                     for (int i = 0; i < my_dataset3.Tables["t_piyi"].Rows.Count; i++)
                     {
+                        if (my_dataset3.Tables["t_piyi"].Rows[i].RowState == DataRowState.Deleted) continue;
                         // The t_piyi lookups filter by order_id alone. order_id must therefore be
                         // unique across the whole table, not just within a category.
                         ID = int.Parse(local_class.p_fieldvalue("select id from t_piyi where order_id=" + Convert.ToInt32(my_dataset3.Tables["t_piyi"].Rows[i]["order_id"].ToString()).ToString(), "t_piyi", "id").ToString());
@@ -495,12 +498,13 @@ namespace launder.衣物价格设置
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
             // These hold the last row index of each list, that is Rows.Count - 1. An empty list
-            // gives -1. They run whether or not the save above threw, because the empty catch ends
+            // gives -1. They run whether or not the save above threw, because the catch ends
             // the try block early without leaving the method.
             putongnum = dataset11.Tables["t_xiyi"].Rows.Count - 1;
             qitanum = dataset21.Tables["t_xiyi"].Rows.Count - 1;

@@ -65,13 +65,13 @@ namespace launder.衣物价格设置
             string count2 = local_class.p_fieldvalue(daoru_yiwujilu_count2, "a", "count"); //统计导入的其他衣物数目
             string count3 = local_class.p_fieldvalue(daoru_yiwujilu_count3, "a", "count");//统计导入的皮质衣物数目
 
-            // Only rows whose dazhe is still null get dazhe=1 and yunxu_edit=0. Rows inserted
-            // after this step keep a null dazhe here.
-            local_class.p_exen(update_is_dazhe1);
-            local_class.p_exen(update_is_dazhe2);
             local_class.p_exen(insert_sql);
             local_class.p_exen(insert_sql1);
             local_class.p_exen(insert_sql2);
+            // Only rows whose dazhe is still null get dazhe=1 and yunxu_edit=0, including the
+            // rows just inserted.
+            local_class.p_exen(update_is_dazhe1);
+            local_class.p_exen(update_is_dazhe2);
             // The renumbering runs before duplicates are removed, so deleting duplicates can leave
             // gaps in order_id.
             Load_SetOrder_id();
@@ -102,10 +102,10 @@ namespace launder.衣物价格设置
             if (MessageBox.Show("有重复的衣物名称，是否删除重复的衣物名称?", "系统提示!", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 // Within each name group that has more than one row, only the row with the highest
-                // id is kept. The duplicate test groups every row of t_xiyi by name, so a name
-                // used once in each of the two t_xiyi categories also counts as a duplicate here.
-                string clothesname1 = "delete from t_xiyi where  yw_name in (select   yw_name from t_xiyi group by   yw_name   having count(yw_name) > 1)and id not in (select max(id) from   t_xiyi group by yw_name having count(yw_name )>1)and  dalei='普通衣物'";
-                string clothesname2 = "delete from t_xiyi where  yw_name in (select   yw_name from t_xiyi group by   yw_name   having count(yw_name) > 1)and id not in (select max(id) from   t_xiyi group by yw_name having count(yw_name )>1)and  dalei='其他衣物'";
+                // id is kept. The duplicate test groups the rows of each t_xiyi category by name on
+                // its own, so a name used once in each of the two t_xiyi categories is not a duplicate.
+                string clothesname1 = "delete from t_xiyi where  yw_name in (select   yw_name from t_xiyi where dalei='普通衣物' group by   yw_name   having count(yw_name) > 1)and id not in (select max(id) from   t_xiyi where dalei='普通衣物' group by yw_name having count(yw_name )>1)and  dalei='普通衣物'";
+                string clothesname2 = "delete from t_xiyi where  yw_name in (select   yw_name from t_xiyi where dalei='其他衣物' group by   yw_name   having count(yw_name) > 1)and id not in (select max(id) from   t_xiyi where dalei='其他衣物' group by yw_name having count(yw_name )>1)and  dalei='其他衣物'";
                 string clothesname3 = "delete from t_piyi where  yw_name in (select   yw_name from t_piyi group by   yw_name   having count(yw_name) > 1)and id not in (select max(id) from   t_piyi group by yw_name having count(yw_name )>1)";
                 local_class.p_exen(clothesname1);
                 local_class.p_exen(clothesname2);
@@ -229,13 +229,13 @@ namespace launder.衣物价格设置
                 string update_is_dazhe1 = " update t_xiyi  set dazhe=1,yunxu_edit=0 where dazhe is null";
                 string update_is_dazhe2 = " update t_piyi  set dazhe=1,yunxu_edit=0 where dazhe is null";
 
-                local_class.p_exen(update_is_dazhe1);
-                local_class.p_exen(update_is_dazhe2);
                 // The inserts come after the updates. A name that the updates have just matched is
                 // then skipped by not-exists, so it is never added twice.
                 local_class.p_exen(insert_sql);
                 local_class.p_exen(insert_sql1);
                 local_class.p_exen(insert_sql2);
+                local_class.p_exen(update_is_dazhe1);
+                local_class.p_exen(update_is_dazhe2);
                 Load_SetOrder_id();
                 DeleteRepeatclothes();
                 MessageBox.Show("衣物导入成功!\t\n普通衣物:  " + count1 + " 件\n皮质衣物:  " + count3 + " 件\n其他衣物:  " + count2 + " 件", "系统提示!", MessageBoxButtons.OK, MessageBoxIcon.Information);

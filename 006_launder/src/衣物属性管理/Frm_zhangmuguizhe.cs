@@ -78,8 +78,8 @@ namespace launder.衣物属性管理
 
         }
         /// <summary>
-        /// The 会员分类 root and the 补卡金额 node start out checked in the designer. Loading can only add
-        /// ticks, so they stay checked whatever the table holds.
+        /// The 会员分类 root and the 补卡金额 node start out checked in the designer. Loading replaces
+        /// that state with the stored flag when the table holds one.
         /// </summary>
         private void Loadhuiyuan()
         {
@@ -218,10 +218,9 @@ namespace launder.衣物属性管理
             }
         }
         /// <summary>
-        /// Reads the stored flag for one node. Only the value 1 sets Checked. A stored 0 or an
-        /// empty result leaves the node as the designer set it, so a checked designer node cannot
-        /// be unticked here. Any other non-empty value that is not an integer makes int.Parse
-        /// throw.
+        /// Reads the stored flag for one node. The value 1 sets Checked and any other stored
+        /// integer clears it. An empty result leaves the node as the designer set it. Any other
+        /// non-empty value that is not an integer makes int.Parse throw.
         /// </summary>
         private void LoadSelectNode(TreeNode tn)
         {
@@ -236,6 +235,10 @@ namespace launder.衣物属性管理
                 if (is_selected == 1)
                 {
                     tn.Checked = true;
+                }
+                else
+                {
+                    tn.Checked = false;
                 }
             }
 

@@ -7,7 +7,8 @@ namespace launder.launder_class
 {
     /// <summary>
     /// Thin wrappers over the finance stored procedures. Write and step methods log errors and go
-    /// on, total methods log and then rethrow, and show methods let Fill errors pass up unlogged.
+    /// on, except the sale entry methods, which log and then rethrow. Total methods log and then
+    /// rethrow, and show methods let Fill errors pass up unlogged.
     /// </summary>
     public class Caiwu
     {
@@ -445,6 +446,7 @@ namespace launder.launder_class
             catch (Exception ex)
             {
                 Error.error(ex.ToString());
+                throw;
             }
         }
         //设备卖出修改
@@ -670,6 +672,7 @@ namespace launder.launder_class
             catch (Exception ex)
             {
                 Error.error(ex.ToString());
+                throw;
             }
         }
         //固定资产卖出修改

@@ -44,7 +44,7 @@ namespace launder.launder_class
             {
                 con.Open();
                 // The statement runs in its own transaction. On error it is rolled back and the
-                // exception is not rethrown, so the caller gets no sign of failure.
+                // exception is rethrown to the caller.
                 tran = con.BeginTransaction();
                 cmd = new OleDbCommand(sql, con);
                 cmd.CommandType = CommandType.Text;
@@ -61,6 +61,7 @@ namespace launder.launder_class
                     string eee = se.ToString();
                     tran.Rollback();
                     tran.Dispose();
+                    throw;
                 }
                 finally
                 {

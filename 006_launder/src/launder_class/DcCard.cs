@@ -1124,6 +1124,8 @@ namespace launder.launder_class
             if (status != 0)
             {
                 MessageBox.Show("不是SLE4442卡");
+                Cls_IC4442.IC_Down(icdev);            //关闭端口
+                Cls_IC4442.IC_ExitComm(icdev);
                 return;
             }
             //蜂鸣器响一声	
@@ -1133,6 +1135,8 @@ namespace launder.launder_class
             if (status == 1)
             {
                 MessageBox.Show("连接正确，但读写器内没有插卡！");
+                Cls_IC4442.IC_Down(icdev);            //关闭端口
+                Cls_IC4442.IC_ExitComm(icdev);
                 return ;
             }
             else if (status != 0)
@@ -1144,7 +1148,7 @@ namespace launder.launder_class
             }
             //由于4442卡操作时必须先校验密码（往4442中写或读数据）
             //所以需要导入正确的密码才可式进行以下操作
-            string k = "6886FE";   //4442三个校验码
+            string k = "66BBEE";   //4442三个校验码
             status = Cls_IC4442.IC_CheckPass_4442hex(icdev, k);
             if (status != 0)
             {

@@ -20,8 +20,8 @@ namespace launder.launder_class
         [DllImport("kernel32.dll")]
         private static extern int SetProcessWorkingSetSize(
             IntPtr hProcess,
-            int dwMinimumWorkingSetSize,
-            int dwMaximumWorkingSetSize
+            IntPtr dwMinimumWorkingSetSize,
+            IntPtr dwMaximumWorkingSetSize
             );
 
 
@@ -43,7 +43,7 @@ namespace launder.launder_class
         {
             if (Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
-                return SetProcessWorkingSetSize(SetProcess, -1, -1);
+                return SetProcessWorkingSetSize(SetProcess, new IntPtr(-1), new IntPtr(-1));
             }
             else
                 return -1;

@@ -1167,8 +1167,10 @@ namespace launder.launder_class
                                 {                                    
                                         item = listview.Items.Add(xmlNodeReader.Value);                                 
                                 }
+                                else
+                                    item = null;
                             }
-                            else
+                            else if (item != null)
                                 item.SubItems.Add(xmlNodeReader.Value);
                             break;
                             #endregion
@@ -1224,9 +1226,11 @@ namespace launder.launder_class
                                 {
                                     item = listview.Items.Add(xmlNodeReader.Value);
                                 }
+                                else
+                                    item = null;
 
                             }
-                            else
+                            else if (item != null)
                                 item.SubItems.Add(xmlNodeReader.Value);
                             break;
                             #endregion

@@ -75,6 +75,16 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void A_failing_statement_leaves_p_exen_able_to_write()
+        {
+            var lc = new local_class();
+            string card = Tag + "E";
+            Assert.Throws<SqlException>(() => lc.p_exen("insert into no_such_table(x) values(1)"));
+            lc.p_exen("insert into t_huiyuan_faka(kahao) values('" + card + "')");
+            Assert.Equal(1, lc.p_dataIsNull("select id from t_huiyuan_faka where kahao='" + card + "'"));
+        }
+
+        [Fact]
         public void A_stored_procedure_answers_through_its_output_parameter()
         {
             long code = DateTime.Now.Ticks % 1000000000;

@@ -247,6 +247,15 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void A_restore_from_a_missing_file_fails_and_a_backup_still_works_after_it()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "settings_backup_" + Guid.NewGuid().ToString("N") + ".bak");
+            var lc = new local_class();
+            Assert.False(lc.RestoreDataBase(file));
+            Assert.True(lc.BackUpDataBase(file));
+        }
+
+        [Fact]
         public void Clearing_data_empties_the_business_tables_and_keeps_prices_and_operators()
         {
             Scalar("insert into t_shouyi_kaidan(piaodanhao) values('QK0001')");

@@ -298,9 +298,15 @@ namespace launder.launder_class
             adapter.SelectCommand.Parameters.Add("@date2", SqlDbType.VarChar, 50);
             adapter.SelectCommand.Parameters["@date2"].Value = piaodanhao;
             adapter.SelectCommand.Parameters["@date2"].Value = tiaomahao;
-            adapter.Fill(dataset, "t_shouyi_kaidan");
-            adapter.Dispose();
-            p_con.Close();
+            try
+            {
+                adapter.Fill(dataset, "t_shouyi_kaidan");
+            }
+            finally
+            {
+                adapter.Dispose();
+                p_con.Close();
+            }
             return dataset;
         }
         /// <summary>
@@ -390,8 +396,14 @@ namespace launder.launder_class
             // and restore through the overload below.
             p_com.CommandTimeout = p_con.ConnectionTimeout;
             p_com.CommandType = CommandType.Text;
-            p_com.ExecuteNonQuery();
-            p_con.Close();
+            try
+            {
+                p_com.ExecuteNonQuery();
+            }
+            finally
+            {
+                p_con.Close();
+            }
         }
         /// <summary>
         /// 执行带参数的sql语句
@@ -402,9 +414,15 @@ namespace launder.launder_class
             p_com = new SqlCommand(sql, p_con);
             p_com.CommandTimeout = p_con.ConnectionTimeout;
             p_com.CommandType = CommandType.Text;
-            p_com.Parameters.AddRange(parameters);
-            p_com.ExecuteNonQuery();
-            p_con.Close();
+            try
+            {
+                p_com.Parameters.AddRange(parameters);
+                p_com.ExecuteNonQuery();
+            }
+            finally
+            {
+                p_con.Close();
+            }
         }
         public static void staticp_exen(string sql)
         {
@@ -581,7 +599,7 @@ namespace launder.launder_class
             {
                 // Numbers run from yijiahao upward, one row per slot, all marked '未占用'. For
                 // example, a start of 101 with a count of 3 inserts 101, 102 and 103. Any failure
-                // rolls back all of them without a message.
+                // rolls back all of them and is shown to the user.
                 for (int i = 1; i < yijia_count + 1; i++)
                 {
                     cmd.CommandText = "insert into t_quyu_yijiahao(quyu_mingcheng,quyu_yijiahao,zhanyong,com) values(@quyuming,@yijiahao,'未占用',@comstr)";
@@ -599,6 +617,7 @@ namespace launder.launder_class
             {
                 tx.Rollback();
                 p_con.Close();
+                MessageBox.Show("衣架号添加失败", "操作失败提示", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
         /// <summary>

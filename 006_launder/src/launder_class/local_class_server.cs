@@ -321,11 +321,16 @@ namespace launder.launder_class
 
             adapter.SelectCommand.Parameters["@date2"].Value = tiaomahao;
 
-            adapter.Fill(DataSet_erro, "t_shouyi_kaidan");
+            try
+            {
+                adapter.Fill(DataSet_erro, "t_shouyi_kaidan");
+            }
+            finally
+            {
+                adapter.Dispose();
 
-            adapter.Dispose();
-
-            p_con.Close();
+                p_con.Close();
+            }
 
             return DataSet_erro;
 
@@ -364,13 +369,19 @@ namespace launder.launder_class
 
             
             int i;
+            try
+            {
             if (p_com.ExecuteScalar() == null)
                 i = 0;
             else
                 i = 1;  
   
             
-            p_con.Close();
+            }
+            finally
+            {
+                p_con.Close();
+            }
 
             return i;
 
@@ -384,9 +395,14 @@ namespace launder.launder_class
 
             p_com.CommandType = CommandType.Text;
 
-            this.p_com.ExecuteNonQuery();      
-
-            p_con.Close();
+            try
+            {
+                this.p_com.ExecuteNonQuery();
+            }
+            finally
+            {
+                p_con.Close();
+            }
             
 
         }
@@ -424,9 +440,16 @@ namespace launder.launder_class
 
             DataSet du = new DataSet();
 
+            try
+            {
+
             adapterd.Fill(du, t_table); 
 
-            p_con.Close();
+            }
+            finally
+            {
+                p_con.Close();
+            }
             return du;
         }
 
@@ -628,6 +651,8 @@ namespace launder.launder_class
             catch
             {
                 p_t.Rollback();
+
+                MessageBox.Show("衣架号添加失败", "操作失败提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                 p_con.Close();
 

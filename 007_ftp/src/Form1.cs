@@ -251,7 +251,7 @@ namespace ftp
 					}
 				}
 			}
-			DownFile_xml.GetChanges();
+			DownFile_xml.AcceptChanges();
 			ZongCount=DownFile_xml.Tables[0].Rows.Count;//计算需要下载文件个数
 
 			this.progressbar_1.Maximum=ZongCount;
@@ -308,7 +308,7 @@ namespace ftp
 				string down_filename=DownFile_xml.Tables[0].Rows[i][0].ToString();//要下载文件名
 				string down_file=down_svpath+down_filename+".cab";
 				finshCount++;//完成文件加1
-				this.progressbar_1.Value=finshCount;
+				SetProgressValue(finshCount);
 
 				string locald_bartfilename=Application.StartupPath+"\\update\\"+DownFile_xml.Tables[0].Rows[i][1].ToString()+".cab";
 
@@ -318,7 +318,7 @@ namespace ftp
 				string dirctory_path=down_filename.Substring(down_filename.LastIndexOf("//")+1);//目录函数
 
 				notifyIcon1.Text="正在下载第"+finshCount+"个文件,总共"+ZongCount.ToString()+"个文件";
-				this.lab1.Text="正在下载 "+down_filename;
+				SetControlText(this.lab1,"正在下载 "+down_filename);
 				DownFile downfile =new DownFile(this,down_file,locald_bartfilename);
 				if(downfile.ThreadDown()==true)
 				{
@@ -332,7 +332,7 @@ namespace ftp
 				{
 					notifyIcon1.Text="第"+finshCount+"个文件下载失败,总共"+ZongCount.ToString()+"个文件";	
 				}
-				this.lab2.Text=notifyIcon1.Text;
+				SetControlText(this.lab2,notifyIcon1.Text);
 			}
 			//文件下载完成 开始解压
 
@@ -340,12 +340,28 @@ namespace ftp
 			if(File.Exists(Application.StartupPath+"\\update\\xiyi\\end.txt.cab"))
 			{
 				notifyIcon1.Text="下载完成正在解压文件";
-				this.lab2.Text=notifyIcon1.Text;
+				SetControlText(this.lab2,notifyIcon1.Text);
 				jieya();
 				if(File.Exists(downfile_text))
 					File.Delete(downfile_text);//删除更新记录
 			}
 	
+		}
+		private delegate void SetTextHandler(Control c,string text);
+		private void SetControlText(Control c,string text)
+		{
+			if(c.InvokeRequired)
+				c.Invoke(new SetTextHandler(SetControlText),new object[]{c,text});
+			else
+				c.Text=text;
+		}
+		private delegate void SetValueHandler(int value);
+		private void SetProgressValue(int value)
+		{
+			if(progressbar_1.InvokeRequired)
+				progressbar_1.Invoke(new SetValueHandler(SetProgressValue),new object[]{value});
+			else
+				progressbar_1.Value=value;
 		}
 		private  void jieya()
 		{
@@ -392,12 +408,12 @@ namespace ftp
 				if(DialogResult.Yes==MessageBox.Show("是否运行洗衣管理专家升级程序?","软件升级提示",MessageBoxButtons.YesNo,MessageBoxIcon.Question))
 				{
 					Process.Start(Application.StartupPath+"\\update\\升级程序.exe");
-					this.Close();
+					this.Invoke(new MethodInvoker(this.Close));
 					Application.Exit();
 				}
 				else
 				{
-					this.Close();
+					this.Invoke(new MethodInvoker(this.Close));
 					Application.Exit();
 				}
 			}

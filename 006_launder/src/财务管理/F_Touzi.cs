@@ -239,11 +239,11 @@ namespace launder.财务管理
 			string year1,month1,updatesql;
 			year1 = System.DateTime.Now.Year.ToString();
 			month1 = System.DateTime.Now.Month.ToString();
-			// The code is year, month, day, hour, minute and second joined as text without zero
-			// padding. The same value is written into both t_zhangmu and t_mingxitable so the two
+			// The code is year, month, day, hour, minute and second joined as text, each part zero
+			// padded. The same value is written into both t_zhangmu and t_mingxitable so the two
 			// can be matched up.
-			bigint = System.DateTime.Now.Year.ToString()+System.DateTime.Now.Month.ToString()+
-				System.DateTime.Now.Day.ToString()+System.DateTime.Now.Hour.ToString()+System.DateTime.Now.Minute.ToString()+System.DateTime.Now.Second.ToString();
+			bigint = System.DateTime.Now.Year.ToString()+System.DateTime.Now.Month.ToString("00")+
+				System.DateTime.Now.Day.ToString("00")+System.DateTime.Now.Hour.ToString("00")+System.DateTime.Now.Minute.ToString("00")+System.DateTime.Now.Second.ToString("00");
 
 			updatesql = "";
 			if(radioButton1.Checked == true)
@@ -477,8 +477,8 @@ namespace launder.财务管理
 			{
 				return;
 			}
-			this.bigint = System.DateTime.Now.Year.ToString()+System.DateTime.Now.Month.ToString()+
-				System.DateTime.Now.Day.ToString()+System.DateTime.Now.Hour.ToString()+System.DateTime.Now.Minute.ToString()+System.DateTime.Now.Second.ToString();
+			this.bigint = System.DateTime.Now.Year.ToString()+System.DateTime.Now.Month.ToString("00")+
+				System.DateTime.Now.Day.ToString("00")+System.DateTime.Now.Hour.ToString("00")+System.DateTime.Now.Minute.ToString("00")+System.DateTime.Now.Second.ToString("00");
 			//对于投资进行修改
 			if(dataSet1.Tables[0].DefaultView[dataGrid1.CurrentRowIndex]["rdb"].ToString() == "touzi")
 			{

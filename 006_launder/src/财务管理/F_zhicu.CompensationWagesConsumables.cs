@@ -48,7 +48,7 @@ namespace launder.财务管理
                     int year = dtpyiwudate.Value.Year; int month = dtpyiwudate.Value.Month;
                     string sql = "";
                     //生成新编号
-                    bigint = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
+                    bigint = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00") + DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Second.ToString("00");
                     // The ledger entry is written before the record update and outside the try, so
                     // a failed update still leaves the new entry in place.
                     mx(txtName.Text + "衣物赔偿", txtyiwumoney.Text);
@@ -262,7 +262,7 @@ namespace launder.财务管理
                 // ledger amount and the stored record both use the same figure.
                 txtfafang.Text = Convert.ToString(Convert.ToDouble(txtjinben.Text.Trim()) + Convert.ToDouble(txtjintie.Text.Trim()) + Convert.ToDouble(txtjiangjin.Text.Trim()) + Convert.ToDouble(txtticheng.Text.Trim()) + Convert.ToDouble(txtbuzhu.Text.Trim()) + Convert.ToDouble(txtjiaban.Text.Trim()) - Convert.ToDouble(txtkouchu.Text.Trim()));
                 //生成编号
-                bigint = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
+                bigint = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00") + DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Second.ToString("00");
                 try
                 {
                     // The ledger entry is written before the salary record, so a failed save
@@ -327,7 +327,7 @@ namespace launder.财务管理
                 // The old ledger entry is removed outside the try, so it is gone even when the
                 // later update fails.
                 local_class.p_exen("delete from t_mingxitable where code='" + dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["code"].ToString() + "'");
-                bigint = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
+                bigint = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00") + DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Second.ToString("00");
                 // The id is read before the grid is rebound, while CurrentRowIndex still points at
                 // the edited row.
                 string id = dsgongzi.Tables[0].DefaultView[dggongzi.CurrentRowIndex]["id"].ToString();
@@ -445,7 +445,7 @@ namespace launder.财务管理
                 // validation above rejects a zero or negative quantity before this division.
                 double salemoney = Convert.ToDouble(txthaocaimoney.Text.Trim()) / Convert.ToDouble(txthaocainummber.Text.Trim());
                 //生成编号
-                bigint = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
+                bigint = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00") + DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Second.ToString("00");
                 // nownummber and nowmoney start equal to the purchased quantity and amount; biaoji
                 // is always 1 for rows added here.
                 sql = "insert into t_haocai(code,itemname,danwei,nummber,money,permoney,salepeople,buydate,nownummber,nowmoney,addyear,addmonth,people,dianming,biaoji,roadname)values('" +
@@ -492,7 +492,7 @@ namespace launder.财务管理
                 int year = dtpdate.Value.Year; int month = dtpdate.Value.Month;
                 if (txthaocaimoney.Text.Trim() == "") { MessageBox.Show("购买金额不能为空！", "系统提示"); txthaocaimoney.Focus(); return; }
                 local_class.p_exen("delete from t_mingxitable where code='" + dshaocai.Tables[0].DefaultView[dghaocai.CurrentRowIndex]["code"].ToString() + "'");
-                bigint = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
+                bigint = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00") + DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Second.ToString("00");
                 //生成编号
                 mx(cbbhaocai.Text + "购买", txthaocaimoney.Text);
                 double salemoney = Convert.ToDouble(txthaocaimoney.Text.Trim()) / Convert.ToDouble(txthaocainummber.Text.Trim());

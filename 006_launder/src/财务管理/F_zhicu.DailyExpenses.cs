@@ -255,9 +255,9 @@ namespace launder.财务管理
                 }
                 else
                 {
-                    // The parts are joined without padding. 2024-01-12 03:04:05 gives
-                    // "2024112345".
-                    bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString() + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString();
+                    // The parts are joined zero padded. 2024-01-12 03:04:05 gives
+                    // "20240112030405".
+                    bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString("00") + System.DateTime.Now.Day.ToString("00") + System.DateTime.Now.Hour.ToString("00") + System.DateTime.Now.Minute.ToString("00") + System.DateTime.Now.Second.ToString("00");
                     string[] cost= caiwu.convert(txtMoney.Text);
 
                     string cost2;
@@ -457,7 +457,7 @@ namespace launder.财务管理
                     return;
                 }
                 // The new code must exist before xiangxi and mx run, because both write it.
-                bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString() + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString();
+                bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString("00") + System.DateTime.Now.Day.ToString("00") + System.DateTime.Now.Hour.ToString("00") + System.DateTime.Now.Minute.ToString("00") + System.DateTime.Now.Second.ToString("00");
                 string sql = "delete from t_richangzhichu_show where code='" + sqlText(dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["code"].ToString()) + "' and dianming='" + sqlText(dianming) + "'";
                 local_class.p_exen(sql);
                 // Ledger rows are removed by code alone, not by shop.
@@ -584,7 +584,7 @@ namespace launder.财务管理
                 }
                 int year = dtpyiwudate.Value.Year;
                 int month = dtpyiwudate.Value.Month;
-                bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString() + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString();
+                bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString("00") + System.DateTime.Now.Day.ToString("00") + System.DateTime.Now.Hour.ToString("00") + System.DateTime.Now.Minute.ToString("00") + System.DateTime.Now.Second.ToString("00");
                 // The ledger row is written before the t_yiwupeichang insert, so it remains if
                 // that insert fails. Both carry the same bigint.
                 mx(txtName.Text + "衣物赔偿", txtyiwumoney.Text);

@@ -44,10 +44,9 @@ namespace launder.财务管理
                 this.txtguzizhelv.Text = "-" + this.txtguzizhelv.Text;
             }
 
-            // Builds the record's link code by joining the parts of the current time with no zero
-            // padding. For example, month 1 with day 12 and month 11 with day 2 both give "112" in
-            // that position. The code ties this asset to its ledger, sale and repair rows.
-            bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString() + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString();
+            // Builds the record's link code by joining the parts of the current time, each zero
+            // padded. The code ties this asset to its ledger, sale and repair rows.
+            bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString("00") + System.DateTime.Now.Day.ToString("00") + System.DateTime.Now.Hour.ToString("00") + System.DateTime.Now.Minute.ToString("00") + System.DateTime.Now.Second.ToString("00");
 
             // nownummber starts equal to nummber. The delete check in button24 relies on that
             // equality to tell that none of the asset has been sold.
@@ -124,7 +123,7 @@ namespace launder.财务管理
                 this.txtguzizhelv.Text = "-" + this.txtguzizhelv.Text;
             }
 
-             bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString() + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString();
+             bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString("00") + System.DateTime.Now.Day.ToString("00") + System.DateTime.Now.Hour.ToString("00") + System.DateTime.Now.Minute.ToString("00") + System.DateTime.Now.Second.ToString("00");
 
              // Removes this asset's purchase entry from the ledger under the old code. mx below
              // writes a fresh one with the edited name and amount.

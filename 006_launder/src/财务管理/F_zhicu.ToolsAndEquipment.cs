@@ -138,9 +138,8 @@ namespace launder.财务管理
             string month = dtpgongju.Value.Month.ToString();
             string dangeprice = Convert.ToString(Convert.ToDouble(txtgongjumoney.Text.Trim()) / Convert.ToInt32(txtgongjunummber.Text.Trim()));
             // The new code is made from the current year, month, day, hour, minute and second,
-            // joined without padding. Its length therefore varies, since month 3 adds "3" but
-            // month 11 adds "11". The same value is passed to GongJuGM below.
-            bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString() + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString();
+            // each zero padded. The same value is passed to GongJuGM below.
+            bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString("00") + System.DateTime.Now.Day.ToString("00") + System.DateTime.Now.Hour.ToString("00") + System.DateTime.Now.Minute.ToString("00") + System.DateTime.Now.Second.ToString("00");
             try
             {
                 mx(txtgongjuname.Text + "工具购买", txtgongjumoney.Text);
@@ -208,7 +207,7 @@ namespace launder.财务管理
             local_class.p_exen("delete from t_mingxitable where code='" + SqlText(dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["code"].ToString()) + "' and content like '%工具购买%' ");
             // The code is regenerated on every edit. Every linked table below is re-pointed from
             // the old code to this new one.
-            bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString() + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString();
+            bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString("00") + System.DateTime.Now.Day.ToString("00") + System.DateTime.Now.Hour.ToString("00") + System.DateTime.Now.Minute.ToString("00") + System.DateTime.Now.Second.ToString("00");
             try
             {
                 mx(txtgongjuname.Text + "工具购买", txtgongjumoney.Text);
@@ -364,7 +363,7 @@ namespace launder.财务管理
                 txtZhelv.Focus();
                 return;
             }
-            this.bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString() + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString();
+            this.bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString("00") + System.DateTime.Now.Day.ToString("00") + System.DateTime.Now.Hour.ToString("00") + System.DateTime.Now.Minute.ToString("00") + System.DateTime.Now.Second.ToString("00");
             if (txtZhelv.Text == "")
             {
                 txtZhelv.Text = "0";
@@ -473,7 +472,7 @@ namespace launder.财务管理
                 txtZhelv.Text = "-" + txtZhelv.Text;
             }
 
-            this.bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString() + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString();
+            this.bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString("00") + System.DateTime.Now.Day.ToString("00") + System.DateTime.Now.Hour.ToString("00") + System.DateTime.Now.Minute.ToString("00") + System.DateTime.Now.Second.ToString("00");
             // The old purchase ledger row goes first, because mx re-adds it further down under the
             // new code.
             local_class.p_exen("delete from t_mingxitable where  content like '%设备购买%' and code='" + SqlText(dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["code"].ToString()) + "' ");

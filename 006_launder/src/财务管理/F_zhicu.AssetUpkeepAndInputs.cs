@@ -48,7 +48,7 @@ namespace launder.财务管理
 				string sql;
 				year = this.dtpguziwei.Value.Year;
 				month=this.dtpguziwei.Value.Month;
-                bigint = dsguzigoumai.Tables[0].Rows[dataGrid2.CurrentRowIndex]["code"].ToString();
+                bigint = dsguzigoumai.Tables[0].DefaultView[dataGrid2.CurrentRowIndex]["code"].ToString();
 				sql="insert into t_gudingzichan_weihu(weihudate,itemname,weihuname,weihumoney,qitamoney,totlemoney,weihudanwei,people,addyear,addmonth,code,biaoji,dianming,roadname)values('"+ this.dtpguziwei.Value.Date+"','"+this.txtzichanname.Text.Trim().Replace("'", "''")
 					+"','"+this.txtzichanitem.Text.Trim().Replace("'", "''")+"','"+this.txtweifei.Text.Trim()+"','"+this.txtzichanqita.Text.Trim()+"','"+this.txtzichanheji.Text.Trim()+"','"+this.txtweihudanwei.Text.Trim().Replace("'", "''")+"','"+txtzichanpeople.Text.Trim().Replace("'", "''")+"',"+year.ToString()+","+month.ToString()+",'" +bigint.Replace("'", "''") +"','1','"+dianming+"','"+roadname+"')";
 			
@@ -56,7 +56,7 @@ namespace launder.财务管理
 				{
 					
 					local_class.p_exen(sql);
-                    local_class.p_exen("delete from t_mingxitable where   content  like '%固资维护%' and  code='" + dsguzigoumai.Tables[0].Rows[dataGrid2.CurrentRowIndex]["code"].ToString().Replace("'", "''") + "'");
+                    local_class.p_exen("delete from t_mingxitable where   content  like '%固资维护%' and  code='" + dsguzigoumai.Tables[0].DefaultView[dataGrid2.CurrentRowIndex]["code"].ToString().Replace("'", "''") + "'");
 
                     string totlemoney = local_class.p_fieldvalue("select sum(totlemoney)as totlemoney from t_gudingzichan_weihu where code='" + bigint.Replace("'", "''") + "'", "t_gudingzichan_weihu", "totlemoney");
                     if (totlemoney == "")
@@ -157,7 +157,7 @@ namespace launder.财务管理
 			
 				try
 				{
-                    local_class.p_exen("delete from t_mingxitable where   content  like '%固资维护%' and  code='" + dsguziwei.Tables[0].Rows[dgguziwei.CurrentRowIndex]["code"].ToString().Replace("'", "''") + "'");
+                    local_class.p_exen("delete from t_mingxitable where   content  like '%固资维护%' and  code='" + dsguziwei.Tables[0].DefaultView[dgguziwei.CurrentRowIndex]["code"].ToString().Replace("'", "''") + "'");
 
 					local_class.p_exen(sql);
 
@@ -210,7 +210,7 @@ namespace launder.财务管理
 			{
 				bigint=this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["code"].ToString();
                 local_class.p_exen(sql);
-                local_class.p_exen("delete from t_mingxitable where  content  like '%固资维护%' and  code='" + dsguziwei.Tables[0].Rows[dgguziwei.CurrentRowIndex]["code"].ToString().Replace("'", "''") + "' ");
+                local_class.p_exen("delete from t_mingxitable where  content  like '%固资维护%' and  code='" + dsguziwei.Tables[0].DefaultView[dgguziwei.CurrentRowIndex]["code"].ToString().Replace("'", "''") + "' ");
                 string totlemoney = local_class.p_fieldvalue("select sum(totlemoney)as totlemoney from t_gudingzichan_weihu where code='" + bigint.Replace("'", "''") + "'", "t_gudingzichan_weihu", "totlemoney");
                 if (totlemoney != "")
                     this.mxGJBS(this.txtzichanname.Text + "固资维护", totlemoney);

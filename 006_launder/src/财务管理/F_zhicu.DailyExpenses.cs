@@ -458,12 +458,12 @@ namespace launder.财务管理
                 }
                 // The new code must exist before xiangxi and mx run, because both write it.
                 bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString("00") + System.DateTime.Now.Day.ToString("00") + System.DateTime.Now.Hour.ToString("00") + System.DateTime.Now.Minute.ToString("00") + System.DateTime.Now.Second.ToString("00");
-                string sql = "delete from t_richangzhichu_show where code='" + sqlText(dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["code"].ToString()) + "' and dianming='" + sqlText(dianming) + "'";
+                string sql = "delete from t_richangzhichu_show where code='" + sqlText(dsrichang.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["code"].ToString()) + "' and dianming='" + sqlText(dianming) + "'";
                 local_class.p_exen(sql);
                 // Ledger rows are removed by code alone, not by shop.
-                local_class.p_exen("delete from t_mingxitable where code='"+sqlText(dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["code"].ToString())+"'  ");
+                local_class.p_exen("delete from t_mingxitable where code='"+sqlText(dsrichang.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["code"].ToString())+"'  ");
                 xiangxi();
-                string id = dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["id"].ToString();
+                string id = dsrichang.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["id"].ToString();
                 try
                 {
                     mx(cbbItemName.Text, txtMoney.Text);
@@ -504,10 +504,10 @@ namespace launder.财务管理
 				{
 					return;
 				}
-				string id=dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["id"].ToString();
+				string id=dsrichang.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["id"].ToString();
                 string sql = "delete from t_richangzhichu where id='" + sqlText(id) + "' and dianming='" + sqlText(dianming) + "'";
-                local_class.p_exen("delete from t_mingxitable where code='"+sqlText(dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["code"].ToString())+"' ");
-                local_class.p_exen("delete from t_richangzhichu_show where code='" + sqlText(dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["code"].ToString()) + "' and dianming='" + sqlText(dianming) + "'");
+                local_class.p_exen("delete from t_mingxitable where code='"+sqlText(dsrichang.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["code"].ToString())+"' ");
+                local_class.p_exen("delete from t_richangzhichu_show where code='" + sqlText(dsrichang.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["code"].ToString()) + "' and dianming='" + sqlText(dianming) + "'");
                 local_class.p_exen(sql);
 		        clear();
                 dsrichang = local_class.p_dataset("select * from t_richangzhichu where  dianming='" + sqlText(dianming) + "' and roadname='"+sqlText(roadname)+"'", "t_richangzhichu");
@@ -540,13 +540,13 @@ namespace launder.财务管理
             if (dgrichangzhichu.CurrentRowIndex < 0) return;
             // Fills the editor from the selected row so btnEdit and btnDelete work on what is
             // shown.
-            dateTimePicker1.Value = Convert.ToDateTime(dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["kdate"].ToString());
-            dateTimePicker2.Value = Convert.ToDateTime(dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["edate"].ToString());
-            cbbItemName.Text = dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["name"].ToString();
-            txtDepartment.Text = dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["danwei"].ToString();
-            txtNummber.Text = dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["shuliang"].ToString();
-            txtPeople.Text = dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["people"].ToString();
-            txtMoney.Text = dsrichang.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["jine"].ToString();
+            dateTimePicker1.Value = Convert.ToDateTime(dsrichang.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["kdate"].ToString());
+            dateTimePicker2.Value = Convert.ToDateTime(dsrichang.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["edate"].ToString());
+            cbbItemName.Text = dsrichang.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["name"].ToString();
+            txtDepartment.Text = dsrichang.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["danwei"].ToString();
+            txtNummber.Text = dsrichang.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["shuliang"].ToString();
+            txtPeople.Text = dsrichang.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["people"].ToString();
+            txtMoney.Text = dsrichang.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["jine"].ToString();
         }
 
         private void txtNummber_KeyPress(object sender, KeyPressEventArgs e)

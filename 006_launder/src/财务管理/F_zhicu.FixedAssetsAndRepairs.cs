@@ -141,28 +141,28 @@ namespace launder.财务管理
                 {
                     // Re-keys rows that share the old code to the new code and name. This keeps
                     // sale and repair records linked to the edited asset.
-                    string code = "update t_gudingzichan set   itemname='" + SqlText(txtguziname.Text.Trim()) + "',code='" + bigint + "' where code='" + SqlText(dsguzigoumai.Tables[0].Rows[dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "'";
+                    string code = "update t_gudingzichan set   itemname='" + SqlText(txtguziname.Text.Trim()) + "',code='" + bigint + "' where code='" + SqlText(dsguzigoumai.Tables[0].DefaultView[dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "'";
                     local_class.p_exen(code);
                 }
 
                 if (local_class.p_dataIsNull("select * from  t_gudingzichan_maichu ") > 0)
                 {
-                    string code = "update t_gudingzichan_maichu set  itemname='" + SqlText(txtguziname.Text.Trim()) + "',code='" + bigint + "' where code='" + SqlText(dsguzigoumai.Tables[0].Rows[dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "'";
+                    string code = "update t_gudingzichan_maichu set  itemname='" + SqlText(txtguziname.Text.Trim()) + "',code='" + bigint + "' where code='" + SqlText(dsguzigoumai.Tables[0].DefaultView[dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "'";
                     local_class.p_exen(code);
                 }
 
                 if (local_class.p_dataIsNull("select * from  t_gudingzichan_weihu ") > 0)
                 {
-                    string code = "update t_gudingzichan_weihu set  itemname='" + SqlText(txtguziname.Text.Trim()) + "',code='" + bigint + "' where code='" + SqlText(dsguzigoumai.Tables[0].Rows[dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "'";
+                    string code = "update t_gudingzichan_weihu set  itemname='" + SqlText(txtguziname.Text.Trim()) + "',code='" + bigint + "' where code='" + SqlText(dsguzigoumai.Tables[0].DefaultView[dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "'";
                     local_class.p_exen(code);
                 }
 
 
                 // right(content,4) keeps the last four characters of the ledger text, such as the
                 // purchase tag, while the leading name is replaced with the new one.
-                if (local_class.p_dataIsNull("select * from  t_mingxitable where code='" + SqlText(dsguzigoumai.Tables[0].Rows[dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "' and content like '%固资%' ") > 0)
+                if (local_class.p_dataIsNull("select * from  t_mingxitable where code='" + SqlText(dsguzigoumai.Tables[0].DefaultView[dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "' and content like '%固资%' ") > 0)
                 {
-                    string code = "update t_mingxitable set code='" + bigint + "',content='" + SqlText(txtguziname.Text.Trim()) + "'+right(content,4) where code='" + SqlText(dsguzigoumai.Tables[0].Rows[dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "'   and content like '%固资%' ";
+                    string code = "update t_mingxitable set code='" + bigint + "',content='" + SqlText(txtguziname.Text.Trim()) + "'+right(content,4) where code='" + SqlText(dsguzigoumai.Tables[0].DefaultView[dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "'   and content like '%固资%' ";
                     local_class.p_exen(code);
             }
 
@@ -208,7 +208,7 @@ namespace launder.财务管理
             }
     // Both conditions look up rows by the asset's code, so an asset whose code was changed by an
     // edit is still found.
-    if (this.local_class.p_dataIsNull("select * from t_gudingzichan where nownummber=nummber and  code='" + SqlText(dsguzigoumai.Tables[0].Rows[dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "'") > 0 && this.local_class.p_dataIsNull("select * from t_gudingzichan_weihu where   code='" + SqlText(dsguzigoumai.Tables[0].Rows[dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "'") == 0)
+    if (this.local_class.p_dataIsNull("select * from t_gudingzichan where nownummber=nummber and  code='" + SqlText(dsguzigoumai.Tables[0].DefaultView[dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "'") > 0 && this.local_class.p_dataIsNull("select * from t_gudingzichan_weihu where   code='" + SqlText(dsguzigoumai.Tables[0].DefaultView[dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "'") == 0)
             {
                 if (System.Windows.Forms.MessageBox.Show("确定要删除此条记录吗？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 {

@@ -38,7 +38,7 @@ namespace launder.财务管理
 				MessageBox.Show("损失数量不能为空！","系统提示");
 				txtnummberGJBS.Focus();
 			}
-			else if(Convert.ToDouble(txtnummberGJBS.Text) > Convert.ToDouble(dataSet1.Tables[0].Rows[dataGrid1GJBS.CurrentRowIndex]["lingnummber"].ToString()))
+			else if(Convert.ToDouble(txtnummberGJBS.Text) > Convert.ToDouble(dataSet1.Tables[0].DefaultView[dataGrid1GJBS.CurrentRowIndex]["lingnummber"].ToString()))
 			{
 				MessageBox.Show("请核对损失数量","系统提示");
 				txtnummberGJBS.Focus();
@@ -48,28 +48,28 @@ namespace launder.财务管理
 				int year = DateTime.Now.Year;
 				int month = DateTime.Now.Month;
 				string money = "0"; 
-				string permoney = local_class.p_fieldvalue("select * from t_gongju where code='"+dataSet1.Tables[0].Rows[dataGrid1GJBS.CurrentRowIndex]["code"].ToString()+"'","t_gongju","permoney");
+				string permoney = local_class.p_fieldvalue("select * from t_gongju where code='"+dataSet1.Tables[0].DefaultView[dataGrid1GJBS.CurrentRowIndex]["code"].ToString()+"'","t_gongju","permoney");
 				double sunmoney = Convert.ToDouble(permoney) * Convert.ToDouble(txtnummberGJBS.Text);
-				string code = dataSet1.Tables[0].Rows[dataGrid1GJBS.CurrentRowIndex]["code"].ToString();
-				string sql = "insert into t_gongju_sunshi(code,itemname,nummber,yuanyin,bumen,yuangong,fangshi,peimoney,people,sundate,addyear,addmonth,sunmoney,biaoji,dianming,roadname,ling_id)values('" + SqlText(code) + "','" + SqlText(txtItemNameGJBS.Text.Trim()) + "','" + SqlText(txtnummberGJBS.Text.Trim()) + "','" + SqlText(txtyuanyinGJBS.Text.Trim()) + "','" + SqlText(txtbumenGJBS.Text.Trim()) + "','" + SqlText(txtyuangongGJBS.Text.Trim()) + "','" +SqlText(cbbfangshiGJBS.Text.Trim())+"','" + SqlText(txtmoneyGJBS.Text.Trim()) + "','" + SqlText(txtpeopleGJBS.Text.Trim()) + "','" + System.DateTime.Now.Date.ToString() + "'," + year.ToString() + "," + month.ToString() + ",'" + sunmoney.ToString() + "','1','" + dianming + "','" + roadname + "','" + SqlText(dataSet1.Tables[0].Rows[dataGrid1GJBS.CurrentRowIndex]["id"].ToString()) + "')";
-				string sunnummber = local_class.p_fieldvalue("select * from t_gongju where code='"+dataSet1.Tables[0].Rows[dataGrid1GJBS.CurrentRowIndex]["code"].ToString()+"'","t_gongju","sunnummber");
+				string code = dataSet1.Tables[0].DefaultView[dataGrid1GJBS.CurrentRowIndex]["code"].ToString();
+				string sql = "insert into t_gongju_sunshi(code,itemname,nummber,yuanyin,bumen,yuangong,fangshi,peimoney,people,sundate,addyear,addmonth,sunmoney,biaoji,dianming,roadname,ling_id)values('" + SqlText(code) + "','" + SqlText(txtItemNameGJBS.Text.Trim()) + "','" + SqlText(txtnummberGJBS.Text.Trim()) + "','" + SqlText(txtyuanyinGJBS.Text.Trim()) + "','" + SqlText(txtbumenGJBS.Text.Trim()) + "','" + SqlText(txtyuangongGJBS.Text.Trim()) + "','" +SqlText(cbbfangshiGJBS.Text.Trim())+"','" + SqlText(txtmoneyGJBS.Text.Trim()) + "','" + SqlText(txtpeopleGJBS.Text.Trim()) + "','" + System.DateTime.Now.Date.ToString() + "'," + year.ToString() + "," + month.ToString() + ",'" + sunmoney.ToString() + "','1','" + dianming + "','" + roadname + "','" + SqlText(dataSet1.Tables[0].DefaultView[dataGrid1GJBS.CurrentRowIndex]["id"].ToString()) + "')";
+				string sunnummber = local_class.p_fieldvalue("select * from t_gongju where code='"+dataSet1.Tables[0].DefaultView[dataGrid1GJBS.CurrentRowIndex]["code"].ToString()+"'","t_gongju","sunnummber");
 				if(sunnummber=="")
 					sunnummber = "0";
 				sunnummber = Convert.ToString(Convert.ToDouble(txtnummberGJBS.Text) + Convert.ToDouble(sunnummber));
-				string lingnummber = local_class.p_fieldvalue("select * from t_gongju_lingqu where id='"+dataSet1.Tables[0].Rows[dataGrid1GJBS.CurrentRowIndex]["id"].ToString()+"'","t_gongju_lingqu","lingnummber");
+				string lingnummber = local_class.p_fieldvalue("select * from t_gongju_lingqu where id='"+dataSet1.Tables[0].DefaultView[dataGrid1GJBS.CurrentRowIndex]["id"].ToString()+"'","t_gongju_lingqu","lingnummber");
 				lingnummber = Convert.ToString(Convert.ToDouble(lingnummber) - Convert.ToDouble(txtnummberGJBS.Text));
-				string sqlLING = "update t_gongju_lingqu set lingnummber='" + lingnummber + "' where id='" + dataSet1.Tables[0].Rows[dataGrid1GJBS.CurrentRowIndex]["id"].ToString() + "'";
-				bigint = dataSet1.Tables[0].Rows[dataGrid1GJBS.CurrentRowIndex]["code"].ToString();
+				string sqlLING = "update t_gongju_lingqu set lingnummber='" + lingnummber + "' where id='" + dataSet1.Tables[0].DefaultView[dataGrid1GJBS.CurrentRowIndex]["id"].ToString() + "'";
+				bigint = dataSet1.Tables[0].DefaultView[dataGrid1GJBS.CurrentRowIndex]["code"].ToString();
 				try
 				{
 					//tianjia
 					local_class.p_exen(sql);
 					// delete
-					local_class.p_exen("delete from t_mingxitable where   content  like '%工具赔偿%' and  code='" + dataSet1.Tables[0].Rows[dataGrid1GJBS.CurrentRowIndex]["code"].ToString() + "'");
+					local_class.p_exen("delete from t_mingxitable where   content  like '%工具赔偿%' and  code='" + dataSet1.Tables[0].DefaultView[dataGrid1GJBS.CurrentRowIndex]["code"].ToString() + "'");
 					money =local_class.p_fieldvalue("select sum(peimoney)as peimoney from t_gongju_sunshi where code='"+code+"'","t_gongju_sunshi","peimoney");
 					if(money=="")
 						money="0";
-					string sqlupdate = "update t_gongju set sunnummber='" + sunnummber + "',peimoney='" + money + "' where code='" + dataSet1.Tables[0].Rows[dataGrid1GJBS.CurrentRowIndex]["code"].ToString() + "'";
+					string sqlupdate = "update t_gongju set sunnummber='" + sunnummber + "',peimoney='" + money + "' where code='" + dataSet1.Tables[0].DefaultView[dataGrid1GJBS.CurrentRowIndex]["code"].ToString() + "'";
 					local_class.p_exen(sqlLING);
 					local_class.p_exen(sqlupdate);
 					mxGJBS(txtItemNameGJBS.Text + "工具赔偿",money);
@@ -106,13 +106,13 @@ namespace launder.财务管理
 				txtnummberGJBS.Focus();
 				return;
 			}
-			string permoney = local_class.p_fieldvalue("select * from t_gongju where code='"+dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["code"].ToString()+"'","t_gongju","permoney");
+			string permoney = local_class.p_fieldvalue("select * from t_gongju where code='"+dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["code"].ToString()+"'","t_gongju","permoney");
 			double sunmoney = Convert.ToDouble(permoney) * Convert.ToDouble(txtnummberGJBS.Text);
-			string sql = "update t_gongju_sunshi set itemname='" + SqlText(txtItemNameGJBS.Text) + "',nummber='" + SqlText(txtnummberGJBS.Text) +"',yuanyin='" + SqlText(txtyuanyinGJBS.Text) + "',bumen='" + SqlText(txtbumenGJBS.Text) + "',yuangong='" + SqlText(txtyuangongGJBS.Text) + "',fangshi='"+SqlText(cbbfangshiGJBS.Text)+"',peimoney='" + SqlText(txtmoneyGJBS.Text) + "',sunmoney='" + sunmoney.ToString() + "',people='" + SqlText(txtpeopleGJBS.Text) + "' where id='" + SqlText(dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["id"].ToString()) + "'";
-			string sunnummberall = local_class.p_fieldvalue("select * from t_gongju where code='"+dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["code"].ToString()+"'","t_gongju","sunnummber");
-			string sunnummberone = dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["nummber"].ToString();
+			string sql = "update t_gongju_sunshi set itemname='" + SqlText(txtItemNameGJBS.Text) + "',nummber='" + SqlText(txtnummberGJBS.Text) +"',yuanyin='" + SqlText(txtyuanyinGJBS.Text) + "',bumen='" + SqlText(txtbumenGJBS.Text) + "',yuangong='" + SqlText(txtyuangongGJBS.Text) + "',fangshi='"+SqlText(cbbfangshiGJBS.Text)+"',peimoney='" + SqlText(txtmoneyGJBS.Text) + "',sunmoney='" + sunmoney.ToString() + "',people='" + SqlText(txtpeopleGJBS.Text) + "' where id='" + SqlText(dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["id"].ToString()) + "'";
+			string sunnummberall = local_class.p_fieldvalue("select * from t_gongju where code='"+dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["code"].ToString()+"'","t_gongju","sunnummber");
+			string sunnummberone = dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["nummber"].ToString();
 			sunnummberall=Convert.ToString(Convert.ToDouble(sunnummberall)-Convert.ToDouble(sunnummberone)+Convert.ToDouble(txtnummberGJBS.Text));
-			string lingnummber = local_class.p_fieldvalue("select * from t_gongju_lingqu where id='"+dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["ling_id"].ToString()+"'","t_gongju_lingqu","lingnummber");
+			string lingnummber = local_class.p_fieldvalue("select * from t_gongju_lingqu where id='"+dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["ling_id"].ToString()+"'","t_gongju_lingqu","lingnummber");
 			lingnummber = Convert.ToString(Convert.ToDouble(lingnummber) - Convert.ToDouble(txtnummberGJBS.Text) + Convert.ToDouble(sunnummberone));
 			if(Convert.ToDouble(lingnummber)<0)
 			{
@@ -120,18 +120,18 @@ namespace launder.财务管理
 			}
 			else
 			{
-				string sqlling = "update t_gongju_lingqu set lingnummber='" + lingnummber + "' where id='" + dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["ling_id"].ToString() + "'";
-				bigint = dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["code"].ToString();
+				string sqlling = "update t_gongju_lingqu set lingnummber='" + lingnummber + "' where id='" + dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["ling_id"].ToString() + "'";
+				bigint = dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["code"].ToString();
 				try
 				{
 					local_class.p_exen(sql);
 					local_class.p_exen(sqlling);
 					// delete
-					local_class.p_exen("delete from t_mingxitable where   content  like '%工具赔偿%' and  code='" + dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["code"].ToString() + "'");
+					local_class.p_exen("delete from t_mingxitable where   content  like '%工具赔偿%' and  code='" + dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["code"].ToString() + "'");
 					string chazhao = local_class.p_fieldvalue("select sum(peimoney)as peimoney from t_gongju_sunshi where code='"+bigint+"'","t_gongju_sunshi","peimoney");
 					if(chazhao=="")
 						chazhao="0";
-					local_class.p_exen("update t_gongju set sunnummber='" + sunnummberall + "',peimoney='" + chazhao + "' where code='" + dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["code"].ToString() + "'");
+					local_class.p_exen("update t_gongju set sunnummber='" + sunnummberall + "',peimoney='" + chazhao + "' where code='" + dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["code"].ToString() + "'");
 					mxGJBS(txtItemNameGJBS.Text+"工具赔偿",chazhao);
 					MessageBox.Show("修改成功！","系统提示");
 				}
@@ -161,29 +161,29 @@ namespace launder.财务管理
 			}
 			if(MessageBox.Show("确定要删除此条记录吗？","系统提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Question)==DialogResult.Cancel)
 			{return;}
-			string sunnummberone = dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["nummber"].ToString();
-			string lingnumber = local_class.p_fieldvalue("select * from t_gongju_lingqu where id='"+dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["ling_id"].ToString()+"'","t_gongju_lingqu","lingnummber");
-			string sunnumber = local_class.p_fieldvalue("select * from t_gongju where code='"+dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["code"].ToString()+"'","t_gongju","sunnummber");
-			string lost = dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["nummber"].ToString();
+			string sunnummberone = dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["nummber"].ToString();
+			string lingnumber = local_class.p_fieldvalue("select * from t_gongju_lingqu where id='"+dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["ling_id"].ToString()+"'","t_gongju_lingqu","lingnummber");
+			string sunnumber = local_class.p_fieldvalue("select * from t_gongju where code='"+dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["code"].ToString()+"'","t_gongju","sunnummber");
+			string lost = dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["nummber"].ToString();
 			sunnumber = Convert.ToString(Convert.ToDouble(sunnumber)-Convert.ToDouble(lost));
 			sunnummberone = Convert.ToString(Convert.ToDouble(sunnummberone) + Convert.ToDouble(lingnumber));
-			string sqlling = "update t_gongju_lingqu set lingnummber='" + sunnummberone + "' where id='" + dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["ling_id"].ToString() + "'";
-			string sql = "delete from t_gongju_sunshi where id='" + dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["id"].ToString() + "'";
+			string sqlling = "update t_gongju_lingqu set lingnummber='" + sunnummberone + "' where id='" + dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["ling_id"].ToString() + "'";
+			string sql = "delete from t_gongju_sunshi where id='" + dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["id"].ToString() + "'";
 			try
 			{
 				local_class.p_exen(sqlling);
 				local_class.p_exen(sql);
 				// delete
-				local_class.p_exen("delete from t_mingxitable where   content  like '%工具赔偿%' and  code='" + dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["code"].ToString() + "'");
-				string chazhao = local_class.p_fieldvalue("select sum(peimoney)as peimoney from t_gongju_sunshi where code='"+dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["code"].ToString()+"'","t_gongju_sunshi","peimoney");
+				local_class.p_exen("delete from t_mingxitable where   content  like '%工具赔偿%' and  code='" + dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["code"].ToString() + "'");
+				string chazhao = local_class.p_fieldvalue("select sum(peimoney)as peimoney from t_gongju_sunshi where code='"+dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["code"].ToString()+"'","t_gongju_sunshi","peimoney");
 				if(chazhao!="")
 				{
 					mxGJBS(txtItemNameGJBS.Text+"工具赔偿",chazhao);
-					local_class.p_exen("update t_gongju set sunnummber='" + sunnumber + "',peimoney='" + chazhao + "' where code='" + dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["code"].ToString() + "'");
+					local_class.p_exen("update t_gongju set sunnummber='" + sunnumber + "',peimoney='" + chazhao + "' where code='" + dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["code"].ToString() + "'");
 				}
 				else
 				{
-					local_class.p_exen("update t_gongju set sunnummber=0,peimoney=0 where code='" + dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["code"].ToString() + "'");
+					local_class.p_exen("update t_gongju set sunnummber=0,peimoney=0 where code='" + dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["code"].ToString() + "'");
 				}
 			}
 			catch
@@ -207,7 +207,7 @@ namespace launder.财务管理
 			{
 				return;
 			}
-			txtItemNameGJBS.Text = dataSet1.Tables[0].Rows[dataGrid1GJBS.CurrentRowIndex]["itemname"].ToString();
+			txtItemNameGJBS.Text = dataSet1.Tables[0].DefaultView[dataGrid1GJBS.CurrentRowIndex]["itemname"].ToString();
 		}
 
 		private void dataGrid2GJBS_CurrentCellChanged(object sender, System.EventArgs e)
@@ -216,14 +216,14 @@ namespace launder.财务管理
 			{
 				return;
 			}
-			txtItemNameGJBS.Text = dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["itemname"].ToString();
-			txtnummberGJBS.Text = dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["nummber"].ToString();
-			txtyuanyinGJBS.Text = dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["yuanyin"].ToString();
-			txtbumenGJBS.Text = dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["bumen"].ToString();
-			txtyuangongGJBS.Text = dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["yuangong"].ToString();
-			txtpeopleGJBS.Text = dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["people"].ToString();
-			txtmoneyGJBS.Text = dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["peimoney"].ToString();
-			cbbfangshiGJBS.Text = dataSet2.Tables[0].Rows[dataGrid2GJBS.CurrentRowIndex]["fangshi"].ToString();
+			txtItemNameGJBS.Text = dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["itemname"].ToString();
+			txtnummberGJBS.Text = dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["nummber"].ToString();
+			txtyuanyinGJBS.Text = dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["yuanyin"].ToString();
+			txtbumenGJBS.Text = dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["bumen"].ToString();
+			txtyuangongGJBS.Text = dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["yuangong"].ToString();
+			txtpeopleGJBS.Text = dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["people"].ToString();
+			txtmoneyGJBS.Text = dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["peimoney"].ToString();
+			cbbfangshiGJBS.Text = dataSet2.Tables[0].DefaultView[dataGrid2GJBS.CurrentRowIndex]["fangshi"].ToString();
 		}
 
 		private void txtnummberGJBS_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -307,7 +307,7 @@ namespace launder.财务管理
 					MessageBox.Show("请选择损坏的设备！","系统提示");
 					return;
 				}
-				string sbcode = dataSet2SBBS.Tables[0].Rows[dataGrid2SBBS.CurrentRowIndex]["code"].ToString();
+				string sbcode = dataSet2SBBS.Tables[0].DefaultView[dataGrid2SBBS.CurrentRowIndex]["code"].ToString();
 				bigint = sbcode;
 				string sql = "insert into t_shebei_sunhuai(itemname,yuanyin,chuliafangshi,peichang,people,remark,sundate,addyear,addmonth,dianming,biaoji,code,roadname)values('" + SqlText(itemnameSBBS.Text.Trim()) + "','" + SqlText(txtyuanyinSBBS.Text.Trim()) + "','" + SqlText(cbbfangshiSBBS.Text.Trim())+"','" + SqlText(txtmoneySBBS.Text.Trim()) + "','" + SqlText(txtpeopleSBBS.Text.Trim()) + "','" + SqlText(txtremarkSBBS.Text.Trim()) + "','" + dtpdateSBBS.Value.ToString() + "'," + year.ToString() + "," + month.ToString() + ",'" + dianming + "','1','" + SqlText(sbcode) + "','"+roadname+"')";
 				try
@@ -359,8 +359,8 @@ namespace launder.财务管理
 			{
 				int year = dtpdateSBBS.Value.Year;
 				int month = dtpdateSBBS.Value.Month;
-				bigint = dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["code"].ToString();
-				string sql = "update t_shebei_sunhuai set itemname='" + SqlText(itemnameSBBS.Text.Trim()) + "',yuanyin='" + SqlText(txtyuanyinSBBS.Text.Trim()) + "',chuliafangshi='"+SqlText(cbbfangshiSBBS.Text.Trim())+"',peichang='" + SqlText(txtmoneySBBS.Text.Trim()) + "',people='" + SqlText(txtpeopleSBBS.Text.Trim()) + "',remark='" + SqlText(txtremarkSBBS.Text.Trim()) + "',sundate='" + dtpdateSBBS.Value.ToString() + "',addyear=" + year.ToString() + ",addmonth=" + month.ToString() + " where id='" + SqlText(dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["id"].ToString()) + "'";
+				bigint = dataSet1SBBS.Tables[0].DefaultView[dataGrid1SBBS.CurrentRowIndex]["code"].ToString();
+				string sql = "update t_shebei_sunhuai set itemname='" + SqlText(itemnameSBBS.Text.Trim()) + "',yuanyin='" + SqlText(txtyuanyinSBBS.Text.Trim()) + "',chuliafangshi='"+SqlText(cbbfangshiSBBS.Text.Trim())+"',peichang='" + SqlText(txtmoneySBBS.Text.Trim()) + "',people='" + SqlText(txtpeopleSBBS.Text.Trim()) + "',remark='" + SqlText(txtremarkSBBS.Text.Trim()) + "',sundate='" + dtpdateSBBS.Value.ToString() + "',addyear=" + year.ToString() + ",addmonth=" + month.ToString() + " where id='" + SqlText(dataSet1SBBS.Tables[0].DefaultView[dataGrid1SBBS.CurrentRowIndex]["id"].ToString()) + "'";
 				try
 				{
 					local_class.p_exen(sql);
@@ -393,11 +393,11 @@ namespace launder.财务管理
 			}
 			if(MessageBox.Show("确定要删除此条记录吗？","系统提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Question)==DialogResult.Cancel)
 			{return;}
-			bigint = dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["code"].ToString();
+			bigint = dataSet1SBBS.Tables[0].DefaultView[dataGrid1SBBS.CurrentRowIndex]["code"].ToString();
 			try
 			{
 				local_class.p_exen("delete from t_mingxitable where code='" + bigint + "'  and content like '%设备损坏%' ");
-				string sql = "delete from t_shebei_sunhuai where id='" + dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["id"].ToString() + "'";
+				string sql = "delete from t_shebei_sunhuai where id='" + dataSet1SBBS.Tables[0].DefaultView[dataGrid1SBBS.CurrentRowIndex]["id"].ToString() + "'";
 				local_class.p_exen(sql);
 
 				string money =local_class.p_fieldvalue("select sum(peichang)as peichang from t_shebei_sunhuai where code='"+bigint+"'","t_shebei_sunhuai","peichang");
@@ -419,7 +419,7 @@ namespace launder.财务管理
 			{
 				return;
 			}
-			itemnameSBBS.Text = dataSet2SBBS.Tables[0].Rows[dataGrid2SBBS.CurrentRowIndex]["itemname"].ToString();
+			itemnameSBBS.Text = dataSet2SBBS.Tables[0].DefaultView[dataGrid2SBBS.CurrentRowIndex]["itemname"].ToString();
 		}
 
 		private void dataGrid1SBBS_CurrentCellChanged(object sender, System.EventArgs e)
@@ -428,13 +428,13 @@ namespace launder.财务管理
 			{
 				return;
 			}
-			itemnameSBBS.Text = dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["itemname"].ToString();
-			txtyuanyinSBBS.Text = dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["yuanyin"].ToString();
-			cbbfangshiSBBS.Text = dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["chuliafangshi"].ToString();
-			txtmoneySBBS.Text = dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["peichang"].ToString();
-			txtpeopleSBBS.Text = dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["people"].ToString();
-			txtremarkSBBS.Text = dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["remark"].ToString();
-			dtpdateSBBS.Value = Convert.ToDateTime(dataSet1SBBS.Tables[0].Rows[dataGrid1SBBS.CurrentRowIndex]["sundate"].ToString());
+			itemnameSBBS.Text = dataSet1SBBS.Tables[0].DefaultView[dataGrid1SBBS.CurrentRowIndex]["itemname"].ToString();
+			txtyuanyinSBBS.Text = dataSet1SBBS.Tables[0].DefaultView[dataGrid1SBBS.CurrentRowIndex]["yuanyin"].ToString();
+			cbbfangshiSBBS.Text = dataSet1SBBS.Tables[0].DefaultView[dataGrid1SBBS.CurrentRowIndex]["chuliafangshi"].ToString();
+			txtmoneySBBS.Text = dataSet1SBBS.Tables[0].DefaultView[dataGrid1SBBS.CurrentRowIndex]["peichang"].ToString();
+			txtpeopleSBBS.Text = dataSet1SBBS.Tables[0].DefaultView[dataGrid1SBBS.CurrentRowIndex]["people"].ToString();
+			txtremarkSBBS.Text = dataSet1SBBS.Tables[0].DefaultView[dataGrid1SBBS.CurrentRowIndex]["remark"].ToString();
+			dtpdateSBBS.Value = Convert.ToDateTime(dataSet1SBBS.Tables[0].DefaultView[dataGrid1SBBS.CurrentRowIndex]["sundate"].ToString());
 		}
 
 		private void cbbnameSBBS_SelectedIndexChanged(object sender, System.EventArgs e)

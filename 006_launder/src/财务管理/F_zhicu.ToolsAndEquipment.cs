@@ -200,11 +200,11 @@ namespace launder.财务管理
             string year = dtpgongju.Value.Year.ToString();
             string month = dtpgongju.Value.Month.ToString();
             string dangeprice = Convert.ToString(Convert.ToDouble(txtgongjumoney.Text.Trim()) / Convert.ToInt32(txtgongjunummber.Text.Trim()));
-            string id = dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["id"].ToString();
+            string id = dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["id"].ToString();
             // The old purchase ledger row is removed before mx runs. This order matters: mx writes
             // the new purchase row, and running the delete afterwards would also match and remove
             // that new row.
-            local_class.p_exen("delete from t_mingxitable where code='" + SqlText(dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["code"].ToString()) + "' and content like '%工具购买%' ");
+            local_class.p_exen("delete from t_mingxitable where code='" + SqlText(dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["code"].ToString()) + "' and content like '%工具购买%' ");
             // The code is regenerated on every edit. Every linked table below is re-pointed from
             // the old code to this new one.
             bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString("00") + System.DateTime.Now.Day.ToString("00") + System.DateTime.Now.Hour.ToString("00") + System.DateTime.Now.Minute.ToString("00") + System.DateTime.Now.Second.ToString("00");
@@ -216,19 +216,19 @@ namespace launder.财务管理
                 // they stay attached to this purchase.
                 if (local_class.p_dataIsNull("select * from t_gongju_lingqu ") > 0)
                 {
-                    string shengchanlingy = "update t_gongju_lingqu set   itemname='" + SqlText(txtgongjuname.Text.Trim()) + "',code='" + SqlText(bigint) + "' where code='" + SqlText(dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["code"].ToString()) + "'";
+                    string shengchanlingy = "update t_gongju_lingqu set   itemname='" + SqlText(txtgongjuname.Text.Trim()) + "',code='" + SqlText(bigint) + "' where code='" + SqlText(dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["code"].ToString()) + "'";
                     local_class.p_exen(shengchanlingy);
                 }
                 if (local_class.p_dataIsNull("select * from  t_gongju_sunshi ") > 0)
                 {
-                    string gesunshi = "update t_gongju_sunshi set  itemname='" + SqlText(txtgongjuname.Text.Trim()) + "',code='" + SqlText(bigint) + "' where code='" + SqlText(dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["code"].ToString()) + "'";
+                    string gesunshi = "update t_gongju_sunshi set  itemname='" + SqlText(txtgongjuname.Text.Trim()) + "',code='" + SqlText(bigint) + "' where code='" + SqlText(dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["code"].ToString()) + "'";
                     local_class.p_exen(gesunshi);
                 }
-                if (local_class.p_dataIsNull("select * from  t_mingxitable where code='" + SqlText(dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["code"].ToString()) + "' and content like '%工具%' ") > 0)
+                if (local_class.p_dataIsNull("select * from  t_mingxitable where code='" + SqlText(dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["code"].ToString()) + "' and content like '%工具%' ") > 0)
                 {
                     // The name is replaced but the last four characters of content are kept.
                     // "旧名工具购买" therefore becomes the new name followed by "工具购买".
-                    string gesunshi = "update t_mingxitable set code='" + SqlText(bigint) + "', content='" + SqlText(txtgongjuname.Text.Trim()) + "'+right(content,4)  where code='" + SqlText(dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["code"].ToString()) + "'   and content like '%工具%' ";
+                    string gesunshi = "update t_mingxitable set code='" + SqlText(bigint) + "', content='" + SqlText(txtgongjuname.Text.Trim()) + "'+right(content,4)  where code='" + SqlText(dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["code"].ToString()) + "'   and content like '%工具%' ";
                     local_class.p_exen(gesunshi);
                 }
                 finance.GongJuXG(dtpgongju.Value.Date, txtgongjuname.Text.Trim(), txtgongjudanwei.Text.Trim(), txtgongjunummber.Text.Trim(), txtgongjumoney.Text.Trim(), dangeprice, txtgongjusale.Text.Trim(), txtgongjupeople.Text.Trim(), id, year, month, bigint);
@@ -264,19 +264,19 @@ namespace launder.财务管理
             }
             // Tools follow the same rule. A purchase with any quantity taken out (nownummber below
             // nummber) cannot be deleted.
-            if (local_class.p_dataIsNull("select * from t_gongju where nownummber=nummber and  code='" + SqlText(dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["code"].ToString()) + "'") > 0)
+            if (local_class.p_dataIsNull("select * from t_gongju where nownummber=nummber and  code='" + SqlText(dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["code"].ToString()) + "'") > 0)
             {
 
                 if (MessageBox.Show("确定要删除该记录吗？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 {
                     return;
                 }
-                string id = dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["id"].ToString();
+                string id = dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["id"].ToString();
                 string deletestring = "delete from t_gongju where id='" + SqlText(id) + "' and dianming='" + SqlText(dianming) + "'";
                 local_class.p_exen(deletestring);
                 // Only tool purchase ledger rows under this code are removed. Other ledger rows
                 // sharing the code are left in place.
-                string deletestring1 = "delete from t_mingxitable where code='" + SqlText(dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["code"].ToString()) + "'  and content like '%工具购买%' ";
+                string deletestring1 = "delete from t_mingxitable where code='" + SqlText(dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["code"].ToString()) + "'  and content like '%工具购买%' ";
                 local_class.p_exen(deletestring1);
                
 
@@ -475,7 +475,7 @@ namespace launder.财务管理
             this.bigint = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString("00") + System.DateTime.Now.Day.ToString("00") + System.DateTime.Now.Hour.ToString("00") + System.DateTime.Now.Minute.ToString("00") + System.DateTime.Now.Second.ToString("00");
             // The old purchase ledger row goes first, because mx re-adds it further down under the
             // new code.
-            local_class.p_exen("delete from t_mingxitable where  content like '%设备购买%' and code='" + SqlText(dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["code"].ToString()) + "' ");
+            local_class.p_exen("delete from t_mingxitable where  content like '%设备购买%' and code='" + SqlText(dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["code"].ToString()) + "' ");
 
             int year = dtpshebei.Value.Year;
             int month = dtpshebei.Value.Month;
@@ -484,7 +484,7 @@ namespace launder.财务管理
             // update, so "nummber" in the nownummber expression is still the old quantity. Stock
             // on hand moves by the change in quantity: bought 10, 3 out (nownummber 7), edited to
             // 12 gives 7 + 12 - 10 = 9.
-            string sqlstring = "update t_shebei set buydate='" + dtpshebei.Value.Date.ToString() + "',itemname='" + SqlText(txtshebeiname.Text.Trim()) + "',danwei='" + SqlText(txtshebeidanwei.Text.Trim()) + "',danjia='" + dangeprice + "',nownummber=nownummber+ cast('" + SqlText(txtshebeinummber.Text.Trim()) + "' as decimal )-nummber,buymoney='" + SqlText(txtshebeimoney.Text.Trim()) + "',zhelv='" + SqlText(txtZhelv.Text) + "',salepeople='" + SqlText(txtshebeisale.Text.Trim()) + "',people='" + SqlText(txtshebeipeople.Text.Trim()) + "',addyear=" + year + " ,nummber='" + SqlText(txtshebeinummber.Text.Trim()) + "',addmonth=" + month + ",code='" + SqlText(bigint) + "' where id ='" + SqlText(dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["id"].ToString()) + "'";
+            string sqlstring = "update t_shebei set buydate='" + dtpshebei.Value.Date.ToString() + "',itemname='" + SqlText(txtshebeiname.Text.Trim()) + "',danwei='" + SqlText(txtshebeidanwei.Text.Trim()) + "',danjia='" + dangeprice + "',nownummber=nownummber+ cast('" + SqlText(txtshebeinummber.Text.Trim()) + "' as decimal )-nummber,buymoney='" + SqlText(txtshebeimoney.Text.Trim()) + "',zhelv='" + SqlText(txtZhelv.Text) + "',salepeople='" + SqlText(txtshebeisale.Text.Trim()) + "',people='" + SqlText(txtshebeipeople.Text.Trim()) + "',addyear=" + year + " ,nummber='" + SqlText(txtshebeinummber.Text.Trim()) + "',addmonth=" + month + ",code='" + SqlText(bigint) + "' where id ='" + SqlText(dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["id"].ToString()) + "'";
 
             try
             {
@@ -493,24 +493,24 @@ namespace launder.财务管理
                 // row.
                 if (local_class.p_dataIsNull("select * from t_shebei_maichu ") > 0)
                 {
-                    string shengchanlingy = "update t_shebei_maichu set   itemname='" + SqlText(txtshebeiname.Text.Trim()) + "',code='" + SqlText(bigint) + "' where code='" + SqlText(dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["code"].ToString()) + "'";
+                    string shengchanlingy = "update t_shebei_maichu set   itemname='" + SqlText(txtshebeiname.Text.Trim()) + "',code='" + SqlText(bigint) + "' where code='" + SqlText(dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["code"].ToString()) + "'";
                     local_class.p_exen(shengchanlingy);
                 }
                 if (local_class.p_dataIsNull("select * from  t_shebei_sunhuai ") > 0)
                 {
-                    string gesunshi = "update t_shebei_sunhuai set  itemname='" + SqlText(txtshebeiname.Text.Trim()) + "',code='" + SqlText(bigint) + "' where code='" + SqlText(dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["code"].ToString()) + "'";
+                    string gesunshi = "update t_shebei_sunhuai set  itemname='" + SqlText(txtshebeiname.Text.Trim()) + "',code='" + SqlText(bigint) + "' where code='" + SqlText(dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["code"].ToString()) + "'";
                     local_class.p_exen(gesunshi);
                 }
                 if (local_class.p_dataIsNull("select * from  t_shebei_weixiu ") > 0)
                 {
-                    string gesunshi = "update t_shebei_weixiu set  itemname='" + SqlText(txtshebeiname.Text.Trim()) + "',code='" + SqlText(bigint) + "' where code='" + SqlText(dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["code"].ToString()) + "'";
+                    string gesunshi = "update t_shebei_weixiu set  itemname='" + SqlText(txtshebeiname.Text.Trim()) + "',code='" + SqlText(bigint) + "' where code='" + SqlText(dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["code"].ToString()) + "'";
                     local_class.p_exen(gesunshi);
                 }
-                if (local_class.p_dataIsNull("select * from  t_mingxitable where code='" + SqlText(dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["code"].ToString()) + "' and content like '%设备%' ") > 0)
+                if (local_class.p_dataIsNull("select * from  t_mingxitable where code='" + SqlText(dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["code"].ToString()) + "' and content like '%设备%' ") > 0)
                 {
                     // The new name is kept in front of the four-character suffix already on
                     // content, as in the tools ledger above.
-                    string gesunshi = "update t_mingxitable set code='" + SqlText(bigint) + "',content='" + SqlText(txtshebeiname.Text.Trim()) + "'+right(content,4) where code='" + SqlText(dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["code"].ToString()) + "'   and content like '%设备%' ";
+                    string gesunshi = "update t_mingxitable set code='" + SqlText(bigint) + "',content='" + SqlText(txtshebeiname.Text.Trim()) + "'+right(content,4) where code='" + SqlText(dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["code"].ToString()) + "'   and content like '%设备%' ";
                     local_class.p_exen(gesunshi);
                 }
 
@@ -555,20 +555,20 @@ namespace launder.财务管理
             }
             // Two conditions must both hold: none of the equipment has left stock, and no repair
             // row carries this code.
-            if (local_class.p_dataIsNull("select * from t_shebei where nownummber=nummber and  code='" + SqlText(dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["code"].ToString()) + "'") > 0 && local_class.p_dataIsNull("select * from t_shebei_weixiu where code='" + SqlText(dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["code"].ToString()) + "'") == 0)
+            if (local_class.p_dataIsNull("select * from t_shebei where nownummber=nummber and  code='" + SqlText(dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["code"].ToString()) + "'") > 0 && local_class.p_dataIsNull("select * from t_shebei_weixiu where code='" + SqlText(dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["code"].ToString()) + "'") == 0)
             {
 
                 if (MessageBox.Show("确定要删除该记录吗？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 {
                     return;
                 }
-                string id = dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["id"].ToString();
+                string id = dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["id"].ToString();
                 string deletestring = "delete from t_shebei where id='" + SqlText(id) + "' and dianming='" + SqlText(dianming) + "'";
                 local_class.p_exen(deletestring);
                 // Rows in t_shengchanchengben_shebeizhefei under the same code are removed too, so
                 // no cost rows remain for a deleted purchase.
-                local_class.p_exen("delete from t_shengchanchengben_shebeizhefei where code='" + SqlText(dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["code"].ToString()) + "'");
-                string deletestring1 = "delete from t_mingxitable where  code='" + SqlText(dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["code"].ToString()) + "'  and content like '%设备购买%' ";
+                local_class.p_exen("delete from t_shengchanchengben_shebeizhefei where code='" + SqlText(dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["code"].ToString()) + "'");
+                string deletestring1 = "delete from t_mingxitable where  code='" + SqlText(dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["code"].ToString()) + "'  and content like '%设备购买%' ";
                 local_class.p_exen(deletestring1);
                 dtpshebei.Value = System.DateTime.Now.Date;
                 txtshebeiname.ResetText();
@@ -602,12 +602,12 @@ namespace launder.财务管理
             }
             // CurrentRowIndex is -1 when the grid has no current row.
             if (dgshebei.CurrentRowIndex < 0) return;
-            dtpshebei.Value = Convert.ToDateTime(dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["buydate"].ToString());
-            txtshebeiname.Text = dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["itemname"].ToString();
-            txtshebeidanwei.Text = dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["danwei"].ToString();
-            txtshebeinummber.Text = dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["nummber"].ToString();
-            txtshebeimoney.Text = dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["buymoney"].ToString();
-            string zhelv = dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["zhelv"].ToString();
+            dtpshebei.Value = Convert.ToDateTime(dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["buydate"].ToString());
+            txtshebeiname.Text = dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["itemname"].ToString();
+            txtshebeidanwei.Text = dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["danwei"].ToString();
+            txtshebeinummber.Text = dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["nummber"].ToString();
+            txtshebeimoney.Text = dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["buymoney"].ToString();
+            string zhelv = dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["zhelv"].ToString();
             // This reverses the sign handling on save: a stored "-5" shows as "负" with "5" in the
             // text box.
             if (zhelv.IndexOf("-") != -1)
@@ -622,8 +622,8 @@ namespace launder.财务管理
                 txtZhelv.Text = zhelv;
 
             }
-            txtshebeisale.Text = dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["salepeople"].ToString();
-            txtshebeipeople.Text = dsshebei.Tables[0].Rows[dgshebei.CurrentRowIndex]["people"].ToString();
+            txtshebeisale.Text = dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["salepeople"].ToString();
+            txtshebeipeople.Text = dsshebei.Tables[0].DefaultView[dgshebei.CurrentRowIndex]["people"].ToString();
         }
 
         private void dggongju_CurrentCellChanged(object sender, EventArgs e)
@@ -635,14 +635,14 @@ namespace launder.财务管理
             if (dggongju.CurrentRowIndex < 0) return;
             // buydate is converted through its string form, so it must parse as a date in the
             // current culture.
-            dtpgongju.Value = Convert.ToDateTime(dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["buydate"].ToString());
-            txtgongjuname.Text = dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["itemname"].ToString();
+            dtpgongju.Value = Convert.ToDateTime(dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["buydate"].ToString());
+            txtgongjuname.Text = dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["itemname"].ToString();
 
-            txtgongjudanwei.Text = dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["danwei"].ToString();
-            txtgongjunummber.Text = dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["nummber"].ToString();
-            txtgongjumoney.Text = dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["buymoney"].ToString();
-            txtgongjusale.Text = dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["salepeople"].ToString();
-            txtgongjupeople.Text = dsgongju.Tables[0].Rows[dggongju.CurrentRowIndex]["people"].ToString();
+            txtgongjudanwei.Text = dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["danwei"].ToString();
+            txtgongjunummber.Text = dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["nummber"].ToString();
+            txtgongjumoney.Text = dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["buymoney"].ToString();
+            txtgongjusale.Text = dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["salepeople"].ToString();
+            txtgongjupeople.Text = dsgongju.Tables[0].DefaultView[dggongju.CurrentRowIndex]["people"].ToString();
         }
 
         private void button17_Click(object sender, EventArgs e)

@@ -233,9 +233,8 @@ namespace launder.取衣管理
                                 com2.Transaction = trans;
                                 com2.Connection = local_class.p_con;
                                 // Any exception from here to the voice prompt rolls back the
-                                // transaction and shows a generic error. That includes failures in
-                                // printing, display or grid refresh after Commit, where Rollback
-                                // runs on an already-committed transaction.
+                                // transaction, unless it is already committed, and shows a generic
+                                // error.
                                 try
                                 {
                                     double youhui_money = 0;
@@ -1364,7 +1363,7 @@ namespace launder.取衣管理
 
                                     // Rollback undoes only uncommitted updates. The connection is
                                     // closed afterwards so the next checkout can Open it again.
-                                    trans.Rollback();
+                                    if (trans.Connection != null) trans.Rollback();
                                     local_class.message_erro("System is error!");
                                     local_class.p_con.Close();
                                 }
@@ -2662,7 +2661,7 @@ namespace launder.取衣管理
                                 {
                                     // Only uncommitted garment and ticket updates are undone. sql1
                                     // stays saved.
-                                    trans.Rollback();
+                                    if (trans.Connection != null) trans.Rollback();
                                     local_class.message_erro("System is error!");
                                     local_class.p_con.Close();
                                 }

@@ -152,7 +152,7 @@ select* from  v_xiaofei_jilu where  left(shouyi_date, charindex(' ', shouyi_date
    end
 if (@xiyizhuangtai = '返洗衣物')
                 begin
-select* from  v_xiaofei_jilu where   left(shouyi_date, charindex(' ', shouyi_date)) >= @date1 and left(shouyi_date, charindex(' ',shouyi_date)) <= @date2 and yiwu_dalei like @yiwu_dalei and yiwu_name like @yiwu_name and server_type like @server_type  and(fanxiyuan <> null   or fanxi_date <> null) order by piaodanhao desc
+select* from  v_xiaofei_jilu where   left(shouyi_date, charindex(' ', shouyi_date)) >= @date1 and left(shouyi_date, charindex(' ',shouyi_date)) <= @date2 and yiwu_dalei like @yiwu_dalei and yiwu_name like @yiwu_name and server_type like @server_type  and(fanxiyuan is not null   or fanxi_date is not null) order by piaodanhao desc
    end
 if (@xiyizhuangtai = '')
                 begin

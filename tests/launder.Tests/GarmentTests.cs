@@ -165,6 +165,14 @@ namespace launder.Tests
             });
         }
 
+        [Fact]
+        public void The_garment_statistics_list_a_ticket_returned_for_rewash()
+        {
+            Scalar("insert into t_quzou_yiwu(piaodanhao,shouyi_date,yiwu_dalei,yiwu_name,server_type,fanxi,fanxiyuan) values('GT0000100009','2020-01-05 10:00:00','普通衣物','西服','干洗','返洗','管理员')");
+            var ds = new Finance().GetYiWu_tongji("2020-01-05", "2020-01-06", "%", "%", "%", "返洗衣物");
+            Assert.Equal(new[] { "GT0000100009" }, ds.Tables[0].Select().Select(r => r["piaodanhao"].ToString()).ToArray());
+        }
+
         /// <summary>Whether the garment search tile's form lists the ticket in the grid of this data set.</summary>
         static bool Searched(string dataSet, string ticket)
         {

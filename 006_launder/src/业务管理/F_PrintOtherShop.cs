@@ -98,27 +98,59 @@ namespace launder.业务管理
                 if (local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "paper") == "58")
                 {
                     CrpOtherShop58 mmp = new CrpOtherShop58();
-                    mmp.SetDataSource(dataset1);
-                    mmp.PrintToPrinter(1, true, 1, 99999);
+                    try
+                    {
+                        mmp.SetDataSource(dataset1);
+                        mmp.PrintToPrinter(1, true, 1, 99999);
+                    }
+                    finally
+                    {
+                        mmp.Close();
+                        mmp.Dispose();
+                    }
                 }
                 if (local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "paper") == "76" || local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "paper") == "80")                
                 {
                     CrpOtherShop76 mmp = new CrpOtherShop76();
-                    mmp.SetDataSource(dataset1);
-                    mmp.PrintToPrinter(1, true, 1, 99999);
+                    try
+                    {
+                        mmp.SetDataSource(dataset1);
+                        mmp.PrintToPrinter(1, true, 1, 99999);
+                    }
+                    finally
+                    {
+                        mmp.Close();
+                        mmp.Dispose();
+                    }
                 }
                 if (local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "paper") == "A4")
                 {
                     CrpOtherShopA4 mmp = new CrpOtherShopA4();
-                    mmp.SetDataSource(dataset1);
-                    mmp.PrintToPrinter(1, true, 1, 99999);
+                    try
+                    {
+                        mmp.SetDataSource(dataset1);
+                        mmp.PrintToPrinter(1, true, 1, 99999);
+                    }
+                    finally
+                    {
+                        mmp.Close();
+                        mmp.Dispose();
+                    }
                 }
             }
             else
             {
                 CrpOtherShopA4 mmp = new CrpOtherShopA4();
-                mmp.SetDataSource(dataset1);
-                mmp.PrintToPrinter(1, true, 1, 99999);
+                try
+                {
+                    mmp.SetDataSource(dataset1);
+                    mmp.PrintToPrinter(1, true, 1, 99999);
+                }
+                finally
+                {
+                    mmp.Close();
+                    mmp.Dispose();
+                }
             }
 			// The form closes straight after printing, so the designer's report viewer is never
 			// shown.

@@ -219,9 +219,17 @@ namespace launder.会员卡管理
                 else if (text == "80")
                 {
                     CrystalReport480 crystalReport = new CrystalReport480();
-                    crystalReport.SetDataSource(this.RepaymentDataSet);
-                    // One copy, collated, pages 1 to 99999, which covers every page of a receipt.
-                    crystalReport.PrintToPrinter(1, true, 1, 99999);
+                    try
+                    {
+                        crystalReport.SetDataSource(this.RepaymentDataSet);
+                        // One copy, collated, pages 1 to 99999, which covers every page of a receipt.
+                        crystalReport.PrintToPrinter(1, true, 1, 99999);
+                    }
+                    finally
+                    {
+                        crystalReport.Close();
+                        crystalReport.Dispose();
+                    }
                 }
                 else
                 {
@@ -231,21 +239,45 @@ namespace launder.会员卡管理
                     if (deaultPrinterName.IndexOf("BTP") != -1)
                     {
                         CrystalReport4BT crystalReport4BT = new CrystalReport4BT();
-                        crystalReport4BT.SetDataSource(this.RepaymentDataSet);
-                        crystalReport4BT.PrintToPrinter(1, true, 1, 99999);
+                        try
+                        {
+                            crystalReport4BT.SetDataSource(this.RepaymentDataSet);
+                            crystalReport4BT.PrintToPrinter(1, true, 1, 99999);
+                        }
+                        finally
+                        {
+                            crystalReport4BT.Close();
+                            crystalReport4BT.Dispose();
+                        }
                     }
                     else if (deaultPrinterName.IndexOf("GP") != -1)
                     {
                         CrystalReport4 crystalReport2 = new CrystalReport4();
-                        crystalReport2.SetDataSource(this.RepaymentDataSet);
-                        crystalReport2.PrintToPrinter(1, true, 1, 99999);
+                        try
+                        {
+                            crystalReport2.SetDataSource(this.RepaymentDataSet);
+                            crystalReport2.PrintToPrinter(1, true, 1, 99999);
+                        }
+                        finally
+                        {
+                            crystalReport2.Close();
+                            crystalReport2.Dispose();
+                        }
                     }
                     else
                     {
                         // Any printer whose name has neither BTP nor GP uses this layout.
                         CrystalReport4XP crystalReport4XP = new CrystalReport4XP();
-                        crystalReport4XP.SetDataSource(this.RepaymentDataSet);
-                        crystalReport4XP.PrintToPrinter(1, true, 1, 99999);
+                        try
+                        {
+                            crystalReport4XP.SetDataSource(this.RepaymentDataSet);
+                            crystalReport4XP.PrintToPrinter(1, true, 1, 99999);
+                        }
+                        finally
+                        {
+                            crystalReport4XP.Close();
+                            crystalReport4XP.Dispose();
+                        }
                     }
                 }
             }

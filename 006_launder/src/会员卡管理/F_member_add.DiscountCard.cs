@@ -343,7 +343,7 @@ namespace launder.会员卡管理
                 }
                 borth = youyue.Text.Trim()+"月"+youri.Text.Trim()+"日";
                 string shengri = borth.ToString();
-                string quyu = cbb_youhuikaquyu.SelectedItem.ToString();
+                string quyu = Convert.ToString(cbb_youhuikaquyu.SelectedItem);
                 
                 string strcon = "insert into t_huiyuan_faka(kahao,huiyuan_name,ka_name,kazhong,huiyuan_shouji,huiyuan_shengri,huiyuan_sex,huiyuan_dizhi,ka_chengbenfei,ka_shishoufei,kaihu_date,shenfenzhenghao,dianming,banka_jine,f_month,f_day,f_beizhu2,password,jiezhiriqi,banka_fukuan_type,faka_luming,banka_dianyuan,f_zhekou,quyu_mingcheng)"
                     + " values(@kahao,@huiyuan_name,@ka_name,'优惠卡',@huiyuan_shouji,@huiyuan_shengri,@huiyuan_sex,@huiyuan_dizhi,@ka_chengbenfei,@ka_shishoufei,@kaihu_date,@shenfenzhenghao,@dianming,@banka_jine,@f_month,@f_day,@f_beizhu2,@password,@jiezhiriqi,@banka_fukuan_type,@faka_luming,@banka_dianyuan,@f_zhekou,@quyu_mingcheng)";

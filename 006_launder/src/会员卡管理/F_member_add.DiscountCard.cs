@@ -352,10 +352,11 @@ namespace launder.会员卡管理
 
                 string bandongka = "delete from t_huiyuan_yibuka where kahao=@kahao";
                 //--数据库事物---------
+                SqlTransaction trans = null;
                 try
                 {
                     local_class.p_con.Open();
-                    SqlTransaction trans = local_class.p_con.BeginTransaction();
+                    trans = local_class.p_con.BeginTransaction();
 
                     SqlCommand sqlcom1 = new SqlCommand();
                     sqlcom1.Transaction = trans;
@@ -419,6 +420,11 @@ namespace launder.会员卡管理
                 }
                 catch
                 {
+                    if (local_class.p_con.State != ConnectionState.Closed)
+                    {
+                        try { if (trans != null) trans.Rollback(); } catch { }
+                        local_class.p_con.Close();
+                    }
                     local_class.message_erro("系统出错！");
                     return;
                 }

@@ -65,13 +65,25 @@ namespace launder.收衣管理
             if (local_class.p_fieldvalue("select ic_read from chuansongdai", "chuansongdai", "ic_read") != null)
             {
                 // Reader selection comes from chuansongdai.ic_read. A value of 1 uses
-                // Card.writeCard, and that path returns true without checking the write or
-                // touching the database.
+                // Card.writeCard, and the card is read back as on the other readers.
                 int ic_red = int.Parse(local_class.p_fieldvalue("select ic_read from chuansongdai", "chuansongdai", "ic_read").ToString());
                 if (ic_red == 1)
                 {
                     Card ca = new Card();
                     ca.writeCard();
+                    // Blanked first, so a read-back that fails or finds no card cannot pass with
+                    // the values that were to be written.
+                    Card.vipLeaveMoney = Card.vipLeaveZeng = "";
+                    ca.readCard();
+                    if (Card.vipLeaveMoney != "" && Card.vipLeaveZeng != "" && double.Parse(Card.vipLeaveMoney) == cold_sal && double.Parse(Card.vipLeaveZeng) == cold_sals)
+                    {
+                        UpdateDataBaseMemberInfo();
+                    }
+                    else
+                    {
+                        local_class.message_infor("卡介质金额和数据库金额不匹配,请处理");
+                        return false;
+                    }
                 }
                 else
                 {

@@ -139,6 +139,28 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void A_walk_in_discount_with_a_threshold_but_no_rate_charges_the_full_price_at_intake_and_pickup()
+        {
+            Ui.Run(() =>
+            {
+                Scalar("update t_xitong_dazhe set guke_is_youhui=1, guke_xiaofei_jine=10, gueke_youhui_dazhe=0");
+                try
+                {
+                    NewOrder("GT1009", "GT0000100009", 30);
+                    Intake("0");
+                    Assert.Equal(30m, Convert.ToDecimal(Scalar("select yingshou_jine from t_xiaofei_jilu where piaodanhao='GT0000100009'")));
+                    var q = Find("GT0000100009");
+                    Assert.Equal("30.00", Ui.Get<Label>(q, "textBox3").Text);
+                    q.Dispose();
+                }
+                finally
+                {
+                    Scalar("update t_xitong_dazhe set guke_is_youhui=0, guke_xiaofei_jine=0, gueke_youhui_dazhe=100");
+                }
+            });
+        }
+
+        [Fact]
         public void Rewash_refuses_an_unwashed_ticket_and_sends_a_washed_one_back()
         {
             Ui.Run(() =>

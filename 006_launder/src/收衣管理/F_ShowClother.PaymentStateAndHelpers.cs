@@ -154,8 +154,8 @@ namespace launder.收衣管理
                             // of 200 with threshold 100 gives 90 * 200 / 100 = 180.
                             double jine = double.Parse(guke_xf);
                             double zhekou = double.Parse(youhuidazhe);
-                            // A bill below the threshold gets no discount.
-                            if (yingshoujine >= jine)
+                            // A bill below the threshold, or a rate of 0, gets no discount.
+                            if (zhekou != 0 && yingshoujine >= jine)
                             {
                                 return zhekou * yingshoujine / 100;
                             }

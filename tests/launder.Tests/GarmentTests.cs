@@ -138,6 +138,122 @@ namespace launder.Tests
             });
         }
 
+        /// <summary>
+        /// Pays the found ticket at pickup with the discount card (button17): the card dialog takes
+        /// the card number and confirms, the prompt is answered, and the payment form takes the amount.
+        /// </summary>
+        static void PayByDiscountCardAtPickup(launder.取衣管理.F_quyi_chaxun q, string kahao, Action<launder.取衣管理.F_youhuika_xiaofei> beforeConfirm = null)
+        {
+            failed = null;
+            When<launder.取衣管理.F_youhuika_xiaofei>(d =>
+            {
+                Ui.Get<TextBox>(d, "textBox1").Text = kahao;
+                if (beforeConfirm != null) beforeConfirm(d);
+                When<launder.取衣管理.F_youhuika_fukuan>(p => Ui.Raise(p, "button1_Click"));
+                Ui.Raise(d, "button1_Click");
+            });
+            Ui.Raise(q, "button17_Click");
+            Ui.Pump();
+            if (failed != null) throw new Exception("discount card payment", failed);
+        }
+
+        [Fact]
+        public void A_discount_card_at_pickup_charges_the_part_of_the_price_outside_the_itemized_services()
+        {
+            Ui.Run(() =>
+            {
+                // The shop's rules as laid at install (mode 0: the lower of shop and card rate).
+                Scalar("update t_xitong_dazhe set dazhe_fanwei=0");
+                long id = NewOrder("GT1161", "GT0000116101", 30);
+                Intake("0");
+                CardOfKind(id, "优惠卡", "GT八折卡1161", 80, 0);
+                // A garment of 30 of which 20 is dry cleaning and 10 an extra charge outside the
+                // itemized services.
+                Scalar("update t_shouyi_kaidan set ganxi=20 where piaodanhao='GT0000116101'");
+                var q = Find("GT0000116101");
+                PayByDiscountCardAtPickup(q, "GT1161");
+                if (!q.IsDisposed) q.Dispose();
+                Assert.Contains("结帐成功!", Ui.Messages);
+                // 20 at the card's 80% plus the 10 at full price.
+                Assert.Equal(26m, Convert.ToDecimal(Scalar("select zhehou_danjia from t_shouyi_kaidan where piaodanhao='GT0000116101'")));
+            });
+        }
+
+        /// <summary>
+        /// Runs act with Ui's closer paused, answering each message box itself: Cancel where cancel
+        /// holds for its text, OK otherwise; the texts are kept in Ui.Messages as by the closer.
+        /// </summary>
+        static void Answering(Func<string, bool> cancel, Action act)
+        {
+            var closer = (Timer)typeof(Ui).GetField("closer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || !f.GetType().FullName.Contains("MessageBox")) continue;
+                    var field = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    string text = field != null ? (string)field.GetValue(f) : f.Text;
+                    Ui.Messages.Add(text);
+                    f.DialogResult = cancel(text) ? DialogResult.Cancel : DialogResult.OK;
+                    f.Close();
+                }
+            };
+            closer.Stop();
+            answer.Start();
+            try { act(); }
+            finally { answer.Stop(); answer.Dispose(); closer.Start(); }
+        }
+
+        [Fact]
+        public void A_discount_card_payment_cancelled_at_its_prompt_asks_the_same_amount_when_confirmed_again()
+        {
+            Ui.Run(() =>
+            {
+                // Independent discount: the shop's 80% on washing, then the card's own rate (100).
+                Scalar("update t_xitong_dazhe set dazhe_fanwei=1,xiyi=1,xiyi_dazhelv=80,deadline=0");
+                try
+                {
+                    long id = NewOrder("GT1162", "GT0000116201", 30);
+                    Intake("0");
+                    CardOfKind(id, "优惠卡", "GT全价卡1162", 100, 0);
+                    var q = Find("GT0000116201");
+                    // The operator cancels the first payment prompt, then confirms again.
+                    bool cancelled = false;
+                    Answering(m => !cancelled && m.Contains("你应支付") && (cancelled = true),
+                        () => PayByDiscountCardAtPickup(q, "GT1162", d => Ui.Raise(d, "button1_Click")));
+                    if (!q.IsDisposed) q.Dispose();
+                    Assert.Equal(new[] { "你用的是优惠卡\n你应支付24元!", "你用的是优惠卡\n你应支付24元!" }, Ui.Messages.Where(m => m.Contains("你应支付")).ToArray());
+                    Assert.Equal(24m, Convert.ToDecimal(Scalar("select xiaofei_jine from t_xiaofei_jilu where piaodanhao='GT0000116201'")));
+                }
+                finally
+                {
+                    Scalar("update t_xitong_dazhe set dazhe_fanwei=0,xiyi=0,xiyi_dazhelv=100");
+                }
+            });
+        }
+
+        [Fact]
+        public void An_expired_discount_card_cancelled_at_its_prompt_asks_the_full_price_again_when_confirmed()
+        {
+            Ui.Run(() =>
+            {
+                long id = NewOrder("GT1163", "GT0000116301", 30);
+                Intake("0");
+                CardOfKind(id, "优惠卡", "GT八折卡1163", 80, 0);
+                Scalar("update t_huiyuan_faka set jiezhiriqi=@p0 where kahao='GT1163'", DateTime.Now.Date.AddDays(-1));
+                var q = Find("GT0000116301");
+                // The operator declines to extend the card each time, cancels the first payment
+                // prompt, then confirms again.
+                bool cancelled = false;
+                Answering(m => m.Contains("期限已到") || (!cancelled && m.Contains("你应支付") && (cancelled = true)),
+                    () => PayByDiscountCardAtPickup(q, "GT1163", d => Ui.Raise(d, "button1_Click")));
+                if (!q.IsDisposed) q.Dispose();
+                Assert.Equal(new[] { "你用的是优惠卡\n你应支付30元!", "你用的是优惠卡\n你应支付30元!" }, Ui.Messages.Where(m => m.Contains("你应支付")).ToArray());
+                Assert.Equal(30m, Convert.ToDecimal(Scalar("select xiaofei_jine from t_xiaofei_jilu where piaodanhao='GT0000116301'")));
+            });
+        }
+
         [Fact]
         public void A_walk_in_discount_with_a_threshold_but_no_rate_charges_the_full_price_at_intake_and_pickup()
         {
@@ -184,6 +300,48 @@ namespace launder.Tests
                 Assert.Contains("返洗成功!", rewash());
                 Assert.Equal("未送洗", Scalar("select xiyizhuangtai from t_shouyi_kaidan where piaodanhao='GT0000100003' and fanxi=1"));
                 Assert.Equal("返洗", Scalar("select fanxi from t_quzou_yiwu where piaodanhao='GT0000100003'"));
+            });
+        }
+
+        [Fact]
+        public void Rewash_by_ticket_with_a_rewash_window_checks_the_wash_of_an_uncollected_ticket()
+        {
+            Ui.Run(() =>
+            {
+                NewOrder("GT1041", "GT0000100041", 30);
+                Intake("30");
+                // RoundUnit.ini beside the program sets the rewash window (hours) in [WashingDays] Days.
+                string ini = Application.StartupPath + @"\RoundUnit.ini";
+                string old = File.Exists(ini) ? File.ReadAllText(ini) : null;
+                File.WriteAllText(ini, "[WashingDays]\r\nDays=72\r\n");
+                try
+                {
+                    Func<bool> rewash = () =>
+                    {
+                        var f = new launder.业务管理.F_yiwufanxi();
+                        f.Show();
+                        Ui.Pump();
+                        Ui.Get<RadioButton>(f, "radioButton2").Checked = true;
+                        Ui.Get<TextBox>(f, "textBox1").Text = "GT0000100041";
+                        Ui.Messages.Clear();
+                        // the slot dialog of a collected ticket is closed unanswered if it shows
+                        bool slotAsked = Ui.Dialog<launder.业务管理.FrmFanXiShow>(() => Ui.Raise(f, "button4_Click"), d => { });
+                        Ui.Pump();
+                        if (!f.IsDisposed) f.Dispose();
+                        return slotAsked;
+                    };
+                    // the ticket is not collected (quzou = 0), so its wash state decides
+                    Assert.False(rewash());
+                    Assert.Contains("此衣物未洗完,不能进行此操作！", Ui.Messages);
+                    Scalar("update t_shouyi_kaidan set xiyizhuangtai='已洗完' where piaodanhao='GT0000100041'");
+                    Assert.False(rewash());
+                    Assert.Contains("返洗成功!", Ui.Messages);
+                    Assert.Equal("未送洗", Scalar("select xiyizhuangtai from t_shouyi_kaidan where piaodanhao='GT0000100041' and fanxi=1"));
+                }
+                finally
+                {
+                    if (old == null) File.Delete(ini); else File.WriteAllText(ini, old);
+                }
             });
         }
 
@@ -304,6 +462,66 @@ namespace launder.Tests
                 Assert.Equal(73m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where huiyuan_id=@p0", id)));
                 Assert.Equal(27m, Convert.ToDecimal(Scalar("select kaxianjin from t_xiaofei_jilu where huiyuan_id=@p0 and fukuan_type='储值卡付款'", id)));
             });
+        }
+
+        [Fact]
+        public void A_credit_card_sale_left_unpaid_when_the_surcharge_cash_is_declined_keeps_the_card_balance()
+        {
+            Ui.Run(() =>
+            {
+                long id = NewOrder("GT1016", "GT0000100016", 30);
+                // A second garment, of a category the card kind may not pay for, is a surcharge paid in cash.
+                Scalar("delete from t_xiyi where yw_name='GT围巾'");
+                Scalar("insert into t_xiyi(dalei,yw_name,puxi,changguixi,jingxi,dantang,puran,dazhe,order_id) values('其他衣物','GT围巾',10,0,0,0,10,1,1)");
+                F_shouyi_yiwuxinxi.pub_huiyuan_kahao = "GT1016";
+                var entry = new F_shouyi_yiwuxinxi();
+                entry.Show();
+                Ui.Pump();
+                F_shouyi_yiwuxinxi.pub_huiyuan_kahao = "";
+                F_shouyi_yiwuxinxi.p_piaodanhao = "GT0000100016";
+                Ui.Get<ComboBox>(entry, "cb_dalei").SelectedItem = "其他衣物";
+                Ui.Get<ComboBox>(entry, "cb_yiwu").SelectedItem = "GT围巾";
+                Ui.Get<ComboBox>(entry, "cb_fuwu").SelectedItem = "干洗 10";
+                Ui.Raise(entry, "bt_tianjia_Click");
+                Assert.Equal(2, Ui.Get<ListView>(entry, "listView1").Items.Count);
+                entry.Dispose();
+                CardOfKind(id, "信用卡", "GT信用卡16", 100, 100);
+                Scalar("update t_kazhong_leixing set jiezhang_quanxian='普通衣物' where ka_name='GT信用卡16'");
+                failed = null;
+                When<F_kaxianjin>(k => Ui.Raise(k, "button2_Click"));   // the cashier declines the surcharge cash
+                var f = new F_ShowClother();
+                f.Show();
+                Ui.Pump();
+                Assert.Equal(40m, decimal.Parse(Ui.Get<Label>(f, "lblYingshou").Text));
+                Ui.Raise(f, "bt_chuzhika_Click");
+                Ui.Pump();
+                if (!f.IsDisposed) f.Dispose();
+                if (failed != null) throw new Exception("surcharge cash", failed);
+                Assert.Equal(2, Convert.ToInt32(Scalar("select count(*) from t_shouyi_kaidan where huiyuan_id=@p0 and fukuan_type='信用卡未付款'", id)));
+                Assert.Equal(100m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where huiyuan_id=@p0", id)));
+            });
+        }
+
+        [Fact]
+        public void A_stored_value_card_swiped_at_pickup_pays_the_surcharge_in_the_garments_price()
+        {
+            object fanwei = Scalar("select dazhe_fanwei from t_xitong_dazhe");
+            Scalar("update t_xitong_dazhe set dazhe_fanwei=0");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    long id = NewOrder("GT1017", "GT0000100017", 30);
+                    CardOfKind(id, "储值卡", "GT储值卡17", 100, 100);
+                    Intake("0");
+                    // The garment's unit price of 40 carries a surcharge of 10 over its dry-cleaning price of 30.
+                    Scalar("update t_shouyi_kaidan set yiwu_danjia=40,yingshou_jine=40 where piaodanhao='GT0000100017'");
+                    PayByCardAtPickup("GT0000100017", "GT1017");
+                    Assert.Contains("结帐成功!", Ui.Messages);
+                });
+            }
+            finally { Scalar("update t_xitong_dazhe set dazhe_fanwei=@p0", fanwei); }
+            Assert.Equal(60m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where kahao='GT1017'")));
         }
 
         static Exception failed;

@@ -391,6 +391,40 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void A_refund_paid_back_to_a_bank_card_leaves_the_cash_total_of_Frm_zhiyuanjiezhang_alone()
+        {
+            Ui.Run(() =>
+            {
+                // the cash total and the bank-card refund figure (node 退款银联卡, id 38) of the open period
+                Func<double[]> period = () =>
+                {
+                    var settle = Open<launder.业务管理.Frm_zhiyuanjiezhang>();
+                    var figures = new[] { double.Parse(Ui.Get<Label>(settle, "lab_xianjinzonge").Text), Convert.ToDouble(Scalar("select jine from t_treeview where id=38")) };
+                    settle.Dispose();
+                    return figures;
+                };
+                string ticket = F_main.GetPer + "FN0000209001";
+                // past the start of the period, even if a settlement was just made
+                System.Threading.Thread.Sleep(1100);
+                double[] before = period();
+                Scalar("insert into t_quzou_yiwu(piaodanhao,shouyi_date,yiwu_dalei,yiwu_name,server_type,jianshu,tuikuan,tuikuan_jine,tuikuan_date) values(@p0,@p1,'普通衣物','西服','干洗',1,'银联卡付款',25,@p1)",
+                    ticket, DateTime.Now.AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss"));
+                try
+                {
+                    System.Threading.Thread.Sleep(1100);
+                    double[] after = period();
+                    Assert.Equal(before[1] + 25, after[1]);
+                    // bank receipts never count as cash, so a bank refund takes no cash back
+                    Assert.Equal(before[0], after[0]);
+                }
+                finally
+                {
+                    Scalar("delete from t_quzou_yiwu where piaodanhao=@p0", ticket);
+                }
+            });
+        }
+
+        [Fact]
         public void The_monthly_and_yearly_statements_are_written_once_at_start()
         {
             Ui.Run(() =>

@@ -23,8 +23,8 @@ namespace launder.业务管理
         {
             // A garment is waiting to be received when it has a handover clerk but no receiving
             // clerk and no pickup clerk. Null and '' are both treated as unset.
-            string sql_481 = "select * from v_shouyi_kaidan where (jiaojieyuan is not null and jiaojieyuan<>'') and (jieshouyuan is null or jieshouyuan ='') and (quyiyuan is null or quyiyuan = '') order by tiaoxingmahao";
-            dataSet2 = local_class.p_dataset(sql_481, "v_shouyi_kaidan");//待接收衣物
+            string sql_daijieshou = "select * from v_shouyi_kaidan where (jiaojieyuan is not null and jiaojieyuan<>'') and (jieshouyuan is null or jieshouyuan ='') and (quyiyuan is null or quyiyuan = '') order by tiaoxingmahao";
+            dataSet2 = local_class.p_dataset(sql_daijieshou, "v_shouyi_kaidan");//待接收衣物
             dataGrid2.DataSource = dataSet2.Tables[0].DefaultView;
             if (dataSet2.Tables[0].Rows.Count != 0)
             {
@@ -34,15 +34,15 @@ namespace launder.业务管理
             // which always ends in a midnight time and follows the machine's culture. Rows are
             // found only if the database parses that text to the same stored value, so a stored
             // time of day other than midnight drops the row.
-            string sql_482 = "select * from v_shouyi_kaidan where jieshou_date='" + DateTime.Now.Date.ToString() + @"' and (quyu_mingcheng<>'0' and quyu_yijiahao <>'0')";
-            dataSet3 = local_class.p_dataset(sql_482, "v_shouyi_kaidan");//待下挂衣物
+            string sql_daixiagua = "select * from v_shouyi_kaidan where jieshou_date='" + DateTime.Now.Date.ToString() + @"' and (quyu_mingcheng<>'0' and quyu_yijiahao <>'0')";
+            dataSet3 = local_class.p_dataset(sql_daixiagua, "v_shouyi_kaidan");//待下挂衣物
             dataGrid3.DataSource = dataSet3.Tables[0].DefaultView;
             if (dataSet3.Tables[0].Rows.Count != 0)
             {
                 label9.Text = dataSet3.Tables[0].Rows.Count.ToString();
             }
-            string sql_483 = "select * from v_shouyi_kaidan where xiyizhuangtai='已下挂'";
-            dataSet5 = local_class.p_dataset(sql_483, "v_shouyi_kaidan");//在洗衣物
+            string sql_zaixi = "select * from v_shouyi_kaidan where xiyizhuangtai='已下挂'";
+            dataSet5 = local_class.p_dataset(sql_zaixi, "v_shouyi_kaidan");//在洗衣物
             dataGrid5.DataSource = dataSet5.Tables[0].DefaultView;
             if (dataSet5.Tables[0].Rows.Count != 0)
             {
@@ -50,15 +50,15 @@ namespace launder.业务管理
             }
             // All three flags must be 0, so a garment that is sent, returned or collected leaves
             // this list.
-            string sql_484 = "select * from v_shouyi_kaidan where fasong=0 and tuiyi=0 and quzou=0 order by tiaoxingmahao";
-            dataSet1 = local_class.p_dataset(sql_484, "v_shouyi_kaidan");//待发送衣物
+            string sql_daifasong = "select * from v_shouyi_kaidan where fasong=0 and tuiyi=0 and quzou=0 order by tiaoxingmahao";
+            dataSet1 = local_class.p_dataset(sql_daifasong, "v_shouyi_kaidan");//待发送衣物
             dataGrid1.DataSource = dataSet1.Tables[0].DefaultView;
             if (dataSet1.Tables[0].Rows.Count != 0)
             {
                 label7.Text = dataSet1.Tables[0].Rows.Count.ToString();
             }
-            string sql_485 = "select * from v_shouyi_kaidan where xiyizhuangtai='已洗完'";
-            dataSet4 = local_class.p_dataset(sql_485, "v_shouyi_kaidan");//待领取衣物
+            string sql_dailingqu = "select * from v_shouyi_kaidan where xiyizhuangtai='已洗完'";
+            dataSet4 = local_class.p_dataset(sql_dailingqu, "v_shouyi_kaidan");//待领取衣物
             dataGrid4.DataSource = dataSet4.Tables[0].DefaultView;
             if (dataSet4.Tables[0].Rows.Count != 0)
             {

@@ -873,8 +873,8 @@ namespace launder.业务管理
              + "," + qt5 + "," + qt1 + "," + qt4 + "," + qt3 + "," + 0 + "," + 0 + "," + tk4 + "," + 0 + "," + y9 + ",'" + hy13 + "','" + y2s + "','" + y2sj + "','" + y3s + "','" + y3qj + "','" + 0 + "') ";
             // After the settlement row is written, the replacement-fee and top-up amounts in
             // t_huiyuan_faka are zeroed for every row.
-            string sql_0226 = "update t_huiyuan_faka set buka_shoufei=0";
-            string sql_2 = "update t_huiyuan_faka set chongzhi_jine=0";
+            string sql_buka_shoufei = "update t_huiyuan_faka set buka_shoufei=0";
+            string sql_chongzhi_jine = "update t_huiyuan_faka set chongzhi_jine=0";
             SqlTransaction tran = null;
             try
             {
@@ -899,12 +899,12 @@ namespace launder.业务管理
                 sqlcommand1.Parameters.AddWithValue("@luming", F_main.luming ?? "");
                 sqlcommand1.ExecuteNonQuery();
 
-                sqlcommand2.CommandText = sql_0226;
+                sqlcommand2.CommandText = sql_buka_shoufei;
                 sqlcommand2.ExecuteNonQuery();
 
                 sqlcommand3.Transaction = tran;
                 sqlcommand3.Connection = local_class.p_con;
-                sqlcommand3.CommandText = sql_2;
+                sqlcommand3.CommandText = sql_chongzhi_jine;
                 sqlcommand3.ExecuteNonQuery();
 
                 tran.Commit();

@@ -233,17 +233,17 @@ namespace launder.业务管理
             //添加进现金总额
             xianzjin_zonge += qitamoney;
             //加载未付款
-            double weifukuan_mony = double.Parse(local_class.p_fieldvalue("select isnull(sum(yingshou_jine),0) as yingshou_jine from t_xiaofei_jilu where fukuan_type like '%未付款%'  and xiaofeidate between  cast('" + time_start + "' as datetime)  and  cast('" + time_end + "' as  datetime)  ", "t_xiaofei_jilu", "yingshou_jine"));
+            double weifukuan_money = double.Parse(local_class.p_fieldvalue("select isnull(sum(yingshou_jine),0) as yingshou_jine from t_xiaofei_jilu where fukuan_type like '%未付款%'  and xiaofeidate between  cast('" + time_start + "' as datetime)  and  cast('" + time_end + "' as  datetime)  ", "t_xiaofei_jilu", "yingshou_jine"));
             //加载会员统计
             double huiyuan_zhangmu = Load_Member();
             // Refunds are the only part subtracted. For example, receipts 500, pickups 300, other
             // 50, refunds 80, other income 20 and unpaid 40 give 500 + 300 + 50 - 80 + 20 + 40 =
             // 830.
-            t = t1 + t2 + t3-t4 + qitamoney + weifukuan_mony;
+            t = t1 + t2 + t3-t4 + qitamoney + weifukuan_money;
 
             string cmdtext = "update t_treeview  set jine='" + t.ToString() + "'where id=" + (int)t_zhangmu.总额.总额 + "";
             cmdtext += "update t_treeview  set jine='" + qitamoney.ToString() + "',is_bottom=1  where id=" + (int)t_zhangmu.其他收入.其他收入 + "";
-            cmdtext += "update t_treeview  set jine='" + weifukuan_mony.ToString() + "',is_bottom=1  where id=" + (int)t_zhangmu.未付款.未付款 + "";
+            cmdtext += "update t_treeview  set jine='" + weifukuan_money.ToString() + "',is_bottom=1  where id=" + (int)t_zhangmu.未付款.未付款 + "";
             local_class.p_exen(cmdtext);
 
         }

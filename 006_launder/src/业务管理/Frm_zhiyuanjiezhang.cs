@@ -1293,11 +1293,11 @@ namespace launder.业务管理
                     shoumoney = "0";
                 }
 
-                string contect = "卡:" + shoumoney;
-               contect=contect +" 赠款:" + zengkuan;
+                string content = "卡:" + shoumoney;
+               content=content +" 赠款:" + zengkuan;
                 // Every row read overwrites the node text, so the last row's figures are what is
                 // shown.
-                tree_list.Nodes[1].Nodes["waidianka"].Text = "外店消费" + contect;
+                tree_list.Nodes[1].Nodes["waidianka"].Text = "外店消费" + content;
             }
             dr.Close();
         }

@@ -1420,10 +1420,10 @@ namespace launder.业务管理
                 cmdtext = " select  *  from  v_xiaofeijilu_kainfo  where 1=3 ";
                 sqlge = "  select  distinct ka_name  from  v_untikuankainfo  " + sqlwhere + "  and     " + sqltime + " between  cast('" + time_start + "' as datetime)   and  cast('" + time_end + "' as datetime) and ka_name<>''  group by  ka_name  ";
             }
-            string cmdext1 = " select  *  from  v_untikuankainfo    " + sqlwhere + " and  " + sqltime + " between cast('" + time_start + "' as datetime)   and  cast('" + time_end + "'  as datetime)  ";
+            string cmdtext1 = " select  *  from  v_untikuankainfo    " + sqlwhere + " and  " + sqltime + " between cast('" + time_start + "' as datetime)   and  cast('" + time_end + "'  as datetime)  ";
             //DataSet
             DataSet ds = local_class.p_dataset(cmdtext, "v_xiaofeijilu_kainfo");
-            DataSet ds1 = local_class.p_dataset(cmdext1, "v_untikuankainfo");
+            DataSet ds1 = local_class.p_dataset(cmdtext1, "v_untikuankainfo");
             DataSet dsqukainame = local_class.p_dataset(sqlge, "v_xiaofeijilu_kainfo");
             double sum = 0;
             for (int i = 0; i < dsqukainame.Tables[0].Rows.Count; i++)

@@ -95,7 +95,7 @@ namespace launder.取衣管理
             // Snapshot of the balances before the write; after writing, the card is read back and
             // both amounts must match these exactly, or the database is left untouched.
             double leftMoney0 = double.Parse(Card.vipLeaveMoney);
-            double zengKuanMoeny0 = double.Parse(Card.vipLeaveZeng);
+            double zengKuanMoney0 = double.Parse(Card.vipLeaveZeng);
             
             // With no ic_read value, no reader type is known, so nothing is written and the method
             // returns false.
@@ -114,7 +114,7 @@ namespace launder.取衣管理
                     // the values that were to be written.
                     Card.vipLeaveMoney = Card.vipLeaveZeng = "";
                     c.readCardJiezhang();
-                    if (Card.vipLeaveMoney != "" && Card.vipLeaveZeng != "" && double.Parse(Card.vipLeaveMoney) == leftMoney0 && double.Parse(Card.vipLeaveZeng) == zengKuanMoeny0)
+                    if (Card.vipLeaveMoney != "" && Card.vipLeaveZeng != "" && double.Parse(Card.vipLeaveMoney) == leftMoney0 && double.Parse(Card.vipLeaveZeng) == zengKuanMoney0)
                     {
                         UpdateDataBaseMemberInfo();//更新数据库会员信息
                     }
@@ -136,11 +136,11 @@ namespace launder.取衣管理
                         {
                             DcCardfei.readCard();
                             double leftMoney1 = double.Parse(Card.vipLeaveMoney);
-                            double zengKuanMoeny1 = double.Parse(Card.vipLeaveZeng);
+                            double zengKuanMoney1 = double.Parse(Card.vipLeaveZeng);
                             // Exact equality is required for both the balance and the gift amount.
                             // The read-back refills Card.vipLeaveMoney and Card.vipLeaveZeng, so
                             // any difference means the card does not hold what was written.
-                            if (((leftMoney1 - leftMoney0) == 0) & (zengKuanMoeny1 - zengKuanMoeny0) == 0)
+                            if (((leftMoney1 - leftMoney0) == 0) & (zengKuanMoney1 - zengKuanMoney0) == 0)
                             {
                                 // The database is updated only after the card write and read-back
                                 // succeed, so a failed write never changes the stored balance.
@@ -168,8 +168,8 @@ namespace launder.取衣管理
                         {
                             Dc.readCard();
                             double leftMoney1 = double.Parse(Card.vipLeaveMoney);
-                            double zengKuanMoeny1 = double.Parse(Card.vipLeaveZeng);
-                            if (((leftMoney1 - leftMoney0) == 0) & (zengKuanMoeny1 - zengKuanMoeny0 == 0))
+                            double zengKuanMoney1 = double.Parse(Card.vipLeaveZeng);
+                            if (((leftMoney1 - leftMoney0) == 0) & (zengKuanMoney1 - zengKuanMoney0 == 0))
                             {
                                 UpdateDataBaseMemberInfo();//更新数据库会员信息
                             }

@@ -373,17 +373,17 @@ namespace launder.业务管理
                         + riqi + "',quyi_shijian='" + riqi
                         + "' where tiaoxingmahao='" + EscapeSql(textBox1.Text.Trim()) + "'";
 
-                    string quyuname = local_class.p_fieldvalue("select * from t_shouyi_kaidan where tiaoxingmahao='"
+                    string quyuyijiahao = local_class.p_fieldvalue("select * from t_shouyi_kaidan where tiaoxingmahao='"
                         + EscapeSql(textBox1.Text.Trim()) + "'", "t_shouyi_kaidan", "quyu_yijiahao");
-                    string quyuyiabname = local_class.p_fieldvalue("select * from t_shouyi_kaidan where tiaoxingmahao='"
+                    string quyumingcheng = local_class.p_fieldvalue("select * from t_shouyi_kaidan where tiaoxingmahao='"
                         + EscapeSql(textBox1.Text.Trim()) + "'", "t_shouyi_kaidan", "quyu_mingcheng");
                     yijiahao.Clear();
                     // A slot value of "0" means no hanger was held, so there is nothing to look
                     // up. Any other value must parse as a long or the parse throws.
-                    if (quyuname != "0")
+                    if (quyuyijiahao != "0")
                     {
                         yijiahao.Add(local_class.p_fieldvalue("select * from t_quyu_yijiahao where quyu_yijiahao="
-                            + long.Parse(quyuname).ToString() + " and quyu_mingcheng='" + EscapeSql(quyuyiabname) + "'"
+                            + long.Parse(quyuyijiahao).ToString() + " and quyu_mingcheng='" + EscapeSql(quyumingcheng) + "'"
                             , "t_quyu_yijiahao", "id"));
                     }
                 }

@@ -157,16 +157,16 @@ namespace launder.取衣管理
                 {
                     ckb_moling.Enabled = true;
                 }
-                double xiaokucun = double.Parse(this.yuan_yingshoujine);
+                double yingshoujine = double.Parse(this.yuan_yingshoujine);
                 if (ckb_sishewuru.Checked)
                 {
-                    xiaokucun = MoneyRound(xiaokucun, 0);
+                    yingshoujine = MoneyRound(yingshoujine, 0);
                 }
                 if (ckb_moling.Checked)
                 {
-                    xiaokucun = MoneyRound(xiaokucun, 1);
+                    yingshoujine = MoneyRound(yingshoujine, 1);
                 }
-                textBox3.Text = xiaokucun.ToString();
+                textBox3.Text = yingshoujine.ToString();
                 textBox3.Focus();
                 if (local_class.p_fieldvalue("select is_moling from chuansongdai", "chuansongdai", "is_moling") != null)
                 {

@@ -867,11 +867,11 @@ namespace launder.取衣管理
             bool flag = false;
             if (Directory.Exists(path2))
             {
-                string[] xiaokucuns = Directory.GetFiles(path2);
-                for (int i = 0; i < xiaokucuns.Length; i++)
+                string[] files = Directory.GetFiles(path2);
+                for (int i = 0; i < files.Length; i++)
                 {
-                    string xiaokucun = xiaokucuns[i];
-                    if (xiaokucun.IndexOf(piaodanhao) != -1)
+                    string file = files[i];
+                    if (file.IndexOf(piaodanhao) != -1)
                     {
                         flag = true;
                     }

@@ -22,19 +22,19 @@ namespace launder.取衣管理
             // The rack number is read as two decimal parts: hundreds give the first coordinate and
             // the last two digits the second, e.g. 1203 gives 12 and 3. A non-numeric code throws
             // FormatException here.
-            int zong = Convert.ToInt32(Convert.ToInt32(yihao) / 100);
-            int heng = Convert.ToInt32(Convert.ToInt32(yihao) % 100);
+            int zong = Convert.ToInt32(yihao) / 100;
+            int heng = Convert.ToInt32(yihao) % 100;
      
             // Each part is written as two hex digits, so values above 255 would yield more digits
             // and push the frame past six bytes.
-            string strzong = int.Parse(zong.ToString()).ToString("X2");
-            string strheng = int.Parse(heng.ToString()).ToString("X2");
+            string strzong = zong.ToString("X2");
+            string strheng = heng.ToString("X2");
           
          
             // The check byte is the bitwise AND of the two parts, not an XOR; e.g. 12 & 3 = 0, so
             // the frame for 1203 is C0 FD 0C 03 00 C1.
             int xor= zong & heng;
-            string strxor = int.Parse(xor.ToString()).ToString("X2");
+            string strxor = xor.ToString("X2");
 
             // Frame layout is a two-byte header, first part, second part, check byte and a
             // one-byte trailer, six bytes in total.

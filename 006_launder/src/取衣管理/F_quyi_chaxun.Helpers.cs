@@ -195,9 +195,9 @@ namespace launder.取衣管理
 
         
 
-        private double MoneyRound(double money, int blog)
+        private double MoneyRound(double money, int moling)
         {
-            if (blog == 0)
+            if (moling == 0)
             {
                 //如果返回角，则转换成角取整
 

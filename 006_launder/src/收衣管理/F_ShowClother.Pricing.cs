@@ -1280,50 +1280,50 @@ namespace launder.收衣管理
                                     }
                                     else
                                     {
-                                        double deks = 0;
+                                        double zhe_count = 0;
                                         if (qingxi_dazhe == 1)
                                         {
-                                            deks += double.Parse(qingxi) * piyi_dazhelv * 0.01;
+                                            zhe_count += double.Parse(qingxi) * piyi_dazhelv * 0.01;
                                         }
                                         else
                                         {
-                                            deks += double.Parse(qingxi);
+                                            zhe_count += double.Parse(qingxi);
 
                                         }
                                         if (baoyang_dazhe == 1)
                                         {
 
-                                            deks += double.Parse(gaobaoyang) * piyi_dazhelv * 0.01;
+                                            zhe_count += double.Parse(gaobaoyang) * piyi_dazhelv * 0.01;
                                         }
                                         else
                                         {
-                                            deks += double.Parse(gaobaoyang);
+                                            zhe_count += double.Parse(gaobaoyang);
                                         }
                                         if (guochanjiang_dazhe == 1)
                                         {
-                                            deks += double.Parse(guochanjiang) * piyi_dazhelv * 0.01;
+                                            zhe_count += double.Parse(guochanjiang) * piyi_dazhelv * 0.01;
                                         }
                                         else
                                         {
-                                            deks += double.Parse(guochanjiang);
+                                            zhe_count += double.Parse(guochanjiang);
                                         }
                                         if (jinkoujiang_dazhe == 1)
                                         {
-                                            deks += double.Parse(jinkoujiang) * piyi_dazhelv * 0.01;
+                                            zhe_count += double.Parse(jinkoujiang) * piyi_dazhelv * 0.01;
                                         }
                                         else
                                         {
-                                            deks += double.Parse(jinkoujiang);
+                                            zhe_count += double.Parse(jinkoujiang);
                                         }
                                         if (shangguang_dazhe == 1)
                                         {
-                                            deks += double.Parse(shangguang) * piyi_dazhelv * 0.01;
+                                            zhe_count += double.Parse(shangguang) * piyi_dazhelv * 0.01;
                                         }
                                         else
                                         {
-                                            deks += double.Parse(shangguang);
+                                            zhe_count += double.Parse(shangguang);
                                         }
-                                        w4 = deks;
+                                        w4 = zhe_count;
                                     }
                                 }
                                 else

@@ -209,18 +209,18 @@ namespace launder.收衣管理
             // Minimum digits before a match is tried: 1 for 9 or fewer items, 2 for fewer than
             // 99, 3 for fewer than 999. For example, with 12 items, typing "0" then "5" checks the
             // item shown as "05".
-            int foo = 0;
+            int weishu = 0;
             if (mylength >= 0 && mylength <= 9)
             {
-                foo = 1;
+                weishu = 1;
             }
             else if (mylength < 99)
             {
-                foo = 2;
+                weishu = 2;
             }
             else if (mylength < 999)
             {
-                foo = 3;
+                weishu = 3;
             }
             switch (e.KeyData)
             {
@@ -258,7 +258,7 @@ namespace launder.收衣管理
             for (int i = 0; i < xie.Items.Count; i++)
             {
                 string xieyathink = xie.Items[i].Text.Trim();
-                if (xieyathink.IndexOf(xlNumber) != -1 && xlNumber.Length >= foo && xlNumber != "")
+                if (xieyathink.IndexOf(xlNumber) != -1 && xlNumber.Length >= weishu && xlNumber != "")
                 {
                     lv_xie_info.Items[i].Checked = true;
                     xlNumber = "";
@@ -267,7 +267,7 @@ namespace launder.收衣管理
 
             // Clears the buffer once it holds enough digits without a match, so stray digits do not
             // pile up.
-            if (xlNumber.Length >= foo)
+            if (xlNumber.Length >= weishu)
                 xlNumber = "";
         }
         /// <summary>

@@ -257,8 +257,8 @@ namespace launder.收衣管理
             }
             for (int i = 0; i < xie.Items.Count; i++)
             {
-                string xieyathink = xie.Items[i].Text.Trim();
-                if (xieyathink.IndexOf(xlNumber) != -1 && xlNumber.Length >= weishu && xlNumber != "")
+                string itemtext = xie.Items[i].Text.Trim();
+                if (itemtext.IndexOf(xlNumber) != -1 && xlNumber.Length >= weishu && xlNumber != "")
                 {
                     lv_xie_info.Items[i].Checked = true;
                     xlNumber = "";

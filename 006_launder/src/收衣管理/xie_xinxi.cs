@@ -31,18 +31,18 @@ namespace launder.收衣管理
         {
             lv.Items.Clear();
             int count = ds.Tables[0].Rows.Count;
-            string ztring = "0";
+            string buling = "0";
             // Lists with more than 9 rows get a leading "0" on every index, so row 3 shows "03".
             // Lists of 9 or fewer show the bare index.
             if (count > 9)
-                ztring = "0";
+                buling = "0";
             else if (count <= 9)
-                ztring = "";
+                buling = "";
             else if (count > 99)
-                ztring = "00";
+                buling = "00";
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
-                string itemtext = ds.Tables[0].Rows[i][0].ToString() + "\n" + ztring + i.ToString();
+                string itemtext = ds.Tables[0].Rows[i][0].ToString() + "\n" + buling + i.ToString();
                 lv.Items.Add(itemtext);
             }
         }

@@ -797,31 +797,31 @@ namespace launder.收衣管理
         /// <param name="e"></param>
         private void F_Status_KeyUp(object sender, KeyEventArgs e)
         {
-            // Numbert is how many keypad digits make one number. It equals the digit count of the
+            // weishu is how many keypad digits make one number. It equals the digit count of the
             // total status count, e.g. 170 statuses means 3 digits, so 7 is typed as "007".
-            int Numbert = 1;
+            int weishu = 1;
             if (status <= 9)
             {
-                Numbert = 1;
+                weishu = 1;
             }
             else if (status > 9 && status <= 99)
             {
-                Numbert = 2;
+                weishu = 2;
             }
             else if (status > 99 && status <= 999)
             {
-                Numbert = 3;
+                weishu = 3;
             }
             else if (status > 999)
             {
-                Numbert = 4;
+                weishu = 4;
             }
             // Each numpad key adds one digit to Number. Nothing happens until Number reaches
-            // Numbert digits.
+            // weishu digits.
             if (e.KeyData == Keys.NumPad1)
             {
                 Number += "1";
-                if (Number.Length == Numbert)
+                if (Number.Length == weishu)
                 {
                     // Numbers above the total count are rejected. The buffer is cleared so the
                     // next key starts a new number.
@@ -860,7 +860,7 @@ namespace launder.收衣管理
             else if (e.KeyData == Keys.NumPad2)
             {
                 Number += "2";
-                if (Number.Length == Numbert)
+                if (Number.Length == weishu)
                 {
                     if (int.Parse(Number) > status)
                     {
@@ -895,7 +895,7 @@ namespace launder.收衣管理
             else if (e.KeyData == Keys.NumPad3)
             {
                 Number += "3";
-                if (Number.Length == Numbert)
+                if (Number.Length == weishu)
                 {
                     if (int.Parse(Number) > status)
                     {
@@ -929,7 +929,7 @@ namespace launder.收衣管理
             else if (e.KeyData == Keys.NumPad4)
             {
                 Number += "4";
-                if (Number.Length == Numbert)
+                if (Number.Length == weishu)
                 {
                     if (int.Parse(Number) > status)
                     {
@@ -962,7 +962,7 @@ namespace launder.收衣管理
             else if (e.KeyData == Keys.NumPad5)
             {
                 Number += "5";
-                if (Number.Length == Numbert)
+                if (Number.Length == weishu)
                 {
                     if (int.Parse(Number) > status)
                     {
@@ -995,7 +995,7 @@ namespace launder.收衣管理
             else if (e.KeyData == Keys.NumPad6)
             {
                 Number += "6";
-                if (Number.Length == Numbert)
+                if (Number.Length == weishu)
                 {
                     if (int.Parse(Number) > status)
                     {
@@ -1029,7 +1029,7 @@ namespace launder.收衣管理
             else if (e.KeyData == Keys.NumPad7)
             {
                 Number += "7";
-                if (Number.Length == Numbert)
+                if (Number.Length == weishu)
                 {
                     if (int.Parse(Number) > status)
                     {
@@ -1063,7 +1063,7 @@ namespace launder.收衣管理
             else if (e.KeyData == Keys.NumPad8)
             {
                 Number += "8";
-                if (Number.Length == Numbert)
+                if (Number.Length == weishu)
                 {
                     if (int.Parse(Number) > status)
                     {
@@ -1096,7 +1096,7 @@ namespace launder.收衣管理
             else if (e.KeyData == Keys.NumPad9)
             {
                 Number += "9";
-                if (Number.Length == Numbert)
+                if (Number.Length == weishu)
                 {
                     if (int.Parse(Number) > status)
                     {
@@ -1129,7 +1129,7 @@ namespace launder.收衣管理
             else if (e.KeyData == Keys.NumPad0)
             {
                 Number += "0";
-                if (Number.Length == Numbert)
+                if (Number.Length == weishu)
                 {
                     if (int.Parse(Number) > status)
                     {

@@ -1712,8 +1712,8 @@ namespace launder.收衣管理
                     order_id += 1;
                 }
                 // Quotes are doubled the same way as in UpdateYiWuZhuangTai.
-                string myclosequr = "insert into t_yiwu_zhuangtai(yiwu_zhuangtai,order_id)values('" + tb_zhujifu.Text.Trim().Replace("'", "''") + "'," + order_id + ")";
-                local_class.p_exen(myclosequr);
+                string insert_sql = "insert into t_yiwu_zhuangtai(yiwu_zhuangtai,order_id)values('" + tb_zhujifu.Text.Trim().Replace("'", "''") + "'," + order_id + ")";
+                local_class.p_exen(insert_sql);
             }
         }
 

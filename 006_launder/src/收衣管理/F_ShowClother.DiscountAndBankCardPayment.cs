@@ -60,8 +60,8 @@ namespace launder.收衣管理
            
             // Snapshot of the card's balance and gift balance before any write. Both must be
             // numeric strings, or double.Parse throws.
-            double cold_sal = double.Parse(Card.vipLeaveMoney);
-            double cold_sals = double.Parse(Card.vipLeaveZeng);
+            double old_yue = double.Parse(Card.vipLeaveMoney);
+            double old_zeng = double.Parse(Card.vipLeaveZeng);
             if (local_class.p_fieldvalue("select ic_read from chuansongdai", "chuansongdai", "ic_read") != null)
             {
                 // Reader selection comes from chuansongdai.ic_read. A value of 1 uses
@@ -75,7 +75,7 @@ namespace launder.收衣管理
                     // the values that were to be written.
                     Card.vipLeaveMoney = Card.vipLeaveZeng = "";
                     ca.readCard();
-                    if (Card.vipLeaveMoney != "" && Card.vipLeaveZeng != "" && double.Parse(Card.vipLeaveMoney) == cold_sal && double.Parse(Card.vipLeaveZeng) == cold_sals)
+                    if (Card.vipLeaveMoney != "" && Card.vipLeaveZeng != "" && double.Parse(Card.vipLeaveMoney) == old_yue && double.Parse(Card.vipLeaveZeng) == old_zeng)
                     {
                         UpdateDataBaseMemberInfo();
                     }
@@ -108,10 +108,10 @@ namespace launder.收衣管理
                             double write_yue = double.Parse(Card.vipLeaveMoney);
                             double write_zeng = double.Parse(Card.vipLeaveZeng);
                             // The card is re-read after writing, and its balance and gift balance
-                            // must equal the values captured before the write, cold_sal and
-                            // cold_sals. Only then is the database row updated. Any mismatch
+                            // must equal the values captured before the write, old_yue and
+                            // old_zeng. Only then is the database row updated. Any mismatch
                             // leaves the database untouched and fails the payment.
-                            if (write_yue - cold_sal == 0 & write_zeng - cold_sals == 0)
+                            if (write_yue - old_yue == 0 & write_zeng - old_zeng == 0)
                             {
                                 UpdateDataBaseMemberInfo();
                             }
@@ -136,7 +136,7 @@ namespace launder.收衣管理
                             double write_yue = double.Parse(Card.vipLeaveMoney);
                             double write_zeng = double.Parse(Card.vipLeaveZeng);
 
-                            if (write_yue - cold_sal == 0 & write_zeng - cold_sals == 0)
+                            if (write_yue - old_yue == 0 & write_zeng - old_zeng == 0)
                             {
                                
                                 UpdateDataBaseMemberInfo();

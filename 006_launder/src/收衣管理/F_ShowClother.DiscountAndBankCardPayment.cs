@@ -66,8 +66,8 @@ namespace launder.收衣管理
             {
                 // Reader selection comes from chuansongdai.ic_read. A value of 1 uses
                 // Card.writeCard, and the card is read back as on the other readers.
-                int ic_red = int.Parse(local_class.p_fieldvalue("select ic_read from chuansongdai", "chuansongdai", "ic_read").ToString());
-                if (ic_red == 1)
+                int ic_read = int.Parse(local_class.p_fieldvalue("select ic_read from chuansongdai", "chuansongdai", "ic_read").ToString());
+                if (ic_read == 1)
                 {
                     Card ca = new Card();
                     ca.writeCard();

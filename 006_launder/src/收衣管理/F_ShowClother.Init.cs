@@ -138,36 +138,36 @@ namespace launder.收衣管理
 
         private void InitPrintCount()
         {
-            string printNubmerstr = "";
+            string printNumberstr = "";
             try
             {
                 // Any failure to read the file falls back to text that matches no option.
-                printNubmerstr = fieldvalue("dayin", printNubmerstr);
+                printNumberstr = fieldvalue("dayin", printNumberstr);
             }
             catch
             {
-                printNubmerstr = "";
+                printNumberstr = "";
             }
 
 
             // Text that matches none of the four options leaves cbbPrintNumbe and PrintNumber
             // unchanged.
-            if (printNubmerstr == "打印一份")
+            if (printNumberstr == "打印一份")
             {
                 cbbPrintNumbe.Text = "打印一份";
                 PrintNumber = 1;
             }
-            else if (printNubmerstr == "打印两份")
+            else if (printNumberstr == "打印两份")
             {
                 cbbPrintNumbe.Text = "打印两份";
                 PrintNumber = 2;
             }
-            else if (printNubmerstr == "打印三份")
+            else if (printNumberstr == "打印三份")
             {
                 cbbPrintNumbe.Text = "打印三份";
                 PrintNumber = 3;
             }
-            else if (printNubmerstr == "不打印")
+            else if (printNumberstr == "不打印")
             {
                 cbbPrintNumbe.Text = "不打印";
                 PrintNumber = 0;

@@ -71,8 +71,7 @@ namespace launder.收衣管理
             XmlClass.guochanjiang = XmlClass.sum("shouyi_kaidan.xml", "guochanjiang", XmlClass.guochanjiang);
             XmlClass.jinkoujiang = XmlClass.sum("shouyi_kaidan.xml", "jinkoujiang", XmlClass.jinkoujiang);
             //鞋类美容统计
-            double sum_xiexiumrong = 0;
-            XmlClass.xieleiprice = XmlClass.sum("xie_yiwu.xml", "yiwu_danjia", sum_xiexiumrong);//这个xml文件在提交的时候就存储数据
+            XmlClass.xieleiprice = XmlClass.sum("xie_yiwu.xml", "yiwu_danjia", 0);//这个xml文件在提交的时候就存储数据
             #region 设置了第2个静态变量undazhejine 即特快标记两项加上附加费（在时间卡操作中需要用到）
             // This is the sum of the four undiscounted service amounts plus the surcharge. It
             // relies on txtfujia being computed earlier in this method.

@@ -379,8 +379,8 @@ namespace launder.收衣管理
             {
                 string tmp = listView1.CheckedItems[i].Text.Trim();
                 int t = tmp.IndexOf("\n") + 1;
-                string valume = tmp.Substring(0, t - 1);
-                fu_jian[pages - 1] += valume;
+                string value = tmp.Substring(0, t - 1);
+                fu_jian[pages - 1] += value;
             }
 
             for (int j = 0; j < fu_jian.Count; j++)
@@ -539,8 +539,8 @@ namespace launder.收衣管理
             {
                 string tmp = listView1.CheckedItems[i].Text.Trim();
                 int t = tmp.IndexOf("\n") + 1;
-                string valume = tmp.Substring(0, t - 1);
-                fu_jian[pages - 1] += valume;
+                string value = tmp.Substring(0, t - 1);
+                fu_jian[pages - 1] += value;
             }
 
             // pagesize is the number of items before this page, for example 56 on page 2, and is
@@ -600,8 +600,8 @@ namespace launder.收衣管理
             {
                 string tmp = listView1.CheckedItems[i].Text.Trim();
                 int t = tmp.IndexOf("\n") + 1;
-                string valume = tmp.Substring(0, t - 1);
-                fu_jian[pages - 1] += valume;
+                string value = tmp.Substring(0, t - 1);
+                fu_jian[pages - 1] += value;
             }
             // The page is stepped back only after the current ticks have been saved under the old
             // page index.
@@ -673,8 +673,8 @@ namespace launder.收衣管理
             {
                 string tmp = listView1.CheckedItems[i].Text.Trim();
                 int t = tmp.IndexOf("\n") + 1;
-                string valume = tmp.Substring(0, t - 1);
-                fu_jian[pages - 1] += valume;
+                string value = tmp.Substring(0, t - 1);
+                fu_jian[pages - 1] += value;
             }
                 pages = totalpages;
             while (fu_jian.Count < pages) fu_jian.Add("");
@@ -1194,10 +1194,10 @@ namespace launder.收衣管理
                 int t = tmp.IndexOf("\n") + 1;
                 if (t > 0)
                 {
-                    string valume = tmp.Substring(0, t - 1);
+                    string value = tmp.Substring(0, t - 1);
                     // Each ticked name is followed by "-", for example "A-B-"; the trailing
                     // separator is cut off below, giving "A-B".
-                    XmlClass.fujian = XmlClass.fujian + valume + "-";
+                    XmlClass.fujian = XmlClass.fujian + value + "-";
                 }
             }
             if (XmlClass.fujian != "")

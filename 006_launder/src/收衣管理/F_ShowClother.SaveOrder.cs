@@ -14,7 +14,7 @@ namespace launder.收衣管理
             // Running totals for the member row. Each one is this checkout's amount added to the
             // value already stored, and the sum is written back at the end.
             double kanei_xiaofei, xianjin_xiaofei, zengkuan_xiaofei, kazengkuan_xiaofei, realy_money, kaneiyue_shuxin, zengkuanyue;
-            int floodnum = local_class.p_dataIsNull("select * from t_liushuihao");
+            int liushuihao_count = local_class.p_dataIsNull("select * from t_liushuihao");
             int son = ids.Count;
             long[] sonid = new long[son];
             if (local_class.p_dataIsNull("select tiaoma_chushizhi from t_tiaoma_chushizhi") != 0)
@@ -635,7 +635,7 @@ namespace launder.收衣管理
 
             // The first checkout inserts the serial-number row. Later checkouts update only the
             // ticket number.
-            if (floodnum == 0)
+            if (liushuihao_count == 0)
             {
                 cmd_liushuihao.CommandText = "insert into t_liushuihao(piaodan_hao,yiwu_hao) values(" + long.Parse(F_shouyi_yiwuxinxi.piaohao.ToString()).ToString() + "," + long.Parse(F_shouyi_yiwuxinxi.yiwuhao.ToString()).ToString() + ")";
             }

@@ -450,10 +450,10 @@ namespace launder.收衣管理
                                                 Card.vipLeaveMoney = (Convert.ToDouble(Card.vipLeaveMoney) - double.Parse(lblYingshou.Text.Trim())).ToString("0.00");
                                                 Card.vipUseMoney = Convert.ToString(Convert.ToDouble(Card.vipUseMoney) + double.Parse(lblYingshou.Text.Trim()));
                                                 Card.vipNummber = Convert.ToString(Convert.ToDouble(Card.vipNummber) + 1);
-                                                double zzz = double.Parse(lblYingshou.Text) - fujia_zhuanqu;
-                                                if (zzz <= double.Parse(Card.vipUseMoney))
+                                                double ka_yingfu = double.Parse(lblYingshou.Text) - fujia_zhuanqu;
+                                                if (ka_yingfu <= double.Parse(Card.vipUseMoney))
                                                 {
-                                                    kaxianjin = zzz;
+                                                    kaxianjin = ka_yingfu;
                                                 }
                                                 else
                                                 {

@@ -178,7 +178,7 @@ namespace launder.launder_class
                                     StringBuilder sdata = new StringBuilder(64);
                                     //_Adr认证的绝对地址（块地址）
                                     //sdata 发送的数据
-                                    st = DcCardfei.dc_read(this.IcDev, (int)1, sdata);
+                                    st = DcCardfei.dc_read(this.IcDev, 1, sdata);
                                     if (st == 0)
                                     {
                                             Card.vipShop = sdata.ToString();
@@ -525,7 +525,7 @@ namespace launder.launder_class
                                 {
                                     StringBuilder sdata = new StringBuilder(64);
                                     String value = string.Empty;
-                                    st = DcCardfei.dc_read(this.IcDev, (int)1, sdata);
+                                    st = DcCardfei.dc_read(this.IcDev, 1, sdata);
                                     if (st == 0)
                                     {
                                         Card.vipShop = sdata.ToString();
@@ -833,7 +833,7 @@ namespace launder.launder_class
                                 {
                                     StringBuilder sdata = new StringBuilder(64);
                                     String value = string.Empty;
-                                    st = DcCardfei.dc_read(this.IcDev, (int)1, sdata);
+                                    st = DcCardfei.dc_read(this.IcDev, 1, sdata);
                                     if (st == 0)
                                     {
                                         Card.vipShop = sdata.ToString();
@@ -1136,7 +1136,7 @@ namespace launder.launder_class
                                         {
                                             StringBuilder sdata = new StringBuilder(64);
                                             String value = string.Empty;
-                                            st = DcCardfei.dc_read(this.IcDev, (int)1, sdata);
+                                            st = DcCardfei.dc_read(this.IcDev, 1, sdata);
                                             if (st == 0)
                                             {
                                                 Card.vipShop = sdata.ToString();
@@ -1388,7 +1388,7 @@ namespace launder.launder_class
                                         {
                                             StringBuilder sdata = new StringBuilder(64);
                                             String value = string.Empty;
-                                            st = DcCardfei.dc_read(this.IcDev, (int)1, sdata);
+                                            st = DcCardfei.dc_read(this.IcDev, 1, sdata);
                                             if (st == 0)
                                             {
                                                 Card.vipShop = sdata.ToString();

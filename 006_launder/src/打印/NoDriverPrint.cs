@@ -1243,7 +1243,7 @@ namespace launder.打印
                     k = k + 1;
                 // Only one break is inserted, at the first character where the running width
                 // reaches Page_SizeLent. The text after that break is never wrapped again.
-                if (k >= (int)Page_SizeLent)
+                if (k >= Page_SizeLent)
                 {
                     newstrone = newstrone.Insert(i, "\n    ");
                     return newstrone;

@@ -629,9 +629,9 @@ namespace launder.launder_class
 
                     y_com.Parameters.Clear();
 
-                    y_com.Parameters.AddWithValue("@quyu_mingcheng", (object)quyuming ?? "");
+                    y_com.Parameters.AddWithValue("@quyu_mingcheng", quyuming ?? "");
 
-                    y_com.Parameters.AddWithValue("@com", (object)comstr ?? "");
+                    y_com.Parameters.AddWithValue("@com", comstr ?? "");
 
                     y_com.ExecuteNonQuery();
 

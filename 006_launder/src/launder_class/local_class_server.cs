@@ -162,8 +162,7 @@ namespace launder.launder_class
         //窗体标题
         public String title(string str)
         {
-            String tit = str;
-            return tit;
+            return str;
         }
         //操作终止提示
         public void message_stop(String str1) {

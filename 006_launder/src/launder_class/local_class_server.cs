@@ -416,13 +416,13 @@ namespace launder.launder_class
             {
                 p_con.Open();
                
-                DataSet dseterr = new DataSet();
+                DataSet dataset = new DataSet();
 
-                SqlDataAdapter addarperr = new SqlDataAdapter(sql, p_con);
+                SqlDataAdapter adapter = new SqlDataAdapter(sql, p_con);
 
-                addarperr.Fill(dseterr, t_table);   
+                adapter.Fill(dataset, t_table);   
 
-                string a = dseterr.Tables[0].Rows[0][t_title].ToString();
+                string a = dataset.Tables[0].Rows[0][t_title].ToString();
 
                 p_con.Close();
 

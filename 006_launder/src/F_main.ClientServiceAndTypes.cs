@@ -68,7 +68,7 @@ namespace launder
                         {
                             string returnstr = System.Text.Encoding.Default.GetString(data, 0, bytesRead).Trim();//收到的数据
 
-                            string kapandaun = "";//字符卡判断
+                            string kapanduan = "";//字符卡判断
                             string kaming = "";//卡种名称
                             string huiyuanxingming = "";//会员姓名
                             string huiyuanshouji = "";//会员手机
@@ -96,20 +96,20 @@ namespace launder
                                     //无此会员
                                         if (p_dataIsNull("select * from t_huiyuan_faka where kahao='" + newkahao + "' and faka_luming='" + luming + "'") == 0)
                                         {
-                                            kapandaun = "无此会员";
+                                            kapanduan = "无此会员";
                                             goto fasong;
                                         }
                                         else
                                         {
                                             if (p_fieldvalue("select * from t_huiyuan_faka where  kahao='" + newkahao + "'", "t_huiyuan_faka", "chuzhika_type") == "IC卡")
                                             {
-                                                kapandaun = "IC卡";
+                                                kapanduan = "IC卡";
                                                 goto fasong;
                                             }
 
                                             if (p_fieldvalue("select guashi from t_huiyuan_faka where kahao='" + newkahao.Trim() + "'", "t_huiyuan_faka", "guashi") == "1")
                                             {
-                                                kapandaun = "挂失卡";
+                                                kapanduan = "挂失卡";
                                                 goto fasong;
                                             }
                                            
@@ -122,7 +122,7 @@ namespace launder
 
                                                 if(guoqitime<DateTime.Now.Date)
                                                 {
-                                                    kapandaun = "过期";
+                                                    kapanduan = "过期";
                                                     goto fasong;
                                                 }
                                             }
@@ -138,8 +138,8 @@ namespace launder
                                             fazengjine = p_fieldvalue("select f_zengkuan from t_huiyuan_faka where kahao='" + newkahao.Trim() + "'", "t_huiyuan_faka", "f_zengkuan");
                                             xiaofeiCishu = p_fieldvalue("select xiaofeicishu from t_huiyuan_faka where kahao='" + newkahao.Trim() + "'", "t_huiyuan_faka", "xiaofeicishu");
                                             xiaofeijine = p_fieldvalue("select xiaofeijine from t_huiyuan_faka where kahao='" + newkahao.Trim() + "'", "t_huiyuan_faka", "xiaofeijine");
-                                            if (kapandaun.Trim() != "")
-                                                fankuairesult = kapandaun.Trim();
+                                            if (kapanduan.Trim() != "")
+                                                fankuairesult = kapanduan.Trim();
                                             else
                                                 fankuairesult = huiyuanxingming + "-" + huiyuanshouji + "-" + kaming + "-" + fazengjine + "-" + xiaofeiCishu + "-" + xiaofeijine + "-" + guanliyuanyue + "-" + dazhelv;
 
@@ -168,8 +168,8 @@ namespace launder
                             }
 
                             fasong:
-                            if (kapandaun.Trim() != "")
-                                fankuairesult = kapandaun.Trim();
+                            if (kapanduan.Trim() != "")
+                                fankuairesult = kapanduan.Trim();
                             if (fankuairesult.Trim() != "")
                             {
 

@@ -333,17 +333,17 @@ namespace launder.launder_class
                 cgs.InnerText = "0";
                 NO1.AppendChild(cgs);
 
-                XmlElement qk = xmlDoc.CreateElement("ganxi");
-                qk.InnerText = "0";
-                NO1.AppendChild(qk);
+                XmlElement gx = xmlDoc.CreateElement("ganxi");
+                gx.InnerText = "0";
+                NO1.AppendChild(gx);
 
                 XmlElement ss = xmlDoc.CreateElement("shuixi");
                 ss.InnerText = "0";
                 NO1.AppendChild(ss);
 
-                XmlElement ddd = xmlDoc.CreateElement("dantang");
-                ddd.InnerText = "0";
-                NO1.AppendChild(ddd);
+                XmlElement dt = xmlDoc.CreateElement("dantang");
+                dt.InnerText = "0";
+                NO1.AppendChild(dt);
 
                 XmlElement qxs = xmlDoc.CreateElement("qingxi");
                 qxs.InnerText = "0";

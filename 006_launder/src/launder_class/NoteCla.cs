@@ -459,10 +459,10 @@ namespace launder.launder_class
         public static string GetData(string Url, string theData)
         {
             // theData is appended as given, so it must already be URL-encoded.
-            HttpWebRequest HttprWevRequest = (HttpWebRequest)WebRequest.Create(Url + "?" + theData);
-            HttprWevRequest.Method = "GET";
-            HttprWevRequest.ContentType = "text/html;charset=gb2312";
-            HttpWebResponse HttpWResponse = (HttpWebResponse)HttprWevRequest.GetResponse();
+            HttpWebRequest HttpWRequest = (HttpWebRequest)WebRequest.Create(Url + "?" + theData);
+            HttpWRequest.Method = "GET";
+            HttpWRequest.ContentType = "text/html;charset=gb2312";
+            HttpWebResponse HttpWResponse = (HttpWebResponse)HttpWRequest.GetResponse();
             Stream SM = HttpWResponse.GetResponseStream();
             StreamReader StreamReader = new StreamReader(SM, System.Text.Encoding.GetEncoding("gb2312"));
             String ReturnValue = StreamReader.ReadToEnd();

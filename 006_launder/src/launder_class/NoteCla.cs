@@ -475,37 +475,37 @@ namespace launder.launder_class
         /// </summary>
         public static string post(string sbTemp)
         {
-            string strResulet = "";
+            string strResult = "";
             byte[] b = System.Text.Encoding.ASCII.GetBytes(sbTemp.ToString());
-            string resulet = doPostRequest("http://crm.cicenz.com/ImmEntSmsSendAction.do?", b);
+            string result = doPostRequest("http://crm.cicenz.com/ImmEntSmsSendAction.do?", b);
             // Any "1" anywhere in the reply counts as success, so a reply such as "10" would also
             // match.
-            if (resulet.IndexOf("1") != -1)
+            if (result.IndexOf("1") != -1)
             {
-                strResulet = "短信发送成功";
+                strResult = "短信发送成功";
             }
             else
             {
                 // Marks the shared MDP link offline even though this path goes over HTTP and not
                 // through MDP.dll.
                 IsOnline = false;
-                switch (resulet)
+                switch (result)
                 {
                     case "0":
-                        strResulet = "短信发送失败！";
+                        strResult = "短信发送失败！";
                         break;
                     case "2":
-                        strResulet = "短信余额不足！";
+                        strResult = "短信余额不足！";
                         break;
                     case "3":
-                        strResulet = "用户校验失败！";
+                        strResult = "用户校验失败！";
                         break;
                     case "4":
-                        strResulet = "内容包含敏感词！";
+                        strResult = "内容包含敏感词！";
                         break;
                  }
             }
-            return strResulet;
+            return strResult;
         }
 
 

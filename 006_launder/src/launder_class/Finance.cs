@@ -26,19 +26,19 @@ namespace launder.launder_class
             // Write pattern used by every void method here: build named input parameters with
             // MakeInParam, then run the procedure through RunProc. Any exception is caught and
             // handed to Error.error, so the caller never learns that the write failed.
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             // SqlClient binds stored-procedure parameters by name, so the order in this array does
             // not have to match the procedure's declaration. Each name must still match exactly.
             SqlParameter[] para = new SqlParameter[]{
-                my_connnection.MakeInParam("@date1",SqlDbType.VarChar,50,date1),
-                my_connnection.MakeInParam("@date2",SqlDbType.VarChar,50,date2),
-                my_connnection.MakeInParam("@luming",SqlDbType.VarChar,50,faka_luming)
+                my_connection.MakeInParam("@date1",SqlDbType.VarChar,50,date1),
+                my_connection.MakeInParam("@date2",SqlDbType.VarChar,50,date2),
+                my_connection.MakeInParam("@luming",SqlDbType.VarChar,50,faka_luming)
             };
             try
             {                
                 // This runs without reading results; the procedure alone decides what gets settled
                 // for the given period and card line.
-                my_connnection.RunProc("L_ZhiyuanJiezhang", para);
+                my_connection.RunProc("L_ZhiyuanJiezhang", para);
             }
             catch (Exception ex)
             {
@@ -52,9 +52,9 @@ namespace launder.launder_class
         /// </summary>
         public SqlDataReader zhiyuan_money()
         {
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             SqlDataReader dr = null;
-            my_connnection.RunProc("L_ZhiyuanJieZhang_money", out dr);
+            my_connection.RunProc("L_ZhiyuanJieZhang_money", out dr);
             return dr;
         }
         
@@ -610,27 +610,27 @@ namespace launder.launder_class
         //*******************************************************************************************************
         public void GongJuGM(DateTime date,string name, string danwei, string nummber, string money, string permoney, string salep, string people, string code, string year, string month, string dianming, string roadname)
         {            
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             // @month is last in the array while year and month are adjacent in the signature. This
             // is harmless because parameters bind by name.
             SqlParameter[] para = new SqlParameter[]{
-                my_connnection.MakeInParam("@date",SqlDbType.DateTime,8,date),
-                my_connnection.MakeInParam("@name",SqlDbType.VarChar,50,name),
-                my_connnection.MakeInParam("@danwei",SqlDbType.VarChar,50,danwei),
-                my_connnection.MakeInParam("@nummber",SqlDbType.VarChar,50,nummber),
-                my_connnection.MakeInParam("@money",SqlDbType.VarChar,50,money),
-                my_connnection.MakeInParam("@permoney",SqlDbType.VarChar,50,permoney),
-                my_connnection.MakeInParam("@salep",SqlDbType.VarChar,50,salep),
-                my_connnection.MakeInParam("@people",SqlDbType.VarChar,50,people),
-                my_connnection.MakeInParam("@code",SqlDbType.VarChar,50,code),
-                my_connnection.MakeInParam("@year",SqlDbType.VarChar,50,year),
-                my_connnection.MakeInParam("@dianming",SqlDbType.VarChar,50,dianming),
-                my_connnection.MakeInParam("@roadname",SqlDbType.VarChar,50,roadname),
-                my_connnection.MakeInParam("@month",SqlDbType.VarChar,50,month)
+                my_connection.MakeInParam("@date",SqlDbType.DateTime,8,date),
+                my_connection.MakeInParam("@name",SqlDbType.VarChar,50,name),
+                my_connection.MakeInParam("@danwei",SqlDbType.VarChar,50,danwei),
+                my_connection.MakeInParam("@nummber",SqlDbType.VarChar,50,nummber),
+                my_connection.MakeInParam("@money",SqlDbType.VarChar,50,money),
+                my_connection.MakeInParam("@permoney",SqlDbType.VarChar,50,permoney),
+                my_connection.MakeInParam("@salep",SqlDbType.VarChar,50,salep),
+                my_connection.MakeInParam("@people",SqlDbType.VarChar,50,people),
+                my_connection.MakeInParam("@code",SqlDbType.VarChar,50,code),
+                my_connection.MakeInParam("@year",SqlDbType.VarChar,50,year),
+                my_connection.MakeInParam("@dianming",SqlDbType.VarChar,50,dianming),
+                my_connection.MakeInParam("@roadname",SqlDbType.VarChar,50,roadname),
+                my_connection.MakeInParam("@month",SqlDbType.VarChar,50,month)
             };
             try
             {
-                my_connnection.RunProc("L_GongJuGM", para);
+                my_connection.RunProc("L_GongJuGM", para);
             }
             catch (Exception ex)
             {
@@ -1026,22 +1026,22 @@ namespace launder.launder_class
         /// </summary>
         public void Qitashouru_tijiao(string itemname,string itemmoney,string shouru_date,string code,string rudate,string addyear,string addmonth,string addday,string biaoji,string people)
         {
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             SqlParameter[] para = new SqlParameter[]{
-                my_connnection.MakeInParam("@itemname",SqlDbType.VarChar,50,itemname),
-                my_connnection.MakeInParam("@itemmoney",SqlDbType.VarChar,50,itemmoney),
-                my_connnection.MakeInParam("@shouru_date",SqlDbType.VarChar,50,shouru_date),
-                my_connnection.MakeInParam("@code",SqlDbType.VarChar,50,code),
-                my_connnection.MakeInParam("@rudate",SqlDbType.VarChar,50,rudate),
-                my_connnection.MakeInParam("@addyear",SqlDbType.VarChar,50,addyear),
-                my_connnection.MakeInParam("@addmonth",SqlDbType.VarChar,50,addmonth),
-                my_connnection.MakeInParam("@addday",SqlDbType.VarChar,50,addday),
-                my_connnection.MakeInParam("@biaoji",SqlDbType.VarChar,50,biaoji),
-                my_connnection.MakeInParam("@people",SqlDbType.VarChar,50,people)
+                my_connection.MakeInParam("@itemname",SqlDbType.VarChar,50,itemname),
+                my_connection.MakeInParam("@itemmoney",SqlDbType.VarChar,50,itemmoney),
+                my_connection.MakeInParam("@shouru_date",SqlDbType.VarChar,50,shouru_date),
+                my_connection.MakeInParam("@code",SqlDbType.VarChar,50,code),
+                my_connection.MakeInParam("@rudate",SqlDbType.VarChar,50,rudate),
+                my_connection.MakeInParam("@addyear",SqlDbType.VarChar,50,addyear),
+                my_connection.MakeInParam("@addmonth",SqlDbType.VarChar,50,addmonth),
+                my_connection.MakeInParam("@addday",SqlDbType.VarChar,50,addday),
+                my_connection.MakeInParam("@biaoji",SqlDbType.VarChar,50,biaoji),
+                my_connection.MakeInParam("@people",SqlDbType.VarChar,50,people)
             };
             try
             {
-                my_connnection.RunProc("L_Qitashouru", para);
+                my_connection.RunProc("L_Qitashouru", para);
             }
             catch (Exception ex)
             {
@@ -1055,22 +1055,22 @@ namespace launder.launder_class
         /// </summary>
         public void Qitashouru_xiugai(string itemname, string itemmoney, string shouru_date, string code, string rudate, string addyear, string addmonth, string addday, string biaoji, string people)
         {
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             SqlParameter[] para = new SqlParameter[]{
-                my_connnection.MakeInParam("@itemname",SqlDbType.VarChar,50,itemname),
-                my_connnection.MakeInParam("@itemmoney",SqlDbType.VarChar,50,itemmoney),
-                my_connnection.MakeInParam("@shouru_date",SqlDbType.VarChar,50,shouru_date),
-                my_connnection.MakeInParam("@code",SqlDbType.VarChar,50,code),
-                my_connnection.MakeInParam("@rudate",SqlDbType.VarChar,50,rudate),
-                my_connnection.MakeInParam("@addyear",SqlDbType.VarChar,50,addyear),
-                my_connnection.MakeInParam("@addmonth",SqlDbType.VarChar,50,addmonth),
-                my_connnection.MakeInParam("@addday",SqlDbType.VarChar,50,addday),
-                my_connnection.MakeInParam("@biaoji",SqlDbType.VarChar,50,biaoji),
-                my_connnection.MakeInParam("@people",SqlDbType.VarChar,50,people)
+                my_connection.MakeInParam("@itemname",SqlDbType.VarChar,50,itemname),
+                my_connection.MakeInParam("@itemmoney",SqlDbType.VarChar,50,itemmoney),
+                my_connection.MakeInParam("@shouru_date",SqlDbType.VarChar,50,shouru_date),
+                my_connection.MakeInParam("@code",SqlDbType.VarChar,50,code),
+                my_connection.MakeInParam("@rudate",SqlDbType.VarChar,50,rudate),
+                my_connection.MakeInParam("@addyear",SqlDbType.VarChar,50,addyear),
+                my_connection.MakeInParam("@addmonth",SqlDbType.VarChar,50,addmonth),
+                my_connection.MakeInParam("@addday",SqlDbType.VarChar,50,addday),
+                my_connection.MakeInParam("@biaoji",SqlDbType.VarChar,50,biaoji),
+                my_connection.MakeInParam("@people",SqlDbType.VarChar,50,people)
             };
             try
             {
-                my_connnection.RunProc("L_Editqitashouru", para);
+                my_connection.RunProc("L_Editqitashouru", para);
             }
             catch (Exception ex)
             {
@@ -1231,17 +1231,17 @@ namespace launder.launder_class
 
         public void QiantouMoney(string qiantou, string date,string cdate,string year,string month)
         {
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             SqlParameter[] para = new SqlParameter[]{
-                my_connnection.MakeInParam("@money",SqlDbType.VarChar,50,qiantou),
-                my_connnection.MakeInParam("@date",SqlDbType.VarChar,50,date),
-                my_connnection.MakeInParam("@cdate",SqlDbType.VarChar,50,cdate),
-                my_connnection.MakeInParam("@year",SqlDbType.VarChar,50,year),
-                my_connnection.MakeInParam("@month",SqlDbType.VarChar,50,month)
+                my_connection.MakeInParam("@money",SqlDbType.VarChar,50,qiantou),
+                my_connection.MakeInParam("@date",SqlDbType.VarChar,50,date),
+                my_connection.MakeInParam("@cdate",SqlDbType.VarChar,50,cdate),
+                my_connection.MakeInParam("@year",SqlDbType.VarChar,50,year),
+                my_connection.MakeInParam("@month",SqlDbType.VarChar,50,month)
             };
             try
             {
-                my_connnection.RunProc("L_QiantouMoney", para);
+                my_connection.RunProc("L_QiantouMoney", para);
             }
             catch (Exception ex)
             {
@@ -1251,14 +1251,14 @@ namespace launder.launder_class
 
         public void QiantiMoney(string qianti, string date)
         {
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             SqlParameter[] para = new SqlParameter[]{
-                my_connnection.MakeInParam("@money",SqlDbType.VarChar,50,qianti),
-                my_connnection.MakeInParam("@date",SqlDbType.VarChar,50,date)
+                my_connection.MakeInParam("@money",SqlDbType.VarChar,50,qianti),
+                my_connection.MakeInParam("@date",SqlDbType.VarChar,50,date)
             };
             try
             {
-                my_connnection.RunProc("L_QiantiMoney", para);
+                my_connection.RunProc("L_QiantiMoney", para);
             }
             catch (Exception ex)
             {
@@ -1268,14 +1268,14 @@ namespace launder.launder_class
 
         public void HoutouMoney(string money, string date)
         {
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             SqlParameter[] para = new SqlParameter[]{
-                my_connnection.MakeInParam("@money",SqlDbType.VarChar,50,money),
-                my_connnection.MakeInParam("@date",SqlDbType.VarChar,50,date)
+                my_connection.MakeInParam("@money",SqlDbType.VarChar,50,money),
+                my_connection.MakeInParam("@date",SqlDbType.VarChar,50,date)
             };
             try
             {
-                my_connnection.RunProc("L_HoutouMoney", para);
+                my_connection.RunProc("L_HoutouMoney", para);
             }
             catch (Exception ex)
             {
@@ -1285,14 +1285,14 @@ namespace launder.launder_class
 
         public void HoutiMoney(string money, string date)
         {
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             SqlParameter[] para = new SqlParameter[]{
-                my_connnection.MakeInParam("@money",SqlDbType.VarChar,50,money),
-                my_connnection.MakeInParam("@date",SqlDbType.VarChar,50,date)
+                my_connection.MakeInParam("@money",SqlDbType.VarChar,50,money),
+                my_connection.MakeInParam("@date",SqlDbType.VarChar,50,date)
             };
             try
             {
-                my_connnection.RunProc("L_HoutiMoney", para);
+                my_connection.RunProc("L_HoutiMoney", para);
             }
             catch (Exception ex)
             {
@@ -1319,22 +1319,22 @@ namespace launder.launder_class
 
         public void RichangZhichu(string bigint,string kdate,string edate,string name,string danwei,int shuliang,string jine,string people,string dianming,string roadname)
         {
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             SqlParameter[] para = new SqlParameter[]{
-                my_connnection.MakeInParam("@kdate",SqlDbType.VarChar,50,kdate),
-                my_connnection.MakeInParam("@edate",SqlDbType.VarChar,50,edate),
-                my_connnection.MakeInParam("@name",SqlDbType.VarChar,50,name),
-                my_connnection.MakeInParam("@danwei",SqlDbType.VarChar,50,danwei),
-                my_connnection.MakeInParam("@shuliang",SqlDbType.Int,4,shuliang),
-                my_connnection.MakeInParam("@jine",SqlDbType.VarChar,50,jine),
-                my_connnection.MakeInParam("@people",SqlDbType.VarChar,50,people),
-                my_connnection.MakeInParam("@bigint",SqlDbType.VarChar,50,bigint),
-                my_connnection.MakeInParam("@roadname",SqlDbType.VarChar,50,roadname),
-                my_connnection.MakeInParam("@shop",SqlDbType.VarChar,50,dianming)
+                my_connection.MakeInParam("@kdate",SqlDbType.VarChar,50,kdate),
+                my_connection.MakeInParam("@edate",SqlDbType.VarChar,50,edate),
+                my_connection.MakeInParam("@name",SqlDbType.VarChar,50,name),
+                my_connection.MakeInParam("@danwei",SqlDbType.VarChar,50,danwei),
+                my_connection.MakeInParam("@shuliang",SqlDbType.Int,4,shuliang),
+                my_connection.MakeInParam("@jine",SqlDbType.VarChar,50,jine),
+                my_connection.MakeInParam("@people",SqlDbType.VarChar,50,people),
+                my_connection.MakeInParam("@bigint",SqlDbType.VarChar,50,bigint),
+                my_connection.MakeInParam("@roadname",SqlDbType.VarChar,50,roadname),
+                my_connection.MakeInParam("@shop",SqlDbType.VarChar,50,dianming)
             };
             try
             {
-                my_connnection.RunProc("L_RichangZhichu", para);
+                my_connection.RunProc("L_RichangZhichu", para);
             }
             catch (Exception ex)
             {
@@ -1348,21 +1348,21 @@ namespace launder.launder_class
         /// </summary>
         public void EditRichangZhichu(string bigint,string kdate, string edate, string name, string danwei, int shuliang, string jine, string people,string id)
         {
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             SqlParameter[] para = new SqlParameter[]{
-                my_connnection.MakeInParam("@kdate",SqlDbType.VarChar,50,kdate),
-                my_connnection.MakeInParam("@edate",SqlDbType.VarChar,50,edate),
-                my_connnection.MakeInParam("@name",SqlDbType.VarChar,50,name),
-                my_connnection.MakeInParam("@danwei",SqlDbType.VarChar,50,danwei),
-                my_connnection.MakeInParam("@shuliang",SqlDbType.Int,4,shuliang),
-                my_connnection.MakeInParam("@jine",SqlDbType.VarChar,50,jine),
-                my_connnection.MakeInParam("@people",SqlDbType.VarChar,50,people),
-                my_connnection.MakeInParam("@bigint",SqlDbType.VarChar,50,bigint),
-                my_connnection.MakeInParam("@id",SqlDbType.VarChar,50,id)
+                my_connection.MakeInParam("@kdate",SqlDbType.VarChar,50,kdate),
+                my_connection.MakeInParam("@edate",SqlDbType.VarChar,50,edate),
+                my_connection.MakeInParam("@name",SqlDbType.VarChar,50,name),
+                my_connection.MakeInParam("@danwei",SqlDbType.VarChar,50,danwei),
+                my_connection.MakeInParam("@shuliang",SqlDbType.Int,4,shuliang),
+                my_connection.MakeInParam("@jine",SqlDbType.VarChar,50,jine),
+                my_connection.MakeInParam("@people",SqlDbType.VarChar,50,people),
+                my_connection.MakeInParam("@bigint",SqlDbType.VarChar,50,bigint),
+                my_connection.MakeInParam("@id",SqlDbType.VarChar,50,id)
             };
             try
             {
-                my_connnection.RunProc("L_EditRichangZhichu", para);
+                my_connection.RunProc("L_EditRichangZhichu", para);
             }
             catch (Exception ex)
             {
@@ -1391,27 +1391,27 @@ namespace launder.launder_class
             string jiben,string jintie,string jiangjin,string ticheng,
             string buzhu,string jiaban,string kouchu,string shifa,string people,string dianming,string code,string roadname)
         {
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             SqlParameter[] para = new SqlParameter[]{
-                my_connnection.MakeInParam("@year",SqlDbType.VarChar,50,year),
-                my_connnection.MakeInParam("@mouth",SqlDbType.VarChar,50,mouth),
-                my_connnection.MakeInParam("@name",SqlDbType.VarChar,50,name),
-                my_connnection.MakeInParam("@jiben",SqlDbType.VarChar,50,jiben),
-                my_connnection.MakeInParam("@jintie",SqlDbType.VarChar,50,jintie),
-                my_connnection.MakeInParam("@jiangjin",SqlDbType.VarChar,50,jiangjin),
-                my_connnection.MakeInParam("@ticheng",SqlDbType.VarChar,50,ticheng),
-                my_connnection.MakeInParam("@buzhu",SqlDbType.VarChar,50,buzhu),
-                my_connnection.MakeInParam("@jiaban",SqlDbType.VarChar,50,jiaban),
-                my_connnection.MakeInParam("@kouchu",SqlDbType.VarChar,50,kouchu),
-                my_connnection.MakeInParam("@shifa",SqlDbType.VarChar,50,shifa),
-                my_connnection.MakeInParam("@people",SqlDbType.VarChar,50,people),
-                my_connnection.MakeInParam("@dianming",SqlDbType.VarChar,50,dianming),
-                my_connnection.MakeInParam("@roadname",SqlDbType.VarChar,50,roadname),
-                my_connnection.MakeInParam("@code",SqlDbType.VarChar,50,code)
+                my_connection.MakeInParam("@year",SqlDbType.VarChar,50,year),
+                my_connection.MakeInParam("@mouth",SqlDbType.VarChar,50,mouth),
+                my_connection.MakeInParam("@name",SqlDbType.VarChar,50,name),
+                my_connection.MakeInParam("@jiben",SqlDbType.VarChar,50,jiben),
+                my_connection.MakeInParam("@jintie",SqlDbType.VarChar,50,jintie),
+                my_connection.MakeInParam("@jiangjin",SqlDbType.VarChar,50,jiangjin),
+                my_connection.MakeInParam("@ticheng",SqlDbType.VarChar,50,ticheng),
+                my_connection.MakeInParam("@buzhu",SqlDbType.VarChar,50,buzhu),
+                my_connection.MakeInParam("@jiaban",SqlDbType.VarChar,50,jiaban),
+                my_connection.MakeInParam("@kouchu",SqlDbType.VarChar,50,kouchu),
+                my_connection.MakeInParam("@shifa",SqlDbType.VarChar,50,shifa),
+                my_connection.MakeInParam("@people",SqlDbType.VarChar,50,people),
+                my_connection.MakeInParam("@dianming",SqlDbType.VarChar,50,dianming),
+                my_connection.MakeInParam("@roadname",SqlDbType.VarChar,50,roadname),
+                my_connection.MakeInParam("@code",SqlDbType.VarChar,50,code)
             };
             try
             {
-                my_connnection.RunProc("L_GongziTJ", para);
+                my_connection.RunProc("L_GongziTJ", para);
             }
             catch (Exception ex)
             {
@@ -1426,26 +1426,26 @@ namespace launder.launder_class
             string jiben, string jintie, string jiangjin, string ticheng,
             string buzhu, string jiaban, string kouchu, string shifa, string people, string id, string code)
         {
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             SqlParameter[] para = new SqlParameter[]{
-                my_connnection.MakeInParam("@year",SqlDbType.VarChar,50,year),
-                my_connnection.MakeInParam("@mouth",SqlDbType.VarChar,50,mouth),
-                my_connnection.MakeInParam("@name",SqlDbType.VarChar,50,name),
-                my_connnection.MakeInParam("@jiben",SqlDbType.VarChar,50,jiben),
-                my_connnection.MakeInParam("@jintie",SqlDbType.VarChar,50,jintie),
-                my_connnection.MakeInParam("@jiangjin",SqlDbType.VarChar,50,jiangjin),
-                my_connnection.MakeInParam("@ticheng",SqlDbType.VarChar,50,ticheng),
-                my_connnection.MakeInParam("@buzhu",SqlDbType.VarChar,50,buzhu),
-                my_connnection.MakeInParam("@jiaban",SqlDbType.VarChar,50,jiaban),
-                my_connnection.MakeInParam("@kouchu",SqlDbType.VarChar,50,kouchu),
-                my_connnection.MakeInParam("@shifa",SqlDbType.VarChar,50,shifa),
-                my_connnection.MakeInParam("@people",SqlDbType.VarChar,50,people),
-                my_connnection.MakeInParam("@code",SqlDbType.VarChar,50,code),
-                my_connnection.MakeInParam("@id",SqlDbType.VarChar,50,id)
+                my_connection.MakeInParam("@year",SqlDbType.VarChar,50,year),
+                my_connection.MakeInParam("@mouth",SqlDbType.VarChar,50,mouth),
+                my_connection.MakeInParam("@name",SqlDbType.VarChar,50,name),
+                my_connection.MakeInParam("@jiben",SqlDbType.VarChar,50,jiben),
+                my_connection.MakeInParam("@jintie",SqlDbType.VarChar,50,jintie),
+                my_connection.MakeInParam("@jiangjin",SqlDbType.VarChar,50,jiangjin),
+                my_connection.MakeInParam("@ticheng",SqlDbType.VarChar,50,ticheng),
+                my_connection.MakeInParam("@buzhu",SqlDbType.VarChar,50,buzhu),
+                my_connection.MakeInParam("@jiaban",SqlDbType.VarChar,50,jiaban),
+                my_connection.MakeInParam("@kouchu",SqlDbType.VarChar,50,kouchu),
+                my_connection.MakeInParam("@shifa",SqlDbType.VarChar,50,shifa),
+                my_connection.MakeInParam("@people",SqlDbType.VarChar,50,people),
+                my_connection.MakeInParam("@code",SqlDbType.VarChar,50,code),
+                my_connection.MakeInParam("@id",SqlDbType.VarChar,50,id)
             };
             try
             {
-                my_connnection.RunProc("L_GongziXG", para);
+                my_connection.RunProc("L_GongziXG", para);
             }
             catch (Exception ex)
             {
@@ -1475,24 +1475,24 @@ namespace launder.launder_class
         /// </summary>
         public void GongJuXG(DateTime date,string name, string danwei, string nummber, string money, string permoney, string salep, string people,string id,string year,string month,string code)
         {
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             SqlParameter[] para = new SqlParameter[]{
-                my_connnection.MakeInParam("@date",SqlDbType.DateTime,8,date),
-                my_connnection.MakeInParam("@name",SqlDbType.VarChar,50,name),
-                my_connnection.MakeInParam("@danwei",SqlDbType.VarChar,50,danwei),
-                my_connnection.MakeInParam("@nummber",SqlDbType.VarChar,50,nummber),
-                my_connnection.MakeInParam("@money",SqlDbType.VarChar,50,money),
-                my_connnection.MakeInParam("@permoney",SqlDbType.VarChar,50,permoney),
-                my_connnection.MakeInParam("@salep",SqlDbType.VarChar,50,salep),
-                my_connnection.MakeInParam("@people",SqlDbType.VarChar,50,people),
-                my_connnection.MakeInParam("@id",SqlDbType.VarChar,50,id),
-                my_connnection.MakeInParam("@year",SqlDbType.VarChar,50,year),
-                my_connnection.MakeInParam("@code",SqlDbType.VarChar,50,code),
-                my_connnection.MakeInParam("@month",SqlDbType.VarChar,50,month)
+                my_connection.MakeInParam("@date",SqlDbType.DateTime,8,date),
+                my_connection.MakeInParam("@name",SqlDbType.VarChar,50,name),
+                my_connection.MakeInParam("@danwei",SqlDbType.VarChar,50,danwei),
+                my_connection.MakeInParam("@nummber",SqlDbType.VarChar,50,nummber),
+                my_connection.MakeInParam("@money",SqlDbType.VarChar,50,money),
+                my_connection.MakeInParam("@permoney",SqlDbType.VarChar,50,permoney),
+                my_connection.MakeInParam("@salep",SqlDbType.VarChar,50,salep),
+                my_connection.MakeInParam("@people",SqlDbType.VarChar,50,people),
+                my_connection.MakeInParam("@id",SqlDbType.VarChar,50,id),
+                my_connection.MakeInParam("@year",SqlDbType.VarChar,50,year),
+                my_connection.MakeInParam("@code",SqlDbType.VarChar,50,code),
+                my_connection.MakeInParam("@month",SqlDbType.VarChar,50,month)
             };
             try
             {
-                my_connnection.RunProc("L_GongJuXG", para);
+                my_connection.RunProc("L_GongJuXG", para);
             }
             catch (Exception ex)
             {
@@ -1521,21 +1521,21 @@ namespace launder.launder_class
         /// </summary>
         public void SheBeiBuy(string date, string name, string danwei, string danjia, string nummber, string money, string zhelv, string salep, string people)
         {
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             SqlParameter[] para = new SqlParameter[]{
-                my_connnection.MakeInParam("@date",SqlDbType.VarChar,50,date),
-                my_connnection.MakeInParam("@name",SqlDbType.VarChar,50,name),
-                my_connnection.MakeInParam("@danwei",SqlDbType.VarChar,50,danwei),
-                my_connnection.MakeInParam("@danjia",SqlDbType.VarChar,50,danjia),
-                my_connnection.MakeInParam("@nummber",SqlDbType.VarChar,50,nummber),
-                my_connnection.MakeInParam("@money",SqlDbType.VarChar,50,money),
-                my_connnection.MakeInParam("@zhelv",SqlDbType.VarChar,50,zhelv),
-                my_connnection.MakeInParam("@salep",SqlDbType.VarChar,50,salep),
-                my_connnection.MakeInParam("@people",SqlDbType.VarChar,50,people)
+                my_connection.MakeInParam("@date",SqlDbType.VarChar,50,date),
+                my_connection.MakeInParam("@name",SqlDbType.VarChar,50,name),
+                my_connection.MakeInParam("@danwei",SqlDbType.VarChar,50,danwei),
+                my_connection.MakeInParam("@danjia",SqlDbType.VarChar,50,danjia),
+                my_connection.MakeInParam("@nummber",SqlDbType.VarChar,50,nummber),
+                my_connection.MakeInParam("@money",SqlDbType.VarChar,50,money),
+                my_connection.MakeInParam("@zhelv",SqlDbType.VarChar,50,zhelv),
+                my_connection.MakeInParam("@salep",SqlDbType.VarChar,50,salep),
+                my_connection.MakeInParam("@people",SqlDbType.VarChar,50,people)
             };
             try
             {
-                my_connnection.RunProc("L_SheBeiBuy", para);
+                my_connection.RunProc("L_SheBeiBuy", para);
             }
             catch (Exception ex)
             {
@@ -1548,22 +1548,22 @@ namespace launder.launder_class
         /// </summary>
         public void SheBeiXG(string date, string name, string danwei, string danjia, string nummber, string money, string zhelv, string salep, string people,string id)
         {
-            DataBase my_connnection = new DataBase();
+            DataBase my_connection = new DataBase();
             SqlParameter[] para = new SqlParameter[]{
-                my_connnection.MakeInParam("@date",SqlDbType.VarChar,50,date),
-                my_connnection.MakeInParam("@name",SqlDbType.VarChar,50,name),
-                my_connnection.MakeInParam("@danwei",SqlDbType.VarChar,50,danwei),
-                my_connnection.MakeInParam("@danjia",SqlDbType.VarChar,50,danjia),
-                my_connnection.MakeInParam("@nummber",SqlDbType.VarChar,50,nummber),
-                my_connnection.MakeInParam("@money",SqlDbType.VarChar,50,money),
-                my_connnection.MakeInParam("@zhelv",SqlDbType.VarChar,50,zhelv),
-                my_connnection.MakeInParam("@salep",SqlDbType.VarChar,50,salep),
-                my_connnection.MakeInParam("@people",SqlDbType.VarChar,50,people),
-                my_connnection.MakeInParam("@id",SqlDbType.VarChar,50,id)
+                my_connection.MakeInParam("@date",SqlDbType.VarChar,50,date),
+                my_connection.MakeInParam("@name",SqlDbType.VarChar,50,name),
+                my_connection.MakeInParam("@danwei",SqlDbType.VarChar,50,danwei),
+                my_connection.MakeInParam("@danjia",SqlDbType.VarChar,50,danjia),
+                my_connection.MakeInParam("@nummber",SqlDbType.VarChar,50,nummber),
+                my_connection.MakeInParam("@money",SqlDbType.VarChar,50,money),
+                my_connection.MakeInParam("@zhelv",SqlDbType.VarChar,50,zhelv),
+                my_connection.MakeInParam("@salep",SqlDbType.VarChar,50,salep),
+                my_connection.MakeInParam("@people",SqlDbType.VarChar,50,people),
+                my_connection.MakeInParam("@id",SqlDbType.VarChar,50,id)
             };
             try
             {
-                my_connnection.RunProc("L_SheBeiXG", para);
+                my_connection.RunProc("L_SheBeiXG", para);
             }
             catch (Exception ex)
             {

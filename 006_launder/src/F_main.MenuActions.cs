@@ -551,16 +551,16 @@ namespace launder
                 #endregion
                 // Two new background threads start on every intake open, before the modal form
                 // shows. IsBackground keeps them from holding the process open at exit.
-                Thread tthead;
+                Thread thread;
                 //初始化电子面单串口
-                tthead = new Thread(new ThreadStart(chushihua));
-                tthead.IsBackground = true;
-                tthead.Start();
+                thread = new Thread(new ThreadStart(chushihua));
+                thread.IsBackground = true;
+                thread.Start();
 
                 //始终接收电子单的一家号
-                tthead = new Thread(new ThreadStart(yijiahao));
-                tthead.IsBackground = true;
-                tthead.Start();
+                thread = new Thread(new ThreadStart(yijiahao));
+                thread.IsBackground = true;
+                thread.Start();
 
                 ActionMenuItem(pic_shouyi, e);
             }
@@ -628,17 +628,17 @@ namespace launder
                 if (local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "shouyi_ispic").ToString() == "True")
                 {
                     F_StartWindows.shouyi_ispic = "True";
-                    Thread thead1;
-                    thead1 = new Thread(new ThreadStart(jiazaitupian));
-                    thead1.IsBackground = true;
-                    thead1.Start();
+                    Thread thread;
+                    thread = new Thread(new ThreadStart(jiazaitupian));
+                    thread.IsBackground = true;
+                    thread.Start();
                 }
                 else
                 {
-                    Thread thead1;
-                    thead1 = new Thread(new ThreadStart(jiazaitupian));
-                    thead1.IsBackground = true;
-                    thead1.Start();
+                    Thread thread;
+                    thread = new Thread(new ThreadStart(jiazaitupian));
+                    thread.IsBackground = true;
+                    thread.Start();
                 }
             }
         }

@@ -663,8 +663,8 @@ namespace launder.会员卡管理
                                 Cls_IC4442.IC_ExitComm(icdev);
                                 return;
                             }
-                            string kaha0 = System.Text.Encoding.Default.GetString(receiveBuff);
-                            chukahao.Text = kaha0.Trim();
+                            string icreadkahao = System.Text.Encoding.Default.GetString(receiveBuff);
+                            chukahao.Text = icreadkahao.Trim();
                             launder_class.local_class.huiyuan_kahao = chukahao.Text.Trim();
                             string huiyuan_guashi = local_class.p_fieldvalue("select guashi from t_huiyuan_faka where kahao='" + chukahao.Text.Trim() + "'", "t_huiyuan_faka", "guashi");
                             if (huiyuan_guashi == "1")
@@ -1613,9 +1613,9 @@ namespace launder.会员卡管理
                 Cls_IC4442.IC_ExitComm(icdev);
                 return false;
             }
-            string kaha0 = System.Text.Encoding.Default.GetString(receiveBuff);
-            kaha0 = kaha0.Substring(0, kaha0.Trim().IndexOf("\0")).Trim();
-            if (chukahao.Text != kaha0.Trim())
+            string icreadkahao = System.Text.Encoding.Default.GetString(receiveBuff);
+            icreadkahao = icreadkahao.Substring(0, icreadkahao.Trim().IndexOf("\0")).Trim();
+            if (chukahao.Text != icreadkahao.Trim())
             {
                 local_class.message_erro("您要充值的卡号（" + chukahao.Text.Trim() + "）与当前卡号不一致，请重新操作！");
 
@@ -1625,7 +1625,7 @@ namespace launder.会员卡管理
                 return false;
             }
 
-            chukahao.Text = kaha0.Trim();
+            chukahao.Text = icreadkahao.Trim();
             launder_class.local_class.huiyuan_kahao = chukahao.Text.Trim();
             string huiyuan_guashi = local_class.p_fieldvalue("select guashi from t_huiyuan_faka where kahao='" + chukahao.Text.Trim() + "'", "t_huiyuan_faka", "guashi");
             if (huiyuan_guashi == "1")

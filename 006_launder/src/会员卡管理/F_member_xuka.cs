@@ -774,8 +774,8 @@ namespace launder.会员卡管理
                         txtMoney.Text = local_class.p_fieldvalue("select * from t_kazhong_leixing where ka_name='" + chukanaming.Trim() + "'", "t_kazhong_leixing", "money");
                         chuchongzhijine.Text = local_class.p_fieldvalue("select ka_shoufeijine from t_kazhong_leixing where ka_name='" + chukanaming.Trim() + "'", "t_kazhong_leixing", "ka_shoufeijine");
 
-                        float jkj = float.Parse(chukaneiyue.Text.Trim()) + float.Parse(chuchongzhijine.Text.Trim());
-                        chuchongzhihoujine.Text = jkj.ToString();
+                        float chongzhihou = float.Parse(chukaneiyue.Text.Trim()) + float.Parse(chuchongzhijine.Text.Trim());
+                        chuchongzhihoujine.Text = chongzhihou.ToString();
 
                         txtczhzengkuan.Text = SetZengKuaiFuZhi(System.Convert.ToDouble(txtknzk.Text.Trim().ToString()), System.Convert.ToDouble(txtMoney.Text.Trim().ToString()));
 
@@ -1841,8 +1841,8 @@ namespace launder.会员卡管理
                             zuishaochongzhi.Text = local_class.p_fieldvalue("select * from t_kazhong_leixing where ka_name='" + chukanaming.Trim() + "'", "t_kazhong_leixing", "zuishaochongzhi");
                             chuyouhuibilv.Text = local_class.p_fieldvalue("select ka_dazelv from t_kazhong_leixing where ka_name='" + chukanaming.Trim() + "'", "t_kazhong_leixing", "ka_dazelv");
 
-                            float jkj = float.Parse(chukaneiyue.Text.Trim()) + float.Parse(chuchongzhijine.Text.Trim());
-                            this.chuchongzhihoujine.Text = jkj.ToString();
+                            float chongzhihou = float.Parse(chukaneiyue.Text.Trim()) + float.Parse(chuchongzhijine.Text.Trim());
+                            this.chuchongzhihoujine.Text = chongzhihou.ToString();
                             string kaka = local_class.p_fieldvalue("select is_qixian from t_kazhong_leixing where ka_name='" + chukanaming.Trim() + "'", "t_kazhong_leixing", "is_qixian").ToString();
                             if (kaka == "True")
                             {
@@ -1918,8 +1918,8 @@ namespace launder.会员卡管理
                 this.chuchongzhijine.Text = local_class.p_fieldvalue("select * from t_kazhong_leixing where ka_name='" + chukaming.Text.Trim() + "'", "t_kazhong_leixing", "ka_shoufeijine");
                 if (this.chukaneiyue.Text == "")
                     this.chukaneiyue.Text = "0";
-                float jkj = float.Parse(this.chukaneiyue.Text.Trim()) + float.Parse(this.chuchongzhijine.Text.Trim());
-                this.chuchongzhihoujine.Text = jkj.ToString();
+                float chongzhihou = float.Parse(this.chukaneiyue.Text.Trim()) + float.Parse(this.chuchongzhijine.Text.Trim());
+                this.chuchongzhihoujine.Text = chongzhihou.ToString();
                 this.txtMoney.Text = local_class.p_fieldvalue("select money from t_kazhong_leixing where ka_name='" + chukaming.Text.Trim() + "'", "t_kazhong_leixing", "money");
                 this.txtczhzengkuan.Text = SetZengKuaiFuZhi(double.Parse(this.txtMoney.Text.Trim()), double.Parse(txtknzk.Text.Trim().ToString()));
 

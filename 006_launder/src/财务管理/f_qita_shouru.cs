@@ -464,8 +464,8 @@ namespace launder.财务管理
 		/// </summary>
 		private void mx(string item,string rumoney)
 		{
-			string[] yshenhe=caiwu.convert(rumoney);
-			for (int k=0;k<yshenhe.Length;k++) yshenhe[k]=sqlText(yshenhe[k]);
+			string[] money=caiwu.convert(rumoney);
+			for (int k=0;k<money.Length;k++) money[k]=sqlText(money[k]);
 			string culture,d,e,g,h,i;
 			DateTime date=DateTime.Now;
 			Caiwu.GetMingxidate(date.Date);	
@@ -507,8 +507,8 @@ namespace launder.财务管理
 			// Stores the entry date as separate year, month and day, while rudate holds the day of
 			// insertion.
 			i=i+"values('"+bigint+"','"+System.DateTime.Now.Date+"','"+d+"','"+e+"','"+g+"','"+h+"','"+h+"','"+sqlText(item)+"','','','','','','','','','','','','','0','";
-			i=i+yshenhe[0]+"','"+yshenhe[1]+"','"+yshenhe[2]+"','"+yshenhe[3]+"','"+yshenhe[4]+"','"+yshenhe[5]+"','"+yshenhe[6];
-			i=i+"','"+yshenhe[7]+"','"+yshenhe[8]+"','"+yshenhe[9]+"','"+yshenhe[10]+"','"+yshenhe[11]+"','"+sqlText(rumoney);
+			i=i+money[0]+"','"+money[1]+"','"+money[2]+"','"+money[3]+"','"+money[4]+"','"+money[5]+"','"+money[6];
+			i=i+"','"+money[7]+"','"+money[8]+"','"+money[9]+"','"+money[10]+"','"+money[11]+"','"+sqlText(rumoney);
 			i=i+"','','','','','','','','','','','','','3')";
 			try
 			{

@@ -17,7 +17,7 @@ namespace launder.会员卡管理
          private void Yinlianka(object sender, EventArgs e)
         {
 
-            string huidui = "";
+            string banka_fukuan_type = "";
             if ((txtxincardId.Text == ""&&comxincardtype.Text !="IC卡"))
             {
                 local_class.message_stop("请输入卡号！");
@@ -56,7 +56,7 @@ namespace launder.会员卡管理
                     {
                        
                         if (txtxinxianjin.Text == "") txtxinxianjin.Text = "0";
-                        huidui = "现金付款";
+                        banka_fukuan_type = "现金付款";
                         Double zhao = Convert.ToDouble(txtxinxianjin.Text.Trim()) - Convert.ToDouble(txtxinshoufei.Text.Trim());
                         if (zhao < 0)
                         {
@@ -73,7 +73,7 @@ namespace launder.会员卡管理
                     {
 
                         if (txtxinyinlian.Text == "") txtxinyinlian.Text = "0";
-                        huidui = "银联卡付款";
+                        banka_fukuan_type = "银联卡付款";
                         Double zhao = Convert.ToDouble(txtxinyinlian.Text.Trim()) - Convert.ToDouble(txtxinshoufei.Text.Trim());
                         if (zhao < 0)
                         {
@@ -730,7 +730,7 @@ namespace launder.会员卡管理
                     cmd.Parameters.AddWithValue("@chongzhi_date", DateTime.Now.ToString());
                     cmd.Parameters.AddWithValue("@password", txtxinmima.Text.Trim());
                     cmd.Parameters.AddWithValue("@f_zhekou", txtxindazhe.Text.Trim());
-                    cmd.Parameters.AddWithValue("@banka_fukuan_type", huidui);
+                    cmd.Parameters.AddWithValue("@banka_fukuan_type", banka_fukuan_type);
                     cmd.Parameters.AddWithValue("@chuzhika_type", chuzhika_type ?? "");
                     cmd.Parameters.AddWithValue("@faka_luming", F_main.luming ?? "");
                     cmd.Parameters.AddWithValue("@banka_dianyuan", launder.launder_class.local_class.login_name ?? "");
@@ -748,7 +748,7 @@ namespace launder.会员卡管理
                     cmd12.Parameters.AddWithValue("@banka", shoufei.ToString());
                     cmd12.Parameters.AddWithValue("@banka_date", DateTime.Now.ToString());
                     cmd12.Parameters.AddWithValue("@dianyuan", launder.launder_class.local_class.login_name ?? "");
-                    cmd12.Parameters.AddWithValue("@banka_fukuan_type", huidui);
+                    cmd12.Parameters.AddWithValue("@banka_fukuan_type", banka_fukuan_type);
                     cmd12.Parameters.AddWithValue("@huankuandate", combxinhkri.Text.Trim());
                     cmd12.Parameters.AddWithValue("@xin_zhangdan_date", combxinhkri.Text.Trim());
                     cmd12.Parameters.AddWithValue("@xin_hk_qixian", textBox2.Text.Trim());

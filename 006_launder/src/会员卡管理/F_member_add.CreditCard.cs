@@ -11,8 +11,8 @@ namespace launder.会员卡管理
     {
         private void bt_writecard_Click(object sender, EventArgs e)
         {
-            string guatype;
-            guatype = "";
+            string banka_fukuan_type;
+            banka_fukuan_type = "";
             if (txtxincardId.Text == "" && comxincardtype.Text != "IC卡")
             {
                 local_class.message_stop("请输入卡号！");
@@ -50,7 +50,7 @@ namespace launder.会员卡管理
                 {
                     txtxinxianjin.Text = "0";
                 }
-                guatype = "现金付款";
+                banka_fukuan_type = "现金付款";
                 double zhouzhuan = System.Convert.ToDouble(txtxinxianjin.Text.Trim()) - System.Convert.ToDouble(txtxinshoufei.Text.Trim());
                 if (zhouzhuan < 0)
                 {
@@ -70,7 +70,7 @@ namespace launder.会员卡管理
                 {
                     txtxinyinlian.Text = "0";
                 }
-                guatype = "银联卡付款";
+                banka_fukuan_type = "银联卡付款";
                 double zhouzhuan = System.Convert.ToDouble(txtxinyinlian.Text.Trim()) - System.Convert.ToDouble(txtxinshoufei.Text.Trim());
                 if (zhouzhuan < 0)
                 {
@@ -728,7 +728,7 @@ namespace launder.会员卡管理
             mycom.Parameters.AddWithValue("@chongzhi_date", DateTime.Now.ToString());
             mycom.Parameters.AddWithValue("@password", txtxinmima.Text.Trim());
             mycom.Parameters.AddWithValue("@f_zhekou", txtxindazhe.Text.Trim());
-            mycom.Parameters.AddWithValue("@banka_fukuan_type", guatype);
+            mycom.Parameters.AddWithValue("@banka_fukuan_type", banka_fukuan_type);
             mycom.Parameters.AddWithValue("@chuzhika_type", chuzhika_type ?? "");
             mycom.Parameters.AddWithValue("@faka_luming", F_main.luming ?? "");
             mycom.Parameters.AddWithValue("@banka_dianyuan", launder.launder_class.local_class.login_name ?? "");
@@ -747,7 +747,7 @@ namespace launder.会员卡管理
             cooo.Parameters.AddWithValue("@banka", xin.ToString());
             cooo.Parameters.AddWithValue("@banka_date", DateTime.Now.ToString());
             cooo.Parameters.AddWithValue("@dianyuan", launder.launder_class.local_class.login_name ?? "");
-            cooo.Parameters.AddWithValue("@banka_fukuan_type", guatype);
+            cooo.Parameters.AddWithValue("@banka_fukuan_type", banka_fukuan_type);
             cooo.Parameters.AddWithValue("@huankuandate", combxinhkri.Text.Trim());
             cooo.Parameters.AddWithValue("@xin_zhangdan_date", combxinhkri.Text.Trim());
             cooo.Parameters.AddWithValue("@xin_hk_qixian", textBox2.Text.Trim());

@@ -696,15 +696,15 @@ namespace launder.会员卡管理
             SqlCommand mycom = new SqlCommand();
             mycom.Transaction = Trans;
             mycom.Connection = local_class.p_con;
-            SqlCommand cooo = new SqlCommand();
-            cooo.Transaction = Trans;
-            cooo.Connection = local_class.p_con;
-            SqlCommand cooo2 = new SqlCommand();
-            cooo2.Transaction = Trans;
-            cooo2.Connection = local_class.p_con;
-            cooo2.CommandText = huiyuan_go2;
+            SqlCommand mycom1 = new SqlCommand();
+            mycom1.Transaction = Trans;
+            mycom1.Connection = local_class.p_con;
+            SqlCommand mycom2 = new SqlCommand();
+            mycom2.Transaction = Trans;
+            mycom2.Connection = local_class.p_con;
+            mycom2.CommandText = huiyuan_go2;
             mycom.CommandText = sql;
-            cooo.CommandText = huiyuan_go;
+            mycom1.CommandText = huiyuan_go;
 
             mycom.Parameters.AddWithValue("@kahao", txtxincardId.Text.Trim());
             mycom.Parameters.AddWithValue("@huiyuan_name", txtxinname.Text.Trim());
@@ -740,27 +740,27 @@ namespace launder.会员卡管理
             mycom.Parameters.AddWithValue("@xin_xinyonged", txtxinxinedu.Text.Trim());
             mycom.Parameters.AddWithValue("@quyu_mingcheng", quyu_mingcheng);
 
-            cooo.Parameters.AddWithValue("@kahao", txtxincardId.Text.Trim());
-            cooo.Parameters.AddWithValue("@huiyuan_name", txtxinname.Text.Trim());
-            cooo.Parameters.AddWithValue("@phone", txtxintel.Text.Trim());
-            cooo.Parameters.AddWithValue("@ka_name", comxincardname.Text.Trim());
-            cooo.Parameters.AddWithValue("@banka", xin.ToString());
-            cooo.Parameters.AddWithValue("@banka_date", DateTime.Now.ToString());
-            cooo.Parameters.AddWithValue("@dianyuan", launder.launder_class.local_class.login_name ?? "");
-            cooo.Parameters.AddWithValue("@banka_fukuan_type", banka_fukuan_type);
-            cooo.Parameters.AddWithValue("@huankuandate", combxinhkri.Text.Trim());
-            cooo.Parameters.AddWithValue("@xin_zhangdan_date", combxinhkri.Text.Trim());
-            cooo.Parameters.AddWithValue("@xin_hk_qixian", textBox2.Text.Trim());
-            cooo.Parameters.AddWithValue("@xin_zdhk_bilv", txtxinzuidihuankuanbilv.Text.Trim());
-            cooo.Parameters.AddWithValue("@xin_hkzn_bilv", txtxinhkzhinanbilv.Text.Trim());
+            mycom1.Parameters.AddWithValue("@kahao", txtxincardId.Text.Trim());
+            mycom1.Parameters.AddWithValue("@huiyuan_name", txtxinname.Text.Trim());
+            mycom1.Parameters.AddWithValue("@phone", txtxintel.Text.Trim());
+            mycom1.Parameters.AddWithValue("@ka_name", comxincardname.Text.Trim());
+            mycom1.Parameters.AddWithValue("@banka", xin.ToString());
+            mycom1.Parameters.AddWithValue("@banka_date", DateTime.Now.ToString());
+            mycom1.Parameters.AddWithValue("@dianyuan", launder.launder_class.local_class.login_name ?? "");
+            mycom1.Parameters.AddWithValue("@banka_fukuan_type", banka_fukuan_type);
+            mycom1.Parameters.AddWithValue("@huankuandate", combxinhkri.Text.Trim());
+            mycom1.Parameters.AddWithValue("@xin_zhangdan_date", combxinhkri.Text.Trim());
+            mycom1.Parameters.AddWithValue("@xin_hk_qixian", textBox2.Text.Trim());
+            mycom1.Parameters.AddWithValue("@xin_zdhk_bilv", txtxinzuidihuankuanbilv.Text.Trim());
+            mycom1.Parameters.AddWithValue("@xin_hkzn_bilv", txtxinhkzhinanbilv.Text.Trim());
 
-            cooo2.Parameters.AddWithValue("@kahao", txtxincardId.Text);
+            mycom2.Parameters.AddWithValue("@kahao", txtxincardId.Text);
 
             try
             {
                 mycom.ExecuteNonQuery();
-                cooo.ExecuteNonQuery();
-                cooo2.ExecuteNonQuery();
+                mycom1.ExecuteNonQuery();
+                mycom2.ExecuteNonQuery();
                 Trans.Commit();
             }
             catch

@@ -1568,8 +1568,8 @@ namespace launder.会员卡管理
                                 {
                                     GsmSend.sendtype = "挂失";
                                     GsmSend.telephone = ltel.Text.Trim();
-                                    string _manormanmen = Comment.GetManOrManmen(lname.Text.Trim(), ltel.Text.Trim());
-                                    GsmSend.sendinfo = _manormanmen + "您好，您卡号为" + kahao + "的" + lkaname.Text.Trim() + "已成功挂失。";
+                                    string manname = Comment.GetManOrManmen(lname.Text.Trim(), ltel.Text.Trim());
+                                    GsmSend.sendinfo = manname + "您好，您卡号为" + kahao + "的" + lkaname.Text.Trim() + "已成功挂失。";
                                     SendInfo.AutoSend();
                                 }
                             }

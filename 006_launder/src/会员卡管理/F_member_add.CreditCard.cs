@@ -793,8 +793,8 @@ namespace launder.会员卡管理
                     {
                         launder.launder_class.GsmSend.telephone = txtxintel.Text.Trim();
                         launder.launder_class.GsmSend.sendtype = "发卡";
-                        string manchildren = Comment.GetManOrManmen(txtxinname.Text, txtxintel.Text.Trim());
-                        launder.launder_class.GsmSend.sendinfo = manchildren + "您好，您卡号为" + txtxincardId.Text.Trim() + "的" + comxincardname.Text.Trim() + "已成功办理,当前卡内余额：" + xinyonged.ToString() + "元,赠款余额0元。" + launder.launder_class.GsmSend.fakacontent;
+                        string manname = Comment.GetManOrManmen(txtxinname.Text, txtxintel.Text.Trim());
+                        launder.launder_class.GsmSend.sendinfo = manname + "您好，您卡号为" + txtxincardId.Text.Trim() + "的" + comxincardname.Text.Trim() + "已成功办理,当前卡内余额：" + xinyonged.ToString() + "元,赠款余额0元。" + launder.launder_class.GsmSend.fakacontent;
                         launder.短信发送模块.SendInfo.AutoSend();
                     }
                 }

@@ -787,8 +787,8 @@ namespace launder.会员卡管理
                             {
                                 GsmSend.telephone = txtxintel.Text.Trim();
                                 GsmSend.sendtype = "发卡";
-                                string strManMan = Comment.GetManOrManmen(txtxinname.Text, txtxintel.Text.Trim());
-                                GsmSend.sendinfo = strManMan + "您好，您卡号为" + txtxincardId.Text.Trim() + "的" + comxincardname.Text.Trim() + "已成功办理,当前卡内余额：" + kucun.ToString() + "元,赠款余额0元。" + launder.launder_class.GsmSend.fakacontent;
+                                string manname = Comment.GetManOrManmen(txtxinname.Text, txtxintel.Text.Trim());
+                                GsmSend.sendinfo = manname + "您好，您卡号为" + txtxincardId.Text.Trim() + "的" + comxincardname.Text.Trim() + "已成功办理,当前卡内余额：" + kucun.ToString() + "元,赠款余额0元。" + launder.launder_class.GsmSend.fakacontent;
 
                                 SendInfo.AutoSend();
 

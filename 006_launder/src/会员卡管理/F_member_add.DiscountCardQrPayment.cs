@@ -272,8 +272,8 @@ namespace launder.会员卡管理
                             GsmSend.telephone = youtel.Text.Trim();
                             string Huiyuan_Name = local_class.p_fieldvalue(" select  huiyuan_name from  t_huiyuan_faka where id='" + huiyuan_id.ToString() + "'", "t_huiyuan_faka", "huiyuan_name");
                             GsmSend.sendtype = "发卡";
-                            string NmaneOrlady = Comment.GetManOrManmen(youname.Text, youtel.Text.Trim());
-                            GsmSend.sendinfo = NmaneOrlady + "您好，您卡号为" + youkahao.Text.Trim() + "的" + youkaming.Text.Trim() + "已成功办理,当前打折比率为 " + lblzhelv.Text.Trim() + "%!" + GsmSend.fakacontent;
+                            string manname = Comment.GetManOrManmen(youname.Text, youtel.Text.Trim());
+                            GsmSend.sendinfo = manname + "您好，您卡号为" + youkahao.Text.Trim() + "的" + youkaming.Text.Trim() + "已成功办理,当前打折比率为 " + lblzhelv.Text.Trim() + "%!" + GsmSend.fakacontent;
                             SendInfo.AutoSend();
 
                         }

@@ -384,8 +384,8 @@ namespace launder.会员卡管理
                             {
                                 launder.launder_class.GsmSend.telephone = chutel.Text.Trim();//手机号
                                 launder.launder_class.GsmSend.sendtype = "发卡";
-                                string mrs = Comment.GetManOrManmen(chuname.Text, chutel.Text.Trim());
-                                launder.launder_class.GsmSend.sendinfo = mrs + "您好，您卡号为" + chukahao.Text.Trim() + "的" + chukaming.Text.Trim() + "已成功办理,当前卡内余额：" + leavemoney.ToString() + "元,赠款余额" + leavezeng.ToString() + "元。" + launder.launder_class.GsmSend.fakacontent;//保存好要发送出的内容
+                                string manname = Comment.GetManOrManmen(chuname.Text, chutel.Text.Trim());
+                                launder.launder_class.GsmSend.sendinfo = manname + "您好，您卡号为" + chukahao.Text.Trim() + "的" + chukaming.Text.Trim() + "已成功办理,当前卡内余额：" + leavemoney.ToString() + "元,赠款余额" + leavezeng.ToString() + "元。" + launder.launder_class.GsmSend.fakacontent;//保存好要发送出的内容
                                 launder.短信发送模块.SendInfo.AutoSend();
                             }
                         }

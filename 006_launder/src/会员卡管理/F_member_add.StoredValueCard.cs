@@ -401,8 +401,8 @@ namespace launder.会员卡管理
                     {
                         launder.launder_class.GsmSend.telephone = chutel.Text.Trim();//设置接受者的手机号
                         launder.launder_class.GsmSend.sendtype = "发卡";
-                        string man = Comment.GetManOrManmen(chuname.Text, chutel.Text.Trim());
-                        launder.launder_class.GsmSend.sendinfo = man + "您好，您卡号为" + chukahao.Text.Trim() + "的" + chukaming.Text.Trim() + "已成功办理,当前卡内余额：" + keyongjine.ToString() + "元,赠款余额" + zenkuan + "元。" + launder.launder_class.GsmSend.fakacontent;
+                        string manname = Comment.GetManOrManmen(chuname.Text, chutel.Text.Trim());
+                        launder.launder_class.GsmSend.sendinfo = manname + "您好，您卡号为" + chukahao.Text.Trim() + "的" + chukaming.Text.Trim() + "已成功办理,当前卡内余额：" + keyongjine.ToString() + "元,赠款余额" + zenkuan + "元。" + launder.launder_class.GsmSend.fakacontent;
                         //配置短信息信息用于短信发送
                         launder.短信发送模块.SendInfo.AutoSend();
                     }

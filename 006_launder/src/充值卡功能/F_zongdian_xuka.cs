@@ -2613,15 +2613,15 @@ namespace launder.充值卡功能
 				}
 				else
 				{
-					string kazhk=local_class.p_fieldvalue("select * from t_huiyuan_faka where  kahao='"+SqlText(chukahao.Text)+"'","t_huiyuan_faka","kazhong");
-					if(kazhk.IndexOf("信用卡")!=-1)
+					string kazhong=local_class.p_fieldvalue("select * from t_huiyuan_faka where  kahao='"+SqlText(chukahao.Text)+"'","t_huiyuan_faka","kazhong");
+					if(kazhong.IndexOf("信用卡")!=-1)
 					{
 						local_class.message_erro("信用卡不能蓄卡！");
 						chukahao.Text =this.textBox3.Text;
 						return;
 					}
-					string vipss=local_class.p_fieldvalue("select * from t_huiyuan_faka where  kahao='"+SqlText(chukahao.Text)+"'","t_huiyuan_faka","chuzhika_type");
-					if(vipss=="IC卡" )
+					string chuzhika_type=local_class.p_fieldvalue("select * from t_huiyuan_faka where  kahao='"+SqlText(chukahao.Text)+"'","t_huiyuan_faka","chuzhika_type");
+					if(chuzhika_type=="IC卡" )
 					{
 						chukahao.Text="";
 						button8_Click(sender, e);

@@ -295,7 +295,7 @@ namespace launder.财务管理
                 // Centres the caption over its span; for width 180 and text width 24, it starts 78
                 // pixels past the span's left edge.
                 captionLeft = columnLeft + (header.Width - Convert.ToInt32(e.Graphics.MeasureString(header.Caption, dataGrid1.CaptionFont).Width)) / 2;
-                e.Graphics.DrawString(header.Caption, dataGrid1.CaptionFont, new SolidBrush(dataGrid1.CaptionForeColor), (float)captionLeft, 0f);
+                e.Graphics.DrawString(header.Caption, dataGrid1.CaptionFont, new SolidBrush(dataGrid1.CaptionForeColor), captionLeft, 0f);
                 // Draws a 2-pixel divider at the span's left edge, only when the centred caption
                 // starts right of x = 0.
                 if (captionLeft > 0)

@@ -60,10 +60,10 @@ namespace launder.财务管理
 
                 // Only text typed by staff goes through SqlText. The values code, danwei and the
                 // branch names are put into the SQL as they stand.
-                string xinxh = "insert into t_shebei_maichu(saledate,itemname,danwei,buymoney,zhemoney,nummber,salemoney,yuanyin,buypartment,people,code,biaoji,addyear,addmonth,dianming,roadname)values('" + dtpsaleSBMC.Value.Date.ToString() + "','" + SqlText(txtitemnameSBMC.Text) + "','" + danwei + "','" + zhe1.ToString() + "','" + jishunamount2.ToString() + "','" + txtnummberSBMC.Text + "','" + SqlText(txthuimoneySBMC.Text) + "','" + SqlText(txtyuanyinSBMC.Text) + "','" + SqlText(txtjieshouSBMC.Text) + "','" + SqlText(txtpeopleSBMC.Text) + "','" + code1 + "','1','" + year + "','" + month + "','" + F_main.fendian_name + "','" + F_main.luming + "')";
+                string sql = "insert into t_shebei_maichu(saledate,itemname,danwei,buymoney,zhemoney,nummber,salemoney,yuanyin,buypartment,people,code,biaoji,addyear,addmonth,dianming,roadname)values('" + dtpsaleSBMC.Value.Date.ToString() + "','" + SqlText(txtitemnameSBMC.Text) + "','" + danwei + "','" + zhe1.ToString() + "','" + jishunamount2.ToString() + "','" + txtnummberSBMC.Text + "','" + SqlText(txthuimoneySBMC.Text) + "','" + SqlText(txtyuanyinSBMC.Text) + "','" + SqlText(txtjieshouSBMC.Text) + "','" + SqlText(txtpeopleSBMC.Text) + "','" + code1 + "','1','" + year + "','" + month + "','" + F_main.fendian_name + "','" + F_main.luming + "')";
                 try
                 {
-                    local_class.p_exen(xinxh);
+                    local_class.p_exen(sql);
                     MessageBox.Show("卖出成功！", "系统提示");
                 }
                 catch (Exception ss)

@@ -2549,8 +2549,8 @@ namespace launder.会员卡管理
             #region 打开钱箱
             string DriverOpenKeyOneTimes = '\u001B'.ToString() + 's'.ToString() + "2";
             com_send(DriverOpenKeyOneTimes, DriverOpenKeyOneTimes.Length);
-            string Myxxkq = '\u001B'.ToString() + 'Q'.ToString() + 'A' + chuchongzhijine.Text.Trim() + '\r'.ToString();
-            com_send(Myxxkq, Myxxkq.Length);
+            string xianshiCmd = '\u001B'.ToString() + 'Q'.ToString() + 'A' + chuchongzhijine.Text.Trim() + '\r'.ToString();
+            com_send(xianshiCmd, xianshiCmd.Length);
             #endregion
             launder.launder_class.local_class.huiyuan_kahao = chukahao.Text.Trim();
             Print();

@@ -63,7 +63,7 @@ namespace launder.会员卡管理
                     double chengbenfei;
                     string ka_cheap;
                     float cent;
-                    float chongz;
+                    float jifen;
                     if (radioButton1.Checked)
                     {
                         if (chuxianjinfukuan.Text == "")
@@ -242,18 +242,18 @@ namespace launder.会员卡管理
                         centtext = "0";
                     }
                     cent = float.Parse(centtext);
-                    chongz = 0;
+                    jifen = 0;
                     if (cent != 0)
                     {
                         if (local_class.p_fieldvalue("select cent from t_huiyuan_faka where kahao='" + SqlLiteral(chukahao.Text.Trim()) + "'", "t_huiyuan_faka", "cent") == null)
                         {
-                            chongz = 0;
+                            jifen = 0;
                         }
                         else
                         {
-                            chongz = float.Parse(local_class.p_fieldvalue("select cent from t_huiyuan_faka where kahao='" + SqlLiteral(chukahao.Text.Trim()) + "'", "t_huiyuan_faka", "cent").ToString());
+                            jifen = float.Parse(local_class.p_fieldvalue("select cent from t_huiyuan_faka where kahao='" + SqlLiteral(chukahao.Text.Trim()) + "'", "t_huiyuan_faka", "cent").ToString());
                         }
-                        chongz += float.Parse(chuchongzhijine.Text.Trim()) / cent;
+                        jifen += float.Parse(chuchongzhijine.Text.Trim()) / cent;
                     }
                     sql000 = "insert into t_huiyuan_faka(kahao,huiyuan_name,ka_name,kazhong,huiyuan_shouji,huiyuan_shengri,huiyuan_sex,huiyuan_dizhi,ka_chengbenfei,ka_shishoufei,ka_yingshoufei,ka_keyongfei,kaneiyue,kaihu_date,shenfenzhenghao,dianming,banka_jine,f_month,f_day,f_beizhu2,f_zengkuan,cheap,chongzhi_date,password,f_zhekou,banka_fukuan_type,chuzhika_type,faka_luming,banka_dianyuan,f_leijizeng,bankazengkuan,jiezhiriqi,cent,quyu_mingcheng) values(";
                     sql000 = sql000 + "@kahao,@huiyuan_name,@ka_name,'储值卡',@huiyuan_shouji,@huiyuan_shengri,@huiyuan_sex,@huiyuan_dizhi,";
@@ -312,7 +312,7 @@ namespace launder.会员卡管理
                     cmd.Parameters.AddWithValue("@f_leijizeng", leavezeng);
                     cmd.Parameters.AddWithValue("@bankazengkuan", leavezeng);
                     cmd.Parameters.AddWithValue("@jiezhiriqi", dateTimeqixian.Text);
-                    cmd.Parameters.AddWithValue("@cent", chongz);
+                    cmd.Parameters.AddWithValue("@cent", jifen);
                     cmd.Parameters.AddWithValue("@quyu_mingcheng", Convert.ToString(cbb_chuzhiquyu.SelectedItem));
                     cmdchongzhi.Parameters.AddWithValue("@kahao", chukahao.Text);
                     cmdchongzhi.Parameters.AddWithValue("@huiyuan_name", chuname.Text);

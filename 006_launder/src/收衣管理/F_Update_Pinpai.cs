@@ -1209,7 +1209,7 @@ namespace launder.收衣管理
                             // Only items on the current page are matched, by the number shown on
                             // each item. A valid number that belongs to another
                             // page finds no row, and the typed digits are simply cleared.
-                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
+                            if (F_pinpai.pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1244,7 +1244,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
+                            if (F_pinpai.pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1277,7 +1277,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
+                            if (F_pinpai.pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1310,7 +1310,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
+                            if (F_pinpai.pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1344,7 +1344,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
+                            if (F_pinpai.pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1377,7 +1377,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
+                            if (F_pinpai.pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1410,7 +1410,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
+                            if (F_pinpai.pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1443,7 +1443,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
+                            if (F_pinpai.pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1476,7 +1476,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
+                            if (F_pinpai.pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1509,7 +1509,7 @@ namespace launder.收衣管理
                     {
                         for (int i = 0; i < listView1.Items.Count; i++)
                         {
-                            if (pinpaihao(listView1.Items[i]) == int.Parse(Number))
+                            if (F_pinpai.pinpaihao(listView1.Items[i]) == int.Parse(Number))
                             {
                                 if (listView1.Items[i].Selected == false)
                                 {
@@ -1530,14 +1530,6 @@ namespace launder.收衣管理
             #endregion
         }
         #endregion
-
-        private int pinpaihao(ListViewItem item)
-        {
-            string str = item.Text;
-            int start = str.LastIndexOf("[") + 1;
-            int end = str.LastIndexOf("]");
-            return int.Parse(str.Substring(start, end - start));
-        }
 
         private void F_Update_Pinpai_Closed(object sender, EventArgs e)
         {

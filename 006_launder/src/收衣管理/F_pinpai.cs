@@ -905,7 +905,8 @@ namespace launder.收衣管理
             lv.Refresh();
         }
 
-        private int pinpaihao(ListViewItem item)
+        /// <summary>The keypad number shown in brackets at the end of a brand item's text.</summary>
+        internal static int pinpaihao(ListViewItem item)
         {
             string str = item.Text;
             int start = str.LastIndexOf("[") + 1;

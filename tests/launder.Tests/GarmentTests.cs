@@ -179,32 +179,6 @@ namespace launder.Tests
             });
         }
 
-        /// <summary>
-        /// Runs act with Ui's closer paused, answering each message box itself: Cancel where cancel
-        /// holds for its text, OK otherwise; the texts are kept in Ui.Messages as by the closer.
-        /// </summary>
-        static void Answering(Func<string, bool> cancel, Action act)
-        {
-            var closer = (Timer)typeof(Ui).GetField("closer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            var answer = new Timer { Interval = 50 };
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.Modal || !f.GetType().FullName.Contains("MessageBox")) continue;
-                    var field = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                    string text = field != null ? (string)field.GetValue(f) : f.Text;
-                    Ui.Messages.Add(text);
-                    f.DialogResult = cancel(text) ? DialogResult.Cancel : DialogResult.OK;
-                    f.Close();
-                }
-            };
-            closer.Stop();
-            answer.Start();
-            try { act(); }
-            finally { answer.Stop(); answer.Dispose(); closer.Start(); }
-        }
-
         [Fact]
         public void A_discount_card_payment_cancelled_at_its_prompt_asks_the_same_amount_when_confirmed_again()
         {
@@ -220,8 +194,8 @@ namespace launder.Tests
                     var q = Find("GT0000116201");
                     // The operator cancels the first payment prompt, then confirms again.
                     bool cancelled = false;
-                    Answering(m => !cancelled && m.Contains("你应支付") && (cancelled = true),
-                        () => PayByDiscountCardAtPickup(q, "GT1162", d => Ui.Raise(d, "button1_Click")));
+                    Ui.Cancels = m => !cancelled && m.Contains("你应支付") && (cancelled = true);
+                    PayByDiscountCardAtPickup(q, "GT1162", d => Ui.Raise(d, "button1_Click"));
                     if (!q.IsDisposed) q.Dispose();
                     Assert.Equal(new[] { "你用的是优惠卡\n你应支付24元!", "你用的是优惠卡\n你应支付24元!" }, Ui.Messages.Where(m => m.Contains("你应支付")).ToArray());
                     Assert.Equal(24m, Convert.ToDecimal(Scalar("select xiaofei_jine from t_xiaofei_jilu where piaodanhao='GT0000116201'")));
@@ -246,8 +220,8 @@ namespace launder.Tests
                 // The operator declines to extend the card each time, cancels the first payment
                 // prompt, then confirms again.
                 bool cancelled = false;
-                Answering(m => m.Contains("期限已到") || (!cancelled && m.Contains("你应支付") && (cancelled = true)),
-                    () => PayByDiscountCardAtPickup(q, "GT1163", d => Ui.Raise(d, "button1_Click")));
+                Ui.Cancels = m => m.Contains("期限已到") || (!cancelled && m.Contains("你应支付") && (cancelled = true));
+                PayByDiscountCardAtPickup(q, "GT1163", d => Ui.Raise(d, "button1_Click"));
                 if (!q.IsDisposed) q.Dispose();
                 Assert.Equal(new[] { "你用的是优惠卡\n你应支付30元!", "你用的是优惠卡\n你应支付30元!" }, Ui.Messages.Where(m => m.Contains("你应支付")).ToArray());
                 Assert.Equal(30m, Convert.ToDecimal(Scalar("select xiaofei_jine from t_xiaofei_jilu where piaodanhao='GT0000116301'")));
@@ -727,14 +701,7 @@ namespace launder.Tests
         public void An_IC_stored_value_card_paid_at_pickup_on_reader_1_is_written_and_the_balance_stored()
         {
             if (F_main.fendian_name == "") F_main.fendian_name = "试用门店";
-            var mem = new byte[256];
-            var at = new object[] { 30, F_main.fendian_name, 8, "GT1015", 130, "0", 145, "100", 165, "0", 243, "0" };
-            for (int k = 0; k < at.Length; k += 2)
-            {
-                byte[] b = System.Text.Encoding.Default.GetBytes((string)at[k + 1]);
-                Array.Copy(b, 0, mem, (int)at[k], b.Length);
-            }
-            File.WriteAllText(Environment.GetEnvironmentVariable("LAUNDER_CARD"), "psc=66BBEE\nsle4442=" + BitConverter.ToString(mem).Replace("-", "") + "\n");
+            MemberTests.PutCard(30, F_main.fendian_name, 8, "GT1015", 130, "0", 145, "100", 165, "0", 243, "0");
             Scalar("update chuansongdai set ic_read=1");
             try
             {

@@ -220,7 +220,7 @@ namespace launder.Tests
         }
 
         /// <summary>Puts an SLE4442 card with the program's security code on the virtual reader.</summary>
-        static void PutCard(params object[] offsetsAndTexts)
+        internal static void PutCard(params object[] offsetsAndTexts)
         {
             var mem = new byte[256];
             for (int k = 0; k < offsetsAndTexts.Length; k += 2)

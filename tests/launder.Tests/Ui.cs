@@ -14,6 +14,8 @@ namespace launder.Tests
     {
         /// <summary>Texts of the message boxes closed since the last call of Run.</summary>
         public static readonly List<string> Messages = new List<string>();
+        /// <summary>Message boxes whose text this holds for are answered Cancel, the others OK; reset by Run.</summary>
+        public static Func<string, bool> Cancels;
         static Timer closer;
 
         /// <summary>Runs the action on the test thread with a closer for any dialog it opens.</summary>
@@ -27,7 +29,7 @@ namespace launder.Tests
             }
             closer.Start();
             try { action(); }
-            finally { closer.Stop(); }
+            finally { closer.Stop(); Cancels = null; }
         }
 
         /// <summary>Lets the form's pending messages (Load, Shown, timers) run.</summary>
@@ -108,9 +110,10 @@ namespace launder.Tests
                 if (!f.Modal) continue;
                 if (f.GetType().FullName.Contains("MessageBox"))
                 {
-                    var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                    f.DialogResult = DialogResult.OK;
+                    var field = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    string text = field != null ? (string)field.GetValue(f) : f.Text;
+                    Messages.Add(text);
+                    f.DialogResult = Cancels != null && Cancels(text) ? DialogResult.Cancel : DialogResult.OK;
                     f.Close();
                 }
             }

@@ -453,7 +453,10 @@ select* from  t_shouyi_kaidan where   left(shouyi_date, charindex(' ', shouyi_da
 
         private void F_main_FormClosing(object sender, FormClosingEventArgs e) {
             if (MessageBox.Show("确定要退出系统吗？", "系统退出提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            {
+                e.Cancel = true;
                 return;
+            }
             string database = ConfigurationManager.AppSettings["ConnectionString"].ToString();
             int len = database.IndexOf(";");
             // A connection string whose first ';' sits past index 19 counts as a network database.

@@ -202,5 +202,19 @@ namespace launder.Tests
             Assert.Equal(new[] { "launder.F_tuichu" }, opened);
             Assert.Equal(before + 1, Directory.GetFiles(dir).Length);
         }
+
+        /// <summary>Answering No to the exit question when the window is being closed cancels the close.</summary>
+        [Fact]
+        public void Closing_answered_No_keeps_the_main_window_open()
+        {
+            var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            Ui.Run(() =>
+            {
+                Ui.Cancels = m => m.Contains("确定要退出系统吗？");
+                typeof(F_main).GetMethod("F_main_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main(), new object[] { Main(), closing });
+            });
+            Assert.Equal(new[] { "确定要退出系统吗？" }, Ui.Messages);
+            Assert.True(closing.Cancel);
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace launder.Tests
     {
         /// <summary>Texts of the message boxes closed since the last call of Run.</summary>
         public static readonly List<string> Messages = new List<string>();
-        /// <summary>Message boxes whose text this holds for are answered Cancel, the others OK; reset by Run.</summary>
+        /// <summary>Message boxes whose text this holds for are answered No (a Yes/No box) or Cancel, the others OK; reset by Run.</summary>
         public static Func<string, bool> Cancels;
         static Timer closer;
 
@@ -113,7 +113,9 @@ namespace launder.Tests
                     var field = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     string text = field != null ? (string)field.GetValue(f) : f.Text;
                     Messages.Add(text);
-                    f.DialogResult = Cancels != null && Cancels(text) ? DialogResult.Cancel : DialogResult.OK;
+                    var buttons = f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
+                    bool yesNo = buttons != null && (MessageBoxButtons)buttons.GetValue(f) == MessageBoxButtons.YesNo;
+                    f.DialogResult = Cancels != null && Cancels(text) ? (yesNo ? DialogResult.No : DialogResult.Cancel) : DialogResult.OK;
                     f.Close();
                 }
             }

@@ -281,7 +281,9 @@ namespace launder
             }
 
             //拿到设备数量
-            ChannelArray = new ArrayList(10);
+            // A device that reported plug-in while the device was opening is already in the list.
+            if (ChannelArray == null)
+                ChannelArray = new ArrayList(10);
 
             //计时 
             Phonic_usb.OpenLogFile(0);

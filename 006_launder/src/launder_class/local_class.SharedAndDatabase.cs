@@ -294,9 +294,9 @@ namespace launder.launder_class
             DataSet dataset = new DataSet();
             SqlDataAdapter adapter = new SqlDataAdapter("S_sjtongpiaodan", p_con);
             adapter.SelectCommand.CommandType = CommandType.StoredProcedure;
+            adapter.SelectCommand.Parameters.Add("@date1", SqlDbType.VarChar, 50);
             adapter.SelectCommand.Parameters.Add("@date2", SqlDbType.VarChar, 50);
-            adapter.SelectCommand.Parameters.Add("@date2", SqlDbType.VarChar, 50);
-            adapter.SelectCommand.Parameters["@date2"].Value = piaodanhao;
+            adapter.SelectCommand.Parameters["@date1"].Value = piaodanhao;
             adapter.SelectCommand.Parameters["@date2"].Value = tiaomahao;
             try
             {

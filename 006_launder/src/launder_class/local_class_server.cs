@@ -312,11 +312,11 @@ namespace launder.launder_class
             
             adapter.SelectCommand.CommandType = CommandType.StoredProcedure;
 
-            adapter.SelectCommand.Parameters.Add("@date2", SqlDbType.VarChar, 50);
+            adapter.SelectCommand.Parameters.Add("@date1", SqlDbType.VarChar, 50);
 
             adapter.SelectCommand.Parameters.Add("@date2", SqlDbType.VarChar, 50);
 
-            adapter.SelectCommand.Parameters["@date2"].Value = piaodanhao;
+            adapter.SelectCommand.Parameters["@date1"].Value = piaodanhao;
 
             adapter.SelectCommand.Parameters["@date2"].Value = tiaomahao;
 

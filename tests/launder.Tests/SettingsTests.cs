@@ -218,6 +218,25 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void The_walk_in_right_ticked_in_the_rights_form_is_saved_and_shown_again()
+        {
+            Scalar("insert into pub_login_user(login_code,login_name,login_pass,IsRememberPwd,quanxian) values('S05','散员','s5',0,'')");
+            Ui.Run(() =>
+            {
+                Login("001", "888");
+                var q = Open<launder.字典数据.F_Quanxian>();
+                Ui.Get<ComboBox>(q, "comboBox1").SelectedItem = "S05";
+                Ui.Get<CheckBox>(q, "checkBox8").Checked = true;
+                Ui.Raise(q, "button1_Click");
+                q = Open<launder.字典数据.F_Quanxian>();
+                Ui.Get<ComboBox>(q, "comboBox1").SelectedItem = "S05";
+                Assert.True(Ui.Get<CheckBox>(q, "checkBox8").Checked);
+                q.Dispose();
+            });
+            Assert.Equal("散客管理", Scalar("select quanxian from pub_login_user where login_code='S05'"));
+        }
+
+        [Fact]
         public void Intake_steps_ticked_in_the_service_settings_are_kept()
         {
             Ui.Run(() =>

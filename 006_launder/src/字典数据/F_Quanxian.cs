@@ -612,6 +612,7 @@ namespace launder.字典数据
             this.checkBox8.Size = new System.Drawing.Size(80, 24);
             this.checkBox8.TabIndex = 22;
             this.checkBox8.Text = "散客管理";
+            this.checkBox8.Click += new System.EventHandler(this.checkBox8_Click);
             // 
             // ckbhuiyuanduihuan
             // 
@@ -1925,6 +1926,11 @@ namespace launder.字典数据
                     else
                         ckbhuiyuanduihuan.Checked = false;
 
+                    if (quanxian.IndexOf(checkBox8.Text.Trim().ToString()) != -1)
+                        checkBox8.Checked = true;
+                    else
+                        checkBox8.Checked = false;
+
                     if (quanxian.IndexOf(ckbqitaxiaofei.Text.Trim().ToString()) != -1)
                         ckbqitaxiaofei.Checked = true;
                     else
@@ -2565,6 +2571,11 @@ namespace launder.字典数据
                 else
                     ckbhuiyuanduihuan.Checked = false;
 
+                if (quanxian.IndexOf(checkBox8.Text.Trim().ToString()) != -1)
+                    checkBox8.Checked = true;
+                else
+                    checkBox8.Checked = false;
+
                 if (quanxian.IndexOf(ckbyyeiwufeixi.Text.Trim().ToString()) != -1)
                     ckbyyeiwufeixi.Checked = true;
                 else
@@ -2623,7 +2634,7 @@ namespace launder.字典数据
             ckbhuiyuan_Click(sender, e); ckbfaka_Click(sender, e); ckbxuka_Click(sender, e); ckbguashi_Click(sender, e);
             ckbxiugai_Click(sender, e); ckbmima_Click(sender, e); ckbhuishou_Click(sender, e); 
             ckbqitaxiaofei_Click(sender, e); ckbxinyongkahuankuan_Click(sender, e); ckbhuiyuanxinxi_Click(sender, e);
-            ckbhuiyuantongji_Click(sender, e); checkBox1_Click(sender, e); ckbhuiyuanduihuan_Click(sender, e);
+            ckbhuiyuantongji_Click(sender, e); checkBox1_Click(sender, e); ckbhuiyuanduihuan_Click(sender, e); checkBox8_Click(sender, e);
             ckbshouyi_Click(sender, e); ckbshanggua_Click(sender, e); ckbquyi_Click(sender, e); ckbtuikuan_Click(sender, e);
             ckbfanxi_Click(sender, e); ckbchaxun_Click(sender, e); ckbfujia_Click(sender, e); ckbyujing_Click(sender, e);
             ckbdayin_Click(sender, e); ckbyiwutongji_Click(sender, e); ckbyiwusongxi_Click(sender, e); ckb_yiwujieshou_Click(sender, e);
@@ -2873,6 +2884,14 @@ namespace launder.字典数据
                 quanxian += ckbhuiyuanduihuan.Text.Trim().ToString();
             else
                 quanxian = System.Text.RegularExpressions.Regex.Replace(quanxian, ckbhuiyuanduihuan.Text.Trim().ToString(), "");
+        }
+
+        private void checkBox8_Click(object sender, EventArgs e)
+        {
+            if (checkBox8.Checked)
+                quanxian += checkBox8.Text.Trim().ToString();
+            else
+                quanxian = System.Text.RegularExpressions.Regex.Replace(quanxian, checkBox8.Text.Trim().ToString(), "");
         }
 
         private void ckbyyeiwufeixi_Click(object sender, EventArgs e)

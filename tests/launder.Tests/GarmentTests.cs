@@ -270,10 +270,13 @@ namespace launder.Tests
                     return string.Join("|", Ui.Messages);
                 };
                 Assert.EndsWith("此衣物未洗完,不能进行此操作！", rewash());
-                Scalar("update t_shouyi_kaidan set xiyizhuangtai='已洗完' where piaodanhao='GT0000100003'");
+                // the washed garment hangs in slot 7 of area R3, which the rewash frees
+                Scalar("insert into t_quyu_yijiahao(quyu_mingcheng,quyu_yijiahao,zhanyong) values('R3',7,'占用')");
+                Scalar("update t_shouyi_kaidan set xiyizhuangtai='已洗完',quyu_mingcheng='R3',quyu_yijiahao='7' where piaodanhao='GT0000100003'");
                 Assert.Contains("返洗成功!", rewash());
                 Assert.Equal("未送洗", Scalar("select xiyizhuangtai from t_shouyi_kaidan where piaodanhao='GT0000100003' and fanxi=1"));
                 Assert.Equal("返洗", Scalar("select fanxi from t_quzou_yiwu where piaodanhao='GT0000100003'"));
+                Assert.Equal("未占用", Scalar("select zhanyong from t_quyu_yijiahao where quyu_mingcheng='R3'"));
             });
         }
 

@@ -499,8 +499,9 @@ namespace launder.业务管理
                 }
             }
             // Both UPDATE statements run in one transaction: the ticket row and the picked-up
-            // record are reset together or not at all. If either fails, both roll back and the
-            // form stays open.
+            // record are reset together or not at all, and with them the slots in yijiahao that no
+            // open line holds any more are freed. If any fails, all roll back and the form stays
+            // open.
             local_class.p_con.Open();
             SqlTransaction myTrans;
             myTrans = local_class.p_con.BeginTransaction();
@@ -519,6 +520,13 @@ namespace launder.业务管理
                 myCommand.ExecuteNonQuery();
                 myCommand1.CommandText = strs1;
                 myCommand1.ExecuteNonQuery();
+                cmd.CommandText = "update t_quyu_yijiahao set zhanyong='未占用' where id=@id and not exists(select * from t_shouyi_kaidan k where k.quyu_mingcheng=t_quyu_yijiahao.quyu_mingcheng and k.quyu_yijiahao=t_quyu_yijiahao.quyu_yijiahao)";
+                for (int i = 0; i < yijiahao.Count; i++)
+                {
+                    cmd.Parameters.Clear();
+                    cmd.Parameters.AddWithValue("@id", Convert.ToString(yijiahao[i]));
+                    cmd.ExecuteNonQuery();
+                }
                 // The form closes only after the commit. On failure the catch returns before the
                 // success message, the refresh flag and printing.
                 myTrans.Commit();

@@ -452,6 +452,10 @@ select* from  t_shouyi_kaidan where   left(shouyi_date, charindex(' ', shouyi_da
         }
 
         private void F_main_FormClosing(object sender, FormClosingEventArgs e) {
+            // Application.Exit (the exit window's, the login's) ends a program whose exit is
+            // already decided; asking again would show the exit window and call it once more.
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+                return;
             if (MessageBox.Show("确定要退出系统吗？", "系统退出提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 e.Cancel = true;

@@ -41,7 +41,12 @@ namespace launder
         {
             timer1.Stop();
             Close();
-            Application.Exit();
+            // The program ends from the loop that shows the main window, once this dialog's own
+            // loop has ended: an exit posted inside a dialog's loop ends only that loop.
+            Timer exit = new Timer();
+            exit.Interval = 1;
+            exit.Tick += delegate { exit.Stop(); Application.Exit(); };
+            exit.Start();
         }
     }
 }

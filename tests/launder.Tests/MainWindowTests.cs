@@ -203,18 +203,27 @@ namespace launder.Tests
             Assert.Equal(before + 1, Directory.GetFiles(dir).Length);
         }
 
-        /// <summary>Answering No to the exit question when the window is being closed cancels the close.</summary>
+        /// <summary>
+        /// Closing the window asks, and No cancels the close; the close that the exit window's
+        /// Application.Exit raises asks nothing more.
+        /// </summary>
         [Fact]
-        public void Closing_answered_No_keeps_the_main_window_open()
+        public void Closing_answered_No_keeps_the_main_window_open_and_the_program_ending_asks_no_more()
         {
-            var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
-            Ui.Run(() =>
+            Func<CloseReason, FormClosingEventArgs> close = reason =>
             {
-                Ui.Cancels = m => m.Contains("确定要退出系统吗？");
-                typeof(F_main).GetMethod("F_main_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main(), new object[] { Main(), closing });
-            });
+                var closing = new FormClosingEventArgs(reason, false);
+                Ui.Run(() =>
+                {
+                    Ui.Cancels = m => m.Contains("确定要退出系统吗？");
+                    typeof(F_main).GetMethod("F_main_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main(), new object[] { Main(), closing });
+                });
+                return closing;
+            };
+            Assert.True(close(CloseReason.UserClosing).Cancel);
             Assert.Equal(new[] { "确定要退出系统吗？" }, Ui.Messages);
-            Assert.True(closing.Cancel);
+            Assert.False(close(CloseReason.ApplicationExitCall).Cancel);
+            Assert.Empty(Ui.Messages);
         }
     }
 }

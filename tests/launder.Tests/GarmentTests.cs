@@ -138,6 +138,31 @@ namespace launder.Tests
             });
         }
 
+        [Fact]
+        public void Pickup_of_a_short_ticket_number_collects_no_other_ticket_ending_with_it()
+        {
+            Ui.Run(() =>
+            {
+                NewOrder("GT1092", "GTA109201", 30);
+                Intake("30");
+                NewOrder("GT1093", "GTB109201", 30);
+                Intake("30");
+                var q = Find("GTA109201");
+                var quyi = typeof(launder.取衣管理.F_quyi_chaxun).GetMethod("quyi", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                // The operator enters only the serial number that both tickets end with.
+                Ui.Get<TextBox>(q, "textBox1").Text = "109201";
+                quyi.Invoke(q, null);
+                Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from t_shouyi_kaidan where piaodanhao like '%109201'")));
+                // The full number, as the lookup fills it in, collects that ticket alone.
+                q.Dispose();
+                q = Find("GTA109201");
+                quyi.Invoke(q, null);
+                if (!q.IsDisposed) q.Dispose();
+                Assert.Equal("GTB109201", Scalar("select piaodanhao from t_shouyi_kaidan where piaodanhao like '%109201'"));
+                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_quzou_yiwu where piaodanhao like '%109201' and quyiyuan<>''")));
+            });
+        }
+
         /// <summary>
         /// Pays the found ticket at pickup with the discount card (button17): the card dialog takes
         /// the card number and confirms, the prompt is answered, and the payment form takes the amount.

@@ -290,10 +290,9 @@ namespace launder.取衣管理
             // Cancelling here leaves the database untouched.
             if (MessageBox.Show("确认已从挂点上取到所有衣服了吗？", "取衣提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) return;
 
-            // Reloads every open line whose ticket number ends with the entered text, because the
-            // match is a suffix LIKE with a leading wildcard. A short entry can therefore match
-            // lines from several tickets, and all of them are collected below.
-            dataSet2 = local_class.p_dataset("select * from t_shouyi_kaidan where piaodanhao like '%" + textBox1.Text.Trim().Replace("'", "''") + "' ", "t_shouyi_kaidan");
+            // Reloads the open lines of the entered ticket number only, matched exactly, so that a
+            // short entry never collects the lines of other tickets that end with it.
+            dataSet2 = local_class.p_dataset("select * from t_shouyi_kaidan where piaodanhao='" + textBox1.Text.Trim().Replace("'", "''") + "' ", "t_shouyi_kaidan");
 
             if (dataSet2.Tables[0].Rows.Count != 0)
             {

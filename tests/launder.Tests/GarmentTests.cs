@@ -526,6 +526,35 @@ namespace launder.Tests
             Assert.Equal(60m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where kahao='GT1017'")));
         }
 
+        [Fact]
+        public void A_stored_value_checkout_at_pickup_stopped_by_the_card_pricing_saves_nothing_and_frees_the_connection()
+        {
+            object fanwei = Scalar("select dazhe_fanwei from t_xitong_dazhe");
+            Scalar("update t_xitong_dazhe set dazhe_fanwei=2");
+            bool open = false;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    long id = NewOrder("GT1018", "GT0000100018", 30);
+                    CardOfKind(id, "储值卡", "GT半价储值卡18", 50, 100);
+                    Intake("0");
+                    // The garment's price was cut to 14, below its dry-cleaning price of 30; at the
+                    // card's 50% the stored-value pricing comes to -1, which stops the checkout.
+                    Scalar("update t_shouyi_kaidan set yiwu_danjia=14,yingshou_jine=14 where piaodanhao='GT0000100018'");
+                    PayByCardAtPickup("GT0000100018", "GT1018", q =>
+                    {
+                        var con = Ui.Get<local_class>(q, "local_class").p_con;
+                        open = con.State != System.Data.ConnectionState.Closed;
+                        con.Close();
+                    });
+                });
+            }
+            finally { Scalar("update t_xitong_dazhe set dazhe_fanwei=@p0", fanwei); }
+            Assert.False(open, "the pickup form's connection is left open");
+            Assert.Contains("未付款", (string)Scalar("select fukuan_type from t_shouyi_kaidan where piaodanhao='GT0000100018'"));
+        }
+
         static Exception failed;
 
         /// <summary>Runs act on the form of type T once a modal loop shows it; a failure ends that form and is kept.</summary>
@@ -683,8 +712,8 @@ namespace launder.Tests
             Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from t_yiwu_pingpai where yiwu_pingpai='GT罗蒙'")));
         }
 
-        /// <summary>Opens the card dialog of the pickup's card payment (button12) and confirms it with this card number.</summary>
-        static void PayByCardAtPickup(string ticket, string kahao)
+        /// <summary>Opens the card dialog of the pickup's card payment (button12) and confirms it with this card number; then runs after on the pickup form.</summary>
+        static void PayByCardAtPickup(string ticket, string kahao, Action<launder.取衣管理.F_quyi_chaxun> after = null)
         {
             var q = Find(ticket);
             Form dialog = null;
@@ -707,6 +736,7 @@ namespace launder.Tests
             t.Dispose();
             if (dialog != null) dialog.Dispose();
             Ui.Pump();
+            if (after != null) after(q);
             if (!q.IsDisposed) q.Dispose();
         }
 

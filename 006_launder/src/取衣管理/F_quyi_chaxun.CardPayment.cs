@@ -1861,11 +1861,10 @@ namespace launder.取衣管理
                                                     }
                                                     else
                                                     {
-                                                        // A "-1" from the stored-value routine leaves the
-                                                        // handler at once, with the transaction open and
-                                                        // sql1 already saved.
+                                                        // A "-1" from the stored-value routine rolls the
+                                                        // checkout back and leaves the handler.
                                                         string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkoujiang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
-                                                        if (chiguic_lei == "-1") return;
+                                                        if (chiguic_lei == "-1") { trans.Rollback(); local_class.p_con.Close(); return; }
                                                         else
                                                             zhehoujia = chiguic_lei;
 
@@ -2232,7 +2231,7 @@ namespace launder.取衣管理
                                                     else//客户的卡类型是储值卡
                                                     {
                                                         string chiguic_lei = launder_class.CardXiaofei.chuzhika(huiyuan.txtcard.Text.Trim(), ka_leixing, "0", double.Parse(changguixi_price), double.Parse(ganxi_price), double.Parse(shuixi_price), double.Parse(dantang_price), double.Parse(ranse_price), double.Parse(zhibu_price), double.Parse(qingxi_price), double.Parse(gaobaoyang_price), double.Parse(shangguang_price), double.Parse(guochanjiang_price), double.Parse(jinkoujiang_price), double.Parse(fujia), a_xiyi, a_changguixi, a_shuixi, a_dantang, a_ganxi, a_ranse, a_zhibu, a_piyi, a_qingxi, a_shangguang, a_baoyang, a_jinkoujiang, a_guochanjiang, ka_dazelv, xiyi_zhelv, ranse_zhelv, zhibu_zhelv, piyi_zhelv).ToString();
-                                                        if (chiguic_lei == "-1") return;
+                                                        if (chiguic_lei == "-1") { trans.Rollback(); local_class.p_con.Close(); return; }
                                                         else
                                                             zhehoujia = chiguic_lei;
 

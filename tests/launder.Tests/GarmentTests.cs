@@ -552,6 +552,8 @@ namespace launder.Tests
             }
             finally { Scalar("update t_xitong_dazhe set dazhe_fanwei=@p0", fanwei); }
             Assert.False(open, "the pickup form's connection is left open");
+            Assert.Equal(0, Convert.ToInt32(Scalar("select xiaofeicishu from t_huiyuan_faka where kahao='GT1018'")));
+            Assert.Equal(0m, Convert.ToDecimal(Scalar("select xiaofeijine from t_huiyuan_faka where kahao='GT1018'")));
             Assert.Contains("未付款", (string)Scalar("select fukuan_type from t_shouyi_kaidan where piaodanhao='GT0000100018'"));
         }
 
@@ -752,6 +754,7 @@ namespace launder.Tests
                 Assert.Contains("结帐成功!", Ui.Messages);
             });
             Assert.Equal(70m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where kahao='GT1013'")));
+            Assert.Equal(1, Convert.ToInt32(Scalar("select xiaofeicishu from t_huiyuan_faka where kahao='GT1013'")));
             Assert.Equal("储值卡付款|30.00|70.00", Scalar("select fukuan_type+'|'+cast(kaxianjin as varchar)+'|'+cast(xfh_kaneiyue as varchar) from t_xiaofei_jilu where piaodanhao='GT0000100013'"));
         }
 

@@ -1397,9 +1397,8 @@ namespace launder.取衣管理
                                 double tex3 = double.Parse(local_class.p_fieldvalue("select zengkuanxiaofei from t_huiyuan_faka where kahao='" + kahao_sql + "'", "t_huiyuan_faka", "zengkuanxiaofei").ToString()) + kazengkuan;
                                 double tex4 = double.Parse(local_class.p_fieldvalue("select xianjinxiaofei from t_huiyuan_faka where kahao='" + kahao_sql + "'", "t_huiyuan_faka", "xianjinxiaofei").ToString()) + kafujiaxianjin;
                                 int tex5 = int.Parse(local_class.p_fieldvalue("select xiaofeicishu from t_huiyuan_faka where kahao='" + kahao_sql + "'", "t_huiyuan_faka", "xiaofeicishu").ToString()) + 1;
-                                // sql1 is built here and executed at line 1333, before the
-                                // transaction opens. The card totals are therefore saved even if
-                                // the garment updates later roll back.
+                                // sql1 is built here and executed in the transaction below, so the
+                                // card totals are saved only with the checkout.
                                 string sql1 = "update t_huiyuan_faka set xiaofeijine='" + tex1.ToString() + "',kaneixiaofei=" + tex2.ToString() + ",zengkuanxiaofei=" + tex3.ToString() + ",xianjinxiaofei=" + tex4.ToString() + ",xiaofeicishu=" + tex5.ToString() + " where kahao='" + kahao_sql + "'";
 
 
@@ -1558,9 +1557,6 @@ namespace launder.取衣管理
                                     }
                                     readka.Close();
                                 }
-
-                                // The card totals are written outside and before the transaction.
-                                local_class.p_exen(sql1);
                                 #endregion
                                 local_class.p_con.Open();
                                 //开启事务
@@ -2555,8 +2551,10 @@ namespace launder.取衣管理
                                     com2.Parameters.AddWithValue("@jifen_type", Huiyuan_Cent_Type ?? "");
                                     com2.Parameters.AddWithValue("@piaodanhao", piaodanhao);
                                     com2.ExecuteNonQuery();
-                                    // Commit here covers the three tables; the card totals were
-                                    // already written outside the transaction.
+                                    com2.CommandText = sql1;
+                                    com2.Parameters.Clear();
+                                    com2.ExecuteNonQuery();
+                                    // Commit here covers the three tables and the card totals.
                                     trans.Commit();
                                     local_class.p_con.Close();
                                     // The display is driven with the raw textBox20 text, not
@@ -2658,8 +2656,8 @@ namespace launder.取衣管理
                                 }
                                 catch
                                 {
-                                    // Only uncommitted garment and ticket updates are undone. sql1
-                                    // stays saved.
+                                    // Only uncommitted garment, ticket and card total updates are
+                                    // undone.
                                     if (trans.Connection != null) trans.Rollback();
                                     local_class.message_erro("System is error!");
                                     local_class.p_con.Close();

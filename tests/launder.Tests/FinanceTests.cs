@@ -320,6 +320,55 @@ namespace launder.Tests
             });
         }
 
+        /// <summary>Brings the tab pages that hold this grid to the front, as a person does before working in it.</summary>
+        static void ShowGrid(Form form, string grid)
+        {
+            for (Control c = Ui.Get<Control>(form, grid); c != null; c = c.Parent)
+                if (c is TabPage && c.Parent is TabControl) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            Ui.Pump();
+        }
+
+        /// <summary>Sorts an F_zhicu grid newest first, as a click on its id header does, and selects its top row.</summary>
+        static void SelectNewest(Form form, string grid)
+        {
+            Grid(form, grid).Sort = "id desc";
+            Ui.Get<DataGrid>(form, grid).CurrentRowIndex = 0;
+            Ui.Raise(form, grid + "_CurrentCellChanged");
+        }
+
+        [Fact]
+        public void Deleting_a_row_of_the_sorted_fixed_asset_upkeep_grid_of_F_zhicu_deletes_that_upkeep()
+        {
+            Ui.Run(() =>
+            {
+                var form = Open<launder.财务管理.F_zhicu>();
+                Ui.Get<Control>(form, "txtguziname").Text = "FIN货架";
+                Ui.Get<Control>(form, "txtguzinummber").Text = "1";
+                Ui.Get<Control>(form, "txtguzimoney").Text = "300";
+                Ui.Get<Control>(form, "txtguzipeople").Text = "张三";
+                Ui.Raise(form, "button22_Click");
+                ShowGrid(form, "dgguziwei");
+                Ui.Get<Control>(form, "cbbzichan").Text = "FIN货架";
+                Ui.Raise(form, "button30_Click");
+                foreach (var item in new[] { "FIN先保养", "FIN后保养" })
+                {
+                    Ui.Get<DataGrid>(form, "dataGrid2").CurrentRowIndex = 0;
+                    Ui.Raise(form, "dataGrid2_CurrentCellChanged");
+                    Ui.Get<Control>(form, "txtzichanitem").Text = item;
+                    Ui.Get<Control>(form, "txtweifei").Text = "5";
+                    Ui.Get<Control>(form, "txtzichanheji").Text = "5";
+                    Ui.Get<Control>(form, "txtzichanpeople").Text = "张三";
+                    Ui.Raise(form, "button34_Click");
+                }
+                SelectNewest(form, "dgguziwei");
+                Assert.Equal("FIN后保养", Ui.Get<Control>(form, "txtzichanitem").Text);
+                Ui.Raise(form, "button32_Click");
+                Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from t_gudingzichan_weihu where weihuname='FIN后保养'")));
+                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_gudingzichan_weihu where weihuname='FIN先保养'")));
+                form.Dispose();
+            });
+        }
+
         [Fact]
         public void The_yearly_ledger_of_F_Touzi_totals_the_investments_and_withdrawals_written_through_the_program()
         {

@@ -97,14 +97,14 @@ namespace launder.财务管理
 			}
 			else
 			{
-				this.dtpguziwei.Value = Convert.ToDateTime(this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["weihudate"].ToString());
-				this.txtzichanname.Text=this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["itemname"].ToString();
-				this.txtzichanitem.Text=this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["weihuname"].ToString();
-				this.txtweifei.Text=this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["weihumoney"].ToString();
-				this.txtzichanqita.Text=this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["qitamoney"].ToString();
-				this.txtzichanheji.Text=this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["totlemoney"].ToString();
-				this.txtweihudanwei.Text=this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["weihudanwei"].ToString();
-				this.txtzichanpeople.Text=this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["people"].ToString();
+				this.dtpguziwei.Value = Convert.ToDateTime(this.dsguziwei.Tables[0].DefaultView[this.dgguziwei.CurrentRowIndex]["weihudate"].ToString());
+				this.txtzichanname.Text=this.dsguziwei.Tables[0].DefaultView[this.dgguziwei.CurrentRowIndex]["itemname"].ToString();
+				this.txtzichanitem.Text=this.dsguziwei.Tables[0].DefaultView[this.dgguziwei.CurrentRowIndex]["weihuname"].ToString();
+				this.txtweifei.Text=this.dsguziwei.Tables[0].DefaultView[this.dgguziwei.CurrentRowIndex]["weihumoney"].ToString();
+				this.txtzichanqita.Text=this.dsguziwei.Tables[0].DefaultView[this.dgguziwei.CurrentRowIndex]["qitamoney"].ToString();
+				this.txtzichanheji.Text=this.dsguziwei.Tables[0].DefaultView[this.dgguziwei.CurrentRowIndex]["totlemoney"].ToString();
+				this.txtweihudanwei.Text=this.dsguziwei.Tables[0].DefaultView[this.dgguziwei.CurrentRowIndex]["weihudanwei"].ToString();
+				this.txtzichanpeople.Text=this.dsguziwei.Tables[0].DefaultView[this.dgguziwei.CurrentRowIndex]["people"].ToString();
 			}
 		}
 
@@ -151,9 +151,9 @@ namespace launder.财务管理
 				string sql;
 				year = this.dtpguziwei.Value.Year;
 				month=this.dtpguziwei.Value.Month;
-					bigint = this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["code"].ToString();
+					bigint = this.dsguziwei.Tables[0].DefaultView[this.dgguziwei.CurrentRowIndex]["code"].ToString();
 
-				sql="update t_gudingzichan_weihu set weihudate='"+this.dtpguziwei.Value.Date+"',itemname='"+this.txtzichanname.Text.Trim().Replace("'", "''")+"',weihuname='"+this.txtzichanitem.Text.Trim().Replace("'", "''")+"',weihumoney='"+this.txtweifei.Text.Trim()+"',qitamoney='"+this.txtzichanqita.Text.Trim()+"',totlemoney='"+this.txtzichanheji.Text.Trim()+"',weihudanwei='"+this.txtweihudanwei.Text.Trim().Replace("'", "''")+"',people='"+txtzichanpeople.Text.Trim().Replace("'", "''")+"',addyear="+year.ToString()+",addmonth="+month.ToString()+",code='"+bigint.Replace("'", "''")+ "' where id='" + this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["id"].ToString().Replace("'", "''")+"'";
+				sql="update t_gudingzichan_weihu set weihudate='"+this.dtpguziwei.Value.Date+"',itemname='"+this.txtzichanname.Text.Trim().Replace("'", "''")+"',weihuname='"+this.txtzichanitem.Text.Trim().Replace("'", "''")+"',weihumoney='"+this.txtweifei.Text.Trim()+"',qitamoney='"+this.txtzichanqita.Text.Trim()+"',totlemoney='"+this.txtzichanheji.Text.Trim()+"',weihudanwei='"+this.txtweihudanwei.Text.Trim().Replace("'", "''")+"',people='"+txtzichanpeople.Text.Trim().Replace("'", "''")+"',addyear="+year.ToString()+",addmonth="+month.ToString()+",code='"+bigint.Replace("'", "''")+ "' where id='" + this.dsguziwei.Tables[0].DefaultView[this.dgguziwei.CurrentRowIndex]["id"].ToString().Replace("'", "''")+"'";
 			
 				try
 				{
@@ -204,11 +204,11 @@ namespace launder.财务管理
 			{
 				return;
 			}
-			string sql="delete from t_gudingzichan_weihu where id='"+this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["id"].ToString().Replace("'", "''")+"'";
+			string sql="delete from t_gudingzichan_weihu where id='"+this.dsguziwei.Tables[0].DefaultView[this.dgguziwei.CurrentRowIndex]["id"].ToString().Replace("'", "''")+"'";
 
 			try
 			{
-				bigint=this.dsguziwei.Tables[0].Rows[this.dgguziwei.CurrentRowIndex]["code"].ToString();
+				bigint=this.dsguziwei.Tables[0].DefaultView[this.dgguziwei.CurrentRowIndex]["code"].ToString();
                 local_class.p_exen(sql);
                 local_class.p_exen("delete from t_mingxitable where  content  like '%固资维护%' and  code='" + dsguziwei.Tables[0].DefaultView[dgguziwei.CurrentRowIndex]["code"].ToString().Replace("'", "''") + "' ");
                 string totlemoney = local_class.p_fieldvalue("select sum(totlemoney)as totlemoney from t_gudingzichan_weihu where code='" + bigint.Replace("'", "''") + "'", "t_gudingzichan_weihu", "totlemoney");
@@ -253,13 +253,13 @@ namespace launder.财务管理
 			}
 			else
 			{
-				this.dtpdate.Value = Convert.ToDateTime(this.dshaocai.Tables[0].Rows[this.dghaocai.CurrentRowIndex]["buydate"].ToString());
-				this.cbbhaocai.Text=this.dshaocai.Tables[0].Rows[this.dghaocai.CurrentRowIndex]["itemname"].ToString();
-				this.txtDanwei.Text=this.dshaocai.Tables[0].Rows[this.dghaocai.CurrentRowIndex]["danwei"].ToString();
-				this.txthaocainummber.Text=this.dshaocai.Tables[0].Rows[this.dghaocai.CurrentRowIndex]["nummber"].ToString();
-				this.txthaocaimoney.Text=this.dshaocai.Tables[0].Rows[this.dghaocai.CurrentRowIndex]["money"].ToString();
-				this.txthaocaipeople.Text=this.dshaocai.Tables[0].Rows[this.dghaocai.CurrentRowIndex]["people"].ToString();
-				this.txtXiaoshouDanwei.Text=this.dshaocai.Tables[0].Rows[this.dghaocai.CurrentRowIndex]["salepeople"].ToString();
+				this.dtpdate.Value = Convert.ToDateTime(this.dshaocai.Tables[0].DefaultView[this.dghaocai.CurrentRowIndex]["buydate"].ToString());
+				this.cbbhaocai.Text=this.dshaocai.Tables[0].DefaultView[this.dghaocai.CurrentRowIndex]["itemname"].ToString();
+				this.txtDanwei.Text=this.dshaocai.Tables[0].DefaultView[this.dghaocai.CurrentRowIndex]["danwei"].ToString();
+				this.txthaocainummber.Text=this.dshaocai.Tables[0].DefaultView[this.dghaocai.CurrentRowIndex]["nummber"].ToString();
+				this.txthaocaimoney.Text=this.dshaocai.Tables[0].DefaultView[this.dghaocai.CurrentRowIndex]["money"].ToString();
+				this.txthaocaipeople.Text=this.dshaocai.Tables[0].DefaultView[this.dghaocai.CurrentRowIndex]["people"].ToString();
+				this.txtXiaoshouDanwei.Text=this.dshaocai.Tables[0].DefaultView[this.dghaocai.CurrentRowIndex]["salepeople"].ToString();
 			}
 		}
 

@@ -337,6 +337,63 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void Deleting_a_row_of_the_sorted_fixed_asset_grid_of_F_zhicu_deletes_that_asset()
+        {
+            Ui.Run(() =>
+            {
+                var form = Open<launder.财务管理.F_zhicu>();
+                ShowGrid(form, "dgguzigoumai");
+                foreach (var name in new[] { "FIN先资产", "FIN后资产" })
+                {
+                    Ui.Get<Control>(form, "txtguziname").Text = name;
+                    Ui.Get<Control>(form, "txtguzinummber").Text = "1";
+                    Ui.Get<Control>(form, "txtguzimoney").Text = "100";
+                    Ui.Get<Control>(form, "txtguzipeople").Text = "张三";
+                    Ui.Raise(form, "button22_Click");
+                }
+                SelectNewest(form, "dgguzigoumai");
+                Assert.Equal("FIN后资产", Ui.Get<Control>(form, "txtguziname").Text);
+                Ui.Raise(form, "button24_Click");
+                Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from t_gudingzichan where itemname='FIN后资产'")));
+                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_gudingzichan where itemname='FIN先资产'")));
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void Deleting_a_row_of_the_sorted_equipment_repair_grid_of_F_zhicu_deletes_that_repair()
+        {
+            Ui.Run(() =>
+            {
+                var form = Open<launder.财务管理.F_zhicu>();
+                Ui.Get<Control>(form, "txtshebeiname").Text = "FIN熨斗";
+                Ui.Get<Control>(form, "txtshebeinummber").Text = "1";
+                Ui.Get<Control>(form, "txtshebeimoney").Text = "500";
+                Ui.Get<Control>(form, "txtshebeipeople").Text = "张三";
+                Ui.Raise(form, "button18_Click");
+                ShowGrid(form, "dgshewei");
+                Ui.Get<Control>(form, "cbbshebei").Text = "FIN熨斗";
+                Ui.Raise(form, "button29_Click");
+                foreach (var item in new[] { "FIN先修", "FIN后修" })
+                {
+                    Ui.Get<DataGrid>(form, "dataGrid1").CurrentRowIndex = 0;
+                    Ui.Raise(form, "dataGrid1_CurrentCellChanged");
+                    Ui.Get<Control>(form, "txtsheweiitem").Text = item;
+                    Ui.Get<Control>(form, "txtweixiumoney").Text = "5";
+                    Ui.Get<Control>(form, "txthejimoney").Text = "5";
+                    Ui.Get<Control>(form, "txtsheweipeople").Text = "张三";
+                    Ui.Raise(form, "button26_Click");
+                }
+                SelectNewest(form, "dgshewei");
+                Assert.Equal("FIN后修", Ui.Get<Control>(form, "txtsheweiitem").Text);
+                Ui.Raise(form, "button28_Click");
+                Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from t_shebei_weixiu where weixiuname='FIN后修'")));
+                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_shebei_weixiu where weixiuname='FIN先修'")));
+                form.Dispose();
+            });
+        }
+
+        [Fact]
         public void Deleting_a_row_of_the_sorted_fixed_asset_upkeep_grid_of_F_zhicu_deletes_that_upkeep()
         {
             Ui.Run(() =>

@@ -127,11 +127,11 @@ namespace launder.财务管理
 
              // Removes this asset's purchase entry from the ledger under the old code. mx below
              // writes a fresh one with the edited name and amount.
-             local_class.p_exen("delete from t_mingxitable where content  like '%固资购买%' and    code='" + SqlText(dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "' ");
+             local_class.p_exen("delete from t_mingxitable where content  like '%固资购买%' and    code='" + SqlText(dsguzigoumai.Tables[0].DefaultView[this.dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "' ");
             // nownummber is shifted by the change in purchase quantity, so units already sold stay
             // accounted for. For example, bought 5 with 2 left, then changed to 8, gives 2 + 8 - 5
             // = 5 left.
-            string str = "update t_gudingzichan set itemname='" + SqlText(this.txtguziname.Text.Trim()) + "',danwei='" + SqlText(this.txtguzidanwei.Text.Trim()) + "',buymoney='" + SqlText(this.txtguzimoney.Text.Trim()) + "',zhelv='" + SqlText(this.txtguzizhelv.Text) + "',salepeople='" + SqlText(this.txtguzisale.Text.Trim()) + "',nownummber=nownummber+ cast('" + SqlText(this.txtguzinummber.Text.Trim()) + "' as decimal )-nummber,people='" + SqlText(this.txtguzipeople.Text.Trim()) + "',nummber='" + SqlText(this.txtguzinummber.Text.Trim()) + "',buydate='" + this.dtpguziboumai.Value.Date.ToString() + "',addyear=" + year.ToString() + ",addmonth=" + month.ToString() + ",code='" + bigint + "' where id='" + SqlText(this.dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["id"].ToString()) + "'";
+            string str = "update t_gudingzichan set itemname='" + SqlText(this.txtguziname.Text.Trim()) + "',danwei='" + SqlText(this.txtguzidanwei.Text.Trim()) + "',buymoney='" + SqlText(this.txtguzimoney.Text.Trim()) + "',zhelv='" + SqlText(this.txtguzizhelv.Text) + "',salepeople='" + SqlText(this.txtguzisale.Text.Trim()) + "',nownummber=nownummber+ cast('" + SqlText(this.txtguzinummber.Text.Trim()) + "' as decimal )-nummber,people='" + SqlText(this.txtguzipeople.Text.Trim()) + "',nummber='" + SqlText(this.txtguzinummber.Text.Trim()) + "',buydate='" + this.dtpguziboumai.Value.Date.ToString() + "',addyear=" + year.ToString() + ",addmonth=" + month.ToString() + ",code='" + bigint + "' where id='" + SqlText(this.dsguzigoumai.Tables[0].DefaultView[this.dgguzigoumai.CurrentRowIndex]["id"].ToString()) + "'";
             try
             {
                  // Each of these updates matches rows by the old code, which is still read from
@@ -218,9 +218,9 @@ namespace launder.财务管理
                 {
                     // The ledger entry and the depreciation rows are removed before the asset row,
                     // so nothing is left pointing at a code that no longer exists.
-                    this.local_class.p_exen("delete from t_mingxitable where    content  like '%固资购买%' and  code='" + SqlText(dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "' ");
-                    this.local_class.p_exen("delete from t_shengchanchengben_guzizhefei where   code='" + SqlText(dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "' ");
-                    string str = "delete from t_gudingzichan where id='" + SqlText(this.dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["id"].ToString()) + "'";
+                    this.local_class.p_exen("delete from t_mingxitable where    content  like '%固资购买%' and  code='" + SqlText(dsguzigoumai.Tables[0].DefaultView[this.dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "' ");
+                    this.local_class.p_exen("delete from t_shengchanchengben_guzizhefei where   code='" + SqlText(dsguzigoumai.Tables[0].DefaultView[this.dgguzigoumai.CurrentRowIndex]["code"].ToString()) + "' ");
+                    string str = "delete from t_gudingzichan where id='" + SqlText(this.dsguzigoumai.Tables[0].DefaultView[this.dgguzigoumai.CurrentRowIndex]["id"].ToString()) + "'";
                     this.local_class.p_exen(str);
                 }
                 catch
@@ -266,11 +266,11 @@ namespace launder.财务管理
                 return;
             }
             if (this.dgguzigoumai.CurrentRowIndex < 0) return;
-            this.dtpguziboumai.Value = Convert.ToDateTime(this.dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["buydate"].ToString());
-            this.txtguziname.Text = this.dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["itemname"].ToString();
-            this.txtguzinummber.Text = this.dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["nummber"].ToString();
-            this.txtguzidanwei.Text = this.dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["danwei"].ToString();
-            string zhelv = this.dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["zhelv"].ToString();
+            this.dtpguziboumai.Value = Convert.ToDateTime(this.dsguzigoumai.Tables[0].DefaultView[this.dgguzigoumai.CurrentRowIndex]["buydate"].ToString());
+            this.txtguziname.Text = this.dsguzigoumai.Tables[0].DefaultView[this.dgguzigoumai.CurrentRowIndex]["itemname"].ToString();
+            this.txtguzinummber.Text = this.dsguzigoumai.Tables[0].DefaultView[this.dgguzigoumai.CurrentRowIndex]["nummber"].ToString();
+            this.txtguzidanwei.Text = this.dsguzigoumai.Tables[0].DefaultView[this.dgguzigoumai.CurrentRowIndex]["danwei"].ToString();
+            string zhelv = this.dsguzigoumai.Tables[0].DefaultView[this.dgguzigoumai.CurrentRowIndex]["zhelv"].ToString();
             // A stored negative rate is split into the sign box and the unsigned number. For
             // example, "-5" shows as 负 and 5.
             if (zhelv.IndexOf("-") != -1)
@@ -283,9 +283,9 @@ namespace launder.财务管理
                 this.cbbfu.Text = "正";
                 this.txtguzizhelv.Text = zhelv;
             }
-            this.txtguzimoney.Text = this.dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["buymoney"].ToString();
-            this.txtguzipeople.Text = this.dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["people"].ToString();
-            this.txtguzisale.Text = this.dsguzigoumai.Tables[0].Rows[this.dgguzigoumai.CurrentRowIndex]["salepeople"].ToString();
+            this.txtguzimoney.Text = this.dsguzigoumai.Tables[0].DefaultView[this.dgguzigoumai.CurrentRowIndex]["buymoney"].ToString();
+            this.txtguzipeople.Text = this.dsguzigoumai.Tables[0].DefaultView[this.dgguzigoumai.CurrentRowIndex]["people"].ToString();
+            this.txtguzisale.Text = this.dsguzigoumai.Tables[0].DefaultView[this.dgguzigoumai.CurrentRowIndex]["salepeople"].ToString();
         }
 
         /// <summary>
@@ -312,7 +312,7 @@ namespace launder.财务管理
                 return;
             }
             if (this.dataGrid1.CurrentRowIndex < 0) return;
-            this.txtsheweiname.Text = this.dsshebei.Tables[0].Rows[this.dataGrid1.CurrentRowIndex]["itemname"].ToString();
+            this.txtsheweiname.Text = this.dsshebei.Tables[0].DefaultView[this.dataGrid1.CurrentRowIndex]["itemname"].ToString();
         }
 
         /// <summary>
@@ -379,10 +379,10 @@ namespace launder.财务管理
 
             // The repair row takes the equipment's code, which links all repairs of one item
             // together.
-            this.bigint = dsshebei.Tables[0].Rows[this.dataGrid1.CurrentRowIndex]["code"].ToString();
+            this.bigint = dsshebei.Tables[0].DefaultView[this.dataGrid1.CurrentRowIndex]["code"].ToString();
             // Deletes the old summed ledger entry for this equipment before the insert. The new
             // sum then replaces it instead of being added twice.
-            local_class.p_exen("delete from t_mingxitable where   content like '%设备维护%' and code='" + SqlText(dsshebei.Tables[0].Rows[this.dataGrid1.CurrentRowIndex]["code"].ToString()) + "'");
+            local_class.p_exen("delete from t_mingxitable where   content like '%设备维护%' and code='" + SqlText(dsshebei.Tables[0].DefaultView[this.dataGrid1.CurrentRowIndex]["code"].ToString()) + "'");
             string str = "insert into t_shebei_weixiu(itemname,weixiuname,weixiumoney,peijianmoney,qitamoney,weixiudanwei,totlemoney,people,xiudate,addyear,addmonth,code,biaoji,dianming,roadname)values('" + SqlText(this.txtsheweiname.Text.Trim()) + "','" + SqlText(this.txtsheweiitem.Text.Trim()) + "','" + SqlText(this.txtweixiumoney.Text.Trim()) + "','" + SqlText(this.txtpeijianmoney.Text.Trim()) + "','" + SqlText(this.txtqitamoney.Text.Trim()) + "','" + SqlText(this.txtweixiudanwei.Text.Trim()) + "','" + SqlText(this.txthejimoney.Text.Trim()) + "','" + SqlText(this.txtsheweipeople.Text.Trim()) + "','" + this.dtpshewei.Value.ToString() + "'," + year.ToString() + "," + month.ToString() + ",'" + SqlText(this.bigint) + "','1','" + SqlText(dianming) + "','" + SqlText(roadname) + "')";
             try
             {
@@ -475,9 +475,9 @@ namespace launder.财务管理
 
             // bigint comes from the repair grid row, not from dataGrid1. The ledger sum therefore
             // belongs to the record being edited.
-            bigint = dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["code"].ToString();
-            local_class.p_exen("delete from t_mingxitable where   content like '%设备维护%' and code='" + SqlText(dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["code"].ToString()) + "'");
-            string str = "update t_shebei_weixiu set itemname='" + SqlText(this.txtsheweiname.Text.Trim()) + "',weixiuname='" + SqlText(this.txtsheweiitem.Text.Trim()) + "',weixiumoney='" + SqlText(this.txtweixiumoney.Text.Trim()) + "',peijianmoney='" + SqlText(this.txtpeijianmoney.Text.Trim()) + "',qitamoney='" + SqlText(this.txtqitamoney.Text.Trim()) + "',weixiudanwei='" + SqlText(this.txtweixiudanwei.Text.Trim()) + "',totlemoney='" + SqlText(this.txthejimoney.Text.Trim()) + "',people='" + SqlText(this.txtsheweipeople.Text.Trim()) + "',xiudate='" + this.dtpshewei.Value.Date.ToString() + "',addyear=" + year.ToString() + ",addmonth=" + month.ToString() + " where id='" + SqlText(this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["id"].ToString()) + "'";
+            bigint = dsshewei.Tables[0].DefaultView[this.dgshewei.CurrentRowIndex]["code"].ToString();
+            local_class.p_exen("delete from t_mingxitable where   content like '%设备维护%' and code='" + SqlText(dsshewei.Tables[0].DefaultView[this.dgshewei.CurrentRowIndex]["code"].ToString()) + "'");
+            string str = "update t_shebei_weixiu set itemname='" + SqlText(this.txtsheweiname.Text.Trim()) + "',weixiuname='" + SqlText(this.txtsheweiitem.Text.Trim()) + "',weixiumoney='" + SqlText(this.txtweixiumoney.Text.Trim()) + "',peijianmoney='" + SqlText(this.txtpeijianmoney.Text.Trim()) + "',qitamoney='" + SqlText(this.txtqitamoney.Text.Trim()) + "',weixiudanwei='" + SqlText(this.txtweixiudanwei.Text.Trim()) + "',totlemoney='" + SqlText(this.txthejimoney.Text.Trim()) + "',people='" + SqlText(this.txtsheweipeople.Text.Trim()) + "',xiudate='" + this.dtpshewei.Value.Date.ToString() + "',addyear=" + year.ToString() + ",addmonth=" + month.ToString() + " where id='" + SqlText(this.dsshewei.Tables[0].DefaultView[this.dgshewei.CurrentRowIndex]["id"].ToString()) + "'";
             try
             {
                 this.local_class.p_exen(str);
@@ -518,15 +518,15 @@ namespace launder.财务管理
             {
                 return;
             }
-            string str = "delete from t_shebei_weixiu where id='" + SqlText(this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["id"].ToString()) + "'";
+            string str = "delete from t_shebei_weixiu where id='" + SqlText(this.dsshewei.Tables[0].DefaultView[this.dgshewei.CurrentRowIndex]["id"].ToString()) + "'";
             if (System.Windows.Forms.MessageBox.Show("确定要删除此条记录吗？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
             {
                 return;
             }
             try
             {
-                bigint = dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["code"].ToString();
-                local_class.p_exen("delete from t_mingxitable where   content  like '%设备维护%' and  code='" + SqlText(dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["code"].ToString()) + "'");
+                bigint = dsshewei.Tables[0].DefaultView[this.dgshewei.CurrentRowIndex]["code"].ToString();
+                local_class.p_exen("delete from t_mingxitable where   content  like '%设备维护%' and  code='" + SqlText(dsshewei.Tables[0].DefaultView[this.dgshewei.CurrentRowIndex]["code"].ToString()) + "'");
                 this.local_class.p_exen(str);
 
                  // When no repairs remain for this code, the sum is empty and no ledger entry is
@@ -572,15 +572,15 @@ namespace launder.财务管理
                 return;
             }
             if (this.dgshewei.CurrentRowIndex < 0) return;
-            this.txtsheweiname.Text = this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["itemname"].ToString();
-            this.dtpshewei.Value = Convert.ToDateTime(this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["xiudate"].ToString());
-            this.txtsheweiitem.Text = this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["weixiuname"].ToString();
-            this.txtweixiumoney.Text = this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["weixiumoney"].ToString();
-            this.txtpeijianmoney.Text = this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["peijianmoney"].ToString();
-            this.txtqitamoney.Text = this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["qitamoney"].ToString();
-            this.txtweixiudanwei.Text = this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["weixiudanwei"].ToString();
-            this.txthejimoney.Text = this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["totlemoney"].ToString();
-            this.txtsheweipeople.Text = this.dsshewei.Tables[0].Rows[this.dgshewei.CurrentRowIndex]["people"].ToString();
+            this.txtsheweiname.Text = this.dsshewei.Tables[0].DefaultView[this.dgshewei.CurrentRowIndex]["itemname"].ToString();
+            this.dtpshewei.Value = Convert.ToDateTime(this.dsshewei.Tables[0].DefaultView[this.dgshewei.CurrentRowIndex]["xiudate"].ToString());
+            this.txtsheweiitem.Text = this.dsshewei.Tables[0].DefaultView[this.dgshewei.CurrentRowIndex]["weixiuname"].ToString();
+            this.txtweixiumoney.Text = this.dsshewei.Tables[0].DefaultView[this.dgshewei.CurrentRowIndex]["weixiumoney"].ToString();
+            this.txtpeijianmoney.Text = this.dsshewei.Tables[0].DefaultView[this.dgshewei.CurrentRowIndex]["peijianmoney"].ToString();
+            this.txtqitamoney.Text = this.dsshewei.Tables[0].DefaultView[this.dgshewei.CurrentRowIndex]["qitamoney"].ToString();
+            this.txtweixiudanwei.Text = this.dsshewei.Tables[0].DefaultView[this.dgshewei.CurrentRowIndex]["weixiudanwei"].ToString();
+            this.txthejimoney.Text = this.dsshewei.Tables[0].DefaultView[this.dgshewei.CurrentRowIndex]["totlemoney"].ToString();
+            this.txtsheweipeople.Text = this.dsshewei.Tables[0].DefaultView[this.dgshewei.CurrentRowIndex]["people"].ToString();
         }
 
         /// <summary>
@@ -611,7 +611,7 @@ namespace launder.财务管理
         private void dataGrid2_CurrentCellChanged(object sender, EventArgs e)
         {
             if (this.dataGrid2.CurrentRowIndex < 0) return;
-            this.txtzichanname.Text = this.dsguzigoumai.Tables[0].Rows[this.dataGrid2.CurrentRowIndex]["itemname"].ToString();
+            this.txtzichanname.Text = this.dsguzigoumai.Tables[0].DefaultView[this.dataGrid2.CurrentRowIndex]["itemname"].ToString();
         }
 
         /// <summary>

@@ -337,6 +337,30 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void Deleting_a_row_of_the_sorted_consumables_grid_of_F_zhicu_deletes_that_purchase()
+        {
+            Ui.Run(() =>
+            {
+                var form = Open<launder.财务管理.F_zhicu>();
+                ShowGrid(form, "dghaocai");
+                foreach (var name in new[] { "FIN先耗材", "FIN后耗材" })
+                {
+                    Ui.Get<Control>(form, "cbbhaocai").Text = name;
+                    Ui.Get<Control>(form, "txthaocainummber").Text = "1";
+                    Ui.Get<Control>(form, "txthaocaimoney").Text = "10";
+                    Ui.Get<Control>(form, "txthaocaipeople").Text = "张三";
+                    Ui.Raise(form, "button10_Click");
+                }
+                SelectNewest(form, "dghaocai");
+                Assert.Equal("FIN后耗材", Ui.Get<Control>(form, "cbbhaocai").Text);
+                Ui.Raise(form, "button12_Click");
+                Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from t_haocai where itemname='FIN后耗材'")));
+                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_haocai where itemname='FIN先耗材'")));
+                form.Dispose();
+            });
+        }
+
+        [Fact]
         public void Deleting_a_row_of_the_sorted_fixed_asset_grid_of_F_zhicu_deletes_that_asset()
         {
             Ui.Run(() =>

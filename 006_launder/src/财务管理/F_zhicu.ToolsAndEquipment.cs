@@ -33,7 +33,7 @@ namespace launder.财务管理
 
             // Deletion is allowed only while nownummber still equals nummber, that is, while none
             // of the bought quantity has been taken out.
-            if (local_class.p_dataIsNull("select * from t_haocai where nownummber=nummber and  code='" + SqlText(dshaocai.Tables[0].Rows[dghaocai.CurrentRowIndex]["code"].ToString()) + "'") > 0)
+            if (local_class.p_dataIsNull("select * from t_haocai where nownummber=nummber and  code='" + SqlText(dshaocai.Tables[0].DefaultView[dghaocai.CurrentRowIndex]["code"].ToString()) + "'") > 0)
             {
 
 
@@ -45,9 +45,9 @@ namespace launder.财务管理
                 {
                     // The delete is restricted to the current dianming, while the ledger delete
                     // below matches on code alone.
-                    local_class.p_exen("delete from t_haocai where id='" + SqlText(dshaocai.Tables[0].Rows[dghaocai.CurrentRowIndex]["id"].ToString()) + "' and dianming='" + SqlText(dianming) + "'");
+                    local_class.p_exen("delete from t_haocai where id='" + SqlText(dshaocai.Tables[0].DefaultView[dghaocai.CurrentRowIndex]["id"].ToString()) + "' and dianming='" + SqlText(dianming) + "'");
                     
-                    local_class.p_exen("delete from t_mingxitable where code='" + SqlText(dshaocai.Tables[0].Rows[dghaocai.CurrentRowIndex]["code"].ToString()) + "'");
+                    local_class.p_exen("delete from t_mingxitable where code='" + SqlText(dshaocai.Tables[0].DefaultView[dghaocai.CurrentRowIndex]["code"].ToString()) + "'");
 
                     
                 }

@@ -34,14 +34,14 @@ namespace launder.财务管理
             else
             {
                 if (this.dgshewei.CurrentRowIndex < 0) return;
-                txtsheweiname.Text = dsshewei.Tables[0].Rows[dgshewei.CurrentRowIndex]["itemname"].ToString();
-                txtsheweiitem.Text = dsshewei.Tables[0].Rows[dgshewei.CurrentRowIndex]["weixiuname"].ToString();
-                txtweixiumoney.Text = dsshewei.Tables[0].Rows[dgshewei.CurrentRowIndex]["weixiumoney"].ToString();
-                txtpeijianmoney.Text = dsshewei.Tables[0].Rows[dgshewei.CurrentRowIndex]["peijianmoney"].ToString();
-                txtqitamoney.Text = dsshewei.Tables[0].Rows[dgshewei.CurrentRowIndex]["qitamoney"].ToString();
-                txtweixiudanwei.Text = dsshewei.Tables[0].Rows[dgshewei.CurrentRowIndex]["weixiudanwei"].ToString();
-                txthejimoney.Text=dsshewei.Tables[0].Rows[dgshewei.CurrentRowIndex]["totlemoney"].ToString();
-                txtsheweipeople.Text=dsshewei.Tables[0].Rows[dgshewei.CurrentRowIndex]["people"].ToString();
+                txtsheweiname.Text = dsshewei.Tables[0].DefaultView[dgshewei.CurrentRowIndex]["itemname"].ToString();
+                txtsheweiitem.Text = dsshewei.Tables[0].DefaultView[dgshewei.CurrentRowIndex]["weixiuname"].ToString();
+                txtweixiumoney.Text = dsshewei.Tables[0].DefaultView[dgshewei.CurrentRowIndex]["weixiumoney"].ToString();
+                txtpeijianmoney.Text = dsshewei.Tables[0].DefaultView[dgshewei.CurrentRowIndex]["peijianmoney"].ToString();
+                txtqitamoney.Text = dsshewei.Tables[0].DefaultView[dgshewei.CurrentRowIndex]["qitamoney"].ToString();
+                txtweixiudanwei.Text = dsshewei.Tables[0].DefaultView[dgshewei.CurrentRowIndex]["weixiudanwei"].ToString();
+                txthejimoney.Text=dsshewei.Tables[0].DefaultView[dgshewei.CurrentRowIndex]["totlemoney"].ToString();
+                txtsheweipeople.Text=dsshewei.Tables[0].DefaultView[dgshewei.CurrentRowIndex]["people"].ToString();
 
             }
         }

@@ -337,6 +337,54 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void Deleting_a_row_of_the_sorted_daily_expense_grid_of_F_zhicu_deletes_that_expense()
+        {
+            Ui.Run(() =>
+            {
+                var form = Open<launder.财务管理.F_zhicu>();
+                ShowGrid(form, "dgrichangzhichu");
+                foreach (var name in new[] { "FIN先支出", "FIN后支出" })
+                {
+                    Ui.Get<ComboBox>(form, "cbbItemName").Text = name;
+                    Ui.Get<TextBox>(form, "txtMoney").Text = "30";
+                    Ui.Get<TextBox>(form, "txtPeople").Text = "张三";
+                    Ui.Get<DateTimePicker>(form, "dateTimePicker1").Checked = true;
+                    Ui.Get<DateTimePicker>(form, "dateTimePicker2").Checked = true;
+                    Ui.Raise(form, "btnAdd_Click");
+                }
+                SelectNewest(form, "dgrichangzhichu");
+                Assert.Equal("FIN后支出", Ui.Get<ComboBox>(form, "cbbItemName").Text);
+                Ui.Raise(form, "btnDelete_Click");
+                Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from t_richangzhichu where name='FIN后支出'")));
+                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_richangzhichu where name='FIN先支出'")));
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void Deleting_a_row_of_the_sorted_compensation_grid_of_F_zhicu_deletes_that_compensation()
+        {
+            Ui.Run(() =>
+            {
+                var form = Open<launder.财务管理.F_zhicu>();
+                ShowGrid(form, "dgyiwu");
+                foreach (var name in new[] { "FIN先赔", "FIN后赔" })
+                {
+                    Ui.Get<Control>(form, "txtName").Text = name;
+                    Ui.Get<Control>(form, "txtyiwumoney").Text = "20";
+                    Ui.Get<Control>(form, "txtyiwupeople").Text = "张三";
+                    Ui.Raise(form, "button2_Click");
+                }
+                SelectNewest(form, "dgyiwu");
+                Assert.Equal("FIN后赔", Ui.Get<Control>(form, "txtName").Text);
+                Ui.Raise(form, "button4_Click");
+                Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from t_yiwupeichang where name='FIN后赔'")));
+                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_yiwupeichang where name='FIN先赔'")));
+                form.Dispose();
+            });
+        }
+
+        [Fact]
         public void Deleting_a_row_of_the_sorted_consumables_grid_of_F_zhicu_deletes_that_purchase()
         {
             Ui.Run(() =>

@@ -295,7 +295,8 @@ namespace launder.Tests
                 tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => t.Text == "退款记录");
                 Assert.Equal(2, ((System.Data.DataView)Ui.Get<DataGridView>(form, "dg_tuikuanjilu").DataSource).Count);
 
-                // export (button10): the save dialog is answered with a name in a folder of its own
+                // export (button10): the save dialog is answered with a name in a folder of its own,
+                // again on each tick while it stays open (a click before it is ready is lost)
                 string dir = Path.Combine(Path.GetTempPath(), "export_" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
                 var answer = new Timer { Interval = 150 };
@@ -303,7 +304,6 @@ namespace launder.Tests
                 {
                     var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f.Text == "Save As");
                     if (dialog == null) return;
-                    answer.Stop();
                     Find(dialog, c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).Text = Path.Combine(dir, "xiaofei");
                     ((Button)Find(dialog, c => c is Button && c.Text.Contains("Save"))).PerformClick();
                 };

@@ -392,6 +392,35 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void A_magnetic_card_still_needs_a_number_after_a_sale_without_a_card_type_was_refused()
+        {
+            Ui.Run(() =>
+            {
+                var form = new F_member_add();
+                form.Show();
+                Ui.Pump();
+                var kalei = Ui.Get<ComboBox>(form, "chufakalei");
+                Ui.Get<ComboBox>(form, "chukaming").SelectedItem = "普通储值卡";
+                // no card type chosen; Mono's list still shows the type the form chose before it
+                // became a list, so its text is cleared as well
+                kalei.SelectedIndex = -1;
+                typeof(Control).GetField("text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(kalei, "");
+                Ui.Get<TextBox>(form, "chukahao").Text = "M9301";
+                Ui.Get<TextBox>(form, "chuname").Text = "会员亥";
+                Ui.Get<TextBox>(form, "chuchongzhijine").Text = "20";
+                Ui.Raise(form, "chuchongzhijine_Leave");
+                Ui.Raise(form, "bt_chuzhika_Click");
+                Assert.Contains("请选择发卡类型！", Ui.Messages);
+                kalei.SelectedItem = "磁条卡";
+                Ui.Get<TextBox>(form, "chukahao").Text = "";
+                Ui.Raise(form, "bt_chuzhika_Click");
+                Assert.Contains("请输入卡号！", Ui.Messages);
+                form.Close();
+            });
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from t_huiyuan_faka where huiyuan_name=@p0", "会员亥")));
+        }
+
+        [Fact]
         public void A_discount_card_is_issued_and_renewed_to_a_new_expiry()
         {
             DateTime expiry = DateTime.Today.AddYears(2);

@@ -255,8 +255,8 @@ namespace launder.会员卡管理
             {
                 local_class.message_erro("请选择发卡类型！");
                 chufakalei.Items.Clear();
-                chufakalei.Items.Add("磁条卡");
                 chufakalei.Items.Add("IC卡");
+                chufakalei.Items.Add("磁条卡");
                 chufakalei.Focus();
                 return;
             }

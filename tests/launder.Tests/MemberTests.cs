@@ -421,6 +421,17 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void An_other_charge_receipt_that_is_not_found_shows_a_message_instead_of_failing_to_open()
+        {
+            F_member_qtxf.biaohao = "QT9404";
+            Ui.Run(() =>
+            {
+                using (var form = new F_print_qtxf()) form.ShowDialog();
+                Assert.Single(Ui.Messages);
+            });
+        }
+
+        [Fact]
         public void A_discount_card_is_issued_and_renewed_to_a_new_expiry()
         {
             DateTime expiry = DateTime.Today.AddYears(2);

@@ -288,12 +288,11 @@ namespace launder.会员卡管理
             string deaultPrinterName = launder.launder_class.Printer.GetDeaultPrinterName();
             string text = this.local_class.p_fieldvalue("select paper from chuansongdai", "chuansongdai", "paper").ToString();
             System.Data.DataTable dataTable = this.dataSet1.Tables["v_qita_xiaofei"];
-            // Runs before the try, so an empty result makes GetInfo throw without reaching the
-            // message box below.
-            List<launder.XSPrint.TongyongModal> dataSource = this.GetInfo(dataTable);
             launder.打印.PrintComment printComment = new launder.打印.PrintComment();
             try
             {
+                // Inside the try, so an empty result reaches the message box below.
+                List<launder.XSPrint.TongyongModal> dataSource = this.GetInfo(dataTable);
                 // With "76" paper, mode 0 goes driverless and any other mode uses Nprint. "80" and
                 // any unlisted value also honour mode 0. "A4" always uses its FastReport layout.
                 if (text == "76")

@@ -9,7 +9,7 @@ namespace launder.会员卡管理
 {
     /// <summary>
     /// Status window that, on load, prints the receipt for one other-service charge found by
-    /// receipt number, then closes or disposes itself.
+    /// receipt number, then closes itself.
     /// </summary>
     public class F_print_qtxf : Form
     {
@@ -301,9 +301,8 @@ namespace launder.会员卡管理
                     if (this.local_class.GetDayinMode() == 0)
                     {
                         this.NoDriverPrint(this.dataSet1);
-                        // Dispose ends the form here, and return skips the Close at the end of the
-                        // method.
-                        base.Dispose();
+                        // Close before return because returning skips the Close at the end.
+                        base.Close();
                         return;
                     }
                     Nprint nprint = new Nprint();
@@ -314,7 +313,7 @@ namespace launder.会员卡管理
                     if (this.local_class.GetDayinMode() == 0)
                     {
                         this.NoDriverPrint(this.dataSet1);
-                        base.Dispose();
+                        base.Close();
                         return;
                     }
                     // 80 mm paper is printed with the qita76.frx layout.
@@ -329,7 +328,7 @@ namespace launder.会员卡管理
                     if (this.local_class.GetDayinMode() == 0)
                     {
                         this.NoDriverPrint(this.dataSet1);
-                        base.Dispose();
+                        base.Close();
                         return;
                     }
                     // Every paper value other than 76, 80 and A4 lands on the 58 layout.

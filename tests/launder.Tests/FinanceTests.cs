@@ -328,12 +328,19 @@ namespace launder.Tests
             Ui.Pump();
         }
 
-        /// <summary>Sorts an F_zhicu grid newest first, as a click on its id header does, and selects its top row.</summary>
-        static void SelectNewest(Form form, string grid)
+        /// <summary>
+        /// Sorts an F_zhicu grid newest first, as a click on its id header does, selects its top row,
+        /// checks that the name box shows the newer entry and deletes it: only the older entry stays.
+        /// </summary>
+        static void DeleteNewest(Form form, string grid, string nameBox, string delete, string table, string column, string older, string newer)
         {
             Grid(form, grid).Sort = "id desc";
             Ui.Get<DataGrid>(form, grid).CurrentRowIndex = 0;
             Ui.Raise(form, grid + "_CurrentCellChanged");
+            Assert.Equal(newer, Ui.Get<Control>(form, nameBox).Text);
+            Ui.Raise(form, delete);
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from " + table + " where " + column + "=@p0", newer)));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from " + table + " where " + column + "=@p0", older)));
         }
 
         [Fact]
@@ -352,11 +359,7 @@ namespace launder.Tests
                     Ui.Get<DateTimePicker>(form, "dateTimePicker2").Checked = true;
                     Ui.Raise(form, "btnAdd_Click");
                 }
-                SelectNewest(form, "dgrichangzhichu");
-                Assert.Equal("FIN后支出", Ui.Get<ComboBox>(form, "cbbItemName").Text);
-                Ui.Raise(form, "btnDelete_Click");
-                Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from t_richangzhichu where name='FIN后支出'")));
-                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_richangzhichu where name='FIN先支出'")));
+                DeleteNewest(form, "dgrichangzhichu", "cbbItemName", "btnDelete_Click", "t_richangzhichu", "name", "FIN先支出", "FIN后支出");
                 form.Dispose();
             });
         }
@@ -375,11 +378,7 @@ namespace launder.Tests
                     Ui.Get<Control>(form, "txtyiwupeople").Text = "张三";
                     Ui.Raise(form, "button2_Click");
                 }
-                SelectNewest(form, "dgyiwu");
-                Assert.Equal("FIN后赔", Ui.Get<Control>(form, "txtName").Text);
-                Ui.Raise(form, "button4_Click");
-                Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from t_yiwupeichang where name='FIN后赔'")));
-                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_yiwupeichang where name='FIN先赔'")));
+                DeleteNewest(form, "dgyiwu", "txtName", "button4_Click", "t_yiwupeichang", "name", "FIN先赔", "FIN后赔");
                 form.Dispose();
             });
         }
@@ -399,11 +398,7 @@ namespace launder.Tests
                     Ui.Get<Control>(form, "txthaocaipeople").Text = "张三";
                     Ui.Raise(form, "button10_Click");
                 }
-                SelectNewest(form, "dghaocai");
-                Assert.Equal("FIN后耗材", Ui.Get<Control>(form, "cbbhaocai").Text);
-                Ui.Raise(form, "button12_Click");
-                Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from t_haocai where itemname='FIN后耗材'")));
-                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_haocai where itemname='FIN先耗材'")));
+                DeleteNewest(form, "dghaocai", "cbbhaocai", "button12_Click", "t_haocai", "itemname", "FIN先耗材", "FIN后耗材");
                 form.Dispose();
             });
         }
@@ -423,11 +418,7 @@ namespace launder.Tests
                     Ui.Get<Control>(form, "txtguzipeople").Text = "张三";
                     Ui.Raise(form, "button22_Click");
                 }
-                SelectNewest(form, "dgguzigoumai");
-                Assert.Equal("FIN后资产", Ui.Get<Control>(form, "txtguziname").Text);
-                Ui.Raise(form, "button24_Click");
-                Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from t_gudingzichan where itemname='FIN后资产'")));
-                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_gudingzichan where itemname='FIN先资产'")));
+                DeleteNewest(form, "dgguzigoumai", "txtguziname", "button24_Click", "t_gudingzichan", "itemname", "FIN先资产", "FIN后资产");
                 form.Dispose();
             });
         }
@@ -456,11 +447,7 @@ namespace launder.Tests
                     Ui.Get<Control>(form, "txtsheweipeople").Text = "张三";
                     Ui.Raise(form, "button26_Click");
                 }
-                SelectNewest(form, "dgshewei");
-                Assert.Equal("FIN后修", Ui.Get<Control>(form, "txtsheweiitem").Text);
-                Ui.Raise(form, "button28_Click");
-                Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from t_shebei_weixiu where weixiuname='FIN后修'")));
-                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_shebei_weixiu where weixiuname='FIN先修'")));
+                DeleteNewest(form, "dgshewei", "txtsheweiitem", "button28_Click", "t_shebei_weixiu", "weixiuname", "FIN先修", "FIN后修");
                 form.Dispose();
             });
         }
@@ -489,11 +476,7 @@ namespace launder.Tests
                     Ui.Get<Control>(form, "txtzichanpeople").Text = "张三";
                     Ui.Raise(form, "button34_Click");
                 }
-                SelectNewest(form, "dgguziwei");
-                Assert.Equal("FIN后保养", Ui.Get<Control>(form, "txtzichanitem").Text);
-                Ui.Raise(form, "button32_Click");
-                Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from t_gudingzichan_weihu where weihuname='FIN后保养'")));
-                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_gudingzichan_weihu where weihuname='FIN先保养'")));
+                DeleteNewest(form, "dgguziwei", "txtzichanitem", "button32_Click", "t_gudingzichan_weihu", "weihuname", "FIN先保养", "FIN后保养");
                 form.Dispose();
             });
         }

@@ -329,7 +329,7 @@ namespace launder.Tests
         }
 
         /// <summary>
-        /// Sorts an F_zhicu grid newest first, as a click on its id header does, selects its top row,
+        /// Sorts a grid newest first, as a click on its id header does, selects its top row,
         /// checks that the name box shows the newer entry and deletes it: only the older entry stays.
         /// </summary>
         static void DeleteNewest(Form form, string grid, string nameBox, string delete, string table, string column, string older, string newer)
@@ -477,6 +477,28 @@ namespace launder.Tests
                     Ui.Raise(form, "button34_Click");
                 }
                 DeleteNewest(form, "dgguziwei", "txtzichanitem", "button32_Click", "t_gudingzichan_weihu", "weihuname", "FIN先保养", "FIN后保养");
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void Deleting_a_row_of_the_sorted_other_income_list_of_F_qita_shouru_deletes_that_entry()
+        {
+            Ui.Run(() =>
+            {
+                // Mono's grid sorts on a header click although the list's table style disallows it
+                var form = Open<launder.财务管理.F_qita_shouru>();
+                foreach (var name in new[] { "FIN先收入", "FIN后收入" })
+                {
+                    Ui.Get<ComboBox>(form, "itemname").Text = name;
+                    Ui.Get<TextBox>(form, "itemmoney").Text = "15";
+                    Ui.Get<TextBox>(form, "txtPeople").Text = "李四";
+                    Ui.Get<DateTimePicker>(form, "shourudate").Checked = true;
+                    Ui.Raise(form, "btnAdd_Click");
+                    // an entry's code is its date and the second it was entered
+                    System.Threading.Thread.Sleep(1100);
+                }
+                DeleteNewest(form, "dgrichangzhichu", "itemname", "btnDelete_Click", "t_qita_shouru", "itemname", "FIN先收入", "FIN后收入");
                 form.Dispose();
             });
         }

@@ -626,8 +626,8 @@ namespace launder.财务管理
 			
 			// Ledger lines carrying this code are removed before the edit is saved. The edit keeps
 			// the same code, so the saved entry and its rebuilt ledger stay tied to one key.
-			local_class.p_exen("delete from t_mingxitable where code='"+sqlText(dsqita.Tables[0].Rows[this.dgrichangzhichu.CurrentRowIndex]["code"].ToString())+"'  ");
-			string code=dsqita.Tables[0].Rows[this.dgrichangzhichu.CurrentRowIndex]["code"].ToString();
+			local_class.p_exen("delete from t_mingxitable where code='"+sqlText(dsqita.Tables[0].DefaultView[this.dgrichangzhichu.CurrentRowIndex]["code"].ToString())+"'  ");
+			string code=dsqita.Tables[0].DefaultView[this.dgrichangzhichu.CurrentRowIndex]["code"].ToString();
 			string year=shourudate.Value.Year.ToString();
 			string month=shourudate.Value.Month.ToString();
 			string day=shourudate.Value.Day.ToString();
@@ -656,12 +656,12 @@ namespace launder.财务管理
 			if (MessageBox.Show("确定要删除此记录吗？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question)==DialogResult.Cancel)
 				return;	
 
-			string id=dsqita.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["id"].ToString();
+			string id=dsqita.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["id"].ToString();
 			// Removes the ledger lines first, then the income row, both matched by code. If the
 			// second delete throws, the income row remains without its ledger lines.
-			local_class.p_exen("delete from t_mingxitable where code='"+sqlText(dsqita.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["code"].ToString())+"' ");
+			local_class.p_exen("delete from t_mingxitable where code='"+sqlText(dsqita.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["code"].ToString())+"' ");
 
-			local_class.p_exen("delete from t_qita_shouru where code='"+sqlText(dsqita.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["code"].ToString())+"'");
+			local_class.p_exen("delete from t_qita_shouru where code='"+sqlText(dsqita.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["code"].ToString())+"'");
 
 			this.clear();
 			this.load_qita();
@@ -677,12 +677,11 @@ namespace launder.财务管理
 
 		private void dgrichangzhichu_CurrentCellChanged(object sender, System.EventArgs e)
 		{
-			// Copies the current row into the input fields. Row index and dataset row match
-			// because the grid's table style disables sorting and the view is unfiltered.
-			shourudate.Value = Convert.ToDateTime(dsqita.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["shouru_date"].ToString());
-			itemname.Text=dsqita.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["itemname"].ToString();
-			this.txtPeople.Text=this.dsqita.Tables[0].Rows[this.dgrichangzhichu.CurrentRowIndex]["people"].ToString();
-			itemmoney.Text=dsqita.Tables[0].Rows[dgrichangzhichu.CurrentRowIndex]["itemmoney"].ToString();
+			// Copies the row the grid shows as current into the input fields.
+			shourudate.Value = Convert.ToDateTime(dsqita.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["shouru_date"].ToString());
+			itemname.Text=dsqita.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["itemname"].ToString();
+			this.txtPeople.Text=this.dsqita.Tables[0].DefaultView[this.dgrichangzhichu.CurrentRowIndex]["people"].ToString();
+			itemmoney.Text=dsqita.Tables[0].DefaultView[dgrichangzhichu.CurrentRowIndex]["itemmoney"].ToString();
 		}
 
 		private void F_qita_shouru_Load(object sender, System.EventArgs e)

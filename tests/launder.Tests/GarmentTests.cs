@@ -163,6 +163,23 @@ namespace launder.Tests
             });
         }
 
+        [Fact]
+        public void A_scan_payment_at_pickup_is_saved_when_the_cashier_cancels_the_amounts_shown_after_it_went_through()
+        {
+            Ui.Run(() =>
+            {
+                NewOrder("GTS431", "GTS043100001", 30);
+                Intake("0");
+                var q = Find("GTS043100001");
+                Ui.Get<TextBox>(q, "textBox20").Text = "30";
+                Ui.Cancels = m => m.StartsWith("顾客付款");
+                // The scan-pay dialog calls this back once the customer's payment has gone through.
+                Ui.Raise(q, "Yinliancardfukuai");
+                if (!q.IsDisposed) q.Dispose();
+            });
+            Assert.Equal(30m, Convert.ToDecimal(Scalar("select xiaofei_jine from t_xiaofei_jilu where piaodanhao='GTS043100001'")));
+        }
+
         /// <summary>
         /// Pays the found ticket at pickup with the discount card (button17): the card dialog takes
         /// the card number and confirms, the prompt is answered, and the payment form takes the amount.

@@ -83,9 +83,9 @@ namespace launder.取衣管理
 
 
 
-                // This check duplicates the one in the callback, so the operator confirms once
-                // before the card dialog opens and again after payment. Cancelling at either point
-                // stops the settlement.
+                // This check duplicates the one in the callback. The operator can cancel here,
+                // before the card dialog opens; after payment the callback only shows the amounts
+                // and always records the settlement.
                 if (jine2 >= yingfu_jine)
                 {
                     textBox20.Text = yingfu_jine.ToString("F2");
@@ -167,7 +167,7 @@ namespace launder.取衣管理
                 // @jine parameter, the customer display, the voice text) use the owed amount
                 // rather than the cash handed over.
                 textBox20.Text = yingfu_jine.ToString("F2");
-                if (MessageBox.Show("顾客付款" + jine2 + "元" + "\n\n" + "应找" + zhaoling.ToString("F2") + "元", "结帐提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.Cancel) return;
+                MessageBox.Show("顾客付款" + jine2 + "元" + "\n\n" + "应找" + zhaoling.ToString("F2") + "元", "结帐提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 fukuan_type = "银联卡后付款";
             }
             else
@@ -176,7 +176,7 @@ namespace launder.取衣管理
                     fukuan_type = "银联卡后付款优惠价";
                     shishou = float.Parse(textBox20.Text.Trim().ToString());
                     zhaoling = 0;
-                    if (MessageBox.Show("顾客付款" + jine2 + "元" + "\n\n" + "应找" + zhaoling.ToString("F2") + "元", "结帐提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.Cancel) return;
+                    MessageBox.Show("顾客付款" + jine2 + "元" + "\n\n" + "应找" + zhaoling.ToString("F2") + "元", "结帐提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 }
                 else

@@ -541,6 +541,7 @@ namespace launder.Tests
             }
             finally { Scalar("update t_xitong_dazhe set dazhe_fanwei=@p0", fanwei); }
             Assert.Equal(60m, Convert.ToDecimal(Scalar("select kaneiyue from t_huiyuan_faka where kahao='GT1017'")));
+            Assert.Equal(40m, Convert.ToDecimal(Scalar("select zhehou_danjia from t_shouyi_kaidan where piaodanhao='GT0000100017'")));
         }
 
         [Fact]

@@ -2503,9 +2503,8 @@ namespace launder.取衣管理
                                                         }
                                                     }
                                                 }
-                                                // The mode 0 total here is the four groups without
-                                                // fujia.
-                                                zhehoujia = Convert.ToString(xiyi_money + zhibu_money + ranse_money + piyi_money + 0);
+                                                // Mode 0 total: the four groups plus fujia.
+                                                zhehoujia = Convert.ToString(xiyi_money + zhibu_money + ranse_money + piyi_money + double.Parse(fujia));
                                             }
                                             else
                                             {

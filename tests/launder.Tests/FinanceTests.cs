@@ -268,6 +268,14 @@ namespace launder.Tests
                 Ui.Get<TextBox>(form, "itemmoney").Text = "60";
                 Ui.Raise(form, "btnEdit_Click");
                 Assert.Equal("60", Convert.ToString(Scalar(digits, code)));
+                // an edit whose save fails keeps the entry and its ledger line
+                list = Grid(form, "dgrichangzhichu");
+                for (int i = 0; i < list.Count; i++) if (Convert.ToString(list[i]["code"]) == code) grid.CurrentRowIndex = i;
+                Ui.Raise(form, "dgrichangzhichu_CurrentCellChanged");
+                Ui.Get<TextBox>(form, "itemmoney").Text = ".";
+                Ui.Raise(form, "btnEdit_Click");
+                Assert.Contains("修改失败！", Ui.Messages);
+                Assert.Equal("60", Convert.ToString(Scalar(digits, code)));
                 form.Dispose();
             });
         }

@@ -1075,6 +1075,7 @@ namespace launder.launder_class
             catch (Exception ex)
             {
                 Error.error(ex.ToString());
+                throw;
             }
 
         }

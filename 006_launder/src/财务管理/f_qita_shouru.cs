@@ -624,9 +624,6 @@ namespace launder.财务管理
 			{
 				return;}
 			
-			// Ledger lines carrying this code are removed before the edit is saved. The edit keeps
-			// the same code, so the saved entry and its rebuilt ledger stay tied to one key.
-			local_class.p_exen("delete from t_mingxitable where code='"+sqlText(dsqita.Tables[0].DefaultView[this.dgrichangzhichu.CurrentRowIndex]["code"].ToString())+"'  ");
 			string code=dsqita.Tables[0].DefaultView[this.dgrichangzhichu.CurrentRowIndex]["code"].ToString();
 			string year=shourudate.Value.Year.ToString();
 			string month=shourudate.Value.Month.ToString();
@@ -634,6 +631,9 @@ namespace launder.财务管理
 			try
 			{
 				finance.Qitashouru_xiugai(itemname.Text,itemmoney.Text,shourudate.Value.Date.ToShortDateString(),code,System.DateTime.Now.ToString(),year,month,day,"3",this.txtPeople.Text);
+				// Ledger lines carrying this code are removed once the edit is saved. The edit keeps
+				// the same code, so the saved entry and its rebuilt ledger stay tied to one key.
+				local_class.p_exen("delete from t_mingxitable where code='"+sqlText(code)+"'  ");
 				bigint=code;
 				mx(itemname.Text,itemmoney.Text);
 			}

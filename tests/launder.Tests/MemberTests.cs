@@ -248,6 +248,23 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void Reading_a_card_on_the_member_form_takes_each_field_from_its_own_bytes()
+        {
+            // a shop name past 20 bytes, then the phone, the member number and the card type read after it
+            PutCard(8, "IC5101", 30, "洗衣连锁第一百零八号门店", 105, "13900000000", 130, "V001", 195, "普通储值卡");
+            Ui.Run(() =>
+            {
+                using (var form = new F_member_xinxi())
+                {
+                    form.readCard();
+                    Assert.Equal("13900000000", Ui.Get<string>(form, "phone").TrimEnd('\0'));
+                    Assert.Equal("V001", Ui.Get<string>(form, "nummber").TrimEnd('\0'));
+                    Assert.Equal("普通储值卡", Ui.Get<string>(form, "cardname").TrimEnd('\0'));
+                }
+            });
+        }
+
+        [Fact]
         public void The_member_statement_sums_the_card_top_ups()
         {
             Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,ka_name,kaneiyue) values(@p0,'会员己','储值卡','普通储值卡',70)", "M6001");

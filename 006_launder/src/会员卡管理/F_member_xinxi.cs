@@ -205,10 +205,10 @@ namespace launder.会员卡管理
 
                         }
                         //读取电话
-                        i = NativeWIN32.SLE4442_ReadChar(105, 20, dataBuffer_name);
+                        i = NativeWIN32.SLE4442_ReadChar(105, 20, dataBuffer_phone);
                         if (i == 0)
                         {
-                            tempString1 = System.Text.Encoding.Default.GetString(dataBuffer_name);
+                            tempString1 = System.Text.Encoding.Default.GetString(dataBuffer_phone);
                             phone = tempString1;
                         }
                         else
@@ -221,10 +221,10 @@ namespace launder.会员卡管理
                         }
 
                         //读取会员编号
-                        i = NativeWIN32.SLE4442_ReadChar(130, 10, dataBuffer_name);
+                        i = NativeWIN32.SLE4442_ReadChar(130, 10, dataBuffer9);
                         if (i == 0)
                         {
-                            tempString1 = System.Text.Encoding.Default.GetString(dataBuffer_name);
+                            tempString1 = System.Text.Encoding.Default.GetString(dataBuffer9);
                             nummber = tempString1;
                         }
                         else
@@ -285,10 +285,10 @@ namespace launder.会员卡管理
                         }
 
                         //读取卡类型
-                        i = NativeWIN32.SLE4442_ReadChar(195, 15, dataBuffer_name);
+                        i = NativeWIN32.SLE4442_ReadChar(195, 15, dataBuffer10);
                         if (i == 0)
                         {
-                            tempString1 = System.Text.Encoding.Default.GetString(dataBuffer_name);
+                            tempString1 = System.Text.Encoding.Default.GetString(dataBuffer10);
                             cardname = tempString1;
                         }
                         else

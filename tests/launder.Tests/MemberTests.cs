@@ -265,6 +265,15 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void A_card_receipt_prints_for_a_card_with_no_balance_or_gift_recorded()
+        {
+            Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,ka_name,kaneiyue,f_zengkuan) values(@p0,'会员申','优惠卡','普通优惠卡',null,null)", "M9501");
+            F_member_add.huiyuan_kahao = "M9501";
+            Ui.Run(() => { using (var form = new F_print()) form.ShowDialog(); });
+            Assert.Contains("M9501", Spool());
+        }
+
+        [Fact]
         public void The_member_statement_sums_the_card_top_ups()
         {
             Scalar("insert into t_huiyuan_faka(kahao,huiyuan_name,kazhong,ka_name,kaneiyue) values(@p0,'会员己','储值卡','普通储值卡',70)", "M6001");

@@ -255,9 +255,9 @@ namespace launder.会员卡管理
          // shows that day.
          print.BancardOrChongzhiTime = DateTime.Now.ToString("yyyy-MM-dd");//办卡日期
          print.Zengkuaimoney = dtemp.Rows[0]["f_zengkuan"].ToString();//赠款金额
-         // Available amount is balance plus gift, e.g. "100" and "20" give "120". Both are parsed
-         // with double.Parse under the current culture, so an empty or non-numeric column throws.
-         print.KeYongMoney = (double.Parse(print.Kaneimoney) + double.Parse(print.Zengkuaimoney)).ToString();//可用金额
+         // Available amount is balance plus gift, e.g. "100" and "20" give "120"; a column with no
+         // value (empty text) counts as 0. Both are parsed with double.Parse under the current culture.
+         print.KeYongMoney = ((print.Kaneimoney == "" ? 0 : double.Parse(print.Kaneimoney)) + (print.Zengkuaimoney == "" ? 0 : double.Parse(print.Zengkuaimoney))).ToString();//可用金额
          list.Add(print);
          return list;
      }

@@ -568,5 +568,32 @@ namespace launder.Tests
             Ui.Run(() => Assert.True(Ui.Dialog<launder.充值卡功能.F_zongdian_xuka>(() => Ui.Tile(main, "pictureBox89"),
                 f => Assert.Equal(340m, decimal.Parse(Ui.Get<TextBox>(f, "txtAmount").Text)))));
         }
+
+        [Fact]
+        public void A_chain_card_recharge_the_database_refuses_leaves_the_forms_connection_closed()
+        {
+            Scalar("delete from t_chongzhika_info");
+            Scalar("insert into t_chongzhika_info(CardID,CardEnterpriseName,CardEnterpriseCode,CardAmount) values(@p0,'总店','ZD01',5000)", "CZK002");
+            if (F_main.fendian_name == "") F_main.fendian_name = "试用门店";
+            Ui.Run(() => Issue("IC9601", "连锁丙", "50"));
+            Scalar("update t_huiyuan_faka set chuzhika_type='IC卡' where kahao=@p0", "IC9601");
+            PutCard(30, F_main.fendian_name, 8, "IC9601", 80, "连锁丙", 145, "50", 185, "100", 195, "普通储值卡", 243, "0");
+            Ui.Run(() =>
+            {
+                using (var f = new launder.充值卡功能.F_zongdian_xuka())
+                {
+                    f.Show();
+                    Ui.Pump();
+                    Ui.Get<TextBox>(f, "chukahao").Text = "";
+                    Ui.Raise(f, "button8_Click");
+                    Ui.Get<ComboBox>(f, "chukaming").SelectedItem = "普通储值卡";
+                    // the program reads "1,000" as 1000; the database refuses it as a decimal
+                    Ui.Get<TextBox>(f, "txtchongzhije").Text = "1,000";
+                    Ui.Raise(f, "button5_Click");
+                    Assert.ThrowsAny<Exception>(() => Ui.Raise(f, "button3_Click"));
+                    Assert.Equal(System.Data.ConnectionState.Closed, Ui.Get<local_class>(f, "local_class").p_con.State);
+                }
+            });
+        }
     }
 }

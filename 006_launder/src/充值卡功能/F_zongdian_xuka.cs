@@ -2508,13 +2508,24 @@ namespace launder.充值卡功能
 						sqlComm3.Parameters.AddRange(wmParams);
 						sqlComm4.CommandText = chongzhika;
 						sqlComm4.Parameters.AddRange(chongzhikaParams);
-						sqlComm.ExecuteNonQuery();
-						sqlComm1.ExecuteNonQuery();
-						sqlComm2.ExecuteNonQuery();
-						sqlComm3.ExecuteNonQuery();
-						sqlComm4.ExecuteNonQuery();
-						ddj.Commit();
-						local_class.p_con.Close();
+						try
+						{
+							sqlComm.ExecuteNonQuery();
+							sqlComm1.ExecuteNonQuery();
+							sqlComm2.ExecuteNonQuery();
+							sqlComm3.ExecuteNonQuery();
+							sqlComm4.ExecuteNonQuery();
+							ddj.Commit();
+						}
+						catch
+						{
+							ddj.Rollback();
+							throw;
+						}
+						finally
+						{
+							local_class.p_con.Close();
+						}
 						launder.launder_class.local_class.huiyuan_kahao = chukahao.Text.Trim();
 						launder.会员卡管理.F_chongzhi_print p = new launder.会员卡管理.F_chongzhi_print();
 						p.ShowDialog();

@@ -1260,7 +1260,7 @@ namespace launder.launder_class
                             ///////////
                             sendA1 = launder_class.Card.vipNummber;
                             NativeWIN32.MCS_SetStringMode(0);
-                            readA6 = System.Text.Encoding.Default.GetBytes(sendA1);
+                            readA6 = System.Text.Encoding.Default.GetBytes(sendA1.PadRight(10, '\0'));
                             i = NativeWIN32.SLE4442_WriteChar(130, 10, readA6);
                             if (i != 0)
                             {
@@ -1275,7 +1275,7 @@ namespace launder.launder_class
                             /////////////
                             sendA1 = System.Convert.ToString(System.Math.Round(System.Convert.ToDecimal(launder_class.Card.vipLeaveMoney), 2)); //余额
                             NativeWIN32.MCS_SetStringMode(0);
-                            readA8 = System.Text.Encoding.Default.GetBytes(sendA1);
+                            readA8 = System.Text.Encoding.Default.GetBytes(sendA1.PadRight(15, '\0'));
                             i = NativeWIN32.SLE4442_WriteChar(145, 15, readA8);
                             if (i != 0)
                             {
@@ -1289,7 +1289,7 @@ namespace launder.launder_class
                             /////////////
                             sendA1 = launder_class.Card.vipUseMoney;//费用
                             NativeWIN32.MCS_SetStringMode(0);
-                            readA9 = System.Text.Encoding.Default.GetBytes(sendA1);
+                            readA9 = System.Text.Encoding.Default.GetBytes(sendA1.PadRight(15, '\0'));
                             i = NativeWIN32.SLE4442_WriteChar(165, 15, readA9);
                             if (i != 0)
                             {
@@ -1302,7 +1302,7 @@ namespace launder.launder_class
                             //写入赠送//
                             /////////////
                             NativeWIN32.MCS_SetStringMode(0);
-                            readA12 = System.Text.Encoding.Default.GetBytes(vipLeaveZeng);
+                            readA12 = System.Text.Encoding.Default.GetBytes(vipLeaveZeng.PadRight(7, '\0'));
                             i = NativeWIN32.SLE4442_WriteChar(243, 7, readA12);
                             if (i != 0)
                             {
@@ -1391,7 +1391,7 @@ namespace launder.launder_class
                             //写入余额//
                             ///////////
                             NativeWIN32.MCS_SetStringMode(0);
-                            readA8 = System.Text.Encoding.Default.GetBytes(sendA2);
+                            readA8 = System.Text.Encoding.Default.GetBytes(sendA2.PadRight(15, '\0'));
                             i = NativeWIN32.SLE4442_WriteChar(145, 15, readA8);
                             if (i != 0)
                             {
@@ -1404,7 +1404,7 @@ namespace launder.launder_class
                             //写入赠送//
                             /////////////
                             NativeWIN32.MCS_SetStringMode(0);
-                            readA12 = System.Text.Encoding.Default.GetBytes(vipLeaveZeng);
+                            readA12 = System.Text.Encoding.Default.GetBytes(vipLeaveZeng.PadRight(7, '\0'));
                             i = NativeWIN32.SLE4442_WriteChar(243, 7, readA12);
                             if (i != 0)
                             {

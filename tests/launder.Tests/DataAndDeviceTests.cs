@@ -139,6 +139,22 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void Writing_a_contactless_card_of_another_shop_reports_the_failure()
+        {
+            var mem = new byte[1024];
+            byte[] shop = Encoding.Default.GetBytes("别家门店");
+            Array.Copy(shop, 0, mem, 16, shop.Length);
+            for (int t = 3; t < 64; t += 4)
+                Array.Copy(new byte[] { 0, 0, 0, 0, 0, 0, 0xFF, 0x07, 0x80, 0x69, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }, 0, mem, t * 16, 16);
+            File.WriteAllText(Environment.GetEnvironmentVariable("LAUNDER_CARD"), "serial=1A2B3C4D\nmifare=" + BitConverter.ToString(mem).Replace("-", "") + "\n");
+            var reader = new DcCardfei();
+            reader.InitIC();
+            Assert.False(reader.writeCard());
+            Assert.False(reader.WriteCard_XiaoFei());
+            reader.ExitIC();
+        }
+
+        [Fact]
         public void The_cash_drawer_opens_through_the_pos_library()
         {
             DateTime t0 = DateTime.Now;

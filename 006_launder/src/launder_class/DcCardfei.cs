@@ -1336,7 +1336,12 @@ namespace launder.launder_class
                                                 else
                                                 {
                                                     Card.vipShop = "";
+                                                    return false;
                                                 }
+                                            }
+                                            else
+                                            {
+                                                return false;
                                             }
                                         }
                                     }
@@ -1496,7 +1501,12 @@ namespace launder.launder_class
                                                 else
                                                 {
                                                     Card.vipShop = "";
+                                                    return false;
                                                 }
+                                            }
+                                            else
+                                            {
+                                                return false;
                                             }
                                         }
                                     }

@@ -692,7 +692,7 @@ namespace launder.Tests
         }
 
         [Fact]
-        public void The_custom_accessory_key_works_with_a_stored_accessory_and_more_than_a_page_of_accessories()
+        public void The_custom_accessory_key_keeps_the_ticks_with_a_stored_accessory_and_more_than_a_page_of_accessories()
         {
             Ui.Run(() =>
             {
@@ -700,13 +700,18 @@ namespace launder.Tests
                 for (int i = Convert.ToInt32(Scalar("select count(*) from t_yiwu_fujiafuwu")); i <= 56; i++)
                     Scalar("insert into t_yiwu_fujiafuwu(yiwu_fujian,order_id) values(@p0,@p1)", "GT附件" + i, 100 + i);
                 XmlClass.fujian = "GT腰带";
+                XmlClass.xml_id = 0;   // no garment to write to, so OK leaves its choice in XmlClass.fujian
                 var y = new F_Yiwufujian();
                 try
                 {
                     y.Show();
                     Ui.Pump();
+                    var first = Ui.Get<ListView>(y, "listView1").Items[0];
+                    first.Checked = true;
                     Ui.Dialog<F_shuoming_zidingyi>(() => Ui.Raise(y, "button1_Click"), d => { Ui.Get<TextBox>(d, "tb_zidingyi").Text = "GT胸针"; Ui.Raise(d, "bt_ok_Click"); });
                     Assert.False(y.IsDisposed);
+                    Ui.Raise(y, "bt_ok_Click");
+                    Assert.Contains(first.Text.Split('\n')[0], XmlClass.fujian.Split('-'));
                 }
                 finally { y.Dispose(); }
             });

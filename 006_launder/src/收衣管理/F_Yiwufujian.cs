@@ -656,9 +656,9 @@ namespace launder.收衣管理
         }
 
         /// <summary>
-        /// After the custom accessory dialog, the list jumps to the last page, where a newly added
-        /// accessory appears, and its name is added to that page's saved selection so it shows as
-        /// ticked.
+        /// After the custom accessory dialog, the list is reloaded with every row, as Load shows
+        /// it, and the custom name is added to the saved selection so a row of that name shows as
+        /// ticked beside the rows ticked before.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
@@ -676,8 +676,6 @@ namespace launder.收衣管理
                 string value = tmp.Substring(0, t - 1);
                 fu_jian[pages - 1] += value;
             }
-                pages = totalpages;
-            while (fu_jian.Count < pages) fu_jian.Add("");
             fu_jian[pages - 1] += XmlClass.fujian_zidingyi;
 
                 long pagesize = page * (pages - 1);
@@ -686,7 +684,7 @@ namespace launder.收衣管理
                 listView1.Items.Clear();
                 DataSet ds = new DataSet();
  
-               ds = member.GetClothesztfy("t_yiwu_fujiafuwu",pages);
+               ds = local_class.p_dataset("select yiwu_fujian  FROM t_yiwu_fujiafuwu ", "t_yiwu_fujiafuwu");
                 if (ds.Tables[0].Rows.Count != 0)
                 {
                     for (int i = 0; i < ds.Tables[0].Rows.Count; i++)

@@ -334,7 +334,12 @@ namespace launder.Tests
                     ((Button)Find(dialog, c => c is Button && c.Text.Contains("Save"))).PerformClick();
                 };
                 answer.Start();
+                // the dialog opens in the current folder; an empty one gives Mono's file view no
+                // thumbnails to make, whose thread deadlocks a Save clicked while it runs
+                string cwd = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = dir;
                 Ui.Raise(form, "button10_Click");
+                Environment.CurrentDirectory = cwd;
                 answer.Stop();
                 Assert.Contains("导出成功！", Ui.Messages);
                 string text = File.ReadAllText(Directory.GetFiles(dir, "*xiaofei.xls").Single(), System.Text.Encoding.ASCII);

@@ -238,7 +238,16 @@ namespace launder.Tests
                 Assert.Equal(300m, Convert.ToDecimal(list[0]["jine"]));
                 Assert.Equal(300m, Convert.ToDecimal(Scalar("select dnummber from t_mingxitable where content='FIN房租'")));
                 // 300 over three days: 100 a day in the per-day show rows
-                Assert.Equal(300.0, Convert.ToDouble(Scalar("select sum(m1+m2+m3+m4+m5+m6+m7+m8+m9+m10+m11+m12+m13+m14+m15+m16+m17+m18+m19+m20+m21+m22+m23+m24+m25+m26+m27+m28+m29+m30+m31) from t_richangzhichu_show where itemname='FIN房租'")), 3);
+                const string days = "select sum(m1+m2+m3+m4+m5+m6+m7+m8+m9+m10+m11+m12+m13+m14+m15+m16+m17+m18+m19+m20+m21+m22+m23+m24+m25+m26+m27+m28+m29+m30+m31) from t_richangzhichu_show where itemname='FIN房租'";
+                Assert.Equal(300.0, Convert.ToDouble(Scalar(days)), 3);
+                // an edit that ends before it starts is refused and keeps the show rows
+                list.RowFilter = "";
+                for (int i = 0; i < list.Count; i++) if (Convert.ToString(list[i]["name"]) == "FIN房租") Ui.Get<DataGrid>(form, "dgrichangzhichu").CurrentRowIndex = i;
+                Ui.Raise(form, "dgrichangzhichu_CurrentCellChanged");
+                d2.Value = DateTime.Now.Date.AddDays(-4);
+                Ui.Raise(form, "btnEdit_Click");
+                Assert.Contains("起始日期不能大于截止日期", Ui.Messages);
+                Assert.Equal(300.0, Convert.ToDouble(Scalar(days)), 3);
                 form.Dispose();
             });
         }

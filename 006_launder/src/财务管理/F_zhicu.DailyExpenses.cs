@@ -41,7 +41,7 @@ namespace launder.财务管理
             monthchazhi =monthno+dateTimePicker2.Value.Month;
             // Counts the days in the period, both ends included. 2024-01-30 to 2024-02-02 gives 3
             // + 1 = 4, so an amount of 300 is written as 75 per day. A one-day period gives 1, so
-            // the divisor is never zero once btnAdd has checked the order of the dates.
+            // the divisor is never zero once btnAdd or btnEdit has checked the order of the dates.
             yearjjchazhi = dateTimePicker2.Value.Date.Subtract(dateTimePicker1.Value.Date).Days + 1;
             monthchazhi = monthchazhi-dateTimePicker1.Value.Month+1;
             kyear = dateTimePicker1.Value.Year;
@@ -454,6 +454,12 @@ namespace launder.财务管理
                     System.Windows.Forms.MessageBox.Show("金额不能为空！", "系统提示");
                     txtMoney.Focus();
 
+                    return;
+                }
+                if (dateTimePicker2.Value < dateTimePicker1.Value)
+                {
+                    System.Windows.Forms.MessageBox.Show("起始日期不能大于截止日期", "系统提示");
+                    dateTimePicker1.Focus();
                     return;
                 }
                 // The new code must exist before xiangxi and mx run, because both write it.

@@ -253,6 +253,25 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void A_damage_added_in_F_zhicu_from_a_history_row_before_any_stock_search_asks_for_the_equipment()
+        {
+            Ui.Run(() =>
+            {
+                Scalar("insert into t_shebei_sunhuai(itemname,yuanyin,people,peichang,sundate,dianming,roadname,code) values('FIN烘干机','摔坏','张三',10,@p0,'试用门店','试用',1)", DateTime.Now.Date);
+                var form = Open<launder.财务管理.F_zhicu>();
+                ShowGrid(form, "dataGrid1SBBS");
+                Ui.Raise(form, "tabControl4_SelectedIndexChanged");
+                DataView list = Grid(form, "dataGrid1SBBS");
+                for (int i = 0; i < list.Count; i++) if (Convert.ToString(list[i]["itemname"]) == "FIN烘干机") Ui.Get<DataGrid>(form, "dataGrid1SBBS").CurrentRowIndex = i;
+                Ui.Raise(form, "dataGrid1SBBS_CurrentCellChanged");
+                Ui.Raise(form, "btnAddSBBS_Click");
+                Assert.Equal(new[] { "请选择损坏的设备！" }, Ui.Messages.ToArray());
+                Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from t_shebei_sunhuai where itemname='FIN烘干机'")));
+                form.Dispose();
+            });
+        }
+
+        [Fact]
         public void Other_income_added_in_F_qita_shouru_shows_in_its_list()
         {
             Ui.Run(() =>

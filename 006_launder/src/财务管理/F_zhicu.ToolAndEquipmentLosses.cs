@@ -302,7 +302,7 @@ namespace launder.财务管理
 			{
 				int year = dtpdateSBBS.Value.Year;
 				int month = dtpdateSBBS.Value.Month;
-				if(dataSet2SBBS.Tables[0].Rows.Count == 0)
+				if(dataSet2SBBS.Tables.Count == 0 || dataSet2SBBS.Tables[0].Rows.Count == 0)
 				{
 					MessageBox.Show("请选择损坏的设备！","系统提示");
 					return;

@@ -388,7 +388,7 @@ namespace launder.会员卡管理
                         //子符串形式写入
                         string str = "";
                         //转换为字节数组形式
-                        dataBuffer8 = System.Text.Encoding.Default.GetBytes(str);
+                        dataBuffer8 = System.Text.Encoding.Default.GetBytes(str.PadRight(20, '\0'));
                         //写但个块的20个字节  从卡的第8个字节开始读起到第20个为止
                         i = NativeWIN32.SLE4442_WriteChar(8, 20, dataBuffer8);
                         if (i != 0)
@@ -403,7 +403,7 @@ namespace launder.会员卡管理
                         //设置为字符模式  
                         NativeWIN32.MCS_SetStringMode(0);
                         string str2 = "";
-                        dataBuffer_card = System.Text.Encoding.Default.GetBytes(str2);
+                        dataBuffer_card = System.Text.Encoding.Default.GetBytes(str2.PadRight(20, '\0'));
                         // Name region, offset 80, length 20, as in readCard.
                         i = NativeWIN32.SLE4442_WriteChar(80, 20, dataBuffer_card);
                         if (i != 0)
@@ -420,7 +420,7 @@ namespace launder.会员卡管理
 
                         NativeWIN32.MCS_SetStringMode(0);
                         string str3 = "";
-                        dataBuffer_name = System.Text.Encoding.Default.GetBytes(str3);
+                        dataBuffer_name = System.Text.Encoding.Default.GetBytes(str3.PadRight(20, '\0'));
                         // Phone region, offset 105, length 20.
                         i = NativeWIN32.SLE4442_WriteChar(105, 20, dataBuffer_name);
                         if (i != 0)
@@ -435,7 +435,7 @@ namespace launder.会员卡管理
 
                         NativeWIN32.MCS_SetStringMode(0);
                         string str10 = "";
-                        dataBuffer_phone = System.Text.Encoding.Default.GetBytes(str10);
+                        dataBuffer_phone = System.Text.Encoding.Default.GetBytes(str10.PadRight(10, '\0'));
                         // Member-number region, offset 130, length 10.
                         i = NativeWIN32.SLE4442_WriteChar(130, 10, dataBuffer_phone);
                         if (i != 0)
@@ -452,7 +452,7 @@ namespace launder.会员卡管理
 
                         NativeWIN32.MCS_SetStringMode(0);
                         string huiyuan_id = "";
-                        dataBuffer_nummber = System.Text.Encoding.Default.GetBytes(huiyuan_id);
+                        dataBuffer_nummber = System.Text.Encoding.Default.GetBytes(huiyuan_id.PadRight(10, '\0'));
                         // Balance region, which starts at offset 145.
                         i = NativeWIN32.SLE4442_WriteChar(145, 10, dataBuffer_nummber);
                         if (i != 0)
@@ -467,7 +467,7 @@ namespace launder.会员卡管理
                         //写入消费金额
                         NativeWIN32.MCS_SetStringMode(0);
                         string str4 = "";
-                        qiankuan = System.Text.Encoding.Default.GetBytes(str4);
+                        qiankuan = System.Text.Encoding.Default.GetBytes(str4.PadRight(15, '\0'));
                         i = NativeWIN32.SLE4442_WriteChar(165, 15, qiankuan);
                         if (i != 0)
                         {
@@ -481,7 +481,7 @@ namespace launder.会员卡管理
 
                         NativeWIN32.MCS_SetStringMode(0);
                         string str5 = "";
-                        dataBuffer_name = System.Text.Encoding.Default.GetBytes(str5);
+                        dataBuffer_name = System.Text.Encoding.Default.GetBytes(str5.PadRight(5, '\0'));
                         // Discount region, offset 185, length 5, then card type at 195, length 15.
                         i = NativeWIN32.SLE4442_WriteChar(185, 5, dataBuffer_name);
                         if (i != 0)
@@ -495,7 +495,7 @@ namespace launder.会员卡管理
 
                         NativeWIN32.MCS_SetStringMode(0);
                         string str6 = "";
-                        dataBuffer_name = System.Text.Encoding.Default.GetBytes(str6);
+                        dataBuffer_name = System.Text.Encoding.Default.GetBytes(str6.PadRight(15, '\0'));
                         i = NativeWIN32.SLE4442_WriteChar(195, 15, dataBuffer_name);
                         if (i != 0)
                         {

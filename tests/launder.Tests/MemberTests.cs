@@ -600,5 +600,13 @@ namespace launder.Tests
                 }
             });
         }
+
+        [Fact]
+        public void Clearing_a_card_on_the_member_form_blanks_the_whole_balance()
+        {
+            PutCard(145, "123456789012345");
+            Ui.Run(() => { using (var form = new F_member_xinxi()) form.writeCard(); });
+            Assert.Equal("", OnCard(145, 15));
+        }
     }
 }

@@ -452,9 +452,9 @@ namespace launder.会员卡管理
 
                         NativeWIN32.MCS_SetStringMode(0);
                         string huiyuan_id = "";
-                        dataBuffer_nummber = System.Text.Encoding.Default.GetBytes(huiyuan_id.PadRight(10, '\0'));
-                        // Balance region, which starts at offset 145.
-                        i = NativeWIN32.SLE4442_WriteChar(145, 10, dataBuffer_nummber);
+                        dataBuffer_nummber = System.Text.Encoding.Default.GetBytes(huiyuan_id.PadRight(15, '\0'));
+                        // Balance region, offset 145, length 15, as in readCard.
+                        i = NativeWIN32.SLE4442_WriteChar(145, 15, dataBuffer_nummber);
                         if (i != 0)
                         {
                             //读取失败调用代码 关闭卡 断开连接

@@ -608,5 +608,31 @@ namespace launder.Tests
             Ui.Run(() => { using (var form = new F_member_xinxi()) form.writeCard(); });
             Assert.Equal("", OnCard(145, 15));
         }
+
+        [Fact]
+        public void A_chain_card_read_on_the_first_reader_moves_an_old_layout_card_of_this_shop()
+        {
+            if (F_main.fendian_name == "") F_main.fendian_name = "试用门店";
+            Scalar("delete from t_chongzhika_info");
+            Scalar("insert into t_chongzhika_info(CardID,CardEnterpriseName,CardEnterpriseCode,CardAmount) values(@p0,'总店','ZD01',500)", "CZK003");
+            PutCard(41, F_main.fendian_name, 200, "IC9701");
+            Scalar("update chuansongdai set ic_read=1");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (var f = new launder.充值卡功能.F_zongdian_xuka())
+                    {
+                        f.Show();
+                        Ui.Pump();
+                        Ui.Get<TextBox>(f, "chukahao").Text = "";
+                        Ui.Raise(f, "button8_Click");
+                        Assert.DoesNotContain("对不起,此卡不是本店卡或未进行初始化!", Ui.Messages);
+                    }
+                });
+            }
+            finally { Scalar("update chuansongdai set ic_read=0"); }
+            Assert.Equal(F_main.fendian_name, OnCard(30, 45));
+        }
     }
 }

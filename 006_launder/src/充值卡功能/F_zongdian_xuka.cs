@@ -1306,7 +1306,7 @@ namespace launder.充值卡功能
 										}
 										NativeWIN32.MCS_SetStringMode(0);
 										//加密店名存储长度
-										bChinese1 = System.Text.Encoding.Default.GetBytes(done1);
+										bChinese1 = bChinese11;
 										bPortNum=NativeWIN32.SLE4442_WriteChar(30,45,bChinese1);
 										if (bPortNum!=0)
 										{

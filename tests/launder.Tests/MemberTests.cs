@@ -634,5 +634,30 @@ namespace launder.Tests
             finally { Scalar("update chuansongdai set ic_read=0"); }
             Assert.Equal(F_main.fendian_name, OnCard(30, 45));
         }
+
+        [Fact]
+        public void A_credit_IC_card_on_the_first_reader_is_not_issued_without_a_number()
+        {
+            if (F_main.fendian_name == "") F_main.fendian_name = "试用门店";
+            PutCard(30, F_main.fendian_name);
+            Scalar("update chuansongdai set ic_read=1");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var form = new F_member_add();
+                    form.Show();
+                    Ui.Pump();
+                    Ui.Get<ComboBox>(form, "comxincardname").SelectedItem = "普通信用卡";
+                    Ui.Get<ComboBox>(form, "comxincardtype").SelectedItem = "IC卡";
+                    Ui.Get<TextBox>(form, "txtxinname").Text = "信用甲";
+                    Ui.Raise(form, "bt_writecard_Click");
+                    Assert.Contains("请输入卡号！", Ui.Messages);
+                    form.Close();
+                });
+            }
+            finally { Scalar("update chuansongdai set ic_read=0"); }
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from t_huiyuan_faka where huiyuan_name=@p0", "信用甲")));
+        }
     }
 }

@@ -170,6 +170,14 @@ namespace launder.会员卡管理
                                     {
                                         string huiyuan_kahao, huiyuan_name, huiyuan_tel, huiyuan_leavemoney, huiyuan_laveri, huiyuan_zhekou, ka_type, huiyuan_zengkuan, huiyuanxincardname;
                                         huiyuan_kahao = txtxincardId.Text.Trim();
+                                        if (huiyuan_kahao == "")
+                                        {
+                                            NativeWIN32.SLE4442_CloseCard();
+                                            NativeWIN32.MCS_ExitComm();
+                                            MessageBox.Show("请输入卡号！");
+                                            txtxincardId.Focus();
+                                            return;
+                                        }
                                         NativeWIN32.MCS_SetStringMode(0);
                                         huiyuancardid = System.Text.Encoding.Default.GetBytes(huiyuan_kahao);
                                         nRet = NativeWIN32.SLE4442_WriteChar(0x08, 0x0C, huiyuancardid);

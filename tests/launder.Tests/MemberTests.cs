@@ -636,7 +636,7 @@ namespace launder.Tests
         }
 
         [Fact]
-        public void A_credit_IC_card_on_the_first_reader_is_not_issued_without_a_number()
+        public void An_IC_card_on_the_first_reader_is_not_issued_without_a_number()
         {
             if (F_main.fendian_name == "") F_main.fendian_name = "试用门店";
             PutCard(30, F_main.fendian_name);
@@ -653,11 +653,19 @@ namespace launder.Tests
                     Ui.Get<TextBox>(form, "txtxinname").Text = "信用甲";
                     Ui.Raise(form, "bt_writecard_Click");
                     Assert.Contains("请输入卡号！", Ui.Messages);
+                    Ui.Messages.Clear();
+                    Ui.Get<ComboBox>(form, "chukaming").SelectedItem = "普通储值卡";
+                    Ui.Get<ComboBox>(form, "chufakalei").SelectedItem = "IC卡";
+                    Ui.Get<TextBox>(form, "chuname").Text = "储值甲";
+                    Ui.Get<TextBox>(form, "chuchongzhijine").Text = "50";
+                    Ui.Raise(form, "chuchongzhijine_Leave");
+                    Ui.Raise(form, "bt_chuzhika_Click");
+                    Assert.Contains("请输入卡号！", Ui.Messages);
                     form.Close();
                 });
             }
             finally { Scalar("update chuansongdai set ic_read=0"); }
-            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from t_huiyuan_faka where huiyuan_name=@p0", "信用甲")));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from t_huiyuan_faka where huiyuan_name in (@p0,@p1)", "信用甲", "储值甲")));
         }
     }
 }

@@ -221,6 +221,12 @@ namespace launder.会员卡管理
                                     }
                                 }
                             }
+                            else if (chukahao.Text.Trim() == "")
+                            {
+                                local_class.message_stop("请输入卡号！");
+                                chukahao.Focus();
+                                return;
+                            }
                         }
                     }
                     else if (chufakalei.Text.Trim() == "磁条卡")

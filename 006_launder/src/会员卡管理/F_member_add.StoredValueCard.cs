@@ -125,13 +125,19 @@ namespace launder.会员卡管理
             {
 
                 // An ic_read value of "1" turns the IC module off, per the comment below. The sale
-                // then goes ahead without touching the card. If the value is null, nothing is
-                // written either.
+                // then goes ahead without touching the card, so it needs a typed number. If the
+                // value is null, nothing is written either.
                 if (local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "ic_read") != null)
                 {
                     if (local_class.p_fieldvalue("select * from chuansongdai", "chuansongdai", "ic_read").ToString() == "1")
                     {
                         //不启用IC模块
+                        if (chukahao.Text.Trim() == "")
+                        {
+                            local_class.message_stop("请输入卡号！");
+                            chukahao.Focus();
+                            return;
+                        }
                     }
                     else
                     {

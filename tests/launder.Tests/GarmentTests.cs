@@ -782,6 +782,22 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void A_credit_card_whose_statement_day_is_the_31st_pays_at_pickup_in_a_shorter_month()
+        {
+            Ui.Run(() =>
+            {
+                long id = NewOrder("GT1031", "GT0000100031", 30);
+                CardOfKind(id, "信用卡", "GT信用卡31", 100, 100);
+                // In a month of fewer than 31 days this statement day does not exist.
+                Scalar("update t_huiyuan_faka set xin_zhangdan_date='31' where kahao='GT1031'");
+                Intake("0");
+                PayByCardAtPickup("GT0000100031", "GT1031");
+                Assert.Contains("结帐成功!", Ui.Messages);
+            });
+            Assert.Equal("信用卡付款", Scalar("select fukuan_type from t_shouyi_kaidan where piaodanhao='GT0000100031'"));
+        }
+
+        [Fact]
         public void An_IC_stored_value_card_paid_at_pickup_on_reader_1_is_written_and_the_balance_stored()
         {
             if (F_main.fendian_name == "") F_main.fendian_name = "试用门店";

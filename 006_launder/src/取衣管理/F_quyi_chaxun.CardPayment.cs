@@ -1410,10 +1410,16 @@ namespace launder.取衣管理
                                     string z_d = local_class.p_fieldvalue(xin_data, "t_huiyuan_faka", "xin_zhangdan_date");
 
                                     // The statement day is joined to the current year and month as
-                                    // text. Convert.ToDateTime throws if that day does not exist
-                                    // this month.
+                                    // text. If that day does not exist this month, such as 31 in a
+                                    // 30-day month, the last day of the month is used instead.
                                     string d_o_l = System.DateTime.Now.Year + "-" + System.DateTime.Now.Month + "-" + z_d;
-                                    DateTime dt1 = System.Convert.ToDateTime(d_o_l);
+                                    DateTime dt1;
+                                    if (!System.DateTime.TryParse(d_o_l, out dt1))
+                                    {
+                                        d_o_l = System.DateTime.Now.Year + "-" + System.DateTime.Now.Month + "-"
+                                            + System.DateTime.DaysInMonth(System.DateTime.Now.Year, System.DateTime.Now.Month);
+                                    }
+                                    dt1 = System.Convert.ToDateTime(d_o_l);
                                     dt1 = dt1.AddMonths(1);
 
                                     string d_t_l = dt1.ToString();

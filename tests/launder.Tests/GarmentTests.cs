@@ -97,6 +97,45 @@ namespace launder.Tests
             });
         }
 
+        [Fact]
+        public void Automatic_hanging_gives_out_the_free_hangers_and_leaves_the_other_garments_to_be_hung_by_hand()
+        {
+            Ui.Run(() =>
+            {
+                string was = local_class.guayi_type;
+                local_class.guayi_type = "自动方式";
+                try
+                {
+                    Scalar("delete from t_quyu_yijiahao where zhanyong='未占用'");
+                    Scalar("insert into t_quyu_yijiahao(quyu_mingcheng,quyu_yijiahao,zhanyong) values('H71',1,'未占用')");
+                    NewOrder("GT1071", "GT0000100071", 30);
+                    // A second suit on the bill, then the intake screen's checkout (a modal dialog).
+                    F_shouyi_yiwuxinxi.pub_huiyuan_kahao = "GT1071";
+                    var form = new F_shouyi_yiwuxinxi();
+                    form.Show();
+                    Ui.Pump();
+                    F_shouyi_yiwuxinxi.pub_huiyuan_kahao = "";
+                    F_shouyi_yiwuxinxi.p_piaodanhao = "GT0000100071";
+                    F_shouyi_yiwuxinxi.piaohao = "100071";
+                    Ui.Get<ComboBox>(form, "cb_yiwu").SelectedItem = "西服";
+                    Ui.Get<ComboBox>(form, "cb_fuwu").SelectedItem = "干洗 30";
+                    Ui.Raise(form, "bt_tianjia_Click");
+                    Assert.True(Ui.Dialog<F_ShowClother>(() => Ui.Raise(form, "button1_Click"), f =>
+                    {
+                        Ui.Get<TextBox>(f, "txtfukuan").Text = "60";
+                        Ui.Raise(f, "btnMoney_Click");
+                    }));
+                    form.Dispose();
+                    Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from t_shouyi_kaidan where piaodanhao='GT0000100071' and quyu_mingcheng='H71' and quyu_yijiahao='1' and guayi_type='自动上挂'")));
+                    Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from t_shouyi_kaidan where piaodanhao='GT0000100071' and guayi_type='手动上挂'")));
+                }
+                finally
+                {
+                    local_class.guayi_type = was;
+                }
+            });
+        }
+
         static launder.取衣管理.F_quyi_chaxun Find(string ticket)
         {
             var q = new launder.取衣管理.F_quyi_chaxun();

@@ -384,6 +384,14 @@ namespace launder.收衣管理
             for (int i = 0; i < listView1.Items.Count; i++)
             {
                 XmlClass.xml_id = int.Parse(listView1.Items[i].Text.Trim().ToString());
+                // Once every free hanger is given out, the remaining garments get no area or
+                // hanger and are saved to be hung by hand.
+                if (launder.launder_class.local_class.dsquyuyjh.Count == 0)
+                {
+                    launder_class.XmlClass.update_quyu_mingcheng("");
+                    launder_class.XmlClass.update_quyu_yijiahao("");
+                    continue;
+                }
                 XmlClass.yiwu_name = XmlClass.fieldvalue("yiwu_name", XmlClass.yiwu_name);
                 XmlClass.yiwu_dalei=XmlClass.fieldvalue("yiwu_dalei",XmlClass.yiwu_dalei);
 
@@ -416,7 +424,7 @@ namespace launder.收衣管理
                 string mingcheng = items[0];
                 string yijiahao = items[1];
                 // The used slot is removed from the pool so the next garment cannot get the same
-                // hanger number; this method fails once the pool runs empty.
+                // hanger number.
                 launder.launder_class.local_class.dsquyuyjh.Remove(launder.launder_class.local_class.dsquyuyjh[index].ToString());
 
                 launder_class.XmlClass.update_quyu_mingcheng(mingcheng);

@@ -288,8 +288,10 @@ namespace launder.收衣管理
                     yuan_zhibu = fieldvalues(yw_id, "zhibu_yuanprice", yuan_zhibu);
                     yuan_ranse = fieldvalues(yw_id, "ranse_yuanprice", yuan_ranse);
                     yuan_zongjia = fieldvalues(yw_id, "yuanPrice", yuan_zongjia);
-                    quyu_mingcheng = fieldvalues(yw_id, "quyu_mingcheng", quyu_mingcheng);
-                    yijia_hao = fieldvalues(yw_id, "yijia_hao", yijia_hao);
+                    // Each garment's own area and hanger are read, so a garment left without one
+                    // does not take the previous garment's hanger.
+                    quyu_mingcheng = fieldvalues(yw_id, "quyu_mingcheng", "");
+                    yijia_hao = fieldvalues(yw_id, "yijia_hao", "");
                     // An empty hanger number is stored as "0". The hanging choice below treats
                     // that as manual.
                     if (yijia_hao == "") yijia_hao = "0";

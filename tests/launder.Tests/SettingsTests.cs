@@ -44,6 +44,8 @@ namespace launder.Tests
         [Fact]
         public void A_price_saved_in_the_price_list_is_the_price_intake_loads()
         {
+            string pic = Path.Combine(Path.GetTempPath(), "settings_pic_" + Guid.NewGuid().ToString("N") + ".png");
+            using (var b = new System.Drawing.Bitmap(2, 2)) b.Save(pic, System.Drawing.Imaging.ImageFormat.Png);
             Ui.Run(() =>
             {
                 Login("001", "888");
@@ -64,12 +66,16 @@ namespace launder.Tests
                 row["yw_name"] = "设价皮衣";
                 row["qingxi"] = 41m;
                 row["order_id"] = 9907;
+                // a picture picked in the leather list's picture column, as that column records it
+                row["f_name_image"] = File.ReadAllBytes(pic);
+                SekosPD.Windows.Forms.DataPicture.order_ids.Add("9907||" + pic);
                 leather.Rows.Add(row);
                 Ui.Raise(f, "button1_Click");
                 f.Dispose();
                 Assert.Equal(23.5m, Convert.ToDecimal(Scalar("select puxi from t_xiyi where yw_name=@p0 and dalei='普通衣物'", "设价衣A")));
                 Assert.Equal(17m, Convert.ToDecimal(Scalar("select puxi from t_xiyi where yw_name=@p0 and dalei='普通衣物'", "设价衣B")));
                 Assert.Equal(41m, Convert.ToDecimal(Scalar("select qingxi from t_piyi where yw_name=@p0", "设价皮衣")));
+                Assert.Equal(File.ReadAllBytes(pic), (byte[])Scalar("select f_name_image from t_piyi where yw_name=@p0", "设价皮衣"));
 
                 F_StartWindows.PictureXY();
                 DataRow[] loaded = F_StartWindows.dsXY.Tables[0].Select("yw_name='设价衣A'");

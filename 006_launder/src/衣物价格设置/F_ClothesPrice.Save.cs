@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Data.OleDb;
 using launder;
 using SekosPD.Windows.Forms;
@@ -146,8 +148,8 @@ namespace launder.衣物价格设置
                     // Each DataPicture.order_ids entry is read as "order_id||picture path", for
                     // example "3||D:\a.jpg" gives order_id "3" and path "D:\a.jpg". Every entry
                     // must contain "||", because IndexOf returns -1 otherwise and Substring(0, -1)
-                    // throws. The same list is walked again for the other and leather tables, so
-                    // an entry is applied to whichever row in each table has that order_id.
+                    // throws. The list holds the pictures picked in all three lists, so each list
+                    // applies only the entries that its own changed row with that order_id shows.
                     for (int i = 0; i < SekosPD.Windows.Forms.DataPicture.order_ids.Count; i++)
                     {
                         // The order_id text comes before the first "||", and kk is everything
@@ -155,6 +157,7 @@ namespace launder.衣物价格设置
                         string order_id = SekosPD.Windows.Forms.DataPicture.order_ids[i].ToString().Substring(0, SekosPD.Windows.Forms.DataPicture.order_ids[i].ToString().IndexOf("||"));
                         // Remove drops the order_id and both separator characters, hence the + 2.
                         string kk = SekosPD.Windows.Forms.DataPicture.order_ids[i].ToString().Remove(0, SekosPD.Windows.Forms.DataPicture.order_ids[i].ToString().IndexOf("||") + 2);
+                        if (!PickedInList(my_dataset.Tables["t_xiyi"], order_id, kk)) continue;
 
                         // The row is found by list name plus its pre-renumbering order_id. This
                         // loop therefore has to run before the renumbering below, or the order_id
@@ -308,6 +311,7 @@ namespace launder.衣物价格设置
                     {
                         string order_id = SekosPD.Windows.Forms.DataPicture.order_ids[i].ToString().Substring(0, SekosPD.Windows.Forms.DataPicture.order_ids[i].ToString().IndexOf("||"));
                         string kk = SekosPD.Windows.Forms.DataPicture.order_ids[i].ToString().Remove(0, SekosPD.Windows.Forms.DataPicture.order_ids[i].ToString().IndexOf("||") + 2);
+                        if (!PickedInList(my_dataset2.Tables["t_xiyi"], order_id, kk)) continue;
 
                         // This uses the order_id taken from the entry, looked up within the
                         // other-items list.
@@ -457,6 +461,7 @@ namespace launder.衣物价格设置
                     {
                         string order_id = SekosPD.Windows.Forms.DataPicture.order_ids[i].ToString().Substring(0, SekosPD.Windows.Forms.DataPicture.order_ids[i].ToString().IndexOf("||"));
                         string kk = SekosPD.Windows.Forms.DataPicture.order_ids[i].ToString().Remove(0, SekosPD.Windows.Forms.DataPicture.order_ids[i].ToString().IndexOf("||") + 2);
+                        if (!PickedInList(my_dataset3.Tables["t_piyi"], order_id, kk)) continue;
 
                         // The entry's order_id is looked up across the whole t_piyi table.
                         ID = int.Parse(local_class.p_fieldvalue("select id from t_piyi where order_id=" + Convert.ToInt32(order_id).ToString(), "t_piyi", "id").ToString());
@@ -509,6 +514,20 @@ namespace launder.衣物价格设置
             putongnum = dataset11.Tables["t_xiyi"].Rows.Count - 1;
             qitanum = dataset21.Tables["t_xiyi"].Rows.Count - 1;
             piyinum = dataset31.Tables["t_piyi"].Rows.Count - 1;
+        }
+
+        /// <summary>
+        /// Whether the picture in this file was picked in this list: a changed row of the list
+        /// with this order_id shows it.
+        /// </summary>
+        private static bool PickedInList(DataTable changes, string order_id, string file)
+        {
+            byte[] picture = File.ReadAllBytes(file);
+            foreach (DataRow row in changes.Select("order_id=" + Convert.ToInt32(order_id).ToString()))
+            {
+                if (row["f_name_image"] is byte[] && ((byte[])row["f_name_image"]).SequenceEqual(picture)) return true;
+            }
+            return false;
         }
     }
 }

@@ -155,6 +155,16 @@ namespace launder.Tests
         }
 
         [Fact]
+        public void Writing_an_IC_card_whose_security_code_is_refused_reports_it()
+        {
+            File.WriteAllText(Environment.GetEnvironmentVariable("LAUNDER_CARD"), "psc=123456\n");
+            Ui.Run(() => new Card().writeCard());
+            Assert.Contains("IC卡校验密码不正确！", Ui.Messages);
+            Ui.Run(() => new Card().XuCard());
+            Assert.Contains("IC卡校验密码不正确！", Ui.Messages);
+        }
+
+        [Fact]
         public void The_cash_drawer_opens_through_the_pos_library()
         {
             DateTime t0 = DateTime.Now;

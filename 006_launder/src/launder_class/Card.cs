@@ -1317,6 +1317,13 @@ namespace launder.launder_class
                             //////////
                             NativeWIN32.SLE4442_CloseCard();
                         }
+                        else
+                        {
+                            NativeWIN32.SLE4442_CloseCard();
+                            NativeWIN32.MCS_ExitComm();
+                            local_class.message_erro("IC卡校验密码不正确！");
+                            return;
+                        }
 
                     }
                     else
@@ -1413,6 +1420,13 @@ namespace launder.launder_class
                                 local_class.message_erro("操作失败");
                                 return;
                             }
+                        }
+                        else
+                        {
+                            NativeWIN32.SLE4442_CloseCard();
+                            NativeWIN32.MCS_ExitComm();
+                            local_class.message_erro("IC卡校验密码不正确！");
+                            return;
                         }
 
                     }

@@ -85,6 +85,10 @@ namespace VideoDll
         static extern IntPtr CopyIcon(IntPtr hIcon);
         [DllImport("user32.Dll")]
         static extern bool GetIconInfo(IntPtr hIcon, out ICONINFO iInfo);
+        [DllImport("user32.dll")]
+        static extern bool DestroyIcon(IntPtr hIcon);
+        [DllImport("gdi32.dll")]
+        static extern bool DeleteObject(IntPtr hObject);
 
 
         //截图函数
@@ -150,7 +154,8 @@ namespace VideoDll
                 if (ci.flags == 1)//有光标
                 {
                     // The copy is a separate icon handle, so the bitmap is built from it rather
-                    // than from the system cursor handle.
+                    // than from the system cursor handle. The copy, and the mask and colour
+                    // bitmaps that GetIconInfo creates, are freed once the bitmap is made.
                     IntPtr icocopy = CopyIcon(ci.hCursor);
                     ICONINFO ii;
                     if (GetIconInfo(icocopy, out ii))
@@ -159,8 +164,13 @@ namespace VideoDll
                         // point is. A pointer at (100,50) with hotspot (5,3) is drawn at (95,47).
                         _CX = ci.ptScreenPos.X - ii.xHotspot;
                         _CY = ci.ptScreenPos.Y - ii.yHotspot;
-                        return Icon.FromHandle(icocopy).ToBitmap();
+                        Bitmap cursor = Icon.FromHandle(icocopy).ToBitmap();
+                        DeleteObject(ii.hbmMask);
+                        DeleteObject(ii.hbmColor);
+                        DestroyIcon(icocopy);
+                        return cursor;
                     }
+                    DestroyIcon(icocopy);
 
                 }
             }

@@ -202,6 +202,9 @@ namespace VideoDll
                 // The interval is in milliseconds. Elapsed runs on a thread-pool thread, not the
                 // UI thread.
                 timer_save.Interval = interval_value;
+                // Dropped first, so a second start on this instance does not add a second
+                // handler that captures each frame twice.
+                timer_save.Elapsed -= new ElapsedEventHandler(time_save_click);
                 timer_save.Elapsed += new ElapsedEventHandler(time_save_click);
                 timer_save.Enabled = true;
             }
@@ -360,6 +363,9 @@ namespace VideoDll
                 }
 
                 timer_save.Interval = interval_value;
+                // Dropped first, so a second start on this instance does not add a second
+                // handler that captures each frame twice.
+                timer_save.Elapsed -= new ElapsedEventHandler(time_save_Elapsed);
                 timer_save.Elapsed += new ElapsedEventHandler(time_save_Elapsed);
                 timer_save.Enabled = true;
             }

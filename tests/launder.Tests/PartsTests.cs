@@ -56,6 +56,17 @@ namespace launder.Tests
             // Frame 0 from byte 232, rows bottom-up: the red window stands at its top left.
             int at = 232 + (video.SHeight - 1 - 20) * ((video.SWidth * 3 + 3) / 4 * 4) + 20 * 3;
             Assert.Equal(new byte[] { 0, 0, 255 }, new[] { avi[at], avi[at + 1], avi[at + 2] });
+
+            // A second recording on the same instance takes one frame per tick, as the first did;
+            // captures of the first still under way (one takes longer than 200 ms here) end first.
+            for (int n = -1; n != VideoDll.VideoFile.FrameFiles.Count; Thread.Sleep(500)) n = VideoDll.VideoFile.FrameFiles.Count;
+            video.interval_value = 1000;
+            clock.Restart();
+            Assert.True(video.VideoStart());
+            for (int i = 0; i < 100 && (clock.ElapsedMilliseconds < 3500 || VideoDll.VideoFile.FrameFiles.Count < 3); i++) Thread.Sleep(100);
+            clock.Stop();
+            Ui.Run(video.VideoEnd);
+            Assert.InRange(BitConverter.ToInt32(File.ReadAllBytes(video.str_part), 48), 3, (int)(clock.ElapsedMilliseconds / 1000) + 1);
         }
 
         [Fact]

@@ -153,7 +153,7 @@ namespace launder.会员卡管理
                                     if (textBox20.Text.Trim().ToString() == F_main.fendian_name)
                                     {
                                         NativeWIN32.MCS_SetStringMode(0);
-                                        dianmingdata = System.Text.Encoding.Default.GetBytes(ss);
+                                        dianmingdata = System.Text.Encoding.Default.GetBytes(ss.PadRight(45, '\0'));
                                         nRet = NativeWIN32.SLE4442_WriteChar(0x1E, 0x2D, dianmingdata);
                                         if (nRet != 0)
                                         {
@@ -179,7 +179,7 @@ namespace launder.会员卡管理
                                             return;
                                         }
                                         NativeWIN32.MCS_SetStringMode(0);
-                                        huiyuancardid = System.Text.Encoding.Default.GetBytes(huiyuan_kahao);
+                                        huiyuancardid = System.Text.Encoding.Default.GetBytes(huiyuan_kahao.PadRight(12, '\0'));
                                         nRet = NativeWIN32.SLE4442_WriteChar(0x08, 0x0C, huiyuancardid);
                                         if (nRet != 0)
                                         {
@@ -190,7 +190,7 @@ namespace launder.会员卡管理
                                         }
                                         huiyuan_name = txtxinname.Text.Trim();
                                         NativeWIN32.MCS_SetStringMode(0);
-                                        huiyuanname = System.Text.Encoding.Default.GetBytes(huiyuan_name);
+                                        huiyuanname = System.Text.Encoding.Default.GetBytes(huiyuan_name.PadRight(20, '\0'));
                                         nRet = NativeWIN32.SLE4442_WriteChar(0x50, 0x14, huiyuanname);
                                         if (nRet != 0)
                                         {
@@ -201,7 +201,7 @@ namespace launder.会员卡管理
                                         }
                                         huiyuan_tel = txtxintel.Text.Trim();
                                         NativeWIN32.MCS_SetStringMode(0);
-                                        huiyuanphonenum = System.Text.Encoding.Default.GetBytes(huiyuan_tel);
+                                        huiyuanphonenum = System.Text.Encoding.Default.GetBytes(huiyuan_tel.PadRight(20, '\0'));
                                         nRet = NativeWIN32.SLE4442_WriteChar(0x69, 0x14, huiyuanphonenum);
                                         if (nRet != 0)
                                         {
@@ -212,7 +212,7 @@ namespace launder.会员卡管理
                                         }
                                         huiyuan_laveri = "0";
                                         NativeWIN32.MCS_SetStringMode(0);
-                                        huiyuanxiaofeicishu = System.Text.Encoding.Default.GetBytes(huiyuan_laveri);
+                                        huiyuanxiaofeicishu = System.Text.Encoding.Default.GetBytes(huiyuan_laveri.PadRight(10, '\0'));
                                         nRet = NativeWIN32.SLE4442_WriteChar(0x82, 0x0A, huiyuanxiaofeicishu);
                                         if (nRet != 0)
                                         {
@@ -223,7 +223,7 @@ namespace launder.会员卡管理
                                         }
                                         huiyuan_leavemoney = xinyonged.ToString();
                                         NativeWIN32.MCS_SetStringMode(0);
-                                        huiyuanleaveMoney = System.Text.Encoding.Default.GetBytes(huiyuan_leavemoney);
+                                        huiyuanleaveMoney = System.Text.Encoding.Default.GetBytes(huiyuan_leavemoney.PadRight(15, '\0'));
                                         nRet = NativeWIN32.SLE4442_WriteChar(0x91, 0x0F, huiyuanleaveMoney);
                                         if (nRet != 0)
                                         {
@@ -235,7 +235,7 @@ namespace launder.会员卡管理
                                         //消费金额清零
                                         ka_type = "0";
                                         NativeWIN32.MCS_SetStringMode(0);
-                                        huiyuanxiaofeicishu = System.Text.Encoding.Default.GetBytes(ka_type);
+                                        huiyuanxiaofeicishu = System.Text.Encoding.Default.GetBytes(ka_type.PadRight(15, '\0'));
                                         nRet = NativeWIN32.SLE4442_WriteChar(0xA5, 0x0F, huiyuanxiaofeicishu);
                                         if (nRet != 0)
                                         {
@@ -246,7 +246,7 @@ namespace launder.会员卡管理
                                         }
                                         huiyuan_zhekou = txtxindazhe.Text.Trim();
                                         NativeWIN32.MCS_SetStringMode(0);
-                                        huiyuanzhekou = System.Text.Encoding.Default.GetBytes(huiyuan_zhekou);
+                                        huiyuanzhekou = System.Text.Encoding.Default.GetBytes(huiyuan_zhekou.PadRight(5, '\0'));
                                         nRet = NativeWIN32.SLE4442_WriteChar(0xB9, 0x05, huiyuanzhekou);
                                         if (nRet != 0)
                                         {
@@ -257,7 +257,7 @@ namespace launder.会员卡管理
                                         }
                                         huiyuanxincardname = comxincardname.Text.Trim();
                                         NativeWIN32.MCS_SetStringMode(0);
-                                        huiyuankazhong = System.Text.Encoding.Default.GetBytes(huiyuanxincardname);
+                                        huiyuankazhong = System.Text.Encoding.Default.GetBytes(huiyuanxincardname.PadRight(15, '\0'));
                                         nRet = NativeWIN32.SLE4442_WriteChar(0xC3, 0x0F, huiyuankazhong);
                                         if (nRet != 0)
                                         {
@@ -267,7 +267,7 @@ namespace launder.会员卡管理
                                             return;
                                         }
                                         NativeWIN32.MCS_SetStringMode(0);
-                                        f_miyao = System.Text.Encoding.Default.GetBytes(F_main.luming);
+                                        f_miyao = System.Text.Encoding.Default.GetBytes(F_main.luming.PadRight(26, '\0'));
                                         nRet = NativeWIN32.SLE4442_WriteChar(0xDA, 0x1A, f_miyao);
                                         if (nRet != 0)
                                         {
@@ -278,7 +278,7 @@ namespace launder.会员卡管理
                                         }
                                         huiyuan_zengkuan = "0";
                                         NativeWIN32.MCS_SetStringMode(0);
-                                        f_bankazengkuan = System.Text.Encoding.Default.GetBytes(huiyuan_zengkuan);
+                                        f_bankazengkuan = System.Text.Encoding.Default.GetBytes(huiyuan_zengkuan.PadRight(7, '\0'));
                                         nRet = NativeWIN32.SLE4442_WriteChar(0xF3, 0x07, f_bankazengkuan);
                                         if (nRet != 0)
                                         {
@@ -289,7 +289,7 @@ namespace launder.会员卡管理
                                         }
                                         string ka_type_xinyong_file = "信用";
                                         NativeWIN32.MCS_SetStringMode(0);
-                                        f_bankafukuantype = System.Text.Encoding.Default.GetBytes(ka_type_xinyong_file);
+                                        f_bankafukuantype = System.Text.Encoding.Default.GetBytes(ka_type_xinyong_file.PadRight(5, '\0'));
                                         nRet = NativeWIN32.SLE4442_WriteChar(0xFB, 0x05, f_bankafukuantype);
                                         if (nRet != 0)
                                         {

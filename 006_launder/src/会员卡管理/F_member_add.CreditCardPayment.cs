@@ -152,7 +152,7 @@ namespace launder.会员卡管理
                                                     NativeWIN32.MCS_SetStringMode(0);//设置正确
                                                   
                                                   
-                                                     pDatabuf_security = Encoding.Default.GetBytes(fendian_name);
+                                                     pDatabuf_security = Encoding.Default.GetBytes(fendian_name.PadRight(45, '\0'));
                                                     i = NativeWIN32.SLE4442_WriteChar(30, 45, pDatabuf_security);
                                               
                                                     if (i != 0)
@@ -182,7 +182,7 @@ namespace launder.会员卡管理
 
                                                     NativeWIN32.MCS_SetStringMode(0);//设置正确
 
-                                                    pDatabuf = Encoding.Default.GetBytes(card_huiyuanbianhao);
+                                                    pDatabuf = Encoding.Default.GetBytes(card_huiyuanbianhao.PadRight(12, '\0'));
                                                     i = NativeWIN32.SLE4442_WriteChar(8, 12, pDatabuf);
                                                     if (i != 0)
                                                     {
@@ -194,7 +194,7 @@ namespace launder.会员卡管理
 
                                                     string card_xinyongkaming = txtxinname.Text.Trim();//姓名
                                                     NativeWIN32.MCS_SetStringMode(0);
-                                                    pDatabuf_xinyongka_name = Encoding.Default.GetBytes(card_xinyongkaming);
+                                                    pDatabuf_xinyongka_name = Encoding.Default.GetBytes(card_xinyongkaming.PadRight(20, '\0'));
                                                     i = NativeWIN32.SLE4442_WriteChar(80, 20, pDatabuf_xinyongka_name);
                                                     if (i != 0)
                                                     {
@@ -205,7 +205,7 @@ namespace launder.会员卡管理
                                                     }
                                                     string card_xingming = txtxintel.Text.Trim();//联系电话
                                                     NativeWIN32.MCS_SetStringMode(0);
-                                                    pDatabuf_xingming = Encoding.Default.GetBytes(card_xingming);
+                                                    pDatabuf_xingming = Encoding.Default.GetBytes(card_xingming.PadRight(20, '\0'));
                                                     i = NativeWIN32.SLE4442_WriteChar(105, 20, pDatabuf_xingming);
                                                     if (i != 0)
                                                     {
@@ -216,7 +216,7 @@ namespace launder.会员卡管理
                                                     }
                                                     string card_lianxifangshi = "0";//消费次数
                                                     NativeWIN32.MCS_SetStringMode(0);
-                                                    pDatabuf_lianxifangshi= Encoding.Default.GetBytes(card_lianxifangshi);
+                                                    pDatabuf_lianxifangshi= Encoding.Default.GetBytes(card_lianxifangshi.PadRight(10, '\0'));
                                                     i = NativeWIN32.SLE4442_WriteChar(130, 10, pDatabuf_lianxifangshi);
                                                     if (i != 0)
                                                     {
@@ -229,7 +229,7 @@ namespace launder.会员卡管理
 
                                                     string card_yue = kucun.ToString();//余额
                                                     NativeWIN32.MCS_SetStringMode(0);
-                                                    pDatabuf_xiaofeicishu = Encoding.Default.GetBytes(card_yue);
+                                                    pDatabuf_xiaofeicishu = Encoding.Default.GetBytes(card_yue.PadRight(15, '\0'));
                                                     i = NativeWIN32.SLE4442_WriteChar(145, 15, pDatabuf_xiaofeicishu);
                                                     if (i != 0)
                                                     {
@@ -240,7 +240,7 @@ namespace launder.会员卡管理
                                                     }
                                                     string card_xiaofeijine = "0";//消费金额
                                                     NativeWIN32.MCS_SetStringMode(0);
-                                                    pDatabuf_shengyujine = Encoding.Default.GetBytes(card_xiaofeijine);
+                                                    pDatabuf_shengyujine = Encoding.Default.GetBytes(card_xiaofeijine.PadRight(15, '\0'));
                                                     i = NativeWIN32.SLE4442_WriteChar(165, 15, pDatabuf_shengyujine);
                                                     if (i != 0)
                                                     {
@@ -251,7 +251,7 @@ namespace launder.会员卡管理
                                                     }
                                                     string card_zhekou = txtxindazhe.Text.Trim();//折扣
                                                     NativeWIN32.MCS_SetStringMode(0);
-                                                    pDatabuf_xiaofeijine = Encoding.Default.GetBytes(card_zhekou);
+                                                    pDatabuf_xiaofeijine = Encoding.Default.GetBytes(card_zhekou.PadRight(5, '\0'));
                                                     i = NativeWIN32.SLE4442_WriteChar(185, 5, pDatabuf_xiaofeijine);
                                                     if (i != 0)
                                                     {
@@ -262,7 +262,7 @@ namespace launder.会员卡管理
                                                     }
                                                     string card_kaming = comxincardname.Text.Trim();//卡名
                                                     NativeWIN32.MCS_SetStringMode(0);
-                                                    pDatabuf_zhekou = Encoding.Default.GetBytes(card_kaming);
+                                                    pDatabuf_zhekou = Encoding.Default.GetBytes(card_kaming.PadRight(15, '\0'));
                                                     i = NativeWIN32.SLE4442_WriteChar(195, 15, pDatabuf_zhekou);
                                                     if (i != 0)
                                                     {
@@ -273,7 +273,7 @@ namespace launder.会员卡管理
                                                     }
 
                                                     NativeWIN32.MCS_SetStringMode(0);
-                                                    pDatabuf_kaming = Encoding.Default.GetBytes(F_main.luming);
+                                                    pDatabuf_kaming = Encoding.Default.GetBytes(F_main.luming.PadRight(26, '\0'));
                                                     i = NativeWIN32.SLE4442_WriteChar(218, 26, pDatabuf_kaming);
                                                     if (i != 0)
                                                     {
@@ -286,7 +286,7 @@ namespace launder.会员卡管理
 
                                                     string card_luming = "0";//赠款
                                                     NativeWIN32.MCS_SetStringMode(0);
-                                                    pDatabuf_faka_luming = Encoding.Default.GetBytes(card_luming);
+                                                    pDatabuf_faka_luming = Encoding.Default.GetBytes(card_luming.PadRight(7, '\0'));
                                                     i = NativeWIN32.SLE4442_WriteChar(243, 7, pDatabuf_faka_luming);
                                                     if (i != 0)
                                                     {
@@ -299,7 +299,7 @@ namespace launder.会员卡管理
 
                                                     string card_leixing = "信用";//卡种类
                                                     NativeWIN32.MCS_SetStringMode(0);
-                                                    pDatabuf_xinyongka_name = Encoding.Default.GetBytes(card_leixing);
+                                                    pDatabuf_xinyongka_name = Encoding.Default.GetBytes(card_leixing.PadRight(5, '\0'));
                                                     i = NativeWIN32.SLE4442_WriteChar(251, 5, pDatabuf_xinyongka_name);
                                                     if (i != 0)
                                                     {

@@ -2134,7 +2134,7 @@ namespace launder.充值卡功能
 											{
 												NativeWIN32.MCS_SetStringMode(0);
 
-												banmec = System.Text.Encoding.Default.GetBytes(deString);
+												banmec = System.Text.Encoding.Default.GetBytes(deString.PadRight(45, '\0'));
 												bPortNum=NativeWIN32.SLE4442_WriteChar(30, 45, banmec);
 												if (bPortNum!=0)
 												{
@@ -2164,7 +2164,7 @@ namespace launder.充值卡功能
 													
 												string chongzhihous=i.ToString();
 												NativeWIN32.MCS_SetStringMode(0);
-												bkazhu=System.Text.Encoding.Default.GetBytes(chongzhihous);
+												bkazhu=System.Text.Encoding.Default.GetBytes(chongzhihous.PadRight(15, '\0'));
 												bPortNum=NativeWIN32.SLE4442_WriteChar(145, 15, bkazhu);
 												if(bPortNum!=0)
 												{
@@ -2175,7 +2175,7 @@ namespace launder.充值卡功能
 												}
 												//会员卡名
 												
-												banmec=System.Text.Encoding.Default.GetBytes(strname);
+												banmec=System.Text.Encoding.Default.GetBytes(strname.PadRight(15, '\0'));
 												bPortNum=NativeWIN32.SLE4442_WriteChar(195, 15, banmec);
 												if(bPortNum!=0)
 												{
@@ -2187,7 +2187,7 @@ namespace launder.充值卡功能
 												//会员折扣率
 												string chongs="100";
 												chongs=chuyouhuibilv.Text.Trim();
-												bczzk=System.Text.Encoding.Default.GetBytes(chongs);
+												bczzk=System.Text.Encoding.Default.GetBytes(chongs.PadRight(5, '\0'));
 												bPortNum=NativeWIN32.SLE4442_WriteChar(185, 5, bczzk);
 												if(bPortNum!=0)
 												{
@@ -2199,7 +2199,7 @@ namespace launder.充值卡功能
 												//会员赠款余额
 												string zensfk="0";
 												zensfk=txtczhzengkuan.Text.Trim();
-												bmoney=System.Text.Encoding.Default.GetBytes(zensfk);
+												bmoney=System.Text.Encoding.Default.GetBytes(zensfk.PadRight(7, '\0'));
 												bPortNum=NativeWIN32.SLE4442_WriteChar(243, 7, bmoney);
 
 												if(bPortNum!=0)
